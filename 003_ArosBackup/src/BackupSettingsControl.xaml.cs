@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace ArosBackup
+{
+	/// <summary>
+	/// Interaction logic for BackupSettingsControl.xaml
+	/// </summary>
+	public partial class BackupSettingsControl : UserControl
+	{
+		public BackupSettingsControl()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,57 @@
+/*
+ * Mirrors the main resource builder, including replaced resources, but takes
+ * SectionSqlStringBuilder as its type argument. Unlike the main and replaced variants, it also
+ * overrides the no-parents execution path and the max-rows check.
+ */
+using LanreNia.Interfaces;
+
+
+namespace LanreNia.Classes
+{
+   public sealed class IndependentResourceSqlStringBuilder : ParentSqlStringBuilder<SectionSqlStringBuilder>, IMainResourceSqlStringBuilder
+   {
+      /// <summary>Билдер индексов</summary>
+      public ResourceSqlStringBuilder IndexSqlBuilder { get; private set; }
+
+      /// <summary>Билдер коэффициентов</summary>
+      public CoefficientSqlStringBuilder CoefficientSqlBuilder { get; private set; }
+
+      /// <summary>Билдер повышения в зимний период</summary>
+      public ResourceSqlStringBuilder RiseInWinterSqlBuilder { get; private set; }
+
+      /// <summary>Билдер накладных расходов без статьи</summary>
+      public ResourceSqlStringBuilder NrSqlBuilder { get; private set; }
+
+      /// <summary>Билдер сметной прибыли без статьи</summary>
+      public ResourceSqlStringBuilder SpSqlBuilder { get; private set; }
+
+      /// <summary>Билдер заменяемых</summary>
+      public ReplacedMainResourceSqlStringBuilder ReplacedMainResourceSqlBuilder { get; private set; }
+
+      /// <summary>
+      /// Constant 1 on the regular path.
+      /// </summary>
+      protected internal override int ForceExecuteNonQuery()
+      {
+         return 1;
+      }
+
+      /// <summary>
+      /// Public override that returns 1 whether or not a parent exists. Nothing is executed in this
+      /// body.
+      /// </summary>
+      public override int ForceExecuteNonQueryIfHasNoParents()
+      {
+         return 1;
+      }
+
+      /// <summary>
+      /// Answers true unconditionally, so any base-class decision made on this check always goes
+      /// the affirmative way here.
+      /// </summary>
+      protected override bool IsAskExecuteNonQueryHasMaxRowsCount()
+      {
+         return true;
+      }
+   }
+}

@@ -1,0 +1,42 @@
+/*
+ * Groups the builders that belong to a main resource: indices, coefficients, winter rise, and
+ * overhead and estimated profit without an article. It also holds the builder for replaced
+ * resources. It derives from ParentSqlStringBuilder with PriceSqlStringBuilder as type argument
+ * and implements IMainResourceSqlStringBuilder, so code typed on that interface reaches the same
+ * five builders here as on the independent and replaced variants.
+ */
+using LanreNia.Interfaces;
+
+
+namespace LanreNia.Classes
+{
+   public sealed class MainResourceSqlStringBuilder : ParentSqlStringBuilder<PriceSqlStringBuilder>, IMainResourceSqlStringBuilder
+   {
+      /// <summary>Билдер индексов</summary>
+      public ResourceSqlStringBuilder IndexSqlBuilder { get; private set; }
+
+      /// <summary>Билдер коэффициентов</summary>
+      public CoefficientSqlStringBuilder CoefficientSqlBuilder { get; private set; }
+
+      /// <summary>Билдер повышения в зимний период</summary>
+      public ResourceSqlStringBuilder RiseInWinterSqlBuilder { get; private set; }
+
+      /// <summary>Билдер накладных расходов без статьи</summary>
+      public ResourceSqlStringBuilder NrSqlBuilder { get; private set; }
+
+      /// <summary>Билдер сметной прибыли без статьи</summary>
+      public ResourceSqlStringBuilder SpSqlBuilder { get; private set; }
+
+      /// <summary>Билдер заменяемых</summary>
+      public ReplacedMainResourceSqlStringBuilder ReplacedMainResourceSqlBuilder { get; private set; }
+
+      /// <summary>
+      /// Overrides the base hook with a constant, so a caller reading the result always gets 1, and
+      /// this body runs no command of its own.
+      /// </summary>
+      protected internal override int ForceExecuteNonQuery()
+      {
+         return 1;
+      }
+   }
+}

@@ -1,0 +1,47 @@
+/*
+ * Ties a builder to a parent builder, so forced runs first run the parents, recursively, and add
+ * up the values they return.
+ */
+using Npgsql;
+
+namespace LanreNia.Classes
+{
+	public class ParentSqlStringBuilder<T> : SqlStringBuilder where T : SqlStringBuilder
+	{
+		T _parentSqlBuilder;
+
+		public ParentSqlStringBuilder(T parentSqlBuilder)
+		{
+			ParentSqlBuilder = parentSqlBuilder;
+		}
+
+		public T ParentSqlBuilder
+		{
+			get
+			{
+				return _parentSqlBuilder;
+			}
+			private set
+			{
+				_parentSqlBuilder = value;
+			}
+		}
+
+		protected internal override int ForceExecuteNonQueryWithParents()
+		{
+			// The recursion reaches the furthest ancestor first, so parent rows are written before
+			// this builder's rows.
+			int result = ParentSqlBuilder != null ? ParentSqlBuilder.ForceExecuteNonQueryWithParents() : 0;
+			result += ForceExecuteNonQuery();
+			return result;
+		}
+
+		public override int ForceExecuteNonQueryIfHasNoParents()
+		{
+			if (RowsCount == 0)
+				return ParentSqlBuilder != null ? ParentSqlBuilder.ForceExecuteNonQueryIfHasNoParents() : 0; ;
+
+			return ForceExecuteNonQuery();
+		}
+	}
+}

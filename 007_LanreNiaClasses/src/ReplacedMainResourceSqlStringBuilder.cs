@@ -1,0 +1,37 @@
+/*
+ * Carries the same child builders as a main resource except the replaced-resource builder, so it
+ * holds no further replacements. It takes the plain SqlStringBuilder as its type argument and
+ * still satisfies IMainResourceSqlStringBuilder.
+ */
+using LanreNia.Interfaces;
+
+
+namespace LanreNia.Classes
+{
+   public sealed class ReplacedMainResourceSqlStringBuilder : ParentSqlStringBuilder<SqlStringBuilder>, IMainResourceSqlStringBuilder
+   {
+      /// <summary>Билдер индексов</summary>
+      public ResourceSqlStringBuilder IndexSqlBuilder { get; private set; }
+
+      /// <summary>Билдер коэффициентов</summary>
+      public CoefficientSqlStringBuilder CoefficientSqlBuilder { get; private set; }
+
+      /// <summary>Билдер повышения в зимний период</summary>
+      public ResourceSqlStringBuilder RiseInWinterSqlBuilder { get; private set; }
+
+      /// <summary>Билдер накладных расходов без статьи</summary>
+      public ResourceSqlStringBuilder NrSqlBuilder { get; private set; }
+
+      /// <summary>Билдер сметной прибыли без статьи</summary>
+      public ResourceSqlStringBuilder SpSqlBuilder { get; private set; }
+
+      /// <summary>
+      /// As in the main resource builder, the result is always 1 and nothing is executed in this
+      /// body.
+      /// </summary>
+      protected internal override int ForceExecuteNonQuery()
+      {
+         return 1;
+      }
+   }
+}

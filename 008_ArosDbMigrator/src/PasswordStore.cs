@@ -1,0 +1,20 @@
+/*
+ * Keeps one static password string, initialized empty, and returns it through GetPassword.
+ */
+using System.Security.Cryptography;
+using ArosOld;
+using ArosOld.Assistant.DataBase;
+using EvtaVo.Data;
+
+namespace ArosDbMigrator
+{
+	internal class PasswordStore
+	{
+		private static string m_glbPassword = string.Empty;
+
+		internal static string GetPassword()
+		{
+			return m_glbPassword;
+		}
+	}		
+}

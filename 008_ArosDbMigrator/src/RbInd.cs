@@ -1,0 +1,265 @@
+/*
+ * Runs up to three migration phases from an old database set into a new one: shared normatives,
+ * index data and codifier databases, each chosen by its own flag and reported through one shared
+ * wait dialog. Each phase sets the dialog's timing mode and status text itself before working,
+ * because the same dialog passes from phase to phase. The codifier phase first hands every .mdb
+ * file in the old connection's NSI folder to RbIndArosCodificator.CrateDatabaseFile with the old
+ * codifier table list. It then runs either the slow or the regular loader. GetCodifname maps a
+ * codifier file name to a display name through the CodifList table.
+ */
+using System;
+using System.Collections.Generic;
+
+using System.Data;
+using System.IO;
+
+using Logger;
+
+using FenroTro.Common;
+using EvtaVo.Common;
+using EvtaVo.Data;
+using FenroTro.DaData;
+using FenroTro.DaData.ProtoRenamer.dboBase;
+
+using DatabaseContent_OLD = ArosDbMigrator.ArosDbMigratorOLD.DatabaseContent_OLD;
+using VellaTix_OLD = ArosDbMigrator.ArosDbMigratorOLD.VellaTix_Old;
+using ArosCommon;
+
+
+namespace ArosDbMigrator
+{
+    public class RbInd
+    {
+        #region Public Members
+
+        /// <summary>
+        /// Accepted versions are 76 and 77, by the same one-above rule as Main, whose constant is
+        /// separate.
+        /// </summary>
+        public const int SupportedVersion = 76;
+
+        public static bool IsCorrectDbVersion(int version)
+        {
+            return version == SupportedVersion
+                || version == SupportedVersion + 1;
+        }
+
+        /// <summary>
+        /// These are static, so a value set during one conversion is shared by all callers and
+        /// stays until changed.
+        /// </summary>
+        public static string Message { get; set; }
+
+        public static bool HasNormativeErros { get; set; }
+        public static bool HasIndexErros { get; set; }
+        public static bool HasCodificatorErros { get; set; }
+
+        #endregion Public Members
+
+        #region Private Operations
+
+        /// <summary>
+        /// Phases run in a fixed order: normatives, then indexes, then codifier. Only those whose
+        /// flag is true run, so with all flags false nothing happens and the dialog is not touched.
+        /// slow matters only when codif is true.
+        /// </summary>
+        public static void Convert(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, bool normatives, bool indexes, bool codif, bool slow, IWaitDialog waitDialog)
+        {
+            if (normatives) ConvertAllNormatives(newConnect, oldConnection, waitDialog);
+            if (indexes) ConvertAllIndexes(newConnect, oldConnection, waitDialog);
+            if (codif) ConvertAllCodif(newConnect, oldConnection, waitDialog, slow);
+        }
+
+        private static void ConvertAllNormatives(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        {
+            waitDialog.DoTiming = true;
+            waitDialog.SetMessage("Очистка таблиц в общей БД...");
+
+            string[] tablesNew =
+                                    {
+											  DbNameConsts.CalcMethods,
+											  DbNameConsts.ProjectCalcMethods,
+											  DbNameConsts.Normative,
+											  DbNameConsts.FolderForNormatives,
+											  DbNameConsts.PriceNormative,
+											  DbNameConsts.CSProject_Object,
+											  DbNameConsts.BlockResource,
+											  DbNameConsts.BlockWork,
+											  DbNameConsts.BlockResourceInWork,
+											  DbNameConsts.BlockFormationInWork,
+											  DbNameConsts.Lpu,
+											  DbNameConsts.LpuResourceInProject,
+											  DbNameConsts.LpuWorkInProject,
+											  DbNameConsts.CoefficientOnNR,
+											  DbNameConsts.CoefficientOnSP,
+											  DbNameConsts.FolderForCoef,
+											  DbNameConsts.TableOnC,
+											  DbNameConsts.GrandSmeta,
+											  DbNameConsts.LocalRepair,
+											  DbNameConsts.LocalEstimates,
+											  DbNameConsts.CsLpuHolder,
+											  DbNameConsts.NSI_UnitKiz,
+											  DbNameConsts.ListOfActs,
+											  DbNameConsts.LocalToAct,
+											  DbNameConsts.LocalEstimateAct,
+											  DbNameConsts.ResourceInLocalEstimate,
+											  DbNameConsts.WorkInLocalEstimate,
+											  DbNameConsts.CSProjectStagesVolume,
+											  DbNameConsts.PriceMaterialInObject,
+											  DbNameConsts.WorkInActINObject,
+											  DbNameConsts.ResourceInActINObject,
+											  DbNameConsts.ImageForAct,
+											  DbNameConsts.CountWorkInActINObject,
+                                              DbNameConsts.UserReportTable,
+                                              DbNameConsts.UserListReport,
+											  DbNameConsts.NormativeListEx,
+											  DbNameConsts.ResourcesCostListEx
+									};
+
+            Log.Instance.WriteStartInfo(waitDialog);
+
+            waitDialog.SetMessage("Перенос данных в общей БД...");
+            // Only the new connection is passed on here, while the index and codifier loaders also
+            // receive the old one.
+            LoadFromNormatives(newConnect, waitDialog);
+        }
+
+        private static void ConvertAllIndexes(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        {
+            waitDialog.DoTiming = true;
+            waitDialog.SetMessage("Очистка таблиц в индексной БД...");
+
+            string[] tablesNew =
+                                      {
+										DbNameConsts.BasePriceRegionList,
+										DbNameConsts.BasePriceRegion,
+										DbNameConsts.BasePriceMaterial,
+										DbNameConsts.BasePriceRESOURCES,
+										DbNameConsts.BasePriceSOTISSTEEL,
+										DbNameConsts.BasePriceINDICES,
+										DbNameConsts.BasePriceINDEXFACTOR,
+										DbNameConsts.IndexBaseCoef,
+										DbNameConsts.IndexCreatingDocumentList,
+										DbNameConsts.DocumentGetTable,
+										DbNameConsts.DocumentGetList,
+
+										DbNameConsts.CoefficientsForPrice,
+										DbNameConsts.FolderForCoef,
+										DbNameConsts.TableOnC,
+
+										DbNameConsts.ImportBaseTitle,
+										DbNameConsts.ImportBaseReport,
+										DbNameConsts.ImportBaseIndicator,
+										DbNameConsts.CreatingReportInterface,
+										DbNameConsts.Value3InList,
+										DbNameConsts.ValueReportList,
+
+										DbNameConsts.ProviderList,
+										DbNameConsts.FolderOffers,
+										DbNameConsts.Offer,
+										DbNameConsts.FolderTariff,
+										DbNameConsts.Tariff
+                                    };
+
+            Log.Instance.WriteStartInfo(waitDialog);
+
+            waitDialog.SetMessage("Перенос данных в индексной БД...");
+            LoadIndexes(newConnect, oldConnection, waitDialog);
+        }
+
+        private static void ConvertAllCodif(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog, bool slow = false)
+        {
+            // Fetched once and reused for every codifier file in the loop below.
+            List<IDatabaseStructureTable> tables = VellaTix_OLD.GetCodifTables();
+
+            // Timing is switched off here while the other two phases switch it on, so running
+            // codifiers after them does not keep their timing mode.
+            waitDialog.DoTiming = false;
+            waitDialog.SetMessage("Очистка таблиц в базах кодификатора...");
+
+            // Files are handled in the order GetFiles returns them. A missing folder makes
+            // GetFiles throw DirectoryNotFoundException, which stops the phase before any loader
+            // runs.
+            foreach (FileInfo codificatorFileInfo in new DirectoryInfo(oldConnection.PathToNsiFiles).GetFiles("*.mdb"))
+            {
+                RbIndArosCodificator.CrateDatabaseFile(codificatorFileInfo.FullName, tables);
+            }
+
+            waitDialog.SetMessage("Перенос данных в базах кодификатора...");
+            // Both loaders get the same connections and dialog; slow only picks which one runs.
+            if (slow) LoadCodifSlow(newConnect, oldConnection, waitDialog);
+            else LoadCodif(newConnect, oldConnection, waitDialog);
+        }
+        private static void ConvertRbIndNew(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection)
+        {
+            
+        }
+
+        private static void LoadIndexes(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        {
+            
+        }
+
+        /// <summary>
+        /// Scans CodifList row by row and returns the Name of the first row whose Codifname equals
+        /// fileName exactly, with a case-sensitive match. If no row matches, or anything inside
+        /// fails, such as opening the connection or casting a null cell to string, the exception is
+        /// swallowed and fileName itself comes back. For example, "abc.mdb" with no matching row
+        /// returns "abc.mdb", and the method passes no exception on.
+        /// </summary>
+        private static string GetCodifname(string fileName, IRbIndArosConnectionFull oldConnection)
+        {
+            try
+            {
+                // The table is read through a connection from SPFactory rather than either of the
+                // connections given to the method.
+                IArosConnection conn = SPFactory.CreateAndOpenArosConnection();
+                IDataReader reader = conn.ExecuteReader(Select(DbNameConsts.CodifList, "*"));
+                while (reader.Read())
+                {
+                    if (fileName == (string)reader["Codifname"])
+                    {
+                        return (string)reader["Name"];
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+
+            return fileName;
+        }
+
+        private static void LoadCodif(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        {
+            
+        }
+
+        private static void LoadCodifSlow(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        {
+       
+        }
+
+        private static void LoadFromNormatives(IRbIndArosConnectionFull newConnect, IWaitDialog waitDialog)
+        {
+           
+        }
+
+        private static void LoadFromNormative(Guid id, string name, string prefix, string region)
+        {
+            
+        }
+
+        /// <summary>
+        /// Same text builder as in Main: arguments are inserted unquoted, so
+        /// Select(DbNameConsts.CodifList, "*") gives SELECT * FROM followed by that constant's
+        /// value.
+        /// </summary>
+        private static string Select(string table, string fields)
+        {
+            return String.Format("SELECT {0} FROM {1}", fields, table);
+        }
+        #endregion Private Operations
+    }
+}

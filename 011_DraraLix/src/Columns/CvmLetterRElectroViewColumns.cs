@@ -1,0 +1,87 @@
+/*
+ * Builds the column set of the combined letter-R and electrical grid view from the saved
+ * LetterRElectro column settings. Each setting is passed by field name to ColumnFactory. Every
+ * column returned receives the setting's caption, read-only flag, width and frozen state, is
+ * refreshed with UpdateView and is appended in settings order.
+ */
+namespace DraraLix.Columns
+{
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using CaltabexCommonWpf.BaseViewModel;
+    using CaltabexCommonWpf.TreeDataGrid.Column;
+    using MellaTix.Column;
+    using MellaTix.Columns;
+    using EvroNix.EstimateLocal.Columns;
+    using ElneRa.Interfaces;
+
+    public class CvmLetterRElectroViewColumns : SimpleVM, IVM_LayerColumns, ITreeDataGridColumnsProvider
+    {
+        protected IVM_Layer Model
+        {
+            get { return null; }
+            set { }
+        }
+
+        public int FrozenColumnsCount => 0;
+
+        public bool IsMainView => true;
+
+        public bool IsLetterRView => true;
+
+        public bool IsElectroView => true;
+
+        public bool IsAct => true;
+
+        public bool IsBasicView => true;
+
+        public bool IsResourceView => true;
+
+        public bool IsSua => true;
+
+        public bool IsActBasicView => true;
+
+        public bool IsActResourceView => true;
+
+        public bool IsActSua => true;
+
+        protected IColumnInfoDictionary Serializer => null;
+
+        public IEnumerable<IVM_LayerColumn> Columns
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The columns are built once here; nothing in this class adds or removes them afterwards.
+        /// </summary>
+        public CvmLetterRElectroViewColumns(IVM_Layer context)
+        {
+            this.Model = context;
+            this._columns = new ObservableCollection<IVM_LayerColumn>();
+            foreach (IColumnInfo columnInfo in this.Serializer.LetterRElectroColumns)
+            {
+                // Settings whose field name yields a null column are dropped, so the view can hold
+                // fewer columns than there are settings.
+                IVM_LayerColumn vm_LayerColumn = ColumnFactory.Instance.TryGenColumn(columnInfo.FieldName);
+                if (vm_LayerColumn != null)
+                {
+                    vm_LayerColumn.HeaderTextFormatted = columnInfo.CaptionFormatted;
+                    vm_LayerColumn.ReadOnly = !columnInfo.AllowEdit;
+                    vm_LayerColumn.Width = columnInfo.Width;
+                    // Only an exact true freezes the column; false leaves it scrollable.
+                    vm_LayerColumn.IsFrozen = columnInfo.IsFrozen == true;
+                    vm_LayerColumn.UpdateView();
+                    this._columns.Add(vm_LayerColumn);
+                }
+            }
+        }
+
+        private IVM_Layer _model;
+
+        private ObservableCollection<IVM_LayerColumn> _columns;
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * WPF user control for an object estimate; its XAML has no child elements, so it shows nothing of
+ * its own.
+ */
+using System.Windows.Controls;
+using ArosCommon.Utils;
+using Xceed.Wpf.AvalonDock;
+
+namespace ArosLeader
+{
+    /// <summary>
+    /// Interaction logic for ArosObjectEstimateControl.xaml
+    /// </summary>
+    public partial class ArosObjectEstimateControl : UserControl
+    {
+        public ArosObjectEstimateControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

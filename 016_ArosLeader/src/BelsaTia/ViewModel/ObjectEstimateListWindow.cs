@@ -1,0 +1,260 @@
+/*
+ * View model for the docked window that lists object estimates. It exposes one command property
+ * per toolbar action, each paired by name with an Execute method and a CanExecute check. It also
+ * implements the three mark operations its base class declares abstract. Every CanExecute method
+ * in this class returns true, so no command's enabled state depends on window or selection state.
+ */
+using System;
+using System.Windows.Media;
+
+using CaltabexCommonWpf.Commands;
+
+namespace BelsaTia.ViewModel
+{
+	public class ObjectEstimateListWindow :
+		VmCaltabexMarkableViewConnector
+	{
+		/// <summary>
+		/// Icon always returns null.
+		/// </summary>
+		public ImageSource Icon { get { return null; } }
+
+		private void OpenObjectEstimate(object sender, BriveTix.ControlOpenEventArgs controlOpenEventArgs)
+		{
+		}
+
+		/// <summary>
+		/// This handler takes sender and EventArgs, unlike the parameterless base UpdateAllButtons
+		/// hook, so it fits an EventHandler-style control event.
+		/// </summary>
+		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
+		{
+		}
+
+		/// <summary>
+		/// The base OnClose calls this after its own close handling.
+		/// </summary>
+		protected override void CaltabexViewDispose()
+		{
+		}
+
+		protected override void CaltabexViewSelectCurrentCell()
+		{
+		}
+
+		private void InitCommands()
+		{
+		}
+
+		#region CommandsExecute
+
+		/// <summary>
+		/// HideShowTree is the only command here with no CanExecute method to pair with.
+		/// </summary>
+		private void ExecuteHideShowTreeCommand()
+		{
+		}
+
+		private bool CanExecuteImportCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteImportCommand()
+		{
+		}
+
+		private bool CanExecuteExportCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteExportCommand()
+		{
+		}
+
+		private bool CanExecuteOpenReadOnlyCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteOpenReadOnlyCommand()
+		{
+		}
+
+		private bool CanExecutePrintCommand()
+		{
+			return true;
+		}
+
+		private void ExecutePrintCommand()
+		{
+		}
+
+		private bool CanExecuteWordWrapCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteWordWrapCommand()
+		{
+		}
+
+		private bool CanExecuteRefreshCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteRefreshCommand()
+		{
+		}
+
+		private bool CanExecuteRedoCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteRedoCommand()
+		{
+		}
+
+		private bool CanExecuteUndoCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteUndoCommand()
+		{
+		}
+
+		private bool CanExecuteFindCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteFindCommand()
+		{
+		}
+
+		private bool CanExecuteDoubleCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteDoubleCommand()
+		{
+		}
+
+		private bool CanExecuteDeleteCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteDeleteCommand()
+		{
+		}
+
+		private bool CanExecuteEditCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteEditCommand()
+		{
+		}
+
+		private bool CanExecuteAddItemCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteAddItemCommand()
+		{
+		}
+
+		private bool CanExecuteAddGroupCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteAddGroupCommand()
+		{
+		}
+
+		private bool CanExecuteSelectCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteSelectCommand()
+		{
+		}
+
+		#endregion
+
+		#region Commands
+
+		/// <summary>
+		/// Every command property has a public setter, so any holder of the view model can replace
+		/// a command.
+		/// </summary>
+		public AbstractCommand HideShowTreeCommand { get; set; }
+		public AbstractCommand SelectCommand { get; set; }
+		public AbstractCommand OpenReadOnlyCommand { get; set; }
+		public AbstractCommand AddGroupCommand { get; set; }
+		public AbstractCommand AddItemCommand { get; set; }
+		public AbstractCommand EditCommand { get; set; }
+		public AbstractCommand DeleteCommand { get; set; }
+		public AbstractCommand DoubleCommand { get; set; }
+		public AbstractCommand PrintCommand { get; set; }
+		public AbstractCommand ExportCommand { get; set; }
+		public AbstractCommand ImportCommand { get; set; }
+		public AbstractCommand FindCommand { get; set; }
+		public AbstractCommand UndoCommand { get; set; }
+		public AbstractCommand RedoCommand { get; set; }
+		public AbstractCommand RefreshCommand { get; set; }
+		public AbstractCommand WordWrapCommand { get; set; }
+
+		#endregion
+
+		#region MarkCommands
+
+		/// <summary>
+		/// Overrides a base check that already returns true; the mark-all and mark-one checks keep
+		/// the base versions.
+		/// </summary>
+		protected override bool CanExecuteUnMarkAllCommand()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// These three overrides are required because the base class declares the mark executes
+		/// abstract.
+		/// </summary>
+		protected override void ExecuteUnMarkAllCommand()
+		{
+		}
+
+		protected override void ExecuteMarkAllCommand()
+		{
+		}
+
+		protected override void ExecuteMarkOneCommand()
+		{
+		}
+
+		#endregion
+
+		#region UpdateAllButtons
+
+		/// <summary>
+		/// Replaces the base class's empty override with another empty body.
+		/// </summary>
+		protected override void UpdateAllButtons()
+		{
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,76 @@
+/*
+ * Base class for dock-window view models that wrap a Windows Forms control in a WindowsFormsHost.
+ * It gives subclasses overridable hooks for cell selection, disposal and button refresh.
+ */
+using System.Windows;
+using System.Windows.Forms;
+using System.Windows.Forms.Integration;
+
+using CaltabexCommon;
+
+
+using ElneRa;
+
+namespace BelsaTia.ViewModel
+{
+	public abstract class VmCaltabexViewConnector :
+		DockWindowViewModel
+	{
+		public WindowsFormsHost Content { get; protected set; }
+
+		private WinFormsContextMenuConnector Connector { get; set; }
+
+		public bool InitInProcess { get; set; } = true;
+
+		/// <summary>
+		/// Focuses the hosted child only when InitInProcess is false; while it keeps its initial
+		/// true, loading does nothing.
+		/// </summary>
+		private void ContentOnLoaded(object sender, RoutedEventArgs routedEventArgs)
+		{
+			if (InitInProcess)
+				return;
+			InitInProcess = false;
+			Content.Child.Focus();
+		}
+
+		protected ContextMenuStrip CaltabexContextMenu { get; set; }
+
+
+		protected virtual void CaltabexViewSelectCurrentCell()
+		{
+		}
+
+		protected virtual void CaltabexViewDispose()
+		{
+		}
+
+		/// <summary>
+		/// The base close handling runs first, then the subclass disposal hook.
+		/// </summary>
+		protected override void OnClose()
+		{
+			base.OnClose();
+			CaltabexViewDispose();
+			
+		}
+
+		protected virtual void UpdateAllButtons()
+		{
+		}
+
+		/// <summary>
+		/// Returns without subscribing when the hosted child does not implement
+		/// IAPICaltabexControlBase, including when there is no child.
+		/// </summary>
+		private void SubscribeControlEvents()
+		{
+			var control = Content.Child as IAPICaltabexControlBase;
+			if (control == null)
+				return;
+
+			control.UpdateAllButtons += CaltabexViewDispose;
+
+		}
+	}
+}

@@ -1,0 +1,61 @@
+/*
+ * Wraps any view model in a dialog window owned by the main window, using one lazily created
+ * shared instance. Before wrapping, a normative-base picker's current selection is copied into
+ * IncomingResults.
+ */
+using System.Windows;
+using ArosCommonWpf;
+using ArosLeader.ServicesManager;
+using ArosLeader.ViewModel;
+
+namespace ArosLeader
+{
+    public class DialogCreator : AbstractDialogCreator
+    {
+        #region Static
+
+        static DialogCreator _instance;
+
+        public static DialogCreator Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new DialogCreator();
+                }
+                return _instance;
+            }
+        }
+
+        #endregion
+
+        static Window Create(object vm)
+        {
+            // Making the main window the owner keeps the dialog above it and lets it close and
+            // minimize along with it.
+            var dialog = new Dialog
+            {
+                DataContext = vm,
+                Owner = AppManager.MainWindow
+            };
+            return dialog;
+        }
+
+        protected override Window ViewModelToWindow(object vm)
+        {
+            // Специальная обработка для некоторых VM
+            switch (vm)
+            {
+                // Only the selection present when the window is built is copied here.
+                case VmNormativeBasesList vm_nb:
+                    IncomingResults = vm_nb.SelectedBase;
+                    break;
+            }
+
+            // Во всех остальных случаях
+            var dialog = Create(vm);
+            return dialog;
+        }
+    }
+}

@@ -1,0 +1,227 @@
+/*
+ * Groups the import and export commands that a local estimate exposes for common references,
+ * indexes, codificators, NrAndSp, Inform, formulas and technical-part charges. Each command is an
+ * ICommand property with a private setter, and most have a private CanExecute and Execute pair.
+ * The constructor assigns nothing, so every command property stays null unless code inside this
+ * class sets it. Every CanExecute method returns true, and every Execute method has an empty body,
+ * so running a handler changes no state.
+ */
+using System.Windows;
+using System.Windows.Input;
+using ArosCommonWpf.BaseViewModel;
+using ArosData.Model.User;
+using ArosData.Model.User.Enums;
+using DanetCodificator;
+using DatabaseContent;
+using BrisaZo;
+using DefaultVedomostControls.CustomDocuments.Forms.StimulCoefficients;
+using VisibilityEstate;
+using XArosTemplateGenerator;
+using BrisaZo.TrafficMarks;
+using ArosLeader.ViewModel.TrafficMarks;
+using ElneRa;
+using CreatingReports.Forms;
+using XArosTemplateGenerator.ArosLeaderAssemblyTemplateConstructor;
+
+namespace ArosLeader.ViewModel
+{
+    public class ImportExportCommands : SimpleVM
+    {
+        #region fields
+        private IVmDockRootWindow _root;
+        #endregion
+        #region constructors
+        /// <summary>
+        /// Keeps nothing from root, so _root and all command properties remain at their defaults.
+        /// </summary>
+        public ImportExportCommands(IVmDockRootWindow root)
+        {
+        }
+        #endregion
+        #region properties
+
+        /// <summary>
+        /// The getter returns default instead of _root, so reads give null even after an
+        /// assignment.
+        /// </summary>
+        private IVmDockRootWindow Root
+        {
+            get
+            {
+                return default;
+            }
+            set
+            {
+                _root = value;
+            }
+        }
+        #endregion
+
+        #region public commands
+        #region import
+        #region FormulaReference
+
+        /// <summary>
+        /// This always returns true, so this predicate never disables the command.
+        /// </summary>
+        private bool CanExecuteImportFormulaReferenceCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteImportFormulaReferenceCommand()
+        {
+        }
+
+        #endregion
+
+        #region ImportNrAndSpCommand
+
+        /// <summary>
+        /// NrAndSp and Inform have only an Execute method here, with no CanExecute method.
+        /// </summary>
+        private void ExecuteImportNrAndSpCommand()
+        {
+        }
+
+        #endregion
+
+        #region ImportInformCommand
+
+        private void ExecuteImportInformCommand()
+        {
+        }
+
+        #endregion
+
+        #region ImportIndexesCommand
+
+        private bool CanExecuteImportIndexesCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteImportIndexesCommand()
+        {
+        }
+
+        #endregion
+
+        #region ImportCodificatorCommand
+
+        private bool CanExecuteImportCodificatorCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteImportCodificatorCommand()
+        {
+        }
+        #endregion
+        #endregion
+
+        /// <summary>
+        /// Only code inside this class can assign these auto-properties because their setters are
+        /// private, and each one reads null until it is assigned.
+        /// </summary>
+        public ICommand ImportIndexesCommand
+        {
+            get;
+            private set;
+        }
+
+        public ICommand ImportCodificatorCommand
+        {
+            get;
+            private set;
+        }
+
+        public ICommand ImportNrAndSpCommand
+        {
+            get;
+            private set;
+        }
+
+        public ICommand ImportInformCommand
+        {
+            get;
+            private set;
+        }
+
+        public ICommand ImportCommonReferencesCommand
+        {
+            get;
+            private set;
+        }
+
+        public ICommand ImportFormulaReferenceCommand
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// This name has no Command suffix, so a binding path must use ImportTehPartCharges
+        /// exactly.
+        /// </summary>
+        public ICommand ImportTehPartCharges
+        {
+            get;
+            private set;
+        }
+
+        #region НаценкиТехЧасти
+        private bool CanExecuteImportTehPartCharges()
+        {
+            return true;
+        }
+
+        private void ExecuteImportTehPartCharges()
+        {
+        }
+
+        #endregion
+
+        #region ImportCommonReferencesCommand
+        private bool CanExecuteImportCommonReferencesCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteImportCommonReferencesCommand()
+        {
+        }
+        #endregion
+        #region ExportCommonReferencesCommand
+        public ICommand ExportCommonReferencesCommand
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// default for the Visibility enum is Visible, so the export entry is always shown.
+        /// </summary>
+        public Visibility ExportCommonReferencesVisibility
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+        private bool CanExecuteExportCommonReferencesCommand()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Executing this changes no state and raises no property change notification.
+        /// </summary>
+        private void ExecuteExportCommonReferencesCommand()
+        {
+        }
+        #endregion
+        #endregion
+    }
+}

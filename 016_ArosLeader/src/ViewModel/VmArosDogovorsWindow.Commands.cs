@@ -1,0 +1,291 @@
+/*
+ * View model for the contracts window, built on VmArosMarkableViewConnector, which adds marking to
+ * the usual view connector. It publishes twelve AbstractCommand properties, each with a private
+ * CanExecute and Execute pair, and overrides the marking, disposal, cell-selection and
+ * button-refresh hooks. Every CanExecute here returns true, so command availability never depends
+ * on view state. InitCommands assigns no property, so the commands stay null until they are set
+ * from outside.
+ */
+using System;
+using System.Windows.Media;
+using ArosCommonWpf.Commands;
+using LanreMex;
+using Configurator;
+using BriveTix;
+using xArosDialogs;
+using CoObjectErrorEventArgs = DaNet25f.CoObjectErrorEventArgs;
+using CoValidateDataEventArgs = DaNet25f.CoValidateDataEventArgs;
+
+namespace ArosLeader.ViewModel
+{
+    /// <summary>
+    /// Only unmark-all overrides its CanExecute here; mark-all and mark-one override just the
+    /// Execute side, so any enabling check for them comes from the base class.
+    /// </summary>
+    public class VmArosDogovorsWindow : VmArosMarkableViewConnector
+    {
+        #region Events
+        /// <summary>
+        /// Has the shape of a handler for an event that carries ControlOpenEventArgs; it reads
+        /// nothing from the arguments.
+        /// </summary>
+        private void ControlOnOpenDocument(object sender, ControlOpenEventArgs controlOpenEventArgs)
+        {
+        }
+
+        /// <summary>
+        /// Matches EventHandler; it neither calls UpdateAllButtons nor changes any state.
+        /// </summary>
+        private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
+        {
+        }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Always returns null, so bound image targets get no image.
+        /// </summary>
+        public ImageSource Icon
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// All command properties are auto-implemented with public setters and start as null.
+        /// </summary>
+        public AbstractCommand SelectCommand { get; set; }
+
+        public AbstractCommand AddGroupCommand { get; set; }
+
+        public AbstractCommand AddItemCommand { get; set; }
+
+        public AbstractCommand EditCommand { get; set; }
+
+        public AbstractCommand DeleteCommand { get; set; }
+
+        public AbstractCommand DoubleCommand { get; set; }
+
+        public AbstractCommand PrintCommand { get; set; }
+
+        public AbstractCommand FindCommand { get; set; }
+
+        public AbstractCommand UndoCommand { get; set; }
+
+        public AbstractCommand RedoCommand { get; set; }
+
+        public AbstractCommand RefreshCommand { get; set; }
+
+        public AbstractCommand WordWrapCommand { get; set; }
+
+        #endregion
+
+        #region Actions
+
+        /// <summary>
+        /// Both overrides leave state unchanged, so disposal releases nothing and selecting the
+        /// current cell has no effect in this class.
+        /// </summary>
+        protected override void ArosViewDispose()
+        {
+        }
+
+        protected override void ArosViewSelectCurrentCell()
+        {
+        }
+        #endregion
+
+        #region ICommand actions for commands
+
+        #region InitCommands
+        /// <summary>
+        /// Assigns none of the command properties, so calling it leaves them as they were.
+        /// </summary>
+        private void InitCommands()
+        {
+        }
+        #endregion
+
+        #region UnMarkAllCommand
+        /// <summary>
+        /// Returning true keeps unmark-all enabled even when nothing is marked.
+        /// </summary>
+        protected override bool CanExecuteUnMarkAllCommand()
+        {
+            return true;
+        }
+
+        protected override void ExecuteUnMarkAllCommand()
+        {
+        }
+        #endregion
+
+        #region MarkAllCommand
+        protected override void ExecuteMarkAllCommand()
+        {
+        }
+        #endregion
+
+        #region MarkOneCommand
+        protected override void ExecuteMarkOneCommand()
+        {
+        }
+        #endregion
+
+        #region PrintCommand
+        /// <summary>
+        /// Print stays enabled whatever the selection or data.
+        /// </summary>
+        private bool CanExecutePrintCommand()
+        {
+            return true;
+        }
+
+        private void ExecutePrintCommand()
+        {
+        }
+        #endregion
+
+        #region WordWrapCommand
+        /// <summary>
+        /// Word wrap can always be toggled; this class holds no wrap flag of its own.
+        /// </summary>
+        private bool CanExecuteWordWrapCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteWordWrapCommand()
+        {
+        }
+        #endregion
+
+        #region RefreshCommand
+        private bool CanExecuteRefreshCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteRefreshCommand()
+        {
+        }
+        #endregion
+
+        #region RedoCommand
+        private bool CanExecuteRedoCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteRedoCommand()
+        {
+        }
+        #endregion
+
+        #region UndoCommand
+        private bool CanExecuteUndoCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteUndoCommand()
+        {
+        }
+        #endregion
+
+        #region FindCommand
+        private bool CanExecuteFindCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteFindCommand()
+        {
+        }
+        #endregion
+
+        #region DoubleCommand
+        private bool CanExecuteDoubleCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteDoubleCommand()
+        {
+        }
+        #endregion
+
+        #region DeleteCommand
+        /// <summary>
+        /// Delete is allowed even with no current row, because the check inspects nothing.
+        /// </summary>
+        private bool CanExecuteDeleteCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteDeleteCommand()
+        {
+        }
+        #endregion
+
+        #region EditCommand
+        private bool CanExecuteEditCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteEditCommand()
+        {
+        }
+        #endregion
+
+        #region AddItemCommand
+        private bool CanExecuteAddItemCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteAddItemCommand()
+        {
+        }
+
+        #endregion
+
+        #region AddGroupCommand
+        private bool CanExecuteAddGroupCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteAddGroupCommand()
+        {
+        }
+
+        #endregion
+
+        #region SelectCommand
+        private bool CanExecuteSelectCommand()
+        {
+            return true;
+        }
+
+        private void ExecuteSelectCommand()
+        {
+        }
+        #endregion
+
+        #endregion
+
+        #region ICommand event initiators for commands
+
+        /// <summary>
+        /// Overrides the base button-refresh hook without touching any command.
+        /// </summary>
+        protected override void UpdateAllButtons()
+        {
+        }
+
+        #endregion
+    }
+}

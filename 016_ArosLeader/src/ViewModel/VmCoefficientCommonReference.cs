@@ -1,0 +1,477 @@
+/*
+ * Acts as the view model behind the shared coefficient catalog's toolbar, exposing one command
+ * property per button, all created in InitCommands. Button visibility and enabled state are copied
+ * from the hosted control by UpdateAllButtons, which runs whenever the control raises its
+ * drag-array or update-buttons events. The mark commands share one flow: rebuild DictForCommon,
+ * change its entry under key 1100, then push the whole dictionary through
+ * ArosMarkableViewConnector.ApplyMarks. Drag insertion is enabled only while the control's
+ * DragBuffer holds a table, and the icon and the shopping button both depend on Type.
+ */
+using System;
+using System.Windows;
+using System.Windows.Media;
+using ArosCommonWpf.Parent;
+namespace ArosLeader.ViewModel
+{
+	public class VmCoefficientCommonReference : VmArosMarkableViewConnector, ElneRa.IInsertableReference
+	{
+		/// <summary>
+		/// Any Type other than WithLines or WithoutLines yields null, so a bound image element
+		/// shows nothing.
+		/// </summary>
+		public ImageSource Icon
+		{
+			get
+			{
+				if (this.Type == CoefficientReferenceType.WithLines)
+				{
+					return SetterForICON.CoeffitientIconWithLines;
+				}
+				if (this.Type == CoefficientReferenceType.WithoutLines)
+				{
+					return SetterForICON.CoeffitientIconWithoutLines;
+				}
+				return null;
+			}
+		}
+		/// <summary>
+		/// Re-reading button state here is what turns InsertRecordFromDragArrayCommand on as soon
+		/// as the control has built a drag buffer with a table.
+		/// </summary>
+		private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
+		{
+			UpdateAllButtons();
+		}
+		/// <summary>
+		/// Recomputes every toolbar flag in one pass whenever the control reports a state change.
+		/// </summary>
+		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
+		{
+			UpdateAllButtons();
+		}
+		protected override void ArosViewDispose()
+		{
+		}
+		protected override void ArosViewSelectCurrentCell()
+		{
+		}
+		public ArosCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Must run before UpdateAllButtons or any mark executor, since those dereference
+		/// InsertRecordFromDragArrayCommand and UnMarkAllCommand and would throw
+		/// NullReferenceException on unset properties. Commands from ShortNameCommand on get a
+		/// predicate that always returns true, so their can-execute never blocks them.
+		/// </summary>
+		private void InitCommands()
+		{
+			InsertRecordFromDragArrayCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteInsertRecordFromDragArrayCommand, CanExecuteInsertRecordFromDragArrayCommand);
+			HideShowTreeCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteHideShowTreeCommand, CanExecuteHideShowTreeCommand);
+			AddGroupCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteAddGroupCommand, CanExecuteAddGroupCommand);
+			AddItemCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteAddItemCommand, CanExecuteAddItemCommand);
+			EditCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteEditCommand, CanExecuteEditCommand);
+			DeleteCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteDeleteCommand, CanExecuteDeleteCommand);
+			DoubleCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteDoubleCommand, CanExecuteDoubleCommand);
+			ImportCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteImportCommand, CanExecuteImportCommand);
+			ExportCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteExportCommand, CanExecuteExportCommand);
+			UndoCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteUndoCommand, CanExecuteUndoCommand);
+			RedoCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteRedoCommand, CanExecuteRedoCommand);
+			ShortNameCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteShortNameCommand, () => true);
+			MultiLineShortNameCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMultiLineShortNameCommand, () => true);
+			CopyCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteCopyCommand, () => true);
+			PasteCommand = new ArosCommonWpf.Commands.BaseCommand(ExecutePasteCommand, () => true);
+			MarkAllCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMarkAllCommand, () => true);
+			UnMarkAllCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteUnMarkAllCommand, () => true);
+			MarkOneCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMarkOneCommand, () => true);
+		}
+		private bool CanExecuteInsertRecordFromDragArrayCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteInsertRecordFromDragArrayCommand()
+		{
+		}
+
+		private void ExecutePasteCommand()
+		{
+		}
+
+		private void ExecuteCopyCommand()
+		{
+		}
+
+		private bool CanExecuteExportCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteExportCommand()
+		{
+		}
+
+		private bool CanExecuteImportCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteImportCommand()
+		{
+		}
+
+        /// <summary>
+        /// Refreshing first makes the dictionary match the current marks before the change. A
+        /// missing 1100 key leaves the dictionary unchanged, but it is still applied.
+        /// UnMarkAllCommand then stays disabled until ExecuteMarkAllCommand enables it again.
+        /// </summary>
+        protected override void ExecuteUnMarkAllCommand()
+        {
+            RefreshDictForCommon();
+            var dictForCommon = DictForCommon;
+            if(dictForCommon.ContainsKey(1100))
+            {
+                dictForCommon[1100] = false;
+            }
+            ArosMarkableViewConnector.ApplyMarks(DictForCommon);
+            UnMarkAllCommand.IsEnabled = false;
+        }
+
+        /// <summary>
+        /// Mirrors ExecuteUnMarkAllCommand: sets the 1100 entry to true and re-enables
+        /// UnMarkAllCommand.
+        /// </summary>
+        protected override void ExecuteMarkAllCommand()
+        {
+            RefreshDictForCommon();
+            var dictForCommon = DictForCommon;
+            if(dictForCommon.ContainsKey(1100))
+            {
+                dictForCommon[1100] = true;
+            }
+            ArosMarkableViewConnector.ApplyMarks(DictForCommon);
+            UnMarkAllCommand.IsEnabled = true;
+        }
+
+        /// <summary>
+        /// Toggles the 1100 entry, so true becomes false and false becomes true. Unlike the
+        /// mark-all pair, it leaves UnMarkAllCommand.IsEnabled as it was.
+        /// </summary>
+        protected override void ExecuteMarkOneCommand()
+        {
+            RefreshDictForCommon();
+            var dictForCommon = DictForCommon;
+            if(dictForCommon.ContainsKey(1100))
+            {
+                dictForCommon[1100] = !dictForCommon[1100];
+            }
+            ArosMarkableViewConnector.ApplyMarks(DictForCommon);
+        }
+		private void ExecuteMultiLineShortNameCommand()
+		{
+		}
+
+		private void ExecuteShortNameCommand()
+		{
+		}
+		private bool CanExecuteRedoCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteRedoCommand()
+		{
+		}
+
+		private bool CanExecuteUndoCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteUndoCommand()
+		{
+		}
+		private bool CanExecuteDoubleCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteDoubleCommand()
+		{
+		}
+
+		private bool CanExecuteDeleteCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteDeleteCommand()
+		{
+		}
+
+		private bool CanExecuteEditCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteEditCommand()
+		{
+		}
+
+		private bool CanExecuteAddItemCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteAddItemCommand()
+		{
+		}
+
+		private bool CanExecuteHideShowTreeCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteHideShowTreeCommand()
+		{
+		}
+
+		private bool CanExecuteAddGroupCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteAddGroupCommand()
+		{
+		}
+		public ArosCommonWpf.Commands.AbstractCommand HideShowTreeCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand AddGroupCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand AddItemCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand EditCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand DeleteCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand DoubleCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand ImportCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand ExportCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand UndoCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand RedoCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand ShortNameCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand CopyCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand PasteCommand
+		{
+			get;
+			set;
+		}
+		public bool ShortNameModeSelect
+		{
+			get;
+			set;
+		}
+		public bool MultiLineShortNameModeSelect
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Evaluated on every read, so it reflects the user's export permission at the moment the
+		/// binding reads it. Collapsed removes the button from layout instead of leaving a gap.
+		/// </summary>
+		public Visibility ExportCommandVisibility
+		{
+			get
+			{
+				if (!ArosUser.HavePermissionRecord(PermissionsAccessType.EditAccessType, Permissions.CoeffitientExport))
+				{
+					return Visibility.Collapsed;
+				}
+				return Visibility.Visible;
+			}
+		}
+		/// <summary>
+		/// Mirrors each flag of the hosted control into this view model, so the toolbar follows
+		/// whatever the control currently allows.
+		/// </summary>
+		protected override void UpdateAllButtons()
+		{
+			// The "as" cast sends both a null ControlForCommon and a control lacking
+			// CommonCommandInterface to the fallback branch.
+			CommonCommandInterface commonCommandInterface = this.ControlForCommon as CommonCommandInterface;
+			if (commonCommandInterface != null)
+			{
+				AddItemVisible = commonCommandInterface.AddItemVisible;
+				AddGroupVisible = commonCommandInterface.AddGroupVisible;
+				EditVisible = commonCommandInterface.EditVisible;
+				DeleteVisible = commonCommandInterface.DeleteVisible;
+				DoubleVisible = commonCommandInterface.DoubleVisible;
+				AddItemEnabled = commonCommandInterface.AddItemEnabled;
+				AddGroupEnabled = commonCommandInterface.AddGroupEnabled;
+				ClipBoardEnabled = commonCommandInterface.ClipBoardEnabled;
+				EditEnabled = commonCommandInterface.EditEnabled;
+				DeleteEnabled = commonCommandInterface.DeleteEnabled;
+				DoubleEnabled = commonCommandInterface.DoubleEnabled;
+				HideShowTreeEnabled = commonCommandInterface.HideShowTreeEnabled;
+				HideShowTreeVisible = commonCommandInterface.HideShowTreeVisible;
+				CopyVisible = commonCommandInterface.CopyVisible;
+				PasteVisible = commonCommandInterface.PasteVisible;
+				MarkVisible = commonCommandInterface.MarkVisible;
+				ExportVisible = commonCommandInterface.ExportVisible;
+				ImportVisible = commonCommandInterface.ImportVisible;
+				RedoEnabled = commonCommandInterface.RedoEnabled;
+				UndoEnabled = commonCommandInterface.UndoEnabled;
+				RedoVisible = commonCommandInterface.RedoVisible;
+				UndoVisible = commonCommandInterface.UndoVisible;
+				ShortNameVisible = commonCommandInterface.ShortNameVisible;
+				MultiLineShortNameVisible = commonCommandInterface.MultiLineShortNameVisible;
+				CopyEnabled = commonCommandInterface.CopyEnabled;
+				PasteEnabled = commonCommandInterface.PasteEnabled;
+				ExportEnabled = commonCommandInterface.ExportEnabled;
+				ImportEnabled = commonCommandInterface.ImportEnabled;
+				MarcOneEnabled = commonCommandInterface.MarcOneEnabled;
+				MarkAllEnabled = commonCommandInterface.MarkAllEnabled;
+				UnMarkAllEnabled = commonCommandInterface.UnMarkAllEnabled;
+				ShoppingVisible = commonCommandInterface.ShoppingVisible;
+			}
+			else
+			{
+				// Fallback defaults: undo, redo, clipboard, copy, paste and unmark-all start
+				// disabled, while add, edit, delete, double, import, export and marking start
+				// enabled and visible.
+				RedoEnabled = false;
+				UndoEnabled = false;
+				RedoVisible = Visibility.Visible;
+				UndoVisible = Visibility.Visible;
+				AddItemVisible = Visibility.Visible;
+				AddGroupVisible = Visibility.Visible;
+				EditVisible = Visibility.Visible;
+				DeleteVisible = Visibility.Visible;
+				DoubleVisible = Visibility.Visible;
+				AddItemEnabled = true;
+				AddGroupEnabled = true;
+				ClipBoardEnabled = false;
+				EditEnabled = true;
+				DeleteEnabled = true;
+				DoubleEnabled = true;
+				HideShowTreeVisible = Visibility.Visible;
+				CopyVisible = Visibility.Visible;
+				PasteVisible = Visibility.Visible;
+				MarkVisible = Visibility.Visible;
+				ImportVisible = Visibility.Visible;
+				ExportVisible = Visibility.Visible;
+				ShortNameVisible = Visibility.Visible;
+				MultiLineShortNameVisible = Visibility.Visible;
+				CopyEnabled = false;
+				PasteEnabled = false;
+				ExportEnabled = true;
+				ImportEnabled = true;
+				MarcOneEnabled = true;
+				MarkAllEnabled = true;
+				UnMarkAllEnabled = false;
+				// For example, a WithLines catalog gets Collapsed here and a WithoutLines catalog
+				// gets Visible; any other Type also gets Collapsed.
+				ShoppingVisible = this.Type == CoefficientReferenceType.WithoutLines ? Visibility.Visible : Visibility.Collapsed;
+			}
+			// Runs after either branch, so drag insertion never depends on the control's flags. A
+			// null Control gives a null DragBuffer and therefore false, as does a buffer whose
+			// DTable is null.
+			InsertRecordFromDragArrayCommand.IsEnabled = DragBuffer != null && DragBuffer.DTable != null;
+		}
+
+		/// <summary>
+		/// Returns null while no control is attached, which callers such as UpdateAllButtons must
+		/// check for.
+		/// </summary>
+		public ZalviRix.IArosDragable DragBuffer
+		{
+			get
+			{
+				return Control == null ? null : Control.DragBuffer;
+			}
+		}
+		public event EventHandler InsertByDragArray;
+
+		protected void OnInsertByDragArray()
+		{
+			// Copying the delegate to a local keeps a handler removed between the null check and
+			// the call from causing a null invocation.
+			EventHandler eventHandler = InsertByDragArray;
+			if (eventHandler != null)
+			{
+				eventHandler(this, EventArgs.Empty);
+			}
+		}
+
+		public bool InsertVisible
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// Derived on read from InsertVisible; false collapses the drag-insert button rather than
+		/// hiding it.
+		/// </summary>
+		public Visibility InsertRecordFromDragArrayVisibility
+		{
+			get
+			{
+				return InsertVisible ? Visibility.Visible : Visibility.Collapsed;
+			}
+		}
+	}
+}

@@ -1,0 +1,166 @@
+/*
+ * Serves as the view model for a docked window listing the coefficients of a price list's
+ * technical part. Callers fill in the price identity, the old normative base ids and the
+ * ToEstimateAction. ToEstimate forwards to that action, and UpdateContent queues a layout-scheme
+ * load for the matching price. Closing saves the layout scheme before handing off to the base
+ * close.
+ */
+using System.Windows;
+using System.Windows.Forms.Integration;
+using List_Table;
+using System;
+using System.ComponentModel;
+using System.Windows.Media;
+using LanreMex;
+using TechnicalPartReference;
+using System.Windows.Threading;
+using Aros.Tools;
+using ArosCommonWpf.Parent;
+using ElneRa;
+namespace ArosLeader.ViewModel
+{
+	internal class VmCoefficientFromTechnicalPartReference : DockWindowViewModel, IVmCoefficientFromTechnicalPartReference, IVmDockWindow, INotifyPropertyChanged
+	{
+		public ImageSource Icon
+		{
+			get
+			{
+				return null;
+			}
+		}
+		private bool CanExecuteInsertRecordFromDragArrayCommand()
+		{
+			return true;
+		}
+
+		private void ExecuteInsertRecordFromDragArrayCommand()
+		{
+		}
+
+		private void ExecuteMultiLineShortNameCommand()
+		{
+		}
+
+		private void ExecuteShortNameCommand()
+		{
+		}
+		public bool ShortNameModeSelect
+		{
+			get;
+			set;
+		}
+		public bool MultiLineShortNameModeSelect
+		{
+			get;
+			set;
+		}
+		public WindowsFormsHost Content
+		{
+			get;
+			protected set;
+		}
+		/// <summary>
+		/// Saving before the base call captures the layout ahead of whatever the base close does.
+		/// </summary>
+		protected override void OnClose()
+		{
+			SaveLayoutSheme();
+			base.OnClose();
+		}
+		public override bool IsSelected
+		{
+			get;
+			set;
+		}
+		public int PriceTypeSystem
+		{
+			get;
+			set;
+		}
+		public string PriceCode
+		{
+			get;
+			set;
+		}
+		public string PriceName
+		{
+			get;
+			set;
+		}
+		public Action ToEstimateAction
+		{
+			get;
+			set;
+		}
+		public Guid IdOldNormativeBase
+		{
+			get;
+			set;
+		}
+		public Guid IdOldRecordNormativeBase
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Always true, paired with an empty InvalidDescription, so this window never reports a
+		/// validation error.
+		/// </summary>
+		public bool IsValid
+		{
+			get
+			{
+				return true;
+			}
+		}
+
+		public string InvalidDescription
+		{
+			get
+			{
+				return string.Empty;
+			}
+		}
+		public ArosCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand ShortNameCommand
+		{
+			get;
+			set;
+		}
+		public ArosCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// A null ToEstimateAction makes this a no-op instead of throwing.
+		/// </summary>
+		private void ToEstimate()
+		{
+			if (ToEstimateAction != null)
+			{
+				ToEstimateAction();
+			}
+		}
+
+		/// <summary>
+		/// BeginInvoke queues the work on the calling thread's dispatcher, so the comparison reads
+		/// PriceCode when the queued work runs, not at call time. The scheme loads only when
+		/// PriceCode equals GlobalTvm.Code; a different code leaves the layout untouched.
+		/// </summary>
+		public void UpdateContent()
+		{
+			Dispatcher.CurrentDispatcher.BeginInvoke((Action)(() =>
+			{
+				if (PriceCode == GlobalTvm.Code)
+				{
+					UiLayoutDispatcher.LayoutDispatcher.LaloutSheme.LoadSheme("CoefficientsPriceSheme");
+				}
+			}));
+		}
+	}
+}

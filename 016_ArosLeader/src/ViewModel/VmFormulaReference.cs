@@ -1,0 +1,262 @@
+/*
+ * Serves as the view model behind the formula reference panel. It derives from
+ * VmArosViewConnector, overriding its dispose, select-current-cell and update-all-buttons hooks,
+ * and exposes AbstractCommand properties for the panel's buttons and menu items to bind to.
+ * InitCommands builds every command as a RelayCommand that pairs an execute method with a
+ * can-execute predicate, so it has to run before the view reads those properties, or the bindings
+ * find null. The five display-mode flags always read true, and the button visibilities and Icon
+ * are get-only values the view reads.
+ */
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using System.Windows.Media;
+using ArosCommonWpf.Commands;
+using ZalviRix;
+using ElneRa;
+using ElneRa.ViewContainerManaging;
+using ArosViews;
+
+namespace ArosLeader.ViewModel
+{
+    [SuppressMessage("ReSharper", "InconsistentNaming")]
+    public class VmFormulaReference : VmArosViewConnector, IVmDockFormulaReferense
+    {
+        /// <summary>
+        /// Get-only auto-property, so by the rules of the language it can only be assigned in a
+        /// constructor of this class.
+        /// </summary>
+        public ImageSource Icon { get; }
+
+        #region Private Methods
+        private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
+        {
+        }
+
+        #endregion Private Methods
+
+        #region Aros viewing view model
+
+        protected override void ArosViewDispose()
+        {
+        }
+
+        protected override void ArosViewSelectCurrentCell()
+        {
+        }
+        
+        #endregion
+
+        /// <summary>
+        /// Each RelayCommand wraps two lambdas that ignore the command parameter, so a
+        /// CommandParameter set in XAML never reaches the Execute or CanExecute methods. Each
+        /// command is built independently of the others, so the order of these assignments does not
+        /// matter. Calling this method again replaces every command object, and bindings that
+        /// already hold the old instances keep them.
+        /// </summary>
+        public void InitCommands()
+        {
+            HideShowTreeCommand = new RelayCommand(arg => ExecuteHideShowTreeCommand(), arg => CanExecuteHideShowTreeCommand());
+            UpCommand = new RelayCommand(arg => ExecuteUpCommand(), arg => CanExecuteUpCommand());
+            AddFolderCommand = new RelayCommand(arg => ExecuteAddFolderCommand(), arg => CanExecuteAddFolderCommand());
+            AddItemCommand = new RelayCommand(arg => ExecuteAddItemCommand(), arg => CanExecuteAddItemCommand());
+            EditCommand = new RelayCommand(arg => ExecuteEditCommand(), arg => CanExecuteEditCommand());
+            DeleteCommand = new RelayCommand(arg => ExecuteDeleteCommand(), arg => CanExecuteDeleteCommand());
+            DoubleCommand = new RelayCommand(arg => ExecuteDoubleCommand(), arg => CanExecuteDoubleCommand());
+            ImportCommand = new RelayCommand(arg => ExecuteImportCommand(), arg => CanExecuteImportCommand());
+            ExportCommand = new RelayCommand(arg => ExecuteExportCommand(), arg => CanExecuteExportCommand());
+            // The five display-mode commands get a literal true predicate instead of a CanExecute
+            // method, so nothing can disable them.
+            ShortNameCommand = new RelayCommand(arg => ExecuteShortNameCommand(), arg => true);
+            MultiLineShortNameCommand = new RelayCommand(arg => ExecuteMultiLineShortNameCommand(), arg => true);
+            AutoSizeCommand = new RelayCommand(arg => ExecuteAutoSizeCommand(), arg => true);
+            UserSizeCommand = new RelayCommand(arg => ExecuteUserSizeCommand(), arg => true);
+            DefaultSizeCommand = new RelayCommand(arg => ExecuteDefaultSizeCommand(), arg => true);
+        }
+
+        /// <summary>
+        /// Like every CanExecute method in this class, this returns true, so WPF keeps the bound
+        /// control enabled whenever it re-queries the command.
+        /// </summary>
+        private bool CanExecuteExportCommand() => true;
+
+        private void ExecuteExportCommand()
+        {
+        }
+
+        private bool CanExecuteImportCommand() => true;
+
+        private void ExecuteImportCommand()
+        {
+        }
+
+        private void ExecuteDefaultSizeCommand()
+        {
+        }
+
+        private void ExecuteUserSizeCommand()
+        {
+        }
+
+        private void ExecuteAutoSizeCommand()
+        {
+        }
+
+        private void ExecuteMultiLineShortNameCommand()
+        {
+        }
+
+        private void ExecuteShortNameCommand()
+        {
+        }
+
+        private bool CanExecuteDoubleCommand() => true;
+
+        private void ExecuteDoubleCommand()
+        {
+        }
+
+        private bool CanExecuteDeleteCommand() => true;
+
+        private void ExecuteDeleteCommand()
+        {
+        }
+
+        private bool CanExecuteEditCommand() => true;
+
+        private void ExecuteEditCommand()
+        {
+        }
+
+        private bool CanExecuteAddItemCommand() => true;
+
+        private void ExecuteAddItemCommand()
+        {
+        }
+
+        private bool CanExecuteAddFolderCommand() => true;
+
+        private void ExecuteAddFolderCommand()
+        {
+        }
+
+        private bool CanExecuteUpCommand() => true;
+
+        private void ExecuteUpCommand()
+        {
+        }
+
+        private bool CanExecuteHideShowTreeCommand() => true;
+
+        private void ExecuteHideShowTreeCommand()
+        {
+        }
+
+        #region Properties
+
+        /// <summary>
+        /// The setters are public, but within this class only InitCommands assigns these
+        /// properties.
+        /// </summary>
+        public AbstractCommand HideShowTreeCommand { get; set; }
+
+        public AbstractCommand UpCommand { get; set; }
+
+        public AbstractCommand AddFolderCommand { get; set; }
+
+        public AbstractCommand AddItemCommand { get; set; }
+
+        public AbstractCommand EditCommand { get; set; }
+
+        public AbstractCommand DeleteCommand { get; set; }
+
+        public AbstractCommand DoubleCommand { get; set; }
+
+        public AbstractCommand ImportCommand { get; set; }
+
+        public AbstractCommand ExportCommand { get; set; }
+
+        public AbstractCommand ShortNameCommand { get; set; }
+
+        public AbstractCommand MultiLineShortNameCommand { get; set; }
+
+        public AbstractCommand AutoSizeCommand { get; set; }
+
+        public AbstractCommand UserSizeCommand { get; set; }
+
+        public AbstractCommand DefaultSizeCommand { get; set; }
+
+        /// <summary>
+        /// The getter returns true whatever was last assigned, and the setter accepts a value from
+        /// a two-way binding without storing it, so every mode reads as selected.
+        /// </summary>
+        public bool ShortNameModeSelect
+        {
+            get { return true; }
+
+            set { }
+        }
+
+        public bool MultiLineShortNameModeSelect
+        {
+            get { return true; }
+
+            set { }
+        }
+
+        public bool AutoSizeModeSelect
+        {
+            set {  }
+
+            get { return true; }
+        }
+
+        public bool UserSizeModeSelect
+        {
+            set {  }
+
+            get { return true; }
+        }
+
+        public bool DefaultSizeModeSelect
+        {
+            set {}
+
+            get { return true; }
+        }
+
+        /// <summary>
+        /// The seven button visibilities are get-only, so a binding can only read them; they cannot
+        /// change after construction.
+        /// </summary>
+        public System.Windows.Visibility AddFolderButtonVisibility { get; }
+
+        public System.Windows.Visibility AddItemButtonVisibility { get; }
+
+        public System.Windows.Visibility EditButtonVisibility { get; }
+
+        public System.Windows.Visibility DeleteButtonVisibility { get; }
+
+        public System.Windows.Visibility DoubleButtonVisibility { get; }
+
+        public System.Windows.Visibility ImportButtonVisibility { get; }
+
+        public System.Windows.Visibility ExportButtonVisibility { get; }
+
+        #endregion
+
+        public void ImportLight()
+        {
+        }
+
+        /// <summary>
+        /// Overrides the base class hook, which the base class is expected to call when button
+        /// states need refreshing.
+        /// </summary>
+        protected override void UpdateAllButtons()
+        {
+        }
+    }
+}

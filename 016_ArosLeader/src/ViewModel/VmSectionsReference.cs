@@ -1,0 +1,202 @@
+/*
+ * Acts as a markable view model for a reference list of document sections. It exposes its
+ * operations to the view as command properties and takes part in drag-and-drop insertion through
+ * IInsertableReference. Each operation has a CanExecute predicate and an Execute method, and every
+ * predicate shown returns true, so this class never narrows when a command is available. Marking
+ * one row, marking all, unmarking all, refreshing buttons, selecting the current cell and
+ * disposing are overrides of hooks from VmArosMarkableViewConnector, which decides when they run.
+ */
+using System;
+using System.Windows.Media;
+using ArosBackup;
+using ArosCommon;
+using ArosCommonWpf.Commands;
+using BrisaZo;
+using BrisaZo.Data;
+using BrisaZo.Data.Cursor;
+using BrisaZo.General;
+using MellaTix.Data;
+using MellaTix.Interface;
+using EvroNix;
+using ArosLocalEstimateOperations2;
+using ElneRa;
+using BrisaZo;
+using BrisaZo.Data.Cursor;
+using BrisaZo.General;
+using DraraLix.Data;
+using MellaTix.Data;
+using MellaTix.Interface;
+using ZalviRix;
+using EvroNix;
+using ArosLocalEstimateOperations2;
+using ElneRa;
+using xArosDialogs;
+using xArosTemplateGenerator;
+using DraraLix.ViewModel;
+using System.Windows;
+namespace ArosLeader.ViewModel
+{
+	public class VmSectionsReference : VmArosMarkableViewConnector, IInsertableReference
+	{
+		/// <summary>
+		/// Get-only auto-property, so it can be assigned only in a constructor or initializer;
+		/// otherwise it reads as null.
+		/// </summary>
+		public ImageSource Icon { get; }
+		public AbstractCommand InsertRecordFromDragArrayCommand
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Auto-properties default to null, so a binding to any of these commands has nothing to
+		/// invoke until an instance is assigned.
+		/// </summary>
+		public AbstractCommand AddCommand { get; set; }
+		public AbstractCommand DoubleCommand { get; set; }
+		public AbstractCommand EditCommand { get; set; }
+		public AbstractCommand DeleteCommand { get; set; }
+		public AbstractCommand RefreshCommand { get; set; }
+		public AbstractCommand UndoCommand { get; set; }
+		public AbstractCommand RedoCommand { get; set; }
+		public AbstractCommand ImportCommand { get; set; }
+		public AbstractCommand ExportCommand { get; set; }
+		/// <summary>
+		/// EventHandler-shaped, so it can be subscribed directly to any plain EventHandler event.
+		/// </summary>
+		private void DbSectionItemListOnReloaded(object sender, EventArgs eventArgs)
+		{
+		}
+		private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
+		{
+		}
+		private void ViewOnOnClickExecuted(object sender, EventArgs eventArgs)
+		{
+		}
+		private void Reload()
+		{
+		}
+		private void UpdateUndoRedo()
+		{
+		}
+		/// <summary>
+		/// Always true, so the insert command stays enabled whatever DragBuffer holds.
+		/// </summary>
+		private bool CanExecuteInsertRecordFromDragArrayCommand()
+		{
+			return true;
+		}
+		private void ExecuteInsertRecordFromDragArrayCommand()
+		{
+		}
+		private bool CanExecuteExportCommand()
+		{
+			return true;
+		}
+		private void ExecuteExportCommand()
+		{
+		}
+		private bool CanExecuteImportCommand()
+		{
+			return true;
+		}
+		private void ExecuteImportCommand()
+		{
+		}
+		/// <summary>
+		/// The base class calls this to refresh button state; the three mark overrides below are
+		/// its entry points for marking one row, unmarking all and marking all.
+		/// </summary>
+		protected override void UpdateAllButtons()
+		{
+		}
+		protected override void ExecuteMarkOneCommand()
+		{
+		}
+		protected override void ExecuteUnMarkAllCommand()
+		{
+		}
+		protected override void ExecuteMarkAllCommand()
+		{
+		}
+		private bool CanExecuteRedoCommand()
+		{
+			return true;
+		}
+		private void ExecuteRedoCommand()
+		{
+		}
+		private bool CanExecuteUndoCommand()
+		{
+			return true;
+		}
+		private void ExecuteUndoCommand()
+		{
+		}
+		private bool CanExecuteRefreshCommand()
+		{
+			return true;
+		}
+		private void ExecuteRefreshCommand()
+		{
+		}
+		private bool CanExecuteDeleteCommand()
+		{
+			return true;
+		}
+		private void ExecuteDeleteCommand()
+		{
+		}
+		private bool CanExecuteEditCommand()
+		{
+			return true;
+		}
+		private void ExecuteEditCommand()
+		{
+		}
+		private bool CanExecuteDoubleCommand()
+		{
+			return true;
+		}
+		private void ExecuteDoubleCommand()
+		{
+		}
+		private bool CanExecuteAddCommand()
+		{
+			return true;
+		}
+		private void ExecuteAddCommand()
+		{
+		}
+		protected override void ArosViewDispose()
+		{
+		}
+		protected override void ArosViewSelectCurrentCell()
+		{
+		}
+		#region IInsertableReference
+
+		/// <summary>
+		/// Get-only, so the drag buffer cannot be replaced once construction finishes; it is null
+		/// unless a constructor sets it.
+		/// </summary>
+		public IArosDragable DragBuffer { get; }
+		public event EventHandler InsertByDragArray;
+		protected void OnInsertByDragArray()
+		{
+		}
+		#endregion
+
+		/// <summary>
+		/// Settable flag held apart from InsertRecordFromDragArrayVisibility; nothing in this class
+		/// derives either value from the other.
+		/// </summary>
+		public bool InsertVisible { get; set; }
+
+		/// <summary>
+		/// Get-only; unless a constructor assigns it, it holds Visibility.Visible, the enum's zero
+		/// value, so the insert element shows by default.
+		/// </summary>
+		public Visibility InsertRecordFromDragArrayVisibility { get; }
+	}
+}

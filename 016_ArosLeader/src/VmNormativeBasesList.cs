@@ -1,0 +1,68 @@
+/*
+ * View model for a dialog listing the local normative bases the user can switch to. Construction
+ * fills Bases once; nothing refreshes it later. The SelectedBase value is what DialogCreator
+ * copies into its results when the window is built.
+ */
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using ArosCommonWpf;
+using ArosCommonWpf.BaseViewModel;
+using ElneRa;
+using MellaTix;
+
+namespace ArosLeader
+{
+    public class VmNormativeBasesList : SimpleVM
+    {
+        NormativeBaseInfo _selectedBase;
+
+        #region Properties
+
+        public ObservableCollection<NormativeBaseInfo> Bases { get; private set; }
+
+        public NormativeBaseInfo SelectedBase
+        {
+            get => _selectedBase;
+            set
+            {
+                var oldValue = _selectedBase;
+                _selectedBase = value;
+                // The old value is captured before the field is overwritten so both can be passed
+                // along.
+                Set_Value_And_InvokePropertyChanged(nameof(SelectedBase), _selectedBase, oldValue);
+            }
+        }
+
+        #endregion
+
+        #region Constructor
+
+        public VmNormativeBasesList()
+        {
+            // The dialog starts out as not returned.
+            DialogReturned = false;
+            Bases = new ObservableCollection<NormativeBaseInfo>();
+            LoadBases();
+        }
+
+        #endregion
+
+        #region Private
+
+        private void LoadBases()
+        {
+            // The unboxing cast throws if IDBase is null, so a current base must already be set
+            // before this view model is built.
+            var idCurr = (Guid)_instance.ModelLeader.CurrentSettingsSpecification.IDBase;
+            // Only the first local estimate object is asked for base infos. Example: with
+            // local-kind bases A (current) and B, and a base C of another kind, only B is added.
+            foreach (var i in _instance.ModelLeader.CommonObjects.LocalSmetaObjects[0].CreateNormativeBaseInfo(this)
+                .Where(i => i.KindNormativeBase == (Guid)KindNormativeBase.LocalBase_4 && i.Id != idCurr)
+            )
+                Bases.Add(i);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,71 @@
+/*
+ * Stores the user's company contact details: company name, city, email, telephone and contact
+ * person, each a string option that defaults to empty. The serializer fills Name and the five
+ * options by Order. The deserialization hook then reassigns all five to new empty options. Root is
+ * not serialized.
+ */
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using SettingsInterfaces;
+namespace EvroNix
+{
+    [DataContract]
+    // Представление контейнера, содержащего информацию о "Работаю как".
+    class ContactAsOptionContainer : IContactAsOptionContainer
+    {
+        #region IContactAsOptionContainer Members
+
+        /// <summary>
+        /// The setters are private; the data-contract serializer still sets them on load, and
+        /// inside the class only InitDefaults assigns them.
+        /// </summary>
+        [DataMember(Order = 1)]
+        public IOption<string> CompanyName { get; private set; }
+        [DataMember(Order = 2)]
+        public IOption<string> City { get; private set; }
+        [DataMember(Order = 3)]
+        public IOption<string> Email { get; private set; }
+        [DataMember(Order = 4)]
+        public IOption<string> Telefon { get; private set; }
+        [DataMember(Order = 5)]
+        public IOption<string> Contact { get; private set; }
+        #endregion
+
+        #region IOptionContainer Members
+
+        [DataMember(Order = 0)]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// This is not a data member, so it is not written or restored with the container.
+        /// </summary>
+        public ICommonSettingsList Root { get; set; }
+
+        public IEnumerable<IOption> Items
+        {
+            get { return (new IOption[] { CompanyName, City, Email, Telefon, Contact }).AsEnumerable(); }
+        }
+
+        #endregion
+
+        public void Save()
+        {
+        }
+
+        private void InitDefaults()
+        {
+            CompanyName = new Option<string>("CompanyName", "");
+            City = new Option<string>("City", "");
+            Email = new Option<string>("Email", "");
+            Telefon = new Option<string>("Telefon", "");
+            Contact = new Option<string>("Contact", "");
+        }
+        [OnDeserialized]
+        void OnDeserializedMethod(StreamingContext context)
+        {
+            // при десериализации будет происходить инициализация дефолтных значений.
+            InitDefaults();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Adds no members to CommonTreeFormOptionContainer; it only implements
+ * IContractsReferenceOptionContainer.
+ */
+using CaltabexCommon;
+using SettingsInterfaces;
+
+namespace EvroNix
+{
+    public class ContractsReferenceOptionContainer : CommonTreeFormOptionContainer, IContractsReferenceOptionContainer
+    {
+
+    }
+}

@@ -1,0 +1,60 @@
+/*
+ * Holds the show-or-hide choice for one dialog, identified by Name. After deserialization,
+ * InitDefaults builds three options ordered by Priority. The visibility flag and the read-only
+ * description are both looked up in DialogsVisibilityLayer by this Name. The nullable user value
+ * is set to true.
+ */
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Windows;
+using SettingsInterfaces;
+using SettingsInterfaces.Dialogs;
+using SettingsInterfaces.Configurator;
+
+namespace EvroNix
+{
+    [DataContract]
+    // Класс-контейнер элементов, отвечающих за показ\не показ диалогов
+    class DialogVisibilityOptionContaner : IDialogVisibilityOptionContaner
+    {
+        #region string
+        [DataMember (Order=0)]
+        public string Name { get; set; }
+        #endregion
+        #region IDialogVisibilityOptionContaner Members
+        public IEnumerable<IOption> Items { get; private set; }
+        [DataMember(Order = 1)]
+        public IOption<bool> Visibility { get; set; }
+        [DataMember(Order = 2)]
+        public IOption<Nullable<bool>> UserValue { get; set; }
+        [DataMember(Order = 3)]
+        public IOption<string> Description { get; set; }
+        #endregion
+
+        public void Save()
+        {
+        }
+
+        [OnDeserialized]
+        void OnDeserializedMethod(StreamingContext context)
+        {
+            // Name has already been read at this point, because OnDeserialized runs after the
+            // members are filled, so the lookups below get the stored dialog name.
+            InitDefaults();
+        }
+        private void InitDefaults()
+        {
+            // The stored visibility is replaced by the layer's current value for this dialog.
+            Visibility = new DialogVisibilityOption { Name = "Visible", Priority = 0,
+                                                        Value = DialogsVisibilityLayer.GetDlgVisibility(Name) };
+            UserValue = new Option<Nullable<bool>>{ Name = "UserValue", Priority = 1,
+                                                       Value = true };
+
+            Description = new NonEditableStringOption { Name = "Description", Priority = 2,
+                                                        Value = DialogsVisibilityLayer.GetDescription(Name) };
+        }
+
+        public IDialogsVisibilityOptionContainer Root { get; set; }
+    }
+}

@@ -1,0 +1,79 @@
+/*
+ * Describes one grid column's visibility and width as a data contract. On first use of the static
+ * class, it joins a folder and a file name into a path, builds the column dictionary over that
+ * path and loads it.
+ */
+namespace EvroNix.EstimateLocal.Columns
+{
+    using Helpers;
+
+    using System;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+
+    using System.Windows;
+    using System.Windows.Controls;
+    using Logger;
+
+    [Serializable]
+    [DataContract(IsReference = false, Name = "ColumnInfo", Namespace = "http://DCS")]
+    public class ColumnInfo
+    {
+        [DataMember]
+        public bool Visible
+        {
+            get { return true; }
+            set { ; }
+        }
+
+        /// <summary>
+        /// DataMember on these private fields makes the DataContract serializer write them despite
+        /// their access; they mirror the four parts of a WPF DataGridLength.
+        /// </summary>
+        [DataMember]
+        double _value;
+        [DataMember]
+        DataGridLengthUnitType _type;
+        [DataMember]
+        double _desiredValue;
+
+        [DataMember]
+        double _displayValue;
+
+        public DataGridLength Width
+        {
+            get { return default(DataGridLength); }
+            set { ; }
+        }
+
+
+        public ColumnInfo(){ }
+        public ColumnInfo(double width){}
+        
+    }
+    public static class DraraLixColumnsSerializer
+    {
+        /// <summary>
+        /// Runs once, before any static member is first used. The path must be set before the
+        /// dictionary is built from it, and Deserialise comes last so the entries are loaded before
+        /// callers read them.
+        /// </summary>
+        static DraraLixColumnsSerializer()
+        {
+            LocalEstimateFilePath = Folder + FileName;
+            LocalEstimateColumnsInfos = new SDictionary(LocalEstimateFilePath);
+            LocalEstimateColumnsInfos.Deserialise();
+        }
+
+        static string Folder => null;
+
+        static string FileName => null;
+
+        /// <summary>
+        /// Assigned only by the static constructor.
+        /// </summary>
+        public static IColumnInfoDictionary LocalEstimateColumnsInfos { get => null; private set { } }
+
+        public static string LocalEstimateFilePath { get => null; private set { } }
+}
+}

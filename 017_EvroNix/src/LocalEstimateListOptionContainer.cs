@@ -1,0 +1,15 @@
+/*
+ * Tree form settings that add nothing to the base splitter and tree visibility options.
+ */
+using System.Runtime.Serialization;
+using SettingsInterfaces;
+using SettingsInterfaces.Impl;
+
+
+namespace EvroNix
+{
+	[DataContract]
+	class LocalEstimateListOptionContainer : CommonTreeFormOptionContainer, ILocalEstimateListOptionContainer
+	{
+	}
+}

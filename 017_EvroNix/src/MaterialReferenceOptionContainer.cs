@@ -1,0 +1,42 @@
+/*
+ * Holds a selected zone and a wrap mode option, listed through Items in that order; after
+ * deserialization InitDefaults reassigns both with fresh objects.
+ */
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using SettingsInterfaces;
+
+namespace EvroNix
+{
+	[DataContract]
+	public class MaterialReferenceOptionContainer : IMaterialReferenceOptionContainer
+	{
+		[DataMember(Order = 0)]
+		public string Name { get; set; }
+
+		public IEnumerable<IOption> Items
+		{
+			get { return new IOption[] { SelectedZone, WrapMode }; }
+		}
+
+		[DataMember(Order = 1)]
+		public IOption<int> SelectedZone { get; set; }
+
+		[DataMember(Order = 2)]
+		public IOption<string> WrapMode { get; private set; }
+
+		private void InitDefaults()
+		{
+			WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			// The option's Name is HeightRanges, not SelectedZone, so anything matching options by
+			// Name sees that string.
+			SelectedZone = new Option<int>() { Value = 0, Name = "HeightRanges" };
+		}
+
+		[OnDeserialized]
+		private void OnDeserializedMethod(StreamingContext context)
+		{
+			InitDefaults();
+		}
+	}
+}

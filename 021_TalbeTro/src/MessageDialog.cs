@@ -1,0 +1,227 @@
+/*
+ * Builds a VmParrotMessage for each kind of notice or question, hands it to CreateDialog, and then
+ * reads the answer back from the button slots of that same view model. SetDefault always fills
+ * FirstButton. SetCancel fills SecondButton, or ThirdButton when SecondButton is already set, so
+ * the order of these calls decides where each button ends up. The static methods carry the logic,
+ * and the IMessageDialog members forward to them.
+ */
+using System.Windows;
+using CaltabexCommon;
+using CaltabexCommonWpf;
+using SettingsInterfaces.Dialogs;
+
+namespace TalbeTro
+{
+    public partial class MessageDialog : IMessageDialog
+    {
+        /// <summary>
+        /// Sets no buttons; the view model carries only the text and the optional don't-show-again
+        /// setting.
+        /// </summary>
+        public static void ShowInformation(string message, IWaitDialog waitDialog = null,
+            IDialogVisibilityOption visibilityOption = null)
+        {
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxValue = false,
+                VisibilityOption = visibilityOption
+            };
+            CreateDialog(vm);
+        }
+
+        /// <summary>
+        /// Adds a single Ok button with the caller's caption, not marked as default or cancel.
+        /// </summary>
+        public static void ShowInformation(string message, string okText, IWaitDialog waitDialog = null)
+        {
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxValue = false,
+                FirstButton = new VmParrotButtonInfo {ButtonType = ButtonType.Ok, Text = okText}
+            };
+            CreateDialog(vm);
+        }
+
+
+
+
+        /// <summary>
+        /// Passes isNoDefault as false, which further down moves the default onto the No button.
+        /// </summary>
+        public static bool ShowYesNoQuestion(string message, IWaitDialog waitDialog = null) =>
+            ShowYesNoQuestion(message, null, null, false, waitDialog);
+
+        /// <summary>
+        /// Inverts the flag before forwarding. True becomes false and makes No the default; false
+        /// leaves Yes as the default.
+        /// </summary>
+        public static bool ShowYesNoQuestion(string message, bool isNoDefault) =>
+            ShowYesNoQuestion(message, null, null, isNoDefault ? false : true, null);
+
+        public static bool ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault, IWaitDialog waitDialog = null)
+        {
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxValue = false
+            };
+
+            // The Да/Нет captions apply only when both captions are null or empty. If just one is
+            // given, the other button keeps the empty or null caption that was passed in.
+            if (!string.IsNullOrEmpty(yesText) || !string.IsNullOrEmpty(noText))
+            {
+                vm.SetDefault(new VmParrotButtonInfo {ButtonType = ButtonType.Ok, Text = yesText});
+                vm.SetCancel(new VmParrotButtonInfo {ButtonType = ButtonType.Cancel, Text = noText});
+            }
+            else
+            {
+                vm.SetDefault(new VmParrotButtonInfo {ButtonType = ButtonType.Ok, Text = "Да"});
+                vm.SetCancel(new VmParrotButtonInfo {ButtonType = ButtonType.Cancel, Text = "Нет"});
+            }
+
+            // A false flag moves the Enter-key default from the Yes button to the No button.
+            if (isNoDefault == false)
+            {
+                vm.FirstButton.IsDefault = false;
+                vm.SecondButton.IsDefault = true;
+            }
+
+            CreateDialog(vm);
+
+            // The answer is read from FirstButton.ButtonType after CreateDialog returns; true
+            // means that slot still holds Ok.
+            return vm.FirstButton.ButtonType == ButtonType.Ok;
+        }
+
+        public static bool ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault, 
+            IDialogVisibilityOptionContaner visibilityOption, string checkBoxText, bool saveOnTrue = true, bool saveOnFalse = false, IWaitDialog waitDialog = null)
+        {
+            // Works like the overload above, plus a check box whose caption and visibility come
+            // from checkBoxText and visibilityOption. Ticking it is written to the option through
+            // VmParrotMessage.CheckBoxValue.
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxText = checkBoxText,
+                VisibilityOption = visibilityOption,
+                CheckBoxValue = false
+            };
+
+            if (!string.IsNullOrEmpty(yesText) || !string.IsNullOrEmpty(noText))
+            {
+                vm.SetDefault(new VmParrotButtonInfo { ButtonType = ButtonType.Ok, Text = yesText });
+                vm.SetCancel(new VmParrotButtonInfo { ButtonType = ButtonType.Cancel, Text = noText });
+            }
+            else
+            {
+                vm.SetDefault(new VmParrotButtonInfo { ButtonType = ButtonType.Ok, Text = "Да" });
+                vm.SetCancel(new VmParrotButtonInfo { ButtonType = ButtonType.Cancel, Text = "Нет" });
+            }
+
+            if (isNoDefault == false)
+            {
+                vm.FirstButton.IsDefault = false;
+                vm.SecondButton.IsDefault = true;
+            }
+
+            CreateDialog(vm);
+
+            return vm.FirstButton.ButtonType == ButtonType.Ok;
+        }
+
+        public static bool? ShowYesNoCancelQuestion(string message) =>
+            ShowYesNoCancelQuestion(message, "Да", "Нет", "Отмена");
+
+        public static bool? ShowYesNoCancelQuestion(string message, string firstText, string secondText,
+            string thirdText, IWaitDialog waitDialog = null)
+        {
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxValue = false
+            };
+
+            // SecondButton is assigned directly between SetDefault and SetCancel, so SetCancel
+            // finds that slot taken and puts Cancel third, giving Yes, No, Cancel. Null captions
+            // fall back to Да, Нет and Отмена.
+            vm.SetDefault(new VmParrotButtonInfo { ButtonType = ButtonType.Ok, Text = firstText ?? "Да" });
+
+            vm.SecondButton = new VmParrotButtonInfo { ButtonType = ButtonType.No, Text = secondText ?? "Нет" };
+
+            vm.SetCancel(new VmParrotButtonInfo { ButtonType = ButtonType.Cancel, Text = thirdText ?? "Отмена" });
+
+            CreateDialog(vm);
+
+            // The answer is read back in slot order. Ok in the first slot gives true, No in the
+            // second gives false, and anything else gives null, meaning cancelled.
+            if (vm.FirstButton.ButtonType == ButtonType.Ok)
+                return true;
+
+            if (vm.SecondButton.ButtonType == ButtonType.No)
+                return false;
+
+            return null;
+        }
+
+        public static bool? ShowYesNoCancelQuestionNoDefault(string message, string firstText, string secondText, string thirdText, IWaitDialog waitDialog = null)
+        {
+            var vm = new VmParrotMessage
+            {
+                Message = message,
+                CheckBoxValue = false
+            };
+
+            // Unlike ShowYesNoCancelQuestion, the first button is assigned without SetDefault, so
+            // no button is made the default. Cancel still takes the third slot.
+            vm.FirstButton = new VmParrotButtonInfo { ButtonType = ButtonType.Ok, Text = firstText ?? "Да" };
+
+            vm.SecondButton = new VmParrotButtonInfo { ButtonType = ButtonType.No, Text = secondText ?? "Нет" };
+
+            vm.SetCancel(new VmParrotButtonInfo { ButtonType = ButtonType.Cancel, Text = thirdText ?? "Отмена" });
+
+            CreateDialog(vm);
+
+            if (vm.FirstButton.ButtonType == ButtonType.Ok)
+                return true;
+
+            if (vm.SecondButton.ButtonType == ButtonType.No)
+                return false;
+
+            return null;
+        }
+
+        #region IMessageDialog
+
+        public void InformationDialog(string message, IWaitDialog waitDialog = null)
+        {
+            ShowInformation(message, waitDialog);
+        }
+
+        void IMessageDialog.InformationDialog(string message, string okText, IWaitDialog waitDialog)
+        {
+            ShowInformation(message, okText, waitDialog);
+        }
+
+        bool IMessageDialog.ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault,
+            IWaitDialog waitDialog)
+        {
+            return ShowYesNoQuestion(message, yesText, noText, isNoDefault, waitDialog);
+        }
+
+        bool IMessageDialog.ShowYesNoQuestion(string message, bool isNoDefault)
+        {
+            return ShowYesNoQuestion(message, isNoDefault);
+        }
+
+        /// <summary>
+        /// Errors use the plain information dialog, with no separate styling.
+        /// </summary>
+        void IMessageDialog.ShowError(string message)
+        {
+            ShowInformation(message);
+        }
+        #endregion
+    }
+}

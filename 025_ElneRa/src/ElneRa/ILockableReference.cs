@@ -1,0 +1,14 @@
+/*
+ * Marks a reference whose lock state can be read and changed.
+ */
+using CaltabexCommon;
+using System.Runtime.CompilerServices;
+
+
+namespace ElneRa
+{
+    public interface ILockableReference
+    {
+        bool IsLocked { get; set; }
+    }
+}

@@ -1,0 +1,51 @@
+/*
+ * Describes a normative base by Id and Name, with an Empty value whose Name is the localized
+ * noString resource.
+ */
+using System;
+using CaltabexLocalization;
+
+namespace ElneRa
+{
+    public struct NormativeBaseInfo : IEquatable<NormativeBaseInfo>
+    {
+        private Guid _id;
+        private string _name;
+
+        public Guid Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        /// <summary>
+        /// Returns Resources.noString whatever Id and Name hold.
+        /// </summary>
+        public String ShortName { get { return Resources.noString; } }
+
+        public static NormativeBaseInfo Empty = new NormativeBaseInfo() { Id = Guid.Empty, Name = Resources.noString };
+
+        /// <summary>
+        /// Compares both Id and Name, Name by ordinal string equality, so equal Ids with different
+        /// names are unequal.
+        /// </summary>
+        public bool Equals(NormativeBaseInfo other)
+        {
+            return _id.Equals(other._id) && string.Equals(_name, other._name);
+        }
+
+        /// <summary>
+        /// Returns Name, which is null on a default instance.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

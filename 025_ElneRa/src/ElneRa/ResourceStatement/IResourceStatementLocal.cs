@@ -1,0 +1,36 @@
+/*
+ * Describes the resource statement as a whole, which is both a statement item and a full layer, so
+ * it carries every IVM_Layer member. On top of that it adds main and support material groups and
+ * two grouping flags. It also adds the selected region, price period and classificator, and a
+ * TransportPlanViewMode.
+ */
+using CaltabexCore.Interfaces.Records;
+using CaltabexCore.Interfaces.Transport;
+using ElneRa.Classificators;
+using ElneRa.ResourceStatement.FilterProvider;
+using ElneRa.Interfaces;
+using CaltabexCore.Classes.Acts.Interfaces;
+using CaltabexCommon.Interfaces;
+using ElneRa.Regions;
+using ElneRa.Refreshable;
+namespace ElneRa.ResourceStatement
+{
+    public interface IResourceStatementLocal : IResourceStatementItem, IVM_Layer, IRefreshableLayer
+    {
+        IResourceStatementGroup MainMaterialsGroup { get; }
+
+        IResourceStatementGroup SupportMaterialsGroup { get; }
+
+        bool NeedGroupMaterials { get; }
+
+        bool NeedGroupMaterialsBySubSections { get; }
+
+        IRegion SelectedRegion { get; }
+
+        IPricePeriod SelectedPricePeriod { get; }
+
+        IClassificator SelectedClassificator { get; }
+
+        TransportPlanViewMode ViewMode { get; }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Describes a statement row that is also a material resource and adds a settable IsLocked flag.
+ */
+using CaltabexCore.Interfaces.Records.Resources;
+using CaltabexCommon.Interfaces;
+using ElneRa;
+using ElneRa.Interfaces;
+namespace ElneRa.ResourceStatement
+{
+    public interface IResourceStatementMaterial : IResourceStatementItem, IVmMaterial
+    {
+        bool IsLocked { get; set; }
+    }
+}

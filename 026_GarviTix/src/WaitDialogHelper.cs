@@ -1,0 +1,13 @@
+/*
+ * Extension that sets an IWaitDialog's Message through a method call.
+ */
+namespace GarviTix
+{
+    public static class WaitDialogHelper
+    {
+        public static void SetMessage(this CaltabexCommon.IWaitDialog dialog, string message)
+        {
+            dialog.Message = message;
+        }
+    }
+}

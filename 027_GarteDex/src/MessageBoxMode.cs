@@ -1,0 +1,30 @@
+/*
+ * Enumerates the three message-box handling modes, with no behaviour of its own: showing,
+ * deferring or suppressing happens elsewhere.
+ */
+using CommonTypes;
+using BriveTix;
+using ArosCore;
+using System.Windows.Forms;
+using RecordGenerators;
+using SolroTro;
+using System.Data.SqlClient;
+using ArosDatabase;
+using ArosCommon;
+using BrisaZo;
+using LanreMex;
+using DraneRioEngine;
+using BriveTix.Validations;
+
+namespace GarteDex
+{
+    public enum MessageBoxMode
+    {
+        Immediately,
+        /// <summary>
+        /// Unlike Never, the message is kept to be shown later.
+        /// </summary>
+        Delay,
+        Never
+    }
+}

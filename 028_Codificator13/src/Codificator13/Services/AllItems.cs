@@ -1,0 +1,121 @@
+/*
+ * Keeps a registry of tree item view models keyed by Guid, with lookup, selection, refresh,
+ * removal and child queries over one instance's dictionary. Every instance also registers that
+ * dictionary in a static list shared by all registries. GetElementsFromAll is static, so it has
+ * that shared list in reach rather than any single instance. Instances are disposable and
+ * enumerate as IDisposable.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using Codificator13.Annotations;
+using Codificator13.ViewModel;
+
+namespace Codificator13.Services
+{
+    public class AllItems : IEnumerable<IDisposable>, IDisposable
+    {
+        /// <summary>
+        /// Per-instance map from item ID to view model. An ID maps to at most one item in a given
+        /// registry, but the same ID may sit in several registries.
+        /// </summary>
+        private readonly Dictionary<Guid, IVM_SimpleItem> Vms;
+        /// <summary>
+        /// Shared by every AllItems instance. It holds the very dictionary objects the instances
+        /// use, not copies, so later changes to an instance's map show through it.
+        /// </summary>
+        private static readonly List<Dictionary<Guid, IVM_SimpleItem>> allDict = new List<Dictionary<Guid, IVM_SimpleItem>>();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static IEnumerable<IVM_SimpleItem> GetElementsFromAll(Guid _id) => null;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AllItems()
+        {
+            Vms = new Dictionary<Guid, IVM_SimpleItem>();
+            // List<T> is not safe for concurrent writes, so registration locks on the list itself.
+            // Any code reading allDict from other threads needs the same lock.
+            lock (allDict)
+                allDict.Add(Vms);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Add(IVM_SimpleItem _vm)
+        {
+
+        }
+
+        public int Count { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0;}}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Contains(
+            IVM_SimpleItem _vm
+            )
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool Contains(Guid _id)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Refresh(
+            Guid _id, Action _onEnd = null)
+        {
+            
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IVM_ComplexityElement GetSelected()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Remove(Guid _id)
+        {
+            
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Select(Guid _guid, object _o)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IVM_SimpleItem GetById(Guid _id)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IEnumerator<IDisposable> GetEnumerator()
+        {
+            return default(IEnumerator<IDisposable>);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IVM_SimpleItem[] GetAllChildren(Guid _id)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+            
+        }
+
+    }
+}

@@ -1,0 +1,240 @@
+/*
+ * Fills Record objects by reflection when catalogue items are copied, pasted, added, edited into
+ * place or built from templates. FillRecord first copies every property from the source record in
+ * arg[0]. Then, by DataManager.WhatLoad kind, it turns link-type fields into plain CodeLink Guids,
+ * sets Path and ParentLink, and takes location, export, Division and Estimate from the target
+ * view-model in arg[1]. AssignGoup copies the same item fields between two view-model elements.
+ * Property lists are looked up once and kept in static fields.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows;
+using Codificator13.Model;
+using Codificator13.ViewModel;
+using CommonTypes;
+using DaNet25f.Base;
+using Microsoft.CSharp.RuntimeBinder;
+using xZalviRix;
+using xArosLib;
+using xArosLib.UserService;
+using xArosLib.ViewModel;
+
+namespace Codificator13.Services
+{
+    public class AssignService
+    {
+       
+        /// <summary>
+        /// Built once, by whichever of AssignGoup or FillRecord first finds it null, and then
+        /// reused by both methods.
+        /// </summary>
+        static List<PropertyInfo> itemProp=null;
+        /// <summary>
+        /// Item field names. In the Template, Copy and Paste branches, each of them except the
+        /// export and location ids is replaced by the CodeLink of its UUIDData value.
+        /// </summary>
+        static readonly string[] item = new[]
+        {
+            RecordDbStruct._COL_HASCHILD,
+            RecordDbStruct._COL_METHID,
+            RecordDbStruct._COL_MTHRC,
+            RecordDbStruct._COL_OKPDID,
+            RecordDbStruct._COL_ACTUAL,
+            RecordDbStruct._COL_LOC_ID,
+            RecordDbStruct._COL_LOC_RC,
+            RecordDbStruct._COL_EXP_ID,
+            RecordDbStruct._COL_PRICE,
+            RecordDbStruct._COL_MEDIUM,
+            RecordDbStruct._COL_MINIMUM,
+            RecordDbStruct._COL_MAXIMUM,
+        };
+
+        static List<PropertyInfo> groupProp=null;
+        /// <summary>
+        /// Group field names; FillRecord builds groupProp from them.
+        /// </summary>
+        static readonly string[] @group = new[]
+        {
+            RecordDbStruct._COL_HASCHILD,
+            RecordDbStruct._COL_METHID,
+            RecordDbStruct._COL_MTHRC,
+            RecordDbStruct._COL_OKPDID,
+        };
+
+        /// <summary>
+        /// Captures the text between square brackets without the brackets: for "ab[cd]e" the match
+        /// is "cd".
+        /// </summary>
+        public static Regex regex = new Regex(@"(?<=\[)(.*[^\]])(?=\])");
+        /// <summary>
+        /// Copies each cached item property from one element to the other with no conversion; both
+        /// objects must be of a type that the cached PropertyInfo list belongs to, or GetValue and
+        /// SetValue throw.
+        /// </summary>
+        public static void AssignGoup(IVM_ComplexityElement from, IVM_ComplexityElement to)
+        {
+            if (itemProp == null)
+                itemProp = from.GetType().GetProperties().Where(i => item.Contains(i.Name)).ToList();
+            foreach (PropertyInfo property in itemProp)
+            {
+                property.SetValue(to, property.GetValue(from, null) , null);
+            }
+        }
+        static List<string> names = null;
+        static readonly DataTable table = new DataTable();
+        static string[] regions;
+        /// <summary>
+        /// arg[0] is the source Record and arg[1] the target view-model element; record is
+        /// overwritten in place.
+        /// </summary>
+        public static void FillRecord(DataManager.WhatLoad load, object[] arg, Record record)
+        {
+            if (groupProp == null)
+                groupProp =
+                    typeof(Record).GetProperties().Where(i => @group.Contains(i.Name)).ToList();
+            if (itemProp == null)
+                itemProp = typeof(Record).GetProperties().Where(i => item.Contains(i.Name)).ToList();
+            try
+            {
+                // Copies every Record property from arg[0] by name. A DBNull value becomes a fresh
+                // Guid for NAME, false for bool and bool? properties, and null for everything
+                // else.
+                foreach (PropertyInfo p in record.GetType().GetProperties())
+                {
+                    // A null source value makes GetType throw. Like any exception in this block,
+                    // it skips every remaining step up to Division and Estimate.
+                    if (p.GetValue(arg[0], null).GetType() == (typeof(DBNull)))
+                    {
+                        if (p.Name == "NAME")
+                            p.SetValue(record, Guid.NewGuid(), null);
+                        else 
+                            if (p.PropertyType == typeof(bool) || p.PropertyType == typeof(bool?) )
+                                p.SetValue(record, false , null);
+                        else 
+                            p.SetValue(record, null , null);
+                    }
+                    else
+                         p.SetValue(record, p.GetValue(arg[0], null) , null);
+                }
+                // Identity links are cleared so the filled record does not carry its source's
+                // identity.
+                record.CodeLink = Guid.Empty;
+                record.ClassLink = Guid.Empty;
+                // Template and Copy turn each item field into the CodeLink of its UUIDData, or
+                // null when the value is not UUIDData. They also clear the export and location ids
+                // and the tree position.
+                if ((load == DataManager.WhatLoad.Template)|| (load == DataManager.WhatLoad.Copy))
+                {
+                    foreach (PropertyInfo property in itemProp)
+                    {
+                        if (!(property.Name == RecordDbStruct._COL_EXP_ID | property.Name == RecordDbStruct._COL_LOC_ID))
+                            property.SetValue(record,(property.GetValue(arg[0],null) as UUIDData)?.CodeLink , null);
+                        else
+                            property.SetValue(record, null , null);
+                    }
+                    record.Path = Guid.Empty;
+                    record.ParentLink= Guid.Empty;
+                }
+                // Copy then restores the source's Path and ParentLink, so a copy sits beside its
+                // source while a template keeps Guid.Empty; the Guid casts throw, ending the
+                // block, if either value is null.
+                if (load==DataManager.WhatLoad.Copy)
+                {
+                    record.Path = (Guid) (arg[0] as Record).Path;
+                    record.ParentLink = (Guid) (arg[0] as Record).ParentLink;
+                }
+                // Paste keeps the source's position and field mapping. It then takes the location
+                // or export from the paste target when that target's UUID is a VM_Location or a
+                // VM_Export.
+                if (load == DataManager.WhatLoad.Paste)
+                {
+                    record.Path = (arg[0] as Record).Path;
+                    record.ParentLink = (arg[0] as Record).ParentLink;
+                    foreach (PropertyInfo property in itemProp)
+                    {
+                        if (!(property.Name == RecordDbStruct._COL_EXP_ID | property.Name == RecordDbStruct._COL_LOC_ID))
+                            property.SetValue(record,  (property.GetValue(arg[0], null) as UUIDData)?.CodeLink, null);
+                        else
+                            property.SetValue(record, null , null);
+                    }
+                    var x = arg[1] as VM_SimpleItem;
+                    if (x != null)
+                    {
+                        var loc = x.UUID as VM_Location;
+                        if (loc != null)
+                        {
+                            record.LocationLink = loc.Value.CodeLink;
+                            record.Location = loc.Value.CodeRecord;
+                        }
+                        var exp = x.UUID as VM_Export;
+                        if (exp != null)
+                        {
+                            record.ExportLink = exp.Value.CodeLink;
+                            record.Export = exp.Value.CodeRecord;
+                        }
+                    }
+                }
+                // For Paste, EditTo and Add, the source's location and export are copied only when
+                // they differ from the source's own CodeLink. When the source is itself that
+                // location or export, the values set in earlier steps stay.
+                if ((load == DataManager.WhatLoad.Paste)||
+                    (load == DataManager.WhatLoad.EditTo)||
+                    (load == DataManager.WhatLoad.Add))
+                {
+                    //---решение ложной привязки выдачи(исключить выдачу и площадку как родителей)
+                    var uCodeLink = (arg[0] as Record).CodeLink;
+                    var uLocationLink = (arg[0] as Record).LocationLink;
+                    if (uCodeLink!=uLocationLink)
+                    {
+                        record.LocationLink = uLocationLink;
+                        record.Location = (arg[0] as Record).Location;
+                    }
+                    var uExportLink = (arg[0] as Record).ExportLink;
+                    if (uCodeLink != uExportLink)
+                    {
+                        record.ExportLink = uExportLink;
+                        record.Export = (arg[0] as Record).Export;
+                    }
+                }
+                // Add places the record beside its source.
+                if (load == DataManager.WhatLoad.Add)
+                {
+                    record.Path = (arg[0] as Record).Path;
+                    record.ParentLink = (arg[0] as Record).ParentLink;
+                }
+                
+                // TemplateTo and EditTo put the record under the source. Path comes from the URI
+                // path of the target's root model, and ParentLink is the source's CodeLink. arg[1]
+                // must be a VM_SimpleItem whose Root is a VM_ModelSpecific, or the step throws and
+                // is swallowed below.
+                if ((load == DataManager.WhatLoad.TemplateTo) || (load == DataManager.WhatLoad.EditTo))
+                {
+                    var x = arg[1] as VM_SimpleItem;
+                    var uriPath = ((VM_ModelSpecific)x.Root).URI_PATH;
+                    record.Path = 
+                        RecentFiles.GetPathOnDataBase(uriPath, BaseStructAros.URI, Guid.Empty);
+                    record.ParentLink = (arg[0] as Record).CodeLink;
+                }
+            }
+            catch (Exception)
+            {
+                // это можно не обрабатывать, вылезает глухой exception времени исполнения
+            }
+            // Runs after the try block, so even a failed copy gets Division and Estimate from
+            // arg[1]; if arg[1] is not an IVM_ComplexityElement, the exception here reaches the
+            // caller.
+            record.Division = (arg[1] as IVM_ComplexityElement).Division;
+            record.Estimate = (arg[1] as IVM_ComplexityElement).Estimate;
+            // A nonzero Medium on a code longer than two characters that starts with ФЕ or КР is
+            // divided by 100: Medium 1500 on code ФЕ12 becomes 15.
+            if ((record.Medium != default(decimal)) && ((record.CodeRecord.Length > 2) && ((record.CodeRecord.Substring(0, 2) == "ФЕ")|| ((record.CodeRecord.Substring(0, 2) == "КР")))))
+            {
+                record.Medium = record.Medium / 100;
+            }
+        }
+    }
+}

@@ -1,0 +1,205 @@
+/*
+ * Code-behind of the user control whose grid places a tree at automatic width beside a data grid.
+ * The two-argument constructor first chains to the parameterless one, which builds the XAML and
+ * hooks Loaded; then it stores the Windows Forms owner and drag panel and makes a new view model
+ * the control's data context. On each Loaded event, when the stored panel state is Unchecked, the
+ * panel height is taken as a share of the owner form's height. Because OnLoaded reads ArosDragable
+ * and Owner, a control that gets loaded must be built with the two-argument constructor.
+ */
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using ArosCommon.DaAux.Aux;
+using ZalviRix;
+using Codificator13.ViewModel;
+using EvtaVo.Rb.Public;
+
+namespace Codificator13.View
+{
+	using FindItemPair = Pair<Guid, object>;
+	
+	public partial class Container
+    {
+		/// <summary>
+		/// The Windows Forms window whose current height scales the drag panel; it is assigned only
+		/// by the two-argument constructor.
+		/// </summary>
+		private readonly Form _owner;
+		
+        private readonly object _serealizer;
+
+        private readonly VmCodificatorReference _vmCodificatorReference;
+
+        private bool? needIsCheckedTest;
+
+        /// <summary>
+        /// Registered without metadata, so the value defaults to null and a change runs no
+        /// callback.
+        /// </summary>
+        public static readonly DependencyProperty ArosDragableProperty
+            =
+            DependencyProperty.Register(
+                name: "ArosDragable",
+                propertyType: typeof(IArosDragable),
+                ownerType: typeof(Container));
+
+        public static readonly DependencyProperty OpenTechBookProperty
+            =
+            DependencyProperty.Register(
+                name: "OpenTechBook",
+                propertyType: typeof(Action<string, IRbRoot>),
+                ownerType: typeof(Container),
+                typeMetadata: new PropertyMetadata(propertyChangedCallback: OpenTechBookPropertyChanged));
+
+        /// <summary>
+        /// The default value is null, and every change is routed to FindItemPropertyChanged.
+        /// </summary>
+        public static readonly DependencyProperty FindItemProperty
+            =
+            DependencyProperty.Register(
+                name: "FindItem",
+                propertyType: typeof(FindItemPair),
+                ownerType: typeof(Container),
+                typeMetadata: new FrameworkPropertyMetadata(null, FindItemPropertyChanged));
+
+        private bool NeedFindPositionOnLoaded { get; set; } = true;
+
+        private static void FindItemPropertyChanged(
+            DependencyObject dependencyObject,
+            DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
+        {
+            
+        }
+
+		private static void OpenTechBookPropertyChanged(
+            DependencyObject dependencyObject,
+            DependencyPropertyChangedEventArgs eventArgs)
+        {
+		}
+
+		public Container()
+        {
+			// This must run first so that the named elements, MainFormContent among them, exist
+			// before the other constructor uses them.
+			InitializeComponent();
+
+			// Loaded can fire again when the control re-enters the visual tree, so the height is
+			// recomputed on every load.
+			Loaded += OnLoaded;
+		}
+
+        private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
+        {
+            // Any other check state leaves CurrentHeight as it was.
+            if (ArosDragable.CheckState == CheckState.Unchecked) //Если в базе было запомнено, что настройки не активны
+            {
+                var num = CommonSetting.dragableHeightPercent;
+
+                // Only a share in [0, 1) is used, and the cast truncates: a height of 701 with a
+                // share of 0.3 gives 210.3, so 210. A share of 1, or of -0.1, falls back to a
+                // fixed 560.
+                ArosDragable.CurrentHeight = (num >= 0 && num < 1)
+                    ? (int) (Owner.Size.Height * num)
+                    : 560; //Отображать настройки
+            }
+        }
+
+        public Container(Form owner, IArosDragable arosDragable)
+	        : this()
+        {
+	        _owner = owner;
+	        ArosDragable = arosDragable;
+            
+            _vmCodificatorReference
+                = new VmCodificatorReference();
+
+            // MainFormContent is the x:Name of this UserControl, so this sets the control's own
+            // DataContext, which the tree and the grid inherit.
+            this.MainFormContent.DataContext = _vmCodificatorReference;
+            _serealizer = this.MainFormContent.Serealizer;
+        }
+
+        public Form Owner => _owner;
+
+        public object Serealizer => _serealizer;
+        
+        public IArosDragable ArosDragable
+        {
+            get => (IArosDragable) GetValue(ArosDragableProperty);
+            set => SetValue(ArosDragableProperty, value);
+        }
+
+        /// <summary> Метод открытия записи с ключом id в типовой книге </summary>
+        public Action<string, IRbRoot> OpenTechBook
+        {
+            get => (Action<string, IRbRoot>) GetValue(OpenTechBookProperty);
+            set => SetValue(OpenTechBookProperty, value);
+        }
+
+        public FindItemPair FindItem
+        {
+            get => (FindItemPair) GetValue(FindItemProperty);
+            set => SetValue(FindItemProperty, value);
+        }
+
+        #region CommandResult
+
+        /// <summary>
+        /// Its changes are routed to OnCommandResultChanged.
+        /// </summary>
+        public static readonly DependencyProperty CommandResultProperty
+            = DependencyProperty.Register("CommandResult",
+                typeof (object),
+                typeof (Container),
+                new UIPropertyMetadata(OnCommandResultChanged));
+
+        private static void OnCommandResultChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+        }
+
+        public object CommandResult
+        {
+            get => GetValue(CommandResultProperty);
+            set => SetValue(CommandResultProperty, value);
+        }
+
+        /// <summary>
+        /// A null element is ignored rather than raising an exception.
+        /// </summary>
+        public static void SetCommandResult(DependencyObject element, object value)
+        {
+            if (element != null)
+                element.SetValue(CommandResultProperty, value);
+        }
+
+        /// <summary>
+        /// Despite its name, this reads CommandResultProperty, and it returns null for a null
+        /// element.
+        /// </summary>
+        public static object GetBindableColumns(DependencyObject element)
+        {
+            return (element == null ? null : element.GetValue(CommandResultProperty));
+        }
+
+        #endregion
+
+
+        /// <summary>
+        /// Инициализировать поведение tree
+        /// </summary>
+        private void InitBehavior()
+        {
+        }
+
+        private void Expander_Loaded(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary> https://stackoverflow.com/questions/3075294/wpf-treeview-scroll-binging-to-selected-item </summary>
+        private static TreeViewItem FindTreeViewItemByDataContext(System.Windows.Controls.TreeView tree, object item)
+        {
+            return null;
+        }
+    }
+}

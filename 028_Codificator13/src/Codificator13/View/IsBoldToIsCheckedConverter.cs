@@ -1,0 +1,21 @@
+/*
+ * The value is returned unchanged in both Convert and ConvertBack, ignoring target type, parameter
+ * and culture, so it reaches either side exactly as bound.
+ */
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using System.Windows.Interop;
+using ArosCommon.DaAux.Aux;
+using ArosCommon.DaAux.DataObjectsAros.Model;
+using ArosCommonWpf.Helper;
+
+namespace Codificator13.View
+{
+    internal class IsBoldToIsCheckedConverter
+    : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => value;
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => value;
+    }
+}

@@ -1,0 +1,28 @@
+/*
+ * WPF command whose Execute does nothing and whose CanExecute is always true. Each
+ * CanExecuteChanged handler is wrapped in a new EventHandler before it is added to or removed from
+ * CommandManager.RequerySuggested.
+ */
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows.Input;
+using Codificator13.ViewModel.Commands.Logic;
+
+namespace Codificator13.ViewModel.Commands
+{
+    public class UpCommand : ICommand
+    {
+        public void Execute(object parameter) { }
+
+
+        public bool CanExecute(object parameter)
+        { return true; }
+
+        [SuppressMessage("ReSharper", "RedundantDelegateCreation")]
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += new EventHandler(value); }
+            remove { CommandManager.RequerySuggested -= new EventHandler(value); }
+        }
+    }
+}

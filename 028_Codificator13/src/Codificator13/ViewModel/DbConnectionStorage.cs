@@ -1,0 +1,128 @@
+/*
+ * Keeps one lazily created shared connection and runs SQL text against the codifier databases. In
+ * New mode, CreateQuery opens a fresh OLE DB connection to the database chosen by table, runs the
+ * definition script from GlobalConstants and then the query, and returns the affected row count as
+ * text. Old mode uses the shared connection instead. The array overload repeats an id-filtered
+ * query once for each distinct database.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using CommonTypes.Environment.Enums;
+using DaNetAros;
+namespace Codificator13.ViewModel
+{
+    class DbConnectionStorage
+    {
+        /// <summary>
+        /// New opens a separate connection on each call, while Old reuses the shared connection
+        /// held by the singleton.
+        /// </summary>
+        internal enum ConnectionType { New, Old }
+        private static DbConnectionStorage _instance = null;
+        private IDbConnection dbConnection;
+        /// <summary>
+        /// Guards the null check and the construction in Instance, so two threads cannot build two
+        /// instances.
+        /// </summary>
+        private static readonly object locker = new object();
+
+        private DbConnectionStorage()
+        {
+            Init();
+        }
+        /// <summary>
+        /// Creates the connection only when none exists, so repeated calls from CreateQuery keep
+        /// the current one.
+        /// </summary>
+        private void Init()
+        {
+            if (dbConnection == null)
+                dbConnection = DbAux.CreateInnovacionConnection(GlobalConstants.I.ServerName);
+        }
+        public static DbConnectionStorage Instance
+        {
+            get
+            {
+                lock (locker)
+                {
+                    if (_instance == null)
+                        _instance = new DbConnectionStorage();
+                    return _instance;
+                }
+            }
+        }
+
+        public void DoWithConnection(Action<IDbConnection> doWhenIsReady)
+        {
+            doWhenIsReady(dbConnection);
+        }
+        public string CreateQuery(string _query, Guid _id, Tables _table, ConnectionType _connectionType = ConnectionType.New)
+        {
+            string _result;
+            string _connectionStringNew = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + GlobalConstants.I.DatabaseName(_table) + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+            if (_connectionType == ConnectionType.New)
+            {
+                IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew);
+                _cnn.ConnectionString = _connectionStringNew;
+                // Runs before the query on the same connection, so the query sees whatever the
+                // script sets up.
+                _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
+                int v = _cnn.Execute(_query).RecordsAffected;
+                _result = v.ToString();
+            }
+
+            else
+            {
+                Init();
+                _result = dbConnection.Execute(_query).ToString();
+            }
+            return _result;
+        }
+        public string CreateQuery(string _query, Guid _id, Tables[] _table, ConnectionType _connectionType = ConnectionType.New)
+        {
+            string _result;
+            List<string> _valueList = new List<string>();
+            // Tables that map to the same database collapse to one entry, so three tables spread
+            // over two databases run the query twice.
+            foreach (var num in _table)
+            {
+                if(!_valueList.Exists(x=> x == GlobalConstants.I.DatabaseName(num)))
+                    _valueList.Add(GlobalConstants.I.DatabaseName(num));
+            }
+
+            string _connectionStringNew = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + "Innovacion2021" + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+            if (_connectionType == ConnectionType.New)
+            {
+                IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew);
+                _cnn.ConnectionString = _connectionStringNew;
+                _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
+                int v = 0;
+                for (int _index = 0; _index < _valueList.Count; _index++)
+                {
+                    _cnn.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _valueList[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                    // Appends where [index] = 'id', so the query text must not already end in a
+                    // WHERE clause. Because v is overwritten on each pass, the result is the last
+                    // database's count, or 0 when the array is empty.
+                    v = _cnn.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ", null, 1).RecordsAffected;
+                }
+                _result = v.ToString();
+            }
+
+            else
+            {
+                Init();
+                int v = 0;
+                for (int _index = 0; _index < _valueList.Count; _index++)
+                {
+                    // Changes the shared connection's string, so after the loop it points at the
+                    // last database visited.
+                    dbConnection.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _valueList[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                    v = dbConnection.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ").RecordsAffected;
+                }
+                _result = v.ToString();
+            }
+            return _result;
+        }
+    }
+}

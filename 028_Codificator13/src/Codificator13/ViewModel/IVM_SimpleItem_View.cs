@@ -1,0 +1,2 @@
+using System;using System.Windows.Input;using System.Windows.Media;using xArosLib.Wpf.Vm;using Codificator13.ViewModel.Commands;using System.ComponentModel;using System.Windows.Data;
+namespace Codificator13.ViewModel {public enum EnumItemType {itWayToUp, itRootHeader, itRegion, itYear, itHeader, itGroup, itItem} public interface IVM_SimpleItem_View { EnumItemType Type { get; set; } String Name { get; set; } IVM_SimpleGroup Parent { get; set; } Boolean Selected { get; set; } }}

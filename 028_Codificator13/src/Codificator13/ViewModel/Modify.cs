@@ -1,0 +1,32 @@
+/*
+ * Records which parts of an entry changed: anything at all, the type system, the data, the names
+ * and the title. Each flag is a plain settable property, so nothing clears the flags automatically
+ * and callers must reset them themselves.
+ */
+using System;
+using Codificator13.Annotations;
+using MahApps.Metro.Controls.Dialogs;
+using ArosCommon.ViewModels;
+
+namespace Codificator13.ViewModel
+{
+    public class Modify
+    {
+        private bool modified;
+        private bool modifiedTypeSystem;
+        private bool modifiedData;
+        private bool modifiedNames;
+        public void Change<T>(WhatChange _whatChange, ref T _oldVal, T _newVal, [NotNull] Action _doIfChange) { }
+        public void Change<T>(WhatChange _whatChange, T _oldVal, T _newVal, [NotNull] Action<T> _doIfChange) { }
+     
+        /// <summary>
+        /// Kept independently of the specific flags, so setting ModifiedNames does not also set
+        /// Modified.
+        /// </summary>
+        public bool Modified { get { return modified; } set { modified = value; } }
+        public bool ModifiedTypeSystem { get { return modifiedTypeSystem; } set { modifiedTypeSystem = value; } }
+        public bool ModifiedData { get { return modifiedData; } set { modifiedData = value; } }
+        public bool ModifiedNames { get { return modifiedNames; } set { modifiedNames = value; } }
+        public bool ModifiedTitle { get; set; }
+    }
+}

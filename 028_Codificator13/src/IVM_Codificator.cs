@@ -1,0 +1,1 @@
+using System;using System.Linq;using System.ComponentModel;using System.Windows.Data;namespace Codificator13.ViewModel{ public interface IVM_Codificator: IVM_Codificator_Commands, IVM_Codificator_View, IVM_SimpleItem { String Region { get; set; } int Year { get; set; } }}

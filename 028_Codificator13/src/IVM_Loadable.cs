@@ -1,0 +1,1 @@
+using System;namespace Codificator13.ViewModel { public interface ILoadable { Boolean Loaded { get; set; } }}

@@ -1,0 +1,4 @@
+using System;using System.Collections.Generic;using System.Windows.Documents;using System.Windows.Input;using System.Windows.Media;using Codificator13.ViewModel.Commands;using Codificator13.ViewModel.Commands.Logic;using Codificator13.Services;namespace Codificator13.ViewModel {public interface IVM_Root_Commands {ICommand TechBook { get; } ICommand DeleteItem { get; } ICommand EditItem { get; } ICommand Up { get; } ICommand Import { get; } ICommand Export { get; } /// <summary>
+///Ищет элемент в дереве
+/// </summary>
+ICommand Find { get; } ICommand Duble { get; } ICommand Undo { get; set; } ICommand Redo { get; set; } ICommand ToNewCodificator { get; set; } ICommand AddCodificatorGroup { get; set; } ICommand AddCodificatorItem { get; set; } ICommand Copy { get; set; } ICommand Past { get; set; } ICommand Restract { get; set; } }}

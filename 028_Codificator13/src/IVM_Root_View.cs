@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Linq;using System.Windows.Media;using Codificator13.ViewModel.Commands;using Codificator13.Services;namespace Codificator13.ViewModel { public interface IVM_Root_View { Boolean IsOnlyBold { get; set; } IVM_SimpleItem CommandResult { get; set; } IVM_SimpleItem SelectedItem { get; set; } }}

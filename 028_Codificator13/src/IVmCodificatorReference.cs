@@ -1,0 +1,1 @@
+using System;using ZalviRix;namespace Codificator13.ViewModel{public interface IVmCodificatorReference: System.IDisposable, Codificator13.IFind{IVM_Root Data { get; } event UndoRedoControlDisposingEventHandler Disposing; }}

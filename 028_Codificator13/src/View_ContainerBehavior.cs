@@ -1,0 +1,2 @@
+using System;using System.Collections.Generic;using System.Windows;using System.Windows.Controls;using System.Windows.Documents;using System.Windows.Input;using Codificator13.ViewModel;using ZalviRix;using Codificator13.Services;
+using EvtaVo.Rb.Public;using Codificator13.Model;namespace Codificator13.View { public interface IContainerBehavior: IContainerBehavior_View, IContainerBehavior_Commands { Container Container { get; set; } }}

@@ -1,0 +1,1 @@
+using System;using Codificator13.ViewModel;namespace Codificator13.View { }

@@ -1,0 +1,1 @@
+using System;using System.Windows.Controls;using Codificator13.ViewModel;using xArosLib.Serialization;namespace Codificator13.View { public interface ITreeViewCore: ISerializerClient { Boolean IsTreeVisible { get; set; } System.Windows.GridLength TreeWidth { get; set; } System.Windows.GridLength DataGridWidth { get; set; } }}

@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Linq;using System.Text;namespace Codificator13{public interface IFind{void find_position(ArosCommon.DaAux.Aux.Pair<System.Guid,object> pair);}}

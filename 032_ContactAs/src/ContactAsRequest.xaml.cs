@@ -1,0 +1,15 @@
+/*
+ * Window class for the contact request dialog, loading its XAML layout.
+ */
+using MahApps.Metro.Controls;
+
+namespace ContactAs
+{
+    public partial class ContactAsRequestWindow : MetroWindow
+    {
+        public ContactAsRequestWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,244 @@
+/*
+ * Decides whether to show the program update notice, and shows it modally on the WPF dispatcher no
+ * more than once per calendar day unless the caller forces it. The caller passes a subkey under
+ * HKEY_CURRENT_USER. It is stored in the static RegistryRoot before any registry-backed property
+ * is read. Every get and set helper opens that subkey with CreateSubKey, so reads also create it.
+ * Closing the notice writes today's date, and the next call compares that date with the current
+ * one. DownloadFileList fetches version records from the update site and sorts them.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows;
+using CaltabexCommon;
+using CaltabexCommonWpf;
+using System.Windows.Threading;
+using System.Threading.Tasks;
+using System.IO;
+using Microsoft.Win32;
+
+namespace ProgramUpdate
+{
+	public class DialogCreator : AbstractDialogCreator
+	{
+		private static DialogCreator _instance;
+		public static DialogCreator Instance
+		{
+			get
+			{
+				// The instance is created on first access and reused, and ShowNotyfyWindow reaches
+				// ViewModelToWindow through it.
+				return _instance ?? (_instance = new DialogCreator());
+			}			
+		}        
+
+		private static Window Create(object vm)
+		{
+			Window result;
+			result = new ProgramUpdateNotifyWindow
+			{
+				DataContext = vm,
+				WindowStartupLocation = WindowStartupLocation.CenterScreen
+			};
+
+			return result;
+		}
+
+		protected override Window ViewModelToWindow(object vm)
+		{
+			return Create(vm);
+		}
+
+		public void ShowNotyfyWindowAsync(string url, string registryRoot, bool forceShow = false, IWaitDialog waitDialog = null)
+		{
+			// Returns at once because the delegate runs ShowNotyfyWindow on a thread-pool thread,
+			// which then starts a task that marshals back to the UI thread.
+			new Action(() => ShowNotyfyWindow(url, registryRoot, forceShow, waitDialog)).BeginInvoke(null, null);
+		}
+
+		public void ShowNotyfyWindow(string url, string registryRoot, bool forceShow = false, IWaitDialog waitDialog = null)
+		{
+			Task.Factory.StartNew(() =>
+			{
+				// Dispatcher.Invoke blocks the task's thread until the lambda ends, including the
+				// whole modal ShowDialog, so all window and registry work runs on the UI thread.
+				Application.Current.Dispatcher.Invoke(new Action(() =>
+				{					
+					RegistryRoot = registryRoot;
+
+					if (!NeedShowNewsWindow(forceShow))
+						return;
+
+					// The url argument is parsed directly as JSON text of version records, and
+					// malformed text makes the serializer throw here, outside the try block below.
+					List<VmVersionInfo> l = VmVersionInfo.Deserialise(new MemoryStream(Encoding.UTF8.GetBytes(url))).ToList();
+
+					// The window code below is handed to ShowProgress together with the wait
+					// dialog and a caption taken from TextLoader.
+					l.ShowProgress(waitDialog, () =>
+					{
+						try
+						{
+							CaltabexCommonWpf.BaseViewModel.Base vm = new VmProgramUpdateNotify();
+
+							Window updNotifyWin = Instance.ViewModelToWindow(vm);
+
+							updNotifyWin.Closed += DlgOnClosed;
+
+							updNotifyWin.ShowDialog();
+						}
+						catch (Exception ex)
+						{
+							Exceptions.ShowException(ex);
+						}
+
+					}, TextLoader["CommonForm", "MsgDownloadDataCaption"]);
+				}));
+			});
+		}
+
+		private static void DlgOnClosed(object sender, EventArgs eventArgs)
+		{
+			// Only the date is stored, so closing the notice at any time of day suppresses it
+			// until the date changes.
+			ProgramUpdateLastShow = DateTime.Now;
+		}
+
+		private static bool NeedShowNewsWindow(bool forceShow = false)
+		{
+			if (forceShow)
+				return true;
+
+			// If the stored date is one day and the call comes on the next, the dates differ and
+			// this returns true, while a second call the same day returns false. With nothing
+			// stored, GetDate yields DateTime.MinValue, so the first run shows the window.
+			return DateTime.Now.Date != ProgramUpdateLastShow.Date;
+		}
+
+		private static void SetDate(string keyName, string valueName, DateTime dateTime)
+		{
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+			{
+				if (key != null)
+					key.SetValue(valueName, dateTime);
+			}
+		}
+
+		private static DateTime GetDate(string keyName, string valueName)
+		{
+			// DateTime.MinValue is returned when the key cannot be opened or the value is absent
+			// or not a DateTime.
+			DateTime result = DateTime.MinValue;
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+			{
+				if (key != null)
+				{
+					object value = key.GetValue(valueName);
+					if (value is DateTime)
+						result = (DateTime)value;
+				}
+			}
+			return result;
+		}
+
+		private static string RegistryRoot { get; set; }
+
+		private static string GetFromRegistryRoot(string key)
+		{
+			string result;
+			using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(RegistryRoot))
+			{
+				result = (rk == null) ? "" : rk.GetValue(key, "").ToString();
+			}
+
+			return result;
+		}
+
+		private static void SetToRegistryRoot(string key, string value)
+		{
+			using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(RegistryRoot))
+			{
+				if (rk != null)
+					rk.SetValue(key, value);
+			}
+		}
+
+		private static DateTime ProgramUpdateLastShow
+		{
+			get { return GetDate(RegistryRoot, "ProgramUpdateLastShow"); }
+			set { SetDate(RegistryRoot, "ProgramUpdateLastShow", value.Date); }
+		}
+
+		private static int FirstVersionNumberLast
+		{
+			get { return GetFromRegistryRoot("FirstVersionNumberLast").TryParseInt(); }
+			set { SetToRegistryRoot("FirstVersionNumberLast", value.ToStringIgnoreNull()); }
+		}
+
+		private static int SecondVersionNumber
+		{
+			get { return GetFromRegistryRoot("SecondVersionNumber").TryParseInt(); }
+			set { SetToRegistryRoot("SecondVersionNumber", value.ToStringIgnoreNull()); }
+		}
+
+		private static int ThirdVersionNumber
+		{
+			get { return GetFromRegistryRoot("ThirdVersionNumber").TryParseInt(); }
+			set { SetToRegistryRoot("ThirdVersionNumber", value.ToStringIgnoreNull()); }
+		}
+
+		private static string DownloadUrl
+		{
+			get { return GetFromRegistryRoot("DownloadUrl"); }
+			set { SetToRegistryRoot("DownloadUrl", value); }
+		}
+
+		public DialogCreator()
+		{
+		}
+
+		private static List<VmVersionInfo> DownloadFileList()
+		{
+			List<VmVersionInfo> result = new List<VmVersionInfo>();
+
+			string tmpStr = Text.UpdateSite.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop();
+			using (UpdaterWebClient client = new UpdaterWebClient())
+			{
+				using (Stream stream = client.OpenRead(tmpStr))
+				{
+					if (stream != null)
+					{
+						result = VmVersionInfo.Deserialise(stream);
+					}
+				}
+			}
+
+			// Items for which ObjectHelper.CompareTo returns true sort first. Identical version
+			// triples are ordered by CreateDate ascending, since d2 holds i1's date and d1 holds
+			// i2's, and every other pair returns 1.
+			result.Sort((i1, i2) =>
+			{
+				if (ObjectHelper.CompareTo(i1.FirstVersionNumber, i1.SecondVersionNumber, i1.ThirdVersionNumber,
+					i2.FirstVersionNumber, i2.SecondVersionNumber, i2.ThirdVersionNumber))
+				{
+					return -1;
+				}
+
+				if (i1.FirstVersionNumber == i2.FirstVersionNumber &&
+					i1.SecondVersionNumber == i2.SecondVersionNumber &&
+					i1.ThirdVersionNumber == i2.ThirdVersionNumber)
+				{
+					DateTime d1 = i2.CreateDate;
+					DateTime d2 = i1.CreateDate;
+					int c = DateTime.Compare(d2, d1);
+					return c;
+				}
+
+				return 1;
+			});
+
+			return result;
+		}
+	}
+}

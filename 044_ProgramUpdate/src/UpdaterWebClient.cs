@@ -1,0 +1,19 @@
+/*
+ * A WebClient whose requests are returned exactly as the base class builds them.
+ */
+using System;
+using System.Net;
+using System.Windows;
+using CaltabexCommon;
+
+namespace ProgramUpdate
+{
+	class UpdaterWebClient : WebClient
+	{
+        protected override WebRequest GetWebRequest(Uri uri)
+        {
+            var result = base.GetWebRequest(uri);
+            return result;
+        }
+	}
+}

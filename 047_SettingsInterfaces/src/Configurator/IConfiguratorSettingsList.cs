@@ -1,0 +1,14 @@
+ /*
+  * Second top-level list, holding database connection and Rb settings under one Save.
+  */
+ namespace SettingsInterfaces.Configurator
+{
+    public interface IConfiguratorSettingsList
+    {
+        void Save();
+
+        IDataBaseConnectionOptionContainer DataBaseConnectionSettings { get; }
+
+        IDataBaseRbOptionContainer DataBaseRbSettings { get; }
+    }
+}

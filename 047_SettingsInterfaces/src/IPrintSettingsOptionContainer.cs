@@ -1,0 +1,18 @@
+/*
+ * Holds the chosen print template, typed by TemplateType, and two flags named UseDocOrRtf and
+ * UseXlsOrXml.
+ */
+using ArosCommon.Print;
+using ArosCommon.Report;
+
+namespace SettingsInterfaces
+{
+    public interface IPrintSettingsOptionContainer : IOptionContainer
+    {
+        IOption<TemplateType> CurrentPrintServer { get; }
+
+        IOption<bool> UseDocOrRtf { get; }
+
+        IOption<bool> UseXlsOrXml { get; }
+    }
+}

@@ -1,0 +1,252 @@
+/*
+ * Defines two event-argument types and two tree-browser controls built on
+ * TreeFormTemplateControlNew that both implement Estimate_Call. Each control exposes read-only
+ * Can* flags, overrides the base class's form-building, row-change and button-update hooks, and
+ * offers an OpenDocument event. The local control reports what to open as identifiers in
+ * LocalEstimateOpenEventArgs. The composite control reports it as a ready Control in
+ * ControlOpenEventArgs.
+ */
+using System;
+using System.Windows.Forms;
+using ZalviRix;
+using ZalviRix.Enums;
+using ZalviRix.TableTemplate;
+using ArosLocalEstimateOperations;
+using CommonDialogsInterfaces.Folder;
+using List_Table;
+using List_Table.interfaces;
+using SettingsInterfaces;
+using CommonDialogsInterfaces.Find;
+namespace BriveTix
+{
+    /// <summary>
+    /// Carries the control that was opened. The private setter fixes the value at construction, so
+    /// every handler of one event sees the same instance.
+    /// </summary>
+    public class ControlOpenEventArgs : EventArgs
+    {
+        public Control OpenedControl { get; private set; }
+
+        public ControlOpenEventArgs(Control openedControl)
+        {
+            OpenedControl = openedControl;
+        }
+    }
+    /// <summary>
+    /// Describes a local estimate to open by identifiers rather than by a control. Every property
+    /// is set once in the constructor and cannot change afterwards.
+    /// </summary>
+    public class LocalEstimateOpenEventArgs : EventArgs
+    {
+        public Guid Id { get; private set; }
+        public EstimateSubType SubType { get; private set; }
+        /// <summary>
+        /// Nullable, unlike the Guid folderId that OnOpenDocument takes, so a null folder can only
+        /// come from code that builds these arguments directly.
+        /// </summary>
+        public Guid? FolderId { get; private set; }
+        public int Mode { get; private set; }
+        public bool IsTurbo { get; private set; }
+        public Guid? IdAct { get; private set; }
+        /// <summary>
+        /// idAct defaults to null, so callers that open a plain estimate rather than an act can
+        /// leave it out.
+        /// </summary>
+        public LocalEstimateOpenEventArgs(Guid id, EstimateSubType subType, Guid? folderId, int mode,
+            bool isTurbo, Guid? idAct = null)
+        {
+            Id = id;
+            SubType = subType;
+            FolderId = folderId;
+            Mode = mode;
+            IsTurbo = isTurbo;
+            IdAct = idAct;
+        }
+    }
+    /// <summary>
+    /// Only this class can change the Can* flags because their setters are private. Outside code
+    /// reads them to find which commands the current item allows.
+    /// </summary>
+    public class TreeFormLocalControlNew : TreeFormTemplateControlNew, Estimate_Call
+    {
+        protected LocalRecyleBinForConverted OldConverted;
+
+
+        private IDialogCreatorFind DialogCreatorFind { get; set; }
+        private IDialogCreatorFolder CreatorFolder { get; set; }
+        /// <summary>
+        /// A getter-only auto-property, so by C# rules it can be assigned only in this class's
+        /// constructor or an initializer.
+        /// </summary>
+        protected override ICommonTreeFormOptionContainer OptionContainer { get; }
+
+        public void InitTreeForm()
+        {
+        }
+
+        private void rec_bin_select_event_deleg2()
+        {
+        }
+
+        protected override void Main_Grid_Current_Row_change_Event(object sender, Table_Row_EventArgs e)
+        {
+        }
+        protected override void Undo_Redo_Enabled_Event(object sender, Table_Row_EventArgs e)
+        {
+        }
+
+
+        protected override void BuildForm()
+        {
+        }
+
+
+        protected override void MakeInfoPanel()
+        {
+        }
+
+
+        protected override void BuildSubForm()
+        {
+        }
+
+
+        protected override void Bottom_Words(Table_Row_EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The set covers more commands than the composite control's, including enter, copy, paste,
+        /// save and export.
+        /// </summary>
+        public bool CanDelete { get; private set; }
+        public bool CanEdit { get; private set; }
+        public bool CanDouble { get; private set; }
+        public bool CanCreateGroup { get; private set; }
+        public bool CanCreateItem { get; private set; }
+        public bool CanEnter { get; private set; }
+        public bool CanPrintItem { get; private set; }
+        public bool CanViewItem { get; private set; }
+        public bool CanUnMarkAll { get; private set; }
+        public bool CanCopy { get; private set; }
+        public bool CanPaste { get; private set; }
+        public bool CanSave { get; private set; }
+        public bool CanExport { get; private set; }
+
+        /// <summary>
+        /// Overrides the base hook that receives the FileSystemItems type, the input on which the
+        /// Can* flags depend.
+        /// </summary>
+        protected override void UpdateButton(FileSystemItems type)
+        {
+        }
+
+        public override void Execute(string command)
+        {
+        }
+
+        public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
+        {
+        }
+        /// <summary>
+        /// Differs from the previous overload only by the explicit isTurbo argument.
+        /// </summary>
+        public void Open_Estimate(int mode, Guid id, bool isTurbo, Guid currentParent, String nam, Table_Template im, string whatEstimate)
+        {
+        }
+
+        /// <summary>
+        /// Unlike Open_Estimate, it takes idAct as a non-nullable Guid next to the estimate id.
+        /// </summary>
+        public void OpenAct(int mode, bool isTurbo, Guid idAct, Guid id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
+        {
+        }
+
+        /// <summary>
+        /// A C# event can be raised only inside its declaring class, so subscribers receive it only
+        /// through this control.
+        /// </summary>
+        public event EventHandler<LocalEstimateOpenEventArgs> OpenDocument;
+        /// <summary>
+        /// The parameters mirror the LocalEstimateOpenEventArgs constructor, except that folderId
+        /// is a plain Guid here.
+        /// </summary>
+        private void OnOpenDocument(Guid id, EstimateSubType subType, Guid folderId, int mode, bool isTurbo, Guid? idAct)
+        {
+        }
+    }
+    /// <summary>
+    /// Keeps the same Estimate_Call method signatures as the local control, but its OpenDocument
+    /// event passes a Control instead of identifiers.
+    /// </summary>
+    public class TreeFormCompositeControl : TreeFormTemplateControlNew, Estimate_Call
+    {
+        private CommonDialogsInterfaces.Composite.ICompositeEstimateControlCreator CompositeEstimateControlCreator { get; set; }
+
+        protected override ICommonTreeFormOptionContainer OptionContainer { get; }
+        protected override void Undo_Redo_Enabled_Event(object sender, Table_Row_EventArgs e)
+        {
+        }
+
+
+        protected override void BuildForm()
+        {
+        }
+
+
+        protected override void MakeInfoPanel()
+        {
+        }
+
+
+        protected override void BuildSubForm()
+        {
+        }
+
+
+        protected override void Bottom_Words(Table_Row_EventArgs e)
+        {
+        }
+
+        public override void Execute(string command)
+        {
+        }
+
+        /// <summary>
+        /// A smaller flag set than the local control's: it has no CanEnter, CanCopy, CanPaste,
+        /// CanSave or CanExport.
+        /// </summary>
+        public bool CanDelete { get; private set; }
+        public bool CanEdit { get; private set; }
+        public bool CanDouble { get; private set; }
+        public bool CanCreateGroup { get; private set; }
+        public bool CanCreateItem { get; private set; }
+        public bool CanPrintItem { get; private set; }
+        public bool CanViewItem { get; private set; }
+        public bool CanUnMarkAll { get; private set; }
+
+        protected override void UpdateButton(FileSystemItems type)
+        {
+        }
+
+        public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
+        {
+        }
+        public void Open_Estimate(int mode, Guid id, bool isTurbo, Guid currentParent, String nam, Table_Template im, string whatEstimate)
+        {
+        }
+
+        public void OpenAct(int mode, bool isTurbo, Guid idAct, Guid id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
+        {
+        }
+
+        /// <summary>
+        /// Subscribers receive the opened control itself through
+        /// ControlOpenEventArgs.OpenedControl.
+        /// </summary>
+        public event EventHandler<ControlOpenEventArgs> OpenDocument;
+        private void OnOpenDocument(Control control)
+        {
+        }
+    }
+}

@@ -1,0 +1,822 @@
+/*
+ * Runs undo/redo commands against a PostgreSQL database one at a time on background tasks, all
+ * sharing one connection and one transaction opened in the constructor. Add, Redo and Undo push a
+ * PendingCommand onto _taskList and call RunTaskListCommands. That method takes the last entry,
+ * records it in _undoRedoCommandList and starts a task whose continuation removes the entry and
+ * tries to start the next one. _currentCommandIndex marks the last applied command; Undo and Redo
+ * move it and queue the matching command. Synchronize waits for the running task, and public
+ * operations call it first so the history does not change under a running command.
+ */
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+using UndoRedoCore;
+
+namespace UndoRedoDatabase
+{
+    #region structures
+
+    /// <summary>
+    /// Pairs a command with the direction it must run in, so the pending list can hold undo and
+    /// redo work side by side.
+    /// </summary>
+    struct PendingCommand
+    {
+        public IUndoRedoCommand Command { get; private set; }
+        public bool IsRedoCommand { get; private set; }
+
+        public PendingCommand(IUndoRedoCommand command, bool isRedoCommand)
+            : this()
+        {
+            Command = command;
+            IsRedoCommand = isRedoCommand;
+        }
+
+        /// <summary>
+        /// Runs Redo when IsRedoCommand is true, otherwise Undo; this is what the background task
+        /// executes.
+        /// </summary>
+        public void RunCommand()
+        {
+            if (IsRedoCommand)
+            {
+                Command.Redo();
+                return;
+            }
+            Command.Undo();
+        }
+    }
+    #endregion
+
+    /// <summary>
+    /// Реализует список комманд отмены/ возврата на базу данных. Поддерживает выполнение комманд в отдельном потоке.
+    /// Добавление команд с точками отмены/ возврата и очисткой следующих команд. Команды отмены/возврата унаследовано от IUndoRedoCommandList
+    /// </summary>
+    public class UndoRedoDatabaseCommandList : IUndoRedoDatabaseCommandList<NpgsqlTransaction>, IDisposable
+    {
+        #region private members
+
+        //* True - для Undo/Redo комманд всегда проверяется результат выполнения на завершение операции
+        //* False - результат проверяется только в том случае, если между комадными данными существует связь
+        private bool _delayCommandExecution = true;
+        /// <summary>
+        /// History of commands: entries up to _currentCommandIndex are applied, and entries above
+        /// it can be redone.
+        /// </summary>
+        private List<IUndoRedoCommand> _undoRedoCommandList;
+        /// <summary>
+        /// Holds commands whose Undo threw while the history was being trimmed; capped at 200 by
+        /// dropping the oldest.
+        /// </summary>
+        private readonly Queue<IUndoRedoCommand> _undoOldCommandList;
+        /// <summary>
+        /// Commands waiting to run; entries are always taken and removed from the end, so it
+        /// behaves as a stack.
+        /// </summary>
+        private readonly LinkedList<PendingCommand> _taskList;
+        /// <summary>
+        /// Compared with _currentCommandIndex when trimming; ClearUnconfirmed and trimming set it
+        /// to -1.
+        /// </summary>
+        private int _realCommandIndex;
+        private int _currentCommandIndex;
+
+        /// <summary>
+        /// Continuation of the running command; while it is non-null, RunTaskListCommands starts
+        /// nothing new and Synchronize waits on it.
+        /// </summary>
+        private volatile Task _task;
+        /// <summary>
+        /// Set to the last task that ended canceled or faulted, or whose wait threw.
+        /// </summary>
+        private volatile Task _onCanceledTask;
+        private Task<bool> _onFaultedTask;
+        private volatile AggregateException _taskException;
+
+        private volatile int _attemptsNumber;
+        /// <summary>
+        /// While non-null, Synchronize returns false at once; CompleteRunningCommand clears it
+        /// after a successful run.
+        /// </summary>
+        private volatile IUndoRedoCommand _currentRuningCommand;
+        private volatile bool _currentRuningIsRedoCommand;
+        /// <summary>
+        /// Its token is passed to every started task, and Close cancels it.
+        /// </summary>
+        private volatile CancellationTokenSource _cancellationTokenSource;
+
+        private readonly string _connectionString;
+        private volatile NpgsqlConnection _connection;
+        private volatile NpgsqlTransaction _transaction;
+
+        #endregion
+        
+        #region constructor
+
+        /// <summary>
+        /// The connection is opened before BeginTransaction, since a transaction can only start on
+        /// an open connection; every command later works inside this one transaction.
+        /// </summary>
+        public UndoRedoDatabaseCommandList(string connectionString)
+        {
+            _connectionString = connectionString;
+            _connection = new NpgsqlConnection(connectionString);
+            OpenConnection();
+            _transaction = _connection.BeginTransaction();
+
+            _undoRedoCommandList = new List<IUndoRedoCommand>();
+            _undoOldCommandList = new Queue<IUndoRedoCommand>();
+            _taskList = new LinkedList<PendingCommand>();
+            _cancellationTokenSource = new CancellationTokenSource();
+        }
+
+        /// <summary>
+        /// Opens only a closed connection, so repeated calls reuse one that is already open.
+        /// </summary>
+        private void OpenConnection()
+        {
+            if (_connection.State == System.Data.ConnectionState.Closed)
+                _connection.Open();
+            if (_connection.State == System.Data.ConnectionState.Broken)
+                _connection.BeginTransaction();
+        }
+
+        /// <summary>
+        /// Reopens the connection if it was closed before handing it out.
+        /// </summary>
+        public NpgsqlConnection GetConnection()
+        {
+            OpenConnection();
+            return _connection;
+        }
+
+        /// <summary>
+        /// Commands wrap this shared transaction in their own sessions, so their changes belong to
+        /// it.
+        /// </summary>
+        public NpgsqlTransaction GetTransaction()
+        {
+            return _transaction;
+        }
+
+        public CancellationToken GetCancellationToken()
+        {
+            return _cancellationTokenSource.Token;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Cancels the shared token so tasks that have not started yet are skipped, then waits for
+        /// the running one; any exception is discarded so the finally block still closes the
+        /// connection.
+        /// </summary>
+        public void Close()
+        {
+            try
+            {
+                if (_cancellationTokenSource != null)
+                {
+                    _cancellationTokenSource.Cancel();
+                    Synchronize();
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                if (_connection != null)
+                {
+                    _connection.Close();
+                    // Setting it to null makes a second Close skip the connection.
+                    _connection = null;
+                }
+            }
+        }
+
+        #endregion
+
+        #region public members
+
+        public bool DelayCommandExecution
+        {
+            get { return _delayCommandExecution; }
+            set { _delayCommandExecution = value; }
+        }
+
+        /// <summary>
+        /// Attaches the command so it uses the shared transaction, then queues it for redo without
+        /// trimming redo entries; when it runs, the history slot after the current index is
+        /// overwritten or appended.
+        /// </summary>
+        public void Add(IUndoRedoDatabaseCommand<NpgsqlTransaction> undoRedoCommand)
+        {
+            undoRedoCommand.SetDatabaseCommandList(this);
+            using (CancellationTokenSource currentCts = new CancellationTokenSource())
+            {
+                PendingCommand newPendingCommand = new PendingCommand(undoRedoCommand, isRedoCommand: true);
+                _taskList.AddLast(newPendingCommand);
+
+                //метод запуска и остановки задачи по выполнению незавершенных команд
+                RunTaskListCommands();
+            }
+        }
+
+        /// <summary>
+        /// Очищает неподтвержденные команды,
+        /// очищает не подтвержденные успешно процессом комманды (социально активные комманды)
+        /// </summary>
+        public void ClearUnconfirmed()
+        {
+            // Empties the history and sets both indices to -1, the position before the first
+            // command; entries already in _taskList are left untouched.
+            _undoRedoCommandList.Clear();
+            _undoOldCommandList.Clear();
+
+            _currentCommandIndex = -1;
+            _realCommandIndex = -1;
+        }
+
+        /// <summary>
+        /// Может повторить последнюю комманду
+        /// </summary>
+        public bool CanRedo()
+        {
+            // Example: with 4 commands and index 1, entries 2 and 3 can be redone, so this is
+            // true; at index 3 it is false.
+            return _currentCommandIndex < _undoRedoCommandList.Count - 1;
+        }
+
+        /// <summary>
+        /// Может отменить последнюю комманду
+        /// </summary>
+        public bool CanUndo()
+        {
+            // -1 means no applied command is left to undo.
+            return _currentCommandIndex > -1;
+        }
+
+        /// <summary>
+        /// Runs the command directly on the calling thread, choosing the direction the same way as
+        /// PendingCommand.RunCommand.
+        /// </summary>
+        void RunSingleThreadCommand(PendingCommand currentPendingCommand)
+        {
+            //выполним отдельно команду (не в отдельном потоке)
+            if (currentPendingCommand.IsRedoCommand)
+            {
+                currentPendingCommand.Command.Redo();
+            }
+            else
+            {
+                currentPendingCommand.Command.Undo();
+            }
+        }
+
+        /// <summary>
+        /// Waits until Synchronize succeeds, then redoes every remaining command one at a time,
+        /// waiting after each one so they never overlap.
+        /// </summary>
+        public void ExecuteAllCommands()
+        {
+            while (!Synchronize()) ;
+            while (CanRedo())
+            {
+                Redo();
+                while (!Synchronize()) ;
+            }
+        }
+
+        /// <summary>
+        /// Returns false only when the running command has not finished; returns true even when
+        /// there was nothing to redo.
+        /// </summary>
+        public bool Redo()
+        {
+            if (!Synchronize())
+                return false;
+            if (CanRedo())
+            {
+                // The index moves before the command is queued, so ExecuteRedo picks the command
+                // at the new position.
+                _currentCommandIndex++;
+                ExecuteRedo();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Queues a redo of the command at the current index; that command is already in the
+        /// history, so RegisterNextUniqueCommand does not insert it again.
+        /// </summary>
+        void ExecuteRedo()
+        {
+            using (CancellationTokenSource currentCts = new CancellationTokenSource())
+            {
+                PendingCommand newPendingCommand = new PendingCommand(_undoRedoCommandList[_currentCommandIndex], isRedoCommand: true);
+                _taskList.AddLast(newPendingCommand);
+
+                //метод запуска и остановки задачи по выполнению незавершенных команд
+                RunTaskListCommands();
+            }
+        }
+
+        /// <summary>
+        /// Отменяет последюю команду
+        /// </summary>
+        public bool Undo()
+        {
+            // Same contract as Redo: false while a command is still running, true otherwise.
+            if (!Synchronize())
+                return false;
+            if (CanUndo())
+            {
+                // After the decrement, the command being undone sits at _currentCommandIndex + 1;
+                // for example, index 2 becomes 1 and the command at 2 is undone.
+                _currentCommandIndex--;
+                ExecuteUndo();
+            }
+            return true;
+        }
+        /// <summary>
+        /// Если есть команды за текущей командой (комманды отмены), то все эти комманды будут очищены
+        /// Комманда будет сохранена в списке комманд и синхронизирована с базой данных
+        /// </summary>
+        public bool AddWithRedo(IUndoRedoDatabaseCommand<NpgsqlTransaction> undoRedoCommand)
+        {
+            // Unlike Add with clear, this refuses to add while the previous command has not
+            // finished.
+            if (!Synchronize())
+                return false;
+
+            Add(undoRedoCommand, true);
+            return true;
+        }
+
+        /// <summary>
+        /// Если есть комманды за текущей командой (комманды отмены), то все эти комманды будут очищены
+        /// </summary>
+        public void Add(IUndoRedoDatabaseCommand<NpgsqlTransaction> undoRedoCommand, bool clear)
+        {
+            // The result is ignored, so the command is added even if the wait failed.
+            Synchronize();
+
+            var count = 0;
+            if (clear)
+            {
+                // Drops every entry after the current one; for example, 5 commands at index 2 lose
+                // two entries, and the event reports -2.
+                while(_currentCommandIndex < _undoRedoCommandList.Count - 1)
+                {
+                    _undoRedoCommandList.RemoveAt(_undoRedoCommandList.Count - 1);
+                    count++;
+                }
+                if (count > 0)
+                    OnCommandAddedEvent(-count);
+            }
+            
+            // Must be set before queueing so the command runs in this list's transaction.
+            undoRedoCommand.SetDatabaseCommandList(this);
+
+            using (CancellationTokenSource currentCts = new CancellationTokenSource())
+            {
+                PendingCommand newPendingCommand = new PendingCommand(undoRedoCommand, isRedoCommand: true);
+                _taskList.AddLast(newPendingCommand);
+
+                //метод запуска и остановки задачи по выполнению незавершенных команд
+                RunTaskListCommands();
+            }
+        }
+
+        /// <summary>
+        /// Same reset as ClearUnconfirmed: the history and the failed-undo queue are emptied and
+        /// both indices set to -1.
+        /// </summary>
+        public void RemoveAllActCommands()
+        {
+            _undoRedoCommandList.Clear();
+            _undoOldCommandList.Clear();
+
+            _currentCommandIndex = -1;
+            _realCommandIndex = -1;
+        }
+
+        #endregion
+
+        #region events
+
+        public event CommandListChangedEventHandler CommandAddedEvent;
+        void OnCommandAddedEvent(int count)
+        {
+            // Copied to a local so that a handler removed on another thread between the check and
+            // the call cannot lead to a null call.
+            var addEvent = CommandAddedEvent;
+            if (addEvent != null)
+                addEvent(count);
+        }
+
+        public event CommandListChangedEventHandler BeforeCommandListChangedEvent;
+        void OnBeforeCommandListChangedEvent(int count)
+        {
+            var beforeCommandListChangedEvent = BeforeCommandListChangedEvent;
+            if (beforeCommandListChangedEvent != null)
+                beforeCommandListChangedEvent(count);
+        }
+
+        public event CommandListChangedEventHandler AfterCommandListChangedEvent;
+        void OnAfterCommandListChangedEvent(int count)
+        {
+            var afterCommandListChangedEvent = AfterCommandListChangedEvent;
+            if (afterCommandListChangedEvent != null)
+                afterCommandListChangedEvent(count);
+        }
+
+        public event ExecuteCommandEventHandler BeforeCommandExecutedEvent;
+        void OnBeforeCommandExecutedEvent(int count)
+        {
+            var beforeCommandExecutedEvent = BeforeCommandExecutedEvent;
+            if (beforeCommandExecutedEvent != null)
+                beforeCommandExecutedEvent(count);
+        }
+        public event ExecuteCommandEventHandler AfterCommandExecutedEvent;
+        public event AllCommandsExecutedEventHandler AllCommandsExecutedEvent;
+
+        void OnAfterCommandExecutedEvent(int count)
+        {
+            var afterCommandExecutedEvent = AfterCommandExecutedEvent;
+            if (afterCommandExecutedEvent != null)
+                afterCommandExecutedEvent(count);
+        }
+
+        public event UndoRedoCommandExceptionEventHandler UndoRedoCommandExceptionEvent;
+
+        /// <summary>
+        /// Passes the failed command, its direction, the exception and the attempt count to
+        /// subscribers.
+        /// </summary>
+        void OnUndoRedoCommandExceptionEvent(IUndoRedoCommand command, bool isRedoCommand, AggregateException taskException, int attemptsNumber)
+        {
+            var undoRedoCommandExceptionEvent = UndoRedoCommandExceptionEvent;
+            if (undoRedoCommandExceptionEvent != null)
+                undoRedoCommandExceptionEvent(command, isRedoCommand, taskException, attemptsNumber);
+        }
+        #endregion
+
+        #region private members
+
+        /// <summary>
+        /// Reads the count without locking; callers hold the lock on this when consistency matters.
+        /// </summary>
+        private int CommandCountUnsafe()
+        {
+            return _undoRedoCommandList.Count;
+        }
+
+        /// <summary>
+        /// Текущее количество комманд с потоко-безопасным выполнением
+        /// </summary>
+        private int SafeCommandCount()
+        {
+            // Locks on this, the same monitor the task continuation holds, so the count is not
+            // read in the middle of an update.
+            lock (this)
+            {
+                return CommandCountUnsafe();
+            }
+        }
+
+        /// <summary>
+        /// Отменяет последнюю комманду с уже выполненными задачами и удаляет все комманды выполнения, которые были созданы в задачах, но еще не выполнились (они были очищены)
+        /// </summary>
+        void ExecuteUndo()
+        {
+            // Removes every pending entry, so commands queued but not yet started are discarded
+            // before the undo runs.
+            var taskFindResult = _taskList.Last;
+            while (taskFindResult != null)
+            {
+                _taskList.Remove(taskFindResult);
+                taskFindResult = _taskList.Last;
+            };
+            
+            using (CancellationTokenSource currentCts = new CancellationTokenSource())
+            {
+                // Undo has already decremented the index, so +1 points at the command being
+                // undone.
+                PendingCommand newPendingCommand = new PendingCommand(_undoRedoCommandList[_currentCommandIndex + 1], isRedoCommand: false);
+                _taskList.AddLast(newPendingCommand);
+
+                //метод запуска и остановки задачи по выполнению незавершенных команд
+                RunTaskListCommands();
+            }
+        }
+
+        /// <summary>
+        /// Добавим в список комманд. Проверяем только уникальные и не добавляем команды, которые уже были отменены
+        /// </summary>
+        void RegisterNextUniqueCommand(PendingCommand currentPendingCommand)
+        {
+            // A redo of a command already in the history must not register it twice; Contains uses
+            // the command's equality.
+            var command = currentPendingCommand.Command;
+            if (_undoRedoCommandList.Contains(command))
+                return;
+
+            RegisterNextCommand(currentPendingCommand);
+        }
+
+        /// <summary>
+        /// Добавим в список комманд
+        /// </summary>
+        void RegisterNextCommand(PendingCommand currentPendingCommand)
+        {
+            // Plain pass-through; no lock is taken here.
+            RegisterNextCommandUnsafe(currentPendingCommand);
+        }
+
+        /// <summary>
+        /// Добавим в список комманд
+        /// </summary>
+        void RegisterNextCommandUnsafe(PendingCommand currentPendingCommand)
+        {
+            //вернет команду
+            var command = currentPendingCommand.Command;
+                
+            //следующая команда после текущей команды
+            var nextCommandIndex = _currentCommandIndex + 1;
+
+            // The next slot may be at most one past the end; a larger gap means the index and the
+            // list are out of step.
+            Trace.Assert(nextCommandIndex <= _undoRedoCommandList.Count, "commandId should be < commandIndex");
+
+            // Appends at the end; otherwise overwrites the redo entry in that slot.
+            if (nextCommandIndex == _undoRedoCommandList.Count)
+            {
+                //добавим в конец комманд
+                _undoRedoCommandList.Add(command);
+            }
+            else
+            {
+                _undoRedoCommandList[nextCommandIndex] = command;
+            }
+            _currentCommandIndex = nextCommandIndex;
+
+            // Trims once the history holds 21 commands and the current index is more than 20 past
+            // _realCommandIndex; for example, index 20 with a real index of -1 gives 21 > 20.
+            if ((_currentCommandIndex - _realCommandIndex > 20) && _undoRedoCommandList.Count == 21)
+            {
+                var undoRedoCommand = _undoRedoCommandList[0];
+                try
+                {
+                    // The oldest command is undone before it leaves the history.
+                    undoRedoCommand.Undo();
+                }
+                catch(Exception)
+                {
+                    // If Undo throws, the command is kept in _undoOldCommandList, at most 200 with
+                    // the oldest dropped, and the exception propagates.
+                    _undoOldCommandList.Enqueue(undoRedoCommand);
+                    if (_undoOldCommandList.Count > 200)
+                    {
+                        _undoOldCommandList.Dequeue();
+                    }
+                    throw;
+                }
+                finally
+                {
+                    // Runs whether or not Undo succeeded, so the oldest entry leaves the history
+                    // either way.
+                    _undoRedoCommandList.RemoveAt(0);
+                }
+
+                _realCommandIndex = -1;
+                // After the removal 20 commands remain, so the index becomes 19 and points at the
+                // newest one.
+                _currentCommandIndex = _undoRedoCommandList.Count - 1;
+            }
+        }
+
+        /// <summary>
+        /// Выполнение следующей комманды
+        /// </summary>
+        void RunNextCommandUnsafe()
+        {
+            // Last is null on an empty list, so callers queue an entry before calling this.
+            var currentPendingCommand = _taskList.Last.Value;
+
+            // Registering before the task starts means the history and the index already reflect
+            // the command while it runs.
+            RegisterNextUniqueCommand(currentPendingCommand);
+
+            // Captured so the task uses the token source that is current at start time.
+            var currentCts = _cancellationTokenSource;
+            var newTask = Task.Factory.StartNew(() =>
+            {
+                currentPendingCommand.RunCommand();
+            }, currentCts.Token);
+
+            // The continuation runs under the same lock as SafeCommandCount, so history reads and
+            // the pending-list cleanup do not interleave.
+            _task = newTask.ContinueWith((parentTask) =>
+            {
+                lock (this)
+                {
+                    try
+                    {
+                        // Wait rethrows a fault or cancellation of the command as an
+                        // AggregateException, handled below.
+                        parentTask.Wait();
+                        OnBeforeCommandExecutedEvent(CommandCountUnsafe());
+
+                        // Removes the newest pending entry, taken to be the one that just ran.
+                        ClearCommandUnsafe();
+
+                        OnAfterCommandExecutedEvent(CommandCountUnsafe());
+
+                        if (parentTask.IsCanceled || parentTask.IsFaulted)
+                        {
+                            //запишем информацию об ошибке
+                            _onCanceledTask = parentTask;
+                        }
+                        else
+                        {
+                            // The continuation yields true only when the command succeeded and
+                            // nothing is left to run; otherwise it yields false.
+                            if (_taskList.Count <= 0)
+                                return true;
+                        }
+                    }
+                    catch (AggregateException taskException)
+                    {
+                        _taskException = taskException;
+                        _onCanceledTask = parentTask;
+                    }
+                    finally
+                    {
+                        // Tries to start the next pending entry; this does nothing while _task is
+                        // non-null.
+                        RunTaskListCommands();
+                    }
+                }
+
+                return false;
+            });
+        }
+
+        /// <summary>
+        /// Очищаем команды в очереди
+        /// </summary>
+        private void ClearCommandUnsafe()
+        {
+            // выполненной комманды должна быть последняя комманда в списке параметров
+            if (_taskList.Count > 0)
+                _taskList.RemoveLast();
+        }
+
+        /// <summary>
+        /// Очищаем текущую комманду в очереди и запускаем выполнение следующей комманды
+        /// Нельзя отчищать комманду, если была произведена Task.Factory.StartNew какой либо другой комманды
+        /// </summary>
+        void ClearAndRunNextCommandUnsafe()
+        {
+            // Order matters: the finished entry must be removed before RunNextCommandUnsafe takes
+            // the new last entry.
+            ClearCommandUnsafe();
+            RunNextCommandUnsafe();
+        }
+
+        /// <summary>
+        /// метод запуска и остановки задачи по выполнению незавершенных команд
+        /// </summary>
+        public void RunTaskListCommands()
+        {
+            // Only one command chain runs at a time; while _task is set, the entry just queued
+            // waits.
+            if (_task != null)
+                return;
+            
+            // The attempt counter restarts for each new chain and is passed to exception handlers.
+            _attemptsNumber = 0;
+            
+            RunNextCommandUnsafe();
+
+        }
+
+        public bool Synchronize(bool throwOnException = true)
+        {
+            // Saved so the finally block can tell whether an Undo or Redo moved the index during
+            // the wait.
+            var commandIndex = _currentCommandIndex;
+
+            OnBeforeCommandListChangedEvent(_undoRedoCommandList.Count);
+
+            Task taskObj = null;
+            try
+            {
+                // A command still being completed makes callers back off, and they must retry.
+                if (_currentRuningCommand != null)
+                {
+                    return false;
+                }
+
+                taskObj = _task;
+                if (taskObj != null)
+                {
+                    //Wait for any active task running command
+                    taskObj.Wait();
+                }
+
+                return true;
+
+            }
+            catch (AggregateException taskException)
+            {
+                // A failed command is recorded, _task is cleared so new work can start, and
+                // subscribers are told; the method then returns false.
+                _onCanceledTask = taskObj;
+                _task = null;
+
+                //command executed, but have an error
+                OnUndoRedoCommandExceptionEvent(null, false, taskException, _attemptsNumber);
+            }
+            catch (Exception)
+            {
+                // Other exceptions also clear _task but propagate to the caller.
+                _task = null;
+                
+                throw;
+            }
+            finally
+            {
+                var countResult = SafeCommandCount();
+
+                // If the index moved and nothing is running, restarts the pending list instead of
+                // raising the after-change event.
+                if (commandIndex != _currentCommandIndex && _task == null)
+                {
+                    //пользователь выполнил Undo/Redo при выполнении RunTaskListCommands
+                    RunTaskListCommands();
+                }
+                else
+                {
+                    OnAfterCommandListChangedEvent(countResult);
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// On failure it only reports and leaves all state as it is; on success it appends the
+        /// command and clears _currentRuningCommand and _task so new work can start.
+        /// </summary>
+        void CompleteRunningCommand(Task parentTask)
+        {
+            if (parentTask.IsCanceled || parentTask.IsFaulted)
+            {
+                OnUndoRedoCommandExceptionEvent(_currentRuningCommand, _currentRuningIsRedoCommand, _taskException, _attemptsNumber);
+                return;
+            }
+            lock (this)
+            {
+                _undoRedoCommandList.Add(_currentRuningCommand);
+            }
+            OnCommandAddedEvent(SafeCommandCount());
+            _currentRuningCommand = null;
+            _task = null;
+            OnAfterCommandExecutedEvent(SafeCommandCount());
+        }
+
+        bool CompleteRedoTask(Task parentTask)
+        {
+            try
+            {
+                parentTask.Wait();
+                OnBeforeCommandExecutedEvent(SafeCommandCount());
+                // Requires a slot at _currentCommandIndex + 1; the command is written there and
+                // the index advanced before completion.
+                _undoRedoCommandList[_currentCommandIndex + 1] = _currentRuningCommand;
+                _currentCommandIndex++;
+                CompleteRunningCommand(parentTask);
+            }
+            catch (AggregateException taskException)
+            {
+                _taskException = taskException;
+                _onCanceledTask = parentTask;
+                // True only if the wait succeeds and the command at the current index has the same
+                // type as the running one.
+                if (Synchronize(false) && _currentRuningCommand != null)
+                    return _undoRedoCommandList[_currentCommandIndex].CommandType() == _currentRuningCommand.CommandType();
+            }
+            return false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,115 @@
+/*
+ * Applies one bulk update of estimate records to a single table and reverses it. Both directions
+ * pick a Salepoint the same way: the transaction of the owning command list when one is attached,
+ * otherwise the dispatcher's production database. Redo hands the stored dictionary of record lists
+ * to UpdateRecordBulkCommand. Undo builds a RecordIdDictionary from that same dictionary and runs
+ * a bulk remove on the same table.
+ */
+using System;
+using System.Collections.Generic;
+using UndoRedoCore;
+using CaltabexCore;
+using CaltabexCore.Interfaces;
+using CaltabexDatabase.Postgresql.Estimate.Update;
+using CaltabexCore.Interfaces.Records;
+using CaltabexDatabase.Postgresql;
+using CaltabexDatabase.Postgresql.Estimate.Delete;
+
+namespace UndoRedoDatabase.UpdateCommands
+{
+    public class UpdateRecordBulkDatabaseCommand : UndoRedoDatabaseCommand<Npgsql.NpgsqlTransaction>
+    {
+        #region private members
+
+        private readonly System.Guid _redoId; //id расценки с которой хотим работать
+        private readonly System.Guid _undoId; //id расценки заменяющий расценку которую хотим удалить
+
+        //новые значения, которые будут присвоены выбранной расценке по ключу. Если значение null, то это значит, что данная ячейка не должна быть изменена!!!
+        IDictionary<Guid, List<IEstimateRecord>> _newRecordsValues;
+
+        private readonly string _tableName;
+
+        #endregion
+
+        #region constructor
+
+        /// <summary>
+        /// The dictionary is stored by reference, so later changes by the caller show up in Redo
+        /// and Undo.
+        /// </summary>
+        public UpdateRecordBulkDatabaseCommand(IDictionary<Guid, List<IEstimateRecord>> newRecordsValues, string tableName)
+        {
+            _newRecordsValues = newRecordsValues;
+            _tableName = tableName;
+            _redoId = System.Guid.NewGuid();
+            _undoId = System.Guid.NewGuid();
+        }
+
+        #endregion
+
+        #region public members
+
+        public override void Redo()
+        {
+            Salepoint salepoint;
+            // Null until SetDatabaseCommandList runs; once set, the work joins the shared
+            // transaction instead of taking a separate production salepoint.
+            if (DatabaseCommandList == null)
+            {
+                salepoint = PostgresqlDatabase.ProcessDispatcher.GetDatabaseSalepoint(PostgresqlDatabase.ProductionDb);
+            }
+            else
+            {
+                salepoint = new Salepoint(DatabaseCommandList.GetTransaction());
+            }
+
+            // The session is disposed at the end of the block, after the update has run.
+            using (CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession session = new CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession(salepoint))
+            {
+                UpdateRecordBulkCommand updateCommand = new UpdateRecordBulkCommand();
+                updateCommand.TableName = _tableName;
+                updateCommand.NewValues = _newRecordsValues;
+
+                var result = updateCommand.Execute(session);
+
+            }
+        }
+
+        public override void Undo()
+        {
+            Salepoint salepoint = null;
+            if (DatabaseCommandList == null)
+            {
+                salepoint = PostgresqlDatabase.ProcessDispatcher.GetDatabaseSalepoint(PostgresqlDatabase.ProductionDb);
+            }
+            else
+            {
+                salepoint = new Salepoint(DatabaseCommandList.GetTransaction());
+            }
+
+            using (CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession session = new CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession(salepoint))
+            {
+                // Undo deletes the rows identified by the same dictionary Redo wrote, rather than
+                // writing earlier values back.
+                RemoveRecordBulkCommandFromTable deleteCommand = new RemoveRecordBulkCommandFromTable(_tableName,
+                    new RecordIdDictionary<IDictionary<Guid, List<Guid>>>(_newRecordsValues));
+
+                var result = deleteCommand.Execute(session);
+            }
+        }
+
+        /// <summary>
+        /// Same type as the grouped list returns, so both count as record updates.
+        /// </summary>
+        public override UndoRedoCommandType CommandType()
+        {
+            return UndoRedoCommandType.UpdateRecords;
+        }
+
+        public override void RemoveAllActCommands()
+        {
+            //empty
+        }
+        #endregion
+    }
+}

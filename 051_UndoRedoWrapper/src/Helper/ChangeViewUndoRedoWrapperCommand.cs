@@ -1,0 +1,8 @@
+using Npgsql;
+
+namespace UndoRedoWrapper.Helper
+{
+    public partial class ChangeViewUndoRedoWrapperCommand : UndoRedoWrapperCommand<NpgsqlTransaction>
+    {
+    }
+}

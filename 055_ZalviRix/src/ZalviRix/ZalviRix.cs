@@ -1,0 +1,289 @@
+/*
+ * Provides one process-wide registry of the program's services, plus a queue that runs data-import
+ * tasks behind a progress window. The registry instance is built in the static constructor; code
+ * in this assembly installs services through the Add overloads, and consumers read them from
+ * Default. The notify manager hands out one change notifier for the code tree. The importer starts
+ * the first waiting task, shows its start text, and picks the next waiting task when a task's
+ * continuation runs.
+ */
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using ArosCommon;
+using ArosCommonWpf.BaseViewModel;
+using EvtaVo.Logo;
+using FenroTro.DaClipboard;
+using DaNet.Cp.Managers;
+using DaNetArosZero;
+
+namespace ZalviRix
+{
+    public sealed class ArosManager : SimpleVM, IArosManager
+    {
+        private IArosConnectionManager _connectionManager;
+        private IArosDataImporter _arosImportManager;
+
+        public static IArosManager Default { get; private set; }
+
+        /// <summary>
+        /// Calls GetArosRight before the instance exists, so the rights lookup has run once before
+        /// any code can reach Default; its return value is not kept.
+        /// </summary>
+        static ArosManager()
+        {
+            ArosProgramRight.GetArosRight();
+            Default = new ArosManager();
+        }
+
+        internal ArosManager()
+        {
+        }
+
+        /// <summary>
+        /// Installs the connection manager only if none is set yet, unless ovveride is true; with
+        /// ovveride a null argument clears the current one, and without it a later call is ignored.
+        /// </summary>
+        internal void Add(IArosConnectionManager connectionManager, bool ovveride = false)
+        {
+            if (this.ConnectionManager == null || ovveride)
+                this.ConnectionManager = connectionManager;
+        }
+
+        /// <summary>
+        /// Unlike the ovveride overloads, this and the next two replace the current manager on
+        /// every call but skip null, so an installed one is never cleared.
+        /// </summary>
+        internal void Add(IArosUndoRedoOperationsManager undoRedoOperationsManager)
+        {
+            if (undoRedoOperationsManager == null) 
+                return;
+            
+            UndoRedoOperationsManager = undoRedoOperationsManager;
+        }
+
+        internal void Add(IArosInformOperations informOperations)
+        {
+            if (informOperations == null)
+                return;
+            
+            InformOperations = informOperations;
+        }
+
+        internal void Add(IArosVersionInfoManager versionInf)
+        {
+            if (versionInf == null)
+                return;
+            
+            VersionInfo = versionInf;
+            
+        }
+
+        internal void Add(ILogoEngine currentEngine, bool ovveride = false)
+        {
+            if(LogoEngine == null || ovveride)
+                LogoEngine = currentEngine;
+        }
+
+        internal void Add(ITalbeTrosManager mananger, bool ovveride = false)
+        {
+            if(MessagesManager == null || ovveride)
+                MessagesManager = mananger;
+        }
+
+        internal void Add(IArosStreamer currentStreamer, bool ovveride = false)
+        {
+            if (Streamer == null || ovveride)
+                Streamer = currentStreamer;
+        }
+
+        internal void Add(IClipboardMonitor currentStreamer, bool ovveride = false)
+        {
+            if (Clipboard == null || ovveride)
+                Clipboard = currentStreamer;
+        }
+
+        internal void Add(ICodificatorTreeEngine codificatorTreeEngine, bool ovveride = false)
+        {
+            if (CodificatorTreeEngine == null || ovveride)
+                CodificatorTreeEngine = codificatorTreeEngine;
+        }
+
+        public IArosConnectionManager ConnectionManager
+        {
+            get { return _connectionManager; }
+            private set { _connectionManager = value; }
+        }
+        /// <summary>
+        /// Calls GetArosRight on every read instead of keeping a copy.
+        /// </summary>
+        public ArosProgramRight ProgramRights { get { return ArosProgramRight.GetArosRight(); } }
+        public IArosUndoRedoOperationsManager UndoRedoOperationsManager { get; private set; }
+        public IArosInformOperations InformOperations { get; private set; }
+        public IArosVersionInfoManager VersionInfo { get; private set; }
+        public IArosNotifyManager NotifyManager { get; private set; }
+        public ITalbeTrosManager MessagesManager { get; private set; }
+        public ILogoEngine LogoEngine { get; private set; }
+        public IArosStreamer Streamer { get; private set; }
+        public IClipboardMonitor Clipboard { get; private set; }
+        public ICodificatorTreeEngine CodificatorTreeEngine { get; private set; }
+        public IArosDataImporter ArosImportManager
+        {
+            get { return _arosImportManager; }
+            private set { _arosImportManager = value; }
+        }
+    }
+
+    internal sealed class ArosNotifyManager : IArosNotifyManager
+    {
+        public ArosNotifyManager()
+        {
+        }
+
+        public INotyfy CodificatorTree
+        {
+            get { return _codificatorTree; }
+        }
+
+        private readonly INotyfy _codificatorTree = new Notyfy();
+    }
+
+    internal sealed class Notyfy : INotyfy
+    {
+        /// <summary>
+        /// Handlers are kept in a FastSmartWeakEvent list instead of a plain delegate field.
+        /// </summary>
+        public event EventHandler OnChanged
+        {
+            add { _onChangedEvent.Add(value); }
+            remove { _onChangedEvent.Remove(value); }
+        }
+        
+        public event EventHandler OnChanging
+        {
+            add { _onChangingEvent.Add(value); }
+            remove { _onChangingEvent.Remove(value); }
+        }
+ 
+        public void InvalidateOnChanged()
+        {
+            _onChangedEvent.Raise(this);
+        }
+
+        public void InvalidateOnChanging()
+        {
+            _onChangingEvent.Raise(this);
+        }
+
+        private readonly FastSmartWeakEvent<EventHandler> _onChangedEvent =
+            new FastSmartWeakEvent<EventHandler>();
+
+        private readonly FastSmartWeakEvent<EventHandler> _onChangingEvent =
+            new FastSmartWeakEvent<EventHandler>();
+    }
+
+    internal class ArosDataImporter : SimpleVM, IArosDataImporter
+    {
+        /// <summary>
+        /// Created on demand by StartFirstNonStartedTask and closed and set to null when a task
+        /// finishes, so a later task gets a new window.
+        /// </summary>
+        private DataLoaderWindow window = null;
+
+        public ArosDataImporter()
+        {
+            ImportTasks = new List<IArosImportTask>();
+        }
+
+        private IArosImportTask _current;
+
+        public IArosImportTask Current 
+        {
+            get { return _current; }
+            private set { _current = value; } 
+        }
+
+        public ICollection<IArosImportTask> ImportTasks{ get; private set; }
+
+        /// <summary>
+        /// Queues the task, hooks a continuation and a cancel handler, then tries to start work.
+        /// This class never removes tasks from ImportTasks; selection goes by Status, so a task is
+        /// skipped only once its Status is no longer Waited.
+        /// </summary>
+        public void Add(IArosImportTask task)
+        {
+            ImportTasks.Add(task);
+            task.ContinueWith(ContinuationFunction);
+            // The cancel message names the task by its runtime type.
+            task.ExecutionCanceled += (sender, args)
+                                      =>
+                                      window.SetError("Операция " + task.GetType().Name + " отменена оператором");
+
+            StartFirstNonStartedTask();
+
+        }        
+
+        /// <summary>
+        /// The continuation may run off the UI thread, so the window work is sent through the
+        /// window's Dispatcher. The next waiting task is picked while the old window is still in
+        /// the field; then that window is hidden, closed and the field cleared.
+        /// </summary>
+        private void ContinuationFunction(Task<Guid> task1)
+        {
+            window.Dispatcher.Invoke(new Action(() => 
+            { 
+                StartFirstNonStartedTask();
+                window.Hide();
+                window.Close();
+                window = null;
+            }));
+        }
+
+        /// <summary>
+        /// Walks ImportTasks in insertion order and makes the first task with Status Waited the
+        /// current one; the break means only that task is handled per call. If no task is waiting,
+        /// the window is still created but nothing is set on it.
+        /// </summary>
+        private void StartFirstNonStartedTask()
+        {
+            if(window == null)
+                window = new DataLoaderWindow();
+
+            foreach (var importTask in ImportTasks)
+            {
+                if(importTask.Status != ImportStatus.Waited)
+                    continue;
+
+                _current = importTask;
+
+                EventHandler handler = null;
+
+                // Closes the window and clears the field when the selected task reports
+                // OperationFinished; it is attached only for the two task types below, so other
+                // types get no start text and no such handler.
+                handler = (sender, args) =>
+                              {
+                                  window.Hide();
+                                  window.Close();
+                                  window = null;
+                              };
+
+                if (importTask is ArosLegacyGetAddressPlanAction)
+                {
+                    window.SetStart("Старт загрузки адресов");
+                    ((ArosLegacyGetAddressPlanAction)importTask).OperationFinished += handler;
+                }
+                if (importTask is ArosLegacyGetDepartmentPlanAction)
+                {
+                    window.SetStart("Старт загрузки учреждений");
+                    (((ArosLegacyGetDepartmentPlanAction)importTask)).OperationFinished += handler;
+
+                }
+
+                NotificationManager.OnPropertyChanged("");
+                break;
+            }
+
+        }
+    }
+
+}

@@ -1,0 +1,126 @@
+/*
+ * Base class for every dialog data holder here. It implements IModalEdit with the estimate and
+ * item Guids, the act flag and the estimate mirror. It gives subclasses virtual Update, Change and
+ * InitStub hooks and a protected PrivateFields array. Instances come only through the internal
+ * constructors, which take the dialog Form, parent and item Guids, a ModalMode, a ModalWhat and
+ * the mirror.
+ */
+using System;
+using ZalviRix;
+using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.ArosModal.Enums;
+using System.Windows.Forms;
+using ArosBlManager;
+using ZalviRix.Enums;
+using System.Data;
+using System.Runtime.CompilerServices;
+
+
+namespace ArosModal
+{
+    public class ModalEditForm:IModalEdit
+    {
+        #region Константы ДиалогИнфо
+
+        /// <summary>
+        /// DoAll is internal and DoUpdate is public, so code outside this assembly sees only
+        /// DoUpdate; DoUpdate equals int.MaxValue.
+        /// </summary>
+        internal const int DoAll = 0;
+        public const int DoUpdate = 2147483647;
+        /// <summary>
+        /// These private fields are stored apart from the IDSmeta, Id and isAct auto-properties
+        /// below, so assigning a property leaves them unchanged.
+        /// </summary>
+        private Guid _idSmeta;
+        private Guid _id;
+        private bool _isAct;
+
+        #endregion
+        #region Члены IModalEdit
+
+        /// <summary>
+        /// Reads m_EstimateMirror, which is stored apart from the EstimateMirror auto-property, so
+        /// each returns only what was written to its own storage.
+        /// </summary>
+        public IzArosEstimateMirror TryGetEstimateMirror
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return m_EstimateMirror; }
+        }
+
+        public Guid IDSmeta { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        public Guid Id {[MethodImpl(MethodImplOptions.NoInlining)]  get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        public bool isAct {[MethodImpl(MethodImplOptions.NoInlining)]  get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        #endregion
+        #region Виртуальные методы
+
+        /// <summary>
+        /// The base version returns true and does nothing else; an override's result replaces it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual bool Update()
+        {
+            return true;
+        }
+        /// <summary>
+        /// The base version returns true for any field value.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual bool Change(int field)
+        {
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void InitStub() { }
+        #endregion 
+
+        #region Конструкторы
+
+        /// <summary>
+        /// The overloads differ by an optional idBefore Guid, an int fields value with a parameters
+        /// array, and a fromAct flag with a DataRow.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, IzArosEstimateMirror mirror)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, IzArosEstimateMirror mirror)
+        {
+        }
+
+        #endregion
+
+        #region Свойства
+        public IzArosEstimateMirror EstimateMirror { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+
+        #endregion
+        readonly IModalEditEngine _objDaNetAros;
+        #region Fields
+        protected object[] PrivateFields;
+        private IzArosEstimateMirror m_EstimateMirror;
+        Form m_dialog;
+
+        #endregion
+        #region Properties
+        public Form Dialog { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+
+        #endregion
+        #region Конструкторы
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, int fields, object[] parameters, IzArosEstimateMirror mirror)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, int fields, object[] parameters, bool fromAct, DataRow row, IzArosEstimateMirror mirror)
+        {
+        }
+        #endregion
+    }
+}

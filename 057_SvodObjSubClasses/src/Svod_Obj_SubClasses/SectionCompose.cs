@@ -1,0 +1,17 @@
+/*
+ * Adds to ModalEditForm only a public Section list, which stays null until assigned.
+ */
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ArosModal;
+using ZalviRix;
+using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.ArosModal.Enums;
+
+namespace Svod_Obj_SubClasses
+{
+    public class SectionCompose : ModalEditForm
+    {
+        public List<Section> Sections;
+    }
+}

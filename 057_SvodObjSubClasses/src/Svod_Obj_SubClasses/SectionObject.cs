@@ -1,0 +1,21 @@
+/*
+ * Adds to ModalEditForm two public strings, Name and KolichRaschetnEd, both null until a caller
+ * sets them.
+ */
+using System.Windows.Forms;
+using ArosModal;
+using ZalviRix;
+using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.ArosModal.Enums;
+
+namespace Svod_Obj_SubClasses
+{
+    public class SectionObject : ModalEditForm
+    {
+        #region Fields
+        public string Name;
+        public string KolichRaschetnEd;
+
+        #endregion
+    }
+}
