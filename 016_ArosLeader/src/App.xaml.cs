@@ -7,7 +7,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows;
-using MahApps.Metro;
 
 namespace ArosLeader
 {
@@ -32,6 +31,7 @@ namespace ArosLeader
 
         private void App_OnStartup(object sender, StartupEventArgs e)
         {
+            SetTracing();
         }
 
         public static void SetTracing()

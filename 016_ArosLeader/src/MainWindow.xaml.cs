@@ -13,7 +13,6 @@ using System.Security.Principal;
 using System.Windows;
 using System.Windows.Interop;
 using ArosLeader.ViewModel;
-using MahApps.Metro;
 using MahApps.Metro.Controls;
 
 using Xceed.Wpf.AvalonDock.Layout;
@@ -37,6 +36,12 @@ namespace ArosLeader
 
         public MainWindow()
         {
+            InitializeComponent();
+            _mainViewModel = new MainViewModel(dockingManager);
+            DataContext = _mainViewModel;
+
+            Handle = new WindowInteropHelper(this).EnsureHandle();
+            HwndSource.FromHwnd(Handle)?.AddHook(WindowProc);
         }
 
         
@@ -186,6 +191,8 @@ namespace ArosLeader
             {
                 ArosCommon.ArosWpfCommonData.CloseWebArosConnection();
             }
+
+            DeletePrintTempFiles();
         }
 
         private bool AutoShow { get; set; }
