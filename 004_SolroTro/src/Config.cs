@@ -21,19 +21,26 @@ namespace SolroTro
         public static string PgCtlPath = "bin/pg_ctl";
         public static string DataFolder = "data";
 
+        /// <summary>
+        /// Folder of the bundled database server; DatabaseFolder starts with "/", so it is appended
+        /// to StartupPath as text (Path.Combine would drop StartupPath).
+        /// </summary>
         public static string WorkingDirectoryPath
         {
-            get { return null; }
+            get { return Path.GetFullPath(StartupPath + DatabaseFolder); }
         }
 
         public static string PgCtlFullPath
         {
-            get { return null; }
+            get { return Path.Combine(WorkingDirectoryPath, PgCtlPath); }
         }
 
+        /// <summary>
+        /// The server's data folder, the database that pg_ctl is pointed at (its -D argument).
+        /// </summary>
         public static string ConnectionDbString
         {
-            get { return null; }
+            get { return Path.Combine(WorkingDirectoryPath, DataFolder); }
         }
 
         public static string EstimateSchemaName = "estimate_znsh_v";

@@ -1,11 +1,13 @@
 /*
- * Declares a private MEF import slot for an IDogovorDlg; GetWindow accepts an id, parent id, mode,
- * owner form and message manager yet always returns null.
+ * Finds the contract dialog through MEF: the assemblies beside the program are searched for an
+ * IDogovorDlg export, which can import the id, parent id, mode, owner form and message manager
+ * handed to GetWindow; GetWindow returns null when no such plugin is there.
  */
 using System;
 using System.ComponentModel.Composition;
+using System.ComponentModel.Composition.Hosting;
 using System.Windows.Forms;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace CommonTypes
 {
@@ -14,10 +16,28 @@ namespace CommonTypes
         [Import(typeof(IDogovorDlg))]
         IDogovorDlg Dialog { get; set; }
 
-        void AssembleFindComponents(Guid id, Guid idParent, int mode, Form owner)
+        void AssembleFindComponents(Guid id, Guid idParent, int mode, Form owner, ITalbeTrosManager messages)
         {
+            var container = new CompositionContainer(PluginCatalog.Create());
+            container.ComposeExportedValue("id", id);
+            container.ComposeExportedValue("idParent", idParent);
+            container.ComposeExportedValue("mode", mode);
+            container.ComposeExportedValue(owner);
+            container.ComposeExportedValue(messages);
+            container.ComposeParts(this);
         }
 
-        public IDogovorDlg GetWindow(Guid id, Guid idParent, int mode, Form owner, ITalbeTrosManager messages) => null;
+        public IDogovorDlg GetWindow(Guid id, Guid idParent, int mode, Form owner, ITalbeTrosManager messages)
+        {
+            try
+            {
+                AssembleFindComponents(id, idParent, mode, owner, messages);
+            }
+            catch (CompositionException)
+            {
+                return null;
+            }
+            return Dialog;
+        }
     }
 }

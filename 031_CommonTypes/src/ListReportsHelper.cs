@@ -1,10 +1,12 @@
 /*
- * Declares an MEF import slot for an IListReports component, but GetWindow always returns null and
- * never reads the imported Report.
+ * Finds the reports-list dialog through MEF: the assemblies beside the program are searched for an
+ * IListReports export, which can import the owner form and the list of ids handed to GetWindow;
+ * GetWindow returns null when no such plugin is there.
  */
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using System.ComponentModel.Composition.Hosting;
 using System.Windows.Forms;
 using Dogovors.Dialog;
 
@@ -16,11 +18,22 @@ namespace CommonTypes
         public IListReports Report { get; set; }
         void AssembleFindComponents(Form owner, List<Guid> l)
         {
-
+            var container = new CompositionContainer(PluginCatalog.Create());
+            container.ComposeExportedValue(owner);
+            container.ComposeExportedValue(l);
+            container.ComposeParts(this);
         }
         public IListReports GetWindow(Form owner, List<Guid> l)
         {
-            return null;
+            try
+            {
+                AssembleFindComponents(owner, l);
+            }
+            catch (CompositionException)
+            {
+                return null;
+            }
+            return Report;
         }
     }
 

@@ -94,7 +94,7 @@ namespace EvtaVo.Overall
 		internal const string AnlDescriptionE = "Файлы кодификаторов (*.anl)";
 		internal const string AnlDescriptionI = "Файлы кодификаторов (*.aml,*.anl)";
 		internal const string AnlFilterE = AnlDescriptionE + "|*.anl";
-		internal static string AnlFilterI = AnlDescriptionI + FilterAllSuffix + "|*.aml;*.anl";
+		internal const string AnlFilterI = AnlDescriptionI + "|*.aml;*.anl" + FilterAllSuffix;
 		#endregion ANL
 
 		#region ANS
