@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
-using ArosCommonWpf;
+using CaltabexCommonWpf;
 
 namespace ArosBackup
 {

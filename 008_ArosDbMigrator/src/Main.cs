@@ -93,7 +93,7 @@ namespace ArosDbMigrator
 			       || version == SupportedVersion + 1;
 		}
 
-		public static void Convert(IArosConnection newConnect, IArosConnection oldConnection)
+		public static void Convert(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 
 		}
@@ -102,22 +102,22 @@ namespace ArosDbMigrator
 
 		#region Private Operations
 
-		private static void ConvertFromMdbFiles(IArosConnection newConnect, IArosConnection oldConnection)
+		private static void ConvertFromMdbFiles(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 	        
 		}
 
-		private static void LoadLocalEstimatesWithActs(IArosConnection newConnect, IArosConnection oldConnection)
+		private static void LoadLocalEstimatesWithActs(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 		  
 		}
 
-		private static void LoadObjectEstimates(IArosConnection newConnect, IArosConnection oldConnection)
+		private static void LoadObjectEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 		   
 		}
 
-		private static void LoadCompositeEstimates(IArosConnection newConnect, IArosConnection oldConnection)
+		private static void LoadCompositeEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
             
 		}

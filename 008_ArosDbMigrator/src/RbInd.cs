@@ -213,7 +213,7 @@ namespace ArosDbMigrator
             {
                 // The table is read through a connection from SPFactory rather than either of the
                 // connections given to the method.
-                IArosConnection conn = SPFactory.CreateAndOpenArosConnection();
+                ICaltabexConnection conn = SPFactory.CreateAndOpenArosConnection();
                 IDataReader reader = conn.ExecuteReader(Select(DbNameConsts.CodifList, "*"));
                 while (reader.Read())
                 {

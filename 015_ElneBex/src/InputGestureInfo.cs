@@ -4,7 +4,7 @@
  * member reads that flag to decide whether the key or the mouse action counts. The shortcut can
  * also be matched against a Windows Forms key event.
  */
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf.BaseViewModel;
 using CaltabexCommonWpf.Converters;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@
  * IncomingResults.
  */
 using System.Windows;
-using ArosCommonWpf;
+using CaltabexCommonWpf;
 using ArosLeader.ServicesManager;
 using ArosLeader.ViewModel;
 

@@ -1,7 +1,7 @@
 /*
  * A Windows Forms list control for one reference table, chosen by codeSpr, with a grid made of an
  * ID column and five text columns, marking state, read-only and marker flags, and the last mouse
- * position. It implements IxArosUndoRedoControl, so UndoRedoID can only be set inside the class
+ * position. It implements IxCaltabexUndoRedoControl, so UndoRedoID can only be set inside the class
  * and outside code can only read it. Exit, edit, append, duplicate, refresh, undo, redo, click,
  * drag-array and disposing actions go out as events for subscribers to handle. Both constructors
  * take a dragable object and a table code.
@@ -26,13 +26,13 @@ using xArosSprWriteRead;
 
 namespace ArosLeader
 {
-    internal partial class SprView2Control : UserControl, IxArosUndoRedoControl
+    internal partial class SprView2Control : UserControl, IxCaltabexUndoRedoControl
     {
         /// <summary>
         /// Backing field of DragBuffer; the setter stores whatever it is given, null included,
         /// without any check.
         /// </summary>
-        private IArosDragable dragBuffer;
+        private ICaltabexDragable dragBuffer;
         private readonly System.Windows.Forms.Panel panelTop;
 
         public System.Drawing.Color ColorForm;
@@ -59,8 +59,8 @@ namespace ArosLeader
         private int OldRowIndex = -1;
         
         //  xArosKa_aTable
-        //  хотя, тут всё IxArosKa_aTable
-        public IxArosKa_aTable sprTable;
+        //  хотя, тут всё IxCaltabexKa_aTable
+        public IxCaltabexKa_aTable sprTable;
         /// <summary>
         /// These are readonly, so only a constructor can set them; their names match the first
         /// constructor's isSize, Left, Top, Width and Height parameters.
@@ -71,7 +71,7 @@ namespace ArosLeader
         private readonly int cWidth;
         private readonly int cHeight;
 
-        public IArosDragable DragBuffer
+        public ICaltabexDragable DragBuffer
         {
             get { return this.dragBuffer; }
             set
@@ -109,11 +109,11 @@ namespace ArosLeader
         /// Takes the same arguments as the shorter constructor, plus a size flag and the Left, Top,
         /// Width and Height bounds.
         /// </summary>
-        public SprView2Control(IArosDragable dragable, string codeSpr, bool isSize, int Left, int Top, int Width, int Height)
+        public SprView2Control(ICaltabexDragable dragable, string codeSpr, bool isSize, int Left, int Top, int Width, int Height)
         {
         }
 
-        public SprView2Control(IArosDragable dragable, string codeSpr)
+        public SprView2Control(ICaltabexDragable dragable, string codeSpr)
         {
         }
 

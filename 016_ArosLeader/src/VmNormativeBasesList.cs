@@ -6,8 +6,8 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using ArosCommonWpf;
-using ArosCommonWpf.BaseViewModel;
+using CaltabexCommonWpf;
+using CaltabexCommonWpf.BaseViewModel;
 using ElneRa;
 using MellaTix;
 

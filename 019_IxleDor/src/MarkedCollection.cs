@@ -10,7 +10,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CaltabexCommon;
+using ArosCommon;
 using ElneRa;
 using ElneRa.Interfaces;
 

@@ -13,7 +13,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
-using CaltabexCommon;
+using ArosCommon;
 using TalbeTro;
 
 namespace TalbeTro

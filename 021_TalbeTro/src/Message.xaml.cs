@@ -9,7 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace TalbeTro
 {

@@ -6,7 +6,7 @@
  * and the IMessageDialog members forward to them.
  */
 using System.Windows;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf;
 using SettingsInterfaces.Dialogs;
 

@@ -4,7 +4,7 @@
  * AutoHideMessageControl binds its text block to Message and picks the display time from Type.
  */
 using System;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 

@@ -7,7 +7,7 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 using SettingsInterfaces.Dialogs;

@@ -200,7 +200,7 @@ namespace RenvoNor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ShowNewsWindow(bool forceShow = false, CaltabexCommon.IWaitDialog waitDialog = null)
+        public void ShowNewsWindow(bool forceShow = false, ArosCommon.IWaitDialog waitDialog = null)
         {
         }
 

@@ -1,5 +1,5 @@
 /*
- * Builds the composite-estimate dialogs, each bound to the caller's IzArosEstimateMirror and keyed
+ * Builds the composite-estimate dialogs, each bound to the caller's IzCaltabexEstimateMirror and keyed
  * by Guid ids such as idSmeta, idSection, idItem and idBefore. Each method constructs a new dialog
  * and returns it through its interface without showing it, so the caller decides when to display
  * it. The class keeps no state. DialogsCompositeEstimateControlCreator passes an instance of it
@@ -8,7 +8,7 @@
 using System;
 using System.Collections.Generic;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using ArosSVOD_Dialog;
 using CommonDialogsInterfaces.Composite;
 using Composite_Estimate_Dialog;
@@ -18,7 +18,7 @@ namespace CommonDialogs
 {
     internal class DialogCreatorComposite : IDialogCreatorComposite
     {
-        public IEditCompositeEstimateDialog CreateEditCompositeEstimateDialog(IzArosEstimateMirror estimateMirror,
+        public IEditCompositeEstimateDialog CreateEditCompositeEstimateDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, bool isReadonly)
         {
             // The edit and add builders differ only in the ModalMode they pass: edit here, create
@@ -29,7 +29,7 @@ namespace CommonDialogs
             return composite_EstimateDialog as IEditCompositeEstimateDialog;
         }
 
-        public IEditCompositeEstimateDialog CreateAddCompositeEstimateDialog(IzArosEstimateMirror estimateMirror,
+        public IEditCompositeEstimateDialog CreateAddCompositeEstimateDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, bool isReadonly)
         {
             // This uses the same constructor as the edit method with ModalMode.create, and
@@ -39,7 +39,7 @@ namespace CommonDialogs
             return composite_EstimateDialog as IEditCompositeEstimateDialog;
         }
 
-        public IEditCompositeEndingDialog CreateEditCompositeEndingDialog(IzArosEstimateMirror estimateMirror,
+        public IEditCompositeEndingDialog CreateEditCompositeEndingDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, ModalMode mode, string nameForm, bool isReadonly)
         {
             var composite_EndingDialog = new Composite_EndingDialog(estimateMirror, idSmeta, idSection, idItem, mode,
@@ -47,7 +47,7 @@ namespace CommonDialogs
             return composite_EndingDialog as IEditCompositeEndingDialog;
         }
 
-        public IEditCompositeCalcStringDialog CreatEditCompositeCalcStringDialog(IzArosEstimateMirror esimateMirror,
+        public IEditCompositeCalcStringDialog CreatEditCompositeCalcStringDialog(IzCaltabexEstimateMirror esimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, string nameForm, bool isCalcString,
             List<Composite_Marked_Cell> listMarkedCells, bool isReadonly)
         {
@@ -56,7 +56,7 @@ namespace CommonDialogs
             return composite_CalcStringDialog as IEditCompositeCalcStringDialog;
         }
 
-        public IEditCompositeSectionDialog CreatEditCompositeSectionDialog(IzArosEstimateMirror estimateMirror,
+        public IEditCompositeSectionDialog CreatEditCompositeSectionDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, bool isReadonly)
         {
             // Unlike the other builders it gets no section, item, mode or form name, so only the
@@ -65,7 +65,7 @@ namespace CommonDialogs
             return composite_SectionDialog as IEditCompositeSectionDialog;
         }
 
-        public IEditCompositeEstimateLocalDialog CreateCompositeEstimateLocalDialog(IzArosEstimateMirror estimateMirror,
+        public IEditCompositeEstimateLocalDialog CreateCompositeEstimateLocalDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, object roundTo, string nameForm,
             bool isReadonly, bool isInObjectEstimate)
         {

@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using CommonDialogsInterfaces.Folder;
 using CommonDialogsInterfaces.Inform;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.TableTemplate;
 using ArosInform_Document_UsersFolder;
 using CommonTypes.Environment.Enums;

@@ -1,13 +1,13 @@
 /*
  * Creates the object-estimate dialogs for the estimate and for its sections, endings, charges and
- * local estimates, each bound to an IzArosEstimateMirror and keyed by Guid ids. Unlike the
+ * local estimates, each bound to an IzCaltabexEstimateMirror and keyed by Guid ids. Unlike the
  * composite creator, the estimate dialog here takes its ModalMode from the caller. Every method
  * returns a new, unshown dialog through its interface. ObjectEstimateControlCreator passes an
  * instance of this class into the object estimate grid control.
  */
 using System;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using ArosObject_Calc_String_Dialog;
 using ArosObjectDialog;
 using ArosObjectEstimateLocalDialog;
@@ -22,28 +22,28 @@ namespace CommonDialogs
         /// Despite its name this builds the object EstimateDialog. The method name has to match the
         /// IDialogCreatorObject member that it implements.
         /// </summary>
-        public IEditObjectEstimateDialog CreateEditCompositeEstimateDialog(IzArosEstimateMirror estimateMirror,
+        public IEditObjectEstimateDialog CreateEditCompositeEstimateDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, ModalMode mode, bool redon)
         {
             var dia = new EstimateDialog(estimateMirror, idSmeta, idParent, mode, redon);
             return dia as IEditObjectEstimateDialog;
         }
 
-        public IEditObjectEndingDialog CreatEditObjectEndingDialog(IzArosEstimateMirror estimateMirror, Guid idSmeta,
+        public IEditObjectEndingDialog CreatEditObjectEndingDialog(IzCaltabexEstimateMirror estimateMirror, Guid idSmeta,
             Guid idSection, Guid idItem, ModalMode mode, string nameForm, bool redon)
         {
             var dia = new ObjectEndingDialog(estimateMirror, idSmeta, idSection, idItem, mode, nameForm, redon);
             return dia as IEditObjectEndingDialog;
         }
 
-        public IEditObjectSectionDialog CreatEditObjectSectionDialog(IzArosEstimateMirror estimateMirror, Guid idSmeta,
+        public IEditObjectSectionDialog CreatEditObjectSectionDialog(IzCaltabexEstimateMirror estimateMirror, Guid idSmeta,
             Guid idSection, ModalMode mode, string nameForm, bool redon)
         {
             var dia = new EditObjectSectionDialog(estimateMirror, idSmeta, idSection, mode, nameForm, redon);
             return dia as IEditObjectSectionDialog;
         }
 
-        public IEditObjectChargeDialog CreatEditObjectChargeDialog(IzArosEstimateMirror estimateMirror, Guid idSmeta,
+        public IEditObjectChargeDialog CreatEditObjectChargeDialog(IzCaltabexEstimateMirror estimateMirror, Guid idSmeta,
             Guid idSection, Guid idItem, ModalMode mode, string nameForm, bool redon)
         {
             var dia = new ObjectEditChargeDialog(estimateMirror, idSmeta, idSection, idItem, mode, nameForm, redon);
@@ -53,7 +53,7 @@ namespace CommonDialogs
 
         }
 
-        public IEditObjectEstimateLocalDialog CreatEditObjectEstimateLocalDialog(IzArosEstimateMirror estimateMirror,
+        public IEditObjectEstimateLocalDialog CreatEditObjectEstimateLocalDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, object roundTo, string nameForm,
             bool redonly)
         {

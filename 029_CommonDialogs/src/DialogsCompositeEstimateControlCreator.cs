@@ -5,7 +5,7 @@
  */
 using System;
 using System.Windows.Forms;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using CommonDialogsInterfaces.Composite;
 using Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators;
 

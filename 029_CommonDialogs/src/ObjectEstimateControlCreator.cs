@@ -5,7 +5,7 @@
  */
 using System;
 using System.Windows.Forms;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using CommonDialogsInterfaces.Object;
 using Object_Estimate_Dialog_Controls.EstimateGrid.Decorators;
 

@@ -7,9 +7,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using CaltabexCommon;
-using CaltabexCommon.Licence;
-using CaltabexCommon.Service;
+using ArosCommon;
+using ArosCommon.Licence;
+using ArosCommon.Service;
 using ContactAs.Properties;
 using CaltabexCommonWpf;
 using SettingsInterfaces;

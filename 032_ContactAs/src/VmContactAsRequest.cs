@@ -10,7 +10,7 @@ using System;
 using System.Diagnostics;
 using System.Net;
 using System.Windows.Input;
-using CaltabexCommon;
+using ArosCommon;
 using SettingsInterfaces;
 using ContactAs.Properties;
 using CaltabexCommonWpf.BaseViewModel;

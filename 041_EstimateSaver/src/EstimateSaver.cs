@@ -39,7 +39,7 @@ namespace EstimateSaver
         /// SaveOnTimer instead of raising another start event.
         /// </summary>
         public bool TimerStoped;
-        private readonly IzArosEstimate _estimate;
+        private readonly IzCaltabexEstimate _estimate;
         #endregion
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace EstimateSaver
         #endregion
         //----------------------------------------------------------
         #region Constructors
-        public EstimateSaver(IzArosEstimate estimate)
+        public EstimateSaver(IzCaltabexEstimate estimate)
         {
             _estimate = estimate;
         }
@@ -93,7 +93,7 @@ namespace EstimateSaver
         #region Class Methods
 
 
-        public void SetSaveTimer(IzArosEstimateMirror _ownerForm)
+        public void SetSaveTimer(IzCaltabexEstimateMirror _ownerForm)
         {
             //если включено автосохранение запускаем таймер
             //пишу производную от секундомера
@@ -167,9 +167,9 @@ namespace EstimateSaver
             var startHandler = SaveOnTimerStartEvent;
             if (startHandler != null)
             {
-                startHandler((IzArosEstimate)_form);
+                startHandler((IzCaltabexEstimate)_form);
             }
-            Settings.IzingDataEstimate = (IzArosEstimate)_form;
+            Settings.IzingDataEstimate = (IzCaltabexEstimate)_form;
             CommandsWindow.AddMessage(Strings.CommandWindowAutoCaption + ": " +
                                       Strings.TimerForAutoSaveFinishes);
         }
@@ -210,7 +210,7 @@ namespace EstimateSaver
                             case 1:
                                 //отработал таймер и проверяем не закончилась ли работа
                                 //если работа закончена (вызывался другой обработчик) сохраняем если нет то ждём
-                                if (((IzArosEstimateMirror)_form).SecundomerStarted == false && finishedHandler != null)
+                                if (((IzCaltabexEstimateMirror)_form).SecundomerStarted == false && finishedHandler != null)
                                 {
                                     finishedHandler(_estimate);
                                 }
@@ -222,11 +222,11 @@ namespace EstimateSaver
                 }
 
                 // On a normal tick this announces that a timed save is starting, casting the form
-                // state to IzArosEstimate.
+                // state to IzCaltabexEstimate.
                 var startHandler = SaveOnTimerStartEvent;
                 if (startHandler != null)
                 {
-                    startHandler((IzArosEstimate)_form);
+                    startHandler((IzCaltabexEstimate)_form);
                 }
         }
         #endregion

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf;
 using System.Windows.Threading;
 using System.Threading.Tasks;

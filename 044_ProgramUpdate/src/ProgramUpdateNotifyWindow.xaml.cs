@@ -3,7 +3,7 @@
  * commands on the DataContext.
  */
 using System.Windows;
-using CaltabexCommon;
+using ArosCommon;
 using MahApps.Metro.Controls;
 using CaltabexCommonWpf;
 using System.Windows.Controls;

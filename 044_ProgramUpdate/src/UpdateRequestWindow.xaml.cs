@@ -4,7 +4,7 @@
  */
 using System;
 using System.Windows;
-using CaltabexCommon;
+using ArosCommon;
 using MahApps.Metro.Controls;
 using CaltabexCommonWpf;
 using System.Windows.Controls;

@@ -4,7 +4,7 @@
 using System;
 using System.Net;
 using System.Windows;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace ProgramUpdate
 {

@@ -9,7 +9,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 using System.Runtime.Serialization.Json;

@@ -210,7 +210,7 @@ namespace xArosFind
             return lists;
         }
 
-        IArosConnection GetConnectionForFind()
+        ICaltabexConnection GetConnectionForFind()
         {
             return null;
         }

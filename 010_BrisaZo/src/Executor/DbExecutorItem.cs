@@ -2,7 +2,7 @@
  * Holds one performer record with an id, a display name and a deleted flag.
  */
 using System;
-using xCaltabexLib;
+using xArosLib;
 using CaltabexLib16.Utils;
 using CaltabexLib.Data;
 

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexLib16.Utils;
 using DaNet25f;
 using CaltabexLib.Data;

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using CaltabexCommonWpf.BaseViewModel;
-using xCaltabexLib.WpfControls.ComboBoxTreeView;
+using xArosLib.WpfControls.ComboBoxTreeView;
 
 namespace BrisaZo.Index
 {

@@ -8,9 +8,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using CaltabexCommon.Mvvm;
+using ArosCommon.Mvvm;
 using CaltabexLib16.Resources;
-using xCaltabexLib.WpfControls.ComboBoxTreeView;
+using xArosLib.WpfControls.ComboBoxTreeView;
 
 namespace BrisaZo.Index
 {

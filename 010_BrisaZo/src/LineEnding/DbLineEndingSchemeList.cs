@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using CaltabexCommon.Helpers;
+using ArosCommon.Helpers;
 using DaNet25f.Data;
 using DaNet25f;
 

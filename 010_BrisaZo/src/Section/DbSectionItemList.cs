@@ -23,7 +23,7 @@ namespace BrisaZo.Section
         /// <summary>
         /// Событие возникающее после загрузки списка справочника Участки и цехи.
         /// </summary>
-        private static readonly CaltabexCommon.FastSmartWeakEvent<EventHandler> ReloadedEvent = new CaltabexCommon.FastSmartWeakEvent<EventHandler>();
+        private static readonly ArosCommon.FastSmartWeakEvent<EventHandler> ReloadedEvent = new ArosCommon.FastSmartWeakEvent<EventHandler>();
 
         /// <summary>
         /// Protected so that callers use Instance while subclasses can still derive from the list.

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using CaltabexCommon.Helpers;
+using ArosCommon.Helpers;
 using DaNet25f.Data;
 using Logger;
 
@@ -23,7 +23,7 @@ namespace BrisaZo.Staff
         /// <summary>
         /// Weak event store behind Changed, so subscribers are not kept alive by this static field.
         /// </summary>
-        private static readonly CaltabexCommon.FastSmartWeakEvent<EventHandler> ChangedEvent = new CaltabexCommon.FastSmartWeakEvent<EventHandler>();
+        private static readonly ArosCommon.FastSmartWeakEvent<EventHandler> ChangedEvent = new ArosCommon.FastSmartWeakEvent<EventHandler>();
 
         /// <summary>
         /// Protected so that outside code uses Instance rather than building separate lists.

@@ -3,7 +3,7 @@ using System.Windows.Input;
 using ArosProgram.Core;
 using SettingsInterfaces.Configurator;
 using SystemCommonLibrary.Logger;
-using ArosCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.BaseViewModel;
 using System.Diagnostics;
 using SprResLibrary.UI_Resources.WindowTitles;
 

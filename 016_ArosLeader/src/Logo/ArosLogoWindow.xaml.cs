@@ -5,7 +5,7 @@
 using System;
 using System.Windows;
 using System.Windows.Interop;
-using ArosCommonWpf;
+using CaltabexCommonWpf;
 
 namespace ArosLeader.Logo
 {

@@ -13,8 +13,8 @@ namespace ArosLeader.Settings
     using Aros.ViewInterfaces;
     using ArosBackup;
     using ArosCommon;
-    using ArosCommonWpf;
-    using ArosCommonWpf.BaseViewModel;
+    using CaltabexCommonWpf;
+    using CaltabexCommonWpf.BaseViewModel;
     using System.Collections.Generic;
     using System.Windows;
 

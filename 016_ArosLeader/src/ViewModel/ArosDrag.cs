@@ -10,7 +10,7 @@ using ZalviRix;
 
 namespace ArosLeader.ViewModel
 {
-    public class ArosDrag : IArosDragable
+    public class ArosDrag : ICaltabexDragable
     {
         readonly ArrayList _copyArray = new ArrayList();
         readonly List<ArosDragObject> _dragArray = new List<ArosDragObject>();
@@ -20,7 +20,7 @@ namespace ArosLeader.ViewModel
         private int _id = 0;
         private string _xAros_CopyArrayType;
 
-        #region IArosDragable Members
+        #region ICaltabexDragable Members
 
         public List<ArosDragObject> GetDragArray()
         {

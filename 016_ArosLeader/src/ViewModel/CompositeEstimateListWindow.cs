@@ -14,8 +14,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Aros.Tools;
 using ArosCommon.SprStructures;
-using ArosCommonWpf;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf;
+using CaltabexCommonWpf.Commands;
 using BrisaZo.DAO.UiFiller.GridFillers.ExportManagers;
 using MellaTix;
 using MellaTix.Enums;
@@ -42,9 +42,9 @@ using BriveTix;
 using xArosKaObjects.BuisnessProccess.Grids.SprApplied.TreeAllSpr;
 using xArosTemplateGenerator.TemplateGene.Models.Components.ActionForm.FormPanels.DataGridUserControl.ExportManager;
 using xArosWeb.Update.Query.Components;
-using CanExecuteRoutedEventArgs = ArosCommonWpf.Commands.CanExecuteRoutedEventArgs;
+using CanExecuteRoutedEventArgs = CaltabexCommonWpf.Commands.CanExecuteRoutedEventArgs;
 using EditElements = ArosLeader.ViewModel.Tabs.EditElements;
-using ExecutedRoutedEventArgs = ArosCommonWpf.Commands.ExecutedRoutedEventArgs;
+using ExecutedRoutedEventArgs = CaltabexCommonWpf.Commands.ExecutedRoutedEventArgs;
 using HelposRecognisers = VelraTro.Helpos.Recognisers;
 
 namespace ArosLeader.ViewModel

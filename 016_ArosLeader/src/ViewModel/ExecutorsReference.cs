@@ -31,8 +31,8 @@ using BriveTix;
 using xArosKaObjects.BuisnessProccess.Grids.SprApplied.TreeAllSpr;
 using xArosWeb.Update.Query.Components;
 using ArosViewModelSettings = ArosLeader.ViewModel.LeaderViewModel.ViewModelSettings;
-using CanExecuteRoutedEventArgs = ArosCommonWpf.Commands.CanExecuteRoutedEventArgs;
-using ExecutedRoutedEventArgs = ArosCommonWpf.Commands.ExecutedRoutedEventArgs;
+using CanExecuteRoutedEventArgs = CaltabexCommonWpf.Commands.CanExecuteRoutedEventArgs;
+using ExecutedRoutedEventArgs = CaltabexCommonWpf.Commands.ExecutedRoutedEventArgs;
 
 namespace ArosLeader.ViewModel
 {
@@ -95,9 +95,9 @@ namespace ArosLeader.ViewModel
 
         public System.Windows.Input.ICommand RefreshCommand { get; set; }
 
-        public ArosCommonWpf.Commands.AbstractCommand UndoCommand { get; set; }
+        public CaltabexCommonWpf.Commands.AbstractCommand UndoCommand { get; set; }
 
-        public ArosCommonWpf.Commands.AbstractCommand RedoCommand { get; set; }
+        public CaltabexCommonWpf.Commands.AbstractCommand RedoCommand { get; set; }
 
         public System.Windows.Input.ICommand ImportCommand { get; set; }
 

@@ -8,7 +8,7 @@
  */
 using System.Windows;
 using System.Windows.Input;
-using ArosCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.BaseViewModel;
 using ArosData.Model.User;
 using ArosData.Model.User.Enums;
 using DanetCodificator;

@@ -8,7 +8,7 @@
  */
 using System;
 using System.Windows.Media;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using LanreMex;
 using Configurator;
 using BriveTix;

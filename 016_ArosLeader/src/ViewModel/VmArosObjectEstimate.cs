@@ -22,7 +22,7 @@ namespace ArosLeader.ViewModel
 	using Aros.Tools;
 
 	using ArosCommon;
-	using ArosCommonWpf.Commands;
+	using CaltabexCommonWpf.Commands;
 
 	using MellaTix;
 

@@ -10,7 +10,7 @@
 using System;
 using System.Windows;
 using System.Windows.Media;
-using ArosCommonWpf.Parent;
+using CaltabexCommonWpf.Parent;
 namespace ArosLeader.ViewModel
 {
 	public class VmCoefficientCommonReference : VmArosMarkableViewConnector, ElneRa.IInsertableReference
@@ -55,7 +55,7 @@ namespace ArosLeader.ViewModel
 		protected override void ArosViewSelectCurrentCell()
 		{
 		}
-		public ArosCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
 		{
 			get;
 			set;
@@ -69,24 +69,24 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		private void InitCommands()
 		{
-			InsertRecordFromDragArrayCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteInsertRecordFromDragArrayCommand, CanExecuteInsertRecordFromDragArrayCommand);
-			HideShowTreeCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteHideShowTreeCommand, CanExecuteHideShowTreeCommand);
-			AddGroupCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteAddGroupCommand, CanExecuteAddGroupCommand);
-			AddItemCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteAddItemCommand, CanExecuteAddItemCommand);
-			EditCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteEditCommand, CanExecuteEditCommand);
-			DeleteCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteDeleteCommand, CanExecuteDeleteCommand);
-			DoubleCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteDoubleCommand, CanExecuteDoubleCommand);
-			ImportCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteImportCommand, CanExecuteImportCommand);
-			ExportCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteExportCommand, CanExecuteExportCommand);
-			UndoCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteUndoCommand, CanExecuteUndoCommand);
-			RedoCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteRedoCommand, CanExecuteRedoCommand);
-			ShortNameCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteShortNameCommand, () => true);
-			MultiLineShortNameCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMultiLineShortNameCommand, () => true);
-			CopyCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteCopyCommand, () => true);
-			PasteCommand = new ArosCommonWpf.Commands.BaseCommand(ExecutePasteCommand, () => true);
-			MarkAllCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMarkAllCommand, () => true);
-			UnMarkAllCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteUnMarkAllCommand, () => true);
-			MarkOneCommand = new ArosCommonWpf.Commands.BaseCommand(ExecuteMarkOneCommand, () => true);
+			InsertRecordFromDragArrayCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteInsertRecordFromDragArrayCommand, CanExecuteInsertRecordFromDragArrayCommand);
+			HideShowTreeCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteHideShowTreeCommand, CanExecuteHideShowTreeCommand);
+			AddGroupCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteAddGroupCommand, CanExecuteAddGroupCommand);
+			AddItemCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteAddItemCommand, CanExecuteAddItemCommand);
+			EditCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteEditCommand, CanExecuteEditCommand);
+			DeleteCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteDeleteCommand, CanExecuteDeleteCommand);
+			DoubleCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteDoubleCommand, CanExecuteDoubleCommand);
+			ImportCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteImportCommand, CanExecuteImportCommand);
+			ExportCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteExportCommand, CanExecuteExportCommand);
+			UndoCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteUndoCommand, CanExecuteUndoCommand);
+			RedoCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteRedoCommand, CanExecuteRedoCommand);
+			ShortNameCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteShortNameCommand, () => true);
+			MultiLineShortNameCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteMultiLineShortNameCommand, () => true);
+			CopyCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteCopyCommand, () => true);
+			PasteCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecutePasteCommand, () => true);
+			MarkAllCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteMarkAllCommand, () => true);
+			UnMarkAllCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteUnMarkAllCommand, () => true);
+			MarkOneCommand = new CaltabexCommonWpf.Commands.BaseCommand(ExecuteMarkOneCommand, () => true);
 		}
 		private bool CanExecuteInsertRecordFromDragArrayCommand()
 		{
@@ -247,72 +247,72 @@ namespace ArosLeader.ViewModel
 		private void ExecuteAddGroupCommand()
 		{
 		}
-		public ArosCommonWpf.Commands.AbstractCommand HideShowTreeCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand HideShowTreeCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand AddGroupCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand AddGroupCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand AddItemCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand AddItemCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand EditCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand EditCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand DeleteCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand DeleteCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand DoubleCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand DoubleCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand ImportCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand ImportCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand ExportCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand ExportCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand UndoCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand UndoCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand RedoCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand RedoCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand ShortNameCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand ShortNameCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand CopyCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand CopyCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand PasteCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand PasteCommand
 		{
 			get;
 			set;
@@ -436,7 +436,7 @@ namespace ArosLeader.ViewModel
 		/// Returns null while no control is attached, which callers such as UpdateAllButtons must
 		/// check for.
 		/// </summary>
-		public ZalviRix.IArosDragable DragBuffer
+		public ZalviRix.ICaltabexDragable DragBuffer
 		{
 			get
 			{

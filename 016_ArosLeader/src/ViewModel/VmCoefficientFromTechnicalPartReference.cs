@@ -15,7 +15,7 @@ using LanreMex;
 using TechnicalPartReference;
 using System.Windows.Threading;
 using Aros.Tools;
-using ArosCommonWpf.Parent;
+using CaltabexCommonWpf.Parent;
 using ElneRa;
 namespace ArosLeader.ViewModel
 {
@@ -121,17 +121,17 @@ namespace ArosLeader.ViewModel
 				return string.Empty;
 			}
 		}
-		public ArosCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand ShortNameCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand ShortNameCommand
 		{
 			get;
 			set;
 		}
-		public ArosCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
+		public CaltabexCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
 		{
 			get;
 			set;

@@ -19,10 +19,10 @@ using System.Windows.Input;
 using System.Windows.Media;
 using ArosCommon.Logging;
 using ArosCommon.Undo;
-using ArosCommonWpf.Blochs;
-using ArosCommonWpf.Blochs.Implementation;
-using ArosCommonWpf.Commands;
-using ArosCommonWpf.Themes;
+using CaltabexCommonWpf.Blochs;
+using CaltabexCommonWpf.Blochs.Implementation;
+using CaltabexCommonWpf.Commands;
+using CaltabexCommonWpf.Themes;
 using BrisaZo;
 using ArosLeader.LeaderSettings;
 using ArosLeader.RichTooltip;
@@ -112,113 +112,113 @@ namespace ArosLeader.ViewModel
         /// paste, export and import commands get values, in InitCommands, while the others hold
         /// whatever a caller assigns through the public setters.
         /// </summary>
-        private ArosCommonWpf.Commands.AbstractCommand hideShowTreeCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand hideShowTreeCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand HideShowTreeCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand HideShowTreeCommand
         {
             get { return this.hideShowTreeCommand; }
             set { this.hideShowTreeCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand addGroupCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand addGroupCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand AddGroupCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand AddGroupCommand
         {
             get { return this.addGroupCommand; }
             set { this.addGroupCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand addItemCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand addItemCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand AddItemCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand AddItemCommand
         {
             get { return this.addItemCommand; }
             set { this.addItemCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand editCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand editCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand EditCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand EditCommand
         {
             get { return this.editCommand; }
             set { this.editCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand deleteCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand deleteCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand DeleteCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand DeleteCommand
         {
             get { return this.deleteCommand; }
             set { this.deleteCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand doubleCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand doubleCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand DoubleCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand DoubleCommand
         {
             get { return this.doubleCommand; }
             set { this.doubleCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand importCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand importCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand ImportCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand ImportCommand
         {
             get { return this.importCommand; }
             set { this.importCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand exportCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand exportCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand ExportCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand ExportCommand
         {
             get { return this.exportCommand; }
             set { this.exportCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand undoCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand undoCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand UndoCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand UndoCommand
         {
             get { return this.undoCommand; }
             set { this.undoCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand redoCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand redoCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand RedoCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand RedoCommand
         {
             get { return this.redoCommand; }
             set { this.redoCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand shortNameCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand shortNameCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand ShortNameCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand ShortNameCommand
         {
             get { return this.shortNameCommand; }
             set { this.shortNameCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand multiLineShortNameCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand multiLineShortNameCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand MultiLineShortNameCommand
         {
             get { return this.multiLineShortNameCommand; }
             set { this.multiLineShortNameCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand copyCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand copyCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand CopyCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand CopyCommand
         {
             get { return this.copyCommand; }
             set { this.copyCommand = value; }
         }
 
-        private ArosCommonWpf.Commands.AbstractCommand pasteCommand;
+        private CaltabexCommonWpf.Commands.AbstractCommand pasteCommand;
 
-        public ArosCommonWpf.Commands.AbstractCommand PasteCommand
+        public CaltabexCommonWpf.Commands.AbstractCommand PasteCommand
         {
             get { return this.pasteCommand; }
             set { this.pasteCommand = value; }

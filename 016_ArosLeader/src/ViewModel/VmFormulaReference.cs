@@ -13,7 +13,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Media;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using ZalviRix;
 using ElneRa;
 using ElneRa.ViewContainerManaging;

@@ -10,7 +10,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using ZalviRix;
 using ZalviRix.IEstimateOperations;
 using ElneRa;
@@ -177,7 +177,7 @@ namespace ArosLeader.ViewModel
         /// Get-only, so subscribers to InsertByDragArray read this buffer but cannot replace it
         /// through the interface.
         /// </summary>
-        public IArosDragable DragBuffer { get; }
+        public ICaltabexDragable DragBuffer { get; }
 
         #endregion Properties
 

@@ -6,7 +6,7 @@
  */
 using System;
 using System.Windows.Media;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using Configurator;
 using xArosDialogs;  
 using CoObjectErrorEventArgs = DaNet25f.CoObjectErrorEventArgs;

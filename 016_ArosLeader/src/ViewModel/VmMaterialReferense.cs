@@ -14,8 +14,8 @@ using System.Text;
 using System.Windows;
 using System.Windows.Media;
 using ArosCommon;
-using ArosCommonWpf;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf;
+using CaltabexCommonWpf.Commands;
 using ArosCore;
 using VelraTro;
 using ZalviRix;
@@ -117,9 +117,9 @@ namespace ArosLeader.ViewModel
         private int? EstimateZone { get; set; }
 
         /// <summary>
-        /// Gives null when the tree control is null or does not implement IArosDragable.
+        /// Gives null when the tree control is null or does not implement ICaltabexDragable.
         /// </summary>
-        public IArosDragable DragBuffer => codeTreeView.Control as IArosDragable;
+        public ICaltabexDragable DragBuffer => codeTreeView.Control as ICaltabexDragable;
 
         public event EventHandler InsertByDragArray;
 

@@ -10,7 +10,7 @@ using System;
 using System.Windows.Media;
 using ArosBackup;
 using ArosCommon;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using BrisaZo;
 using BrisaZo.Data;
 using BrisaZo.Data.Cursor;
@@ -180,7 +180,7 @@ namespace ArosLeader.ViewModel
 		/// Get-only, so the drag buffer cannot be replaced once construction finishes; it is null
 		/// unless a constructor sets it.
 		/// </summary>
-		public IArosDragable DragBuffer { get; }
+		public ICaltabexDragable DragBuffer { get; }
 		public event EventHandler InsertByDragArray;
 		protected void OnInsertByDragArray()
 		{

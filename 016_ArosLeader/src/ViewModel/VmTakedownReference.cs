@@ -11,7 +11,7 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using ArosCommon;
-using ArosCommonWpf.Commands;
+using CaltabexCommonWpf.Commands;
 using BrisaZo;
 using BrisaZo.Data;
 using BrisaZo.Data.Cursor;
@@ -210,7 +210,7 @@ namespace ArosLeader.ViewModel
 		/// Fixed after construction because the property has no setter; null unless a constructor
 		/// assigns it.
 		/// </summary>
-		public IArosDragable DragBuffer { get; }
+		public ICaltabexDragable DragBuffer { get; }
 		public event EventHandler InsertByDragArray;
 		protected void OnInsertByDragArray()
 		{

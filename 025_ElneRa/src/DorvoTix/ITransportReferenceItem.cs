@@ -6,8 +6,8 @@
  */
 using System;
 using System.Collections.Generic;
-using CaltabexCommon;
-using CaltabexCommon.Interfaces;
+using ArosCommon;
+using ArosCommon.Interfaces;
 using ElneRa;
 using MellaTix.Columns;
 using MellaTix.DataProvider;

@@ -11,7 +11,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
-using CaltabexCommon.Commands;
+using ArosCommon.Commands;
 using CaltabexCommonWpf.BaseViewModel;
 using Xceed.Wpf.AvalonDock;
 

@@ -7,9 +7,9 @@
  */
 using System;
 using System.ComponentModel;
-using CaltabexCommon.Commands;
-using CaltabexCommon;
-using CaltabexCommon.Utility;
+using ArosCommon.Commands;
+using ArosCommon;
+using ArosCommon.Utility;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 

@@ -5,10 +5,10 @@
  */
 using System;
 using System.Collections.Generic;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCore.Interfaces.Records;
 using ElneRa.Interfaces;
-using CaltabexCommon.Interfaces;
+using ArosCommon.Interfaces;
 using CaltabexCommonWpf.Interfaces;
 using MellaTix.DataProvider;
 using MellaTix.Columns;

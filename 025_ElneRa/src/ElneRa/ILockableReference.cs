@@ -1,7 +1,7 @@
 /*
  * Marks a reference whose lock state can be read and changed.
  */
-using CaltabexCommon;
+using ArosCommon;
 using System.Runtime.CompilerServices;
 
 

@@ -4,7 +4,7 @@
  */
 using System;
 using System.ComponentModel;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace ElneRa
 {

@@ -2,10 +2,10 @@
  * Drag-and-drop hooks for a tree grid: CanDrop returns a DragType for the WPF drag event, and Drop
  * handles it.
  */
-using CaltabexCommon;
+using ArosCommon;
 using ElneRa.Interfaces;
 using System.Windows;
-using CaltabexCommon.Interfaces;
+using ArosCommon.Interfaces;
 
 namespace ElneRa
 {

@@ -8,11 +8,11 @@
  */
 using System;
 using System.Collections.Generic;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCore.Interfaces.Records;
 using ElneRa.Interfaces;
 using System.ComponentModel;
-using CaltabexCommon.Interfaces;
+using ArosCommon.Interfaces;
 using CaltabexCommonWpf.Interfaces;
 using System.Windows.Media;
 using System.Windows.Input;
@@ -25,7 +25,7 @@ namespace ElneRa
         IContextable,
         IViewModel, 
         IName,
-        ICommentable, CaltabexCommon.Interfaces.IBoldable,
+        ICommentable, ArosCommon.Interfaces.IBoldable,
         ICellInputBindings,
         IRowInputBindings,
         INotifyPropertyChanged

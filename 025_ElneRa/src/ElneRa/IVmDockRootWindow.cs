@@ -7,7 +7,7 @@
 using System;
 using System.Windows;
 using Xceed.Wpf.AvalonDock.Layout;
-using CaltabexCommon;
+using ArosCommon;
 using ElneRa.Interfaces;
 using ZalviRix;
 using System.Collections.Generic;
@@ -47,7 +47,7 @@ namespace ElneRa
         /// <summary>
         /// folderId and idAct are nullable, and the caller supplies the wait dialog.
         /// </summary>
-        void OpenEstimate(Guid id, Guid? folderId, Boolean isReadOnly, bool isTurbo, Guid? idAct, CaltabexCommon.IWaitDialog dialog);
+        void OpenEstimate(Guid id, Guid? folderId, Boolean isReadOnly, bool isTurbo, Guid? idAct, ArosCommon.IWaitDialog dialog);
 
         IVmLocalEstimate FindByEstimateId(Guid id);
 

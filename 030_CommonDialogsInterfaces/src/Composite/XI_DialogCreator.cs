@@ -2,12 +2,12 @@
  * Declares the composite estimate factories. A control creator builds the embedded estimate
  * control and exposes a dialog creator. That dialog creator builds the edit, add, ending,
  * calculation-string, section and local-estimate dialogs. Every dialog factory receives the same
- * IzArosEstimateMirror and estimate id, and a read-only flag that is passed through to the dialog.
+ * IzCaltabexEstimateMirror and estimate id, and a read-only flag that is passed through to the dialog.
  */
 using System;
 using System.Windows.Forms;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 
 namespace CommonDialogsInterfaces.Composite
 {
@@ -24,30 +24,30 @@ namespace CommonDialogsInterfaces.Composite
 
     public interface IDialogCreatorComposite
     {
-        IEditCompositeEstimateDialog CreateEditCompositeEstimateDialog (IzArosEstimateMirror estimateMirror, Guid idSmeta,
+        IEditCompositeEstimateDialog CreateEditCompositeEstimateDialog (IzCaltabexEstimateMirror estimateMirror, Guid idSmeta,
             Guid idParent, Boolean isReadonly);
 
-        IEditCompositeEstimateDialog CreateAddCompositeEstimateDialog (IzArosEstimateMirror estimateMirror,
+        IEditCompositeEstimateDialog CreateAddCompositeEstimateDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, Boolean isReadonly);
 
-        IEditCompositeEndingDialog CreateEditCompositeEndingDialog (IzArosEstimateMirror estimateMirror,
+        IEditCompositeEndingDialog CreateEditCompositeEndingDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, ModalMode mode, String nameForm, Boolean isReadonly);
 
         /// <summary>
         /// The marked-cell list goes in here. The dialog exposes it again through
         /// get_list_marked_cells, so the caller can read it after ShowDialog.
         /// </summary>
-        IEditCompositeCalcStringDialog CreatEditCompositeCalcStringDialog (IzArosEstimateMirror esimateMirror,
+        IEditCompositeCalcStringDialog CreatEditCompositeCalcStringDialog (IzCaltabexEstimateMirror esimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, String nameForm, Boolean isCalcString,
             System.Collections.Generic.List<Composite_Marked_Cell> listMarkedCells, Boolean isReadonly);
 
-        IEditCompositeSectionDialog CreatEditCompositeSectionDialog (IzArosEstimateMirror estimateMirror,
+        IEditCompositeSectionDialog CreatEditCompositeSectionDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, bool isReadonly);
 
         /// <summary>
         /// roundTo is typed object, so the rounding value's type is left to the implementation.
         /// </summary>
-        IEditCompositeEstimateLocalDialog CreateCompositeEstimateLocalDialog (IzArosEstimateMirror estimateMirror,
+        IEditCompositeEstimateLocalDialog CreateCompositeEstimateLocalDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, object roundTo, String nameForm,
             bool isReadonly, Boolean isInObjectEstimate);
     }

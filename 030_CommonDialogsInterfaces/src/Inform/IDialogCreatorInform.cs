@@ -8,7 +8,7 @@ using System;
 using System.Windows.Forms;
 using ArosCommon;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.TableTemplate;
 using CommonDialogsInterfaces.Folder;
 using FenroTro.DaData;

@@ -7,7 +7,7 @@
 using System;
 using System.Windows.Forms;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 
 namespace CommonDialogsInterfaces.Object
 {
@@ -27,19 +27,19 @@ namespace CommonDialogsInterfaces.Object
         /// <summary>
         /// Despite its name, this returns the object estimate dialog, IEditObjectEstimateDialog.
         /// </summary>
-        IEditObjectEstimateDialog CreateEditCompositeEstimateDialog (IzArosEstimateMirror estimateMirror,
+        IEditObjectEstimateDialog CreateEditCompositeEstimateDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, ModalMode mode, Boolean redon);
     
-        IEditObjectEndingDialog CreatEditObjectEndingDialog (IzArosEstimateMirror estimateMirror,
+        IEditObjectEndingDialog CreatEditObjectEndingDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, ModalMode mode, String nameForm, Boolean redon);
 
-        IEditObjectSectionDialog CreatEditObjectSectionDialog (IzArosEstimateMirror estimateMirror,
+        IEditObjectSectionDialog CreatEditObjectSectionDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, ModalMode mode, String nameForm, Boolean redon);
 
-        IEditObjectChargeDialog CreatEditObjectChargeDialog (IzArosEstimateMirror estimateMirror,
+        IEditObjectChargeDialog CreatEditObjectChargeDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, ModalMode mode, String nameForm, Boolean redon);
 
-        IEditObjectEstimateLocalDialog CreatEditObjectEstimateLocalDialog (IzArosEstimateMirror estimateMirror,
+        IEditObjectEstimateLocalDialog CreatEditObjectEstimateLocalDialog (IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idSection, Guid idItem, Guid idBefore, ModalMode mode, object roundTo, String nameForm,
             Boolean redonly);
     }

@@ -1,14 +1,14 @@
 /*
  * Declares the factory for resource reference-book dialogs. The changers and the code-operation
  * dialogs take little or no input. The price, material, machine, engineer and worker windows are
- * built against a target DataRow and id, an IxArosUndoRedoControl and a ModalMode. Every result is
+ * built against a target DataRow and id, an IxCaltabexUndoRedoControl and a ModalMode. Every result is
  * disposable and shown with ShowDialog.
  */
 using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Enums;
 
 namespace CommonDialogsInterfaces.RPath
 {
@@ -22,7 +22,7 @@ namespace CommonDialogsInterfaces.RPath
 
         ICodeOperationDialog CreateCodeOperation();
 
-        IHandBookWindow CreatePrice(DataRow rowTarget, IxArosUndoRedoControl handbookForm, System.Guid idTarget,
+        IHandBookWindow CreatePrice(DataRow rowTarget, IxCaltabexUndoRedoControl handbookForm, System.Guid idTarget,
             object currentParObject, DataTable tableRefTypeSystem, ModalMode modalMode);
 
         /// <summary>
@@ -30,16 +30,16 @@ namespace CommonDialogsInterfaces.RPath
         /// before handbookForm, the reverse of CreatePrice, so positional arguments must follow
         /// each signature.
         /// </summary>
-        IHandBookWindow CreateMaterial(DataRow rowTarget, System.Guid idTarget, IxArosUndoRedoControl handbookForm,
+        IHandBookWindow CreateMaterial(DataRow rowTarget, System.Guid idTarget, IxCaltabexUndoRedoControl handbookForm,
             object currentParObject, object priceItem, Boolean isBasic, ModalMode modalMode);
 
-        IHandBookWindow CreateMachine(DataRow rowTarget, System.Guid idTarget, IxArosUndoRedoControl handbookForm,
+        IHandBookWindow CreateMachine(DataRow rowTarget, System.Guid idTarget, IxCaltabexUndoRedoControl handbookForm,
             object currentParObject, object priceItem, Boolean isBasic, ModalMode modalMode);
 
-        IHandBookWindow CreateEngineer(DataRow rowTarget, System.Guid idTarget, IxArosUndoRedoControl handbookForm,
+        IHandBookWindow CreateEngineer(DataRow rowTarget, System.Guid idTarget, IxCaltabexUndoRedoControl handbookForm,
             object currentParObject, object priceItem, ModalMode modalMode);
 
-        IHandBookWindow CreateWorker(DataRow rowTarget, System.Guid idTarget, IxArosUndoRedoControl handbookForm,
+        IHandBookWindow CreateWorker(DataRow rowTarget, System.Guid idTarget, IxCaltabexUndoRedoControl handbookForm,
             object currentParObject, object priceItem, ModalMode modalMode);
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace CommonDialogsInterfaces.RPath
         /// isRoot flag.
         /// </summary>
         IHandBookRootDialog CreateRoot(DataRow rowTarget, System.Guid idTarget, DataTable tableRefTypeSystem,
-            DataTable tableRefType, IxArosUndoRedoControl handbookForm, Boolean isRoot, object currentParObject, 
+            DataTable tableRefType, IxCaltabexUndoRedoControl handbookForm, Boolean isRoot, object currentParObject, 
             ModalMode modalMode);
     }
 }

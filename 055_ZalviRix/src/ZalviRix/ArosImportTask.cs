@@ -10,7 +10,7 @@ using ArosCommon.Progress;
 
 namespace ZalviRix
 {
-    public class ArosImportTask : ArosCommonWpf.BaseViewModel.SimpleVM, IArosImportTask
+    public class ArosImportTask : CaltabexCommonWpf.BaseViewModel.SimpleVM, ICaltabexImportTask
     {
           /// <summary>
           /// The task starts before the constructor returns, so func runs alongside the caller and

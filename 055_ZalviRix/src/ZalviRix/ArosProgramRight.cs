@@ -26,6 +26,14 @@ namespace ZalviRix
                 GetIsAlAdministrator = current.GetIsAlAdministrator;
             }
         }
+        /// <summary>
+        /// The rights as they stand now: a public instance, so it copies the current delegates.
+        /// </summary>
+        public static ArosProgramRight GetArosRight()
+        {
+            return new ArosProgramRight();
+        }
+
         private static ArosProgramRight Current
    {   
             get {  return _current; }

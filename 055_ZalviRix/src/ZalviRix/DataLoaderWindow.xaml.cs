@@ -1,5 +1,6 @@
 /*
- * Code-behind for an empty MahApps Metro window; the constructor only loads its XAML.
+ * Code-behind of the import progress window: SetStart shows the start text of the current import
+ * task and SetError an error, each showing the window.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -11,6 +12,19 @@ namespace ZalviRix
         public DataLoaderWindow()
         {
             InitializeComponent();
+        }
+
+        public void SetStart(string text)
+        {
+            StartText.Text = text;
+            ErrorText.Text = null;
+            Show();
+        }
+
+        public void SetError(string text)
+        {
+            ErrorText.Text = text;
+            Show();
         }
     }
 }

@@ -2,7 +2,6 @@
  * Adds an ExtractDragString extension to the Windows Forms IDataObject; it returns null.
  */
 using System.Windows.Forms;
-using ZalviRix.Logic_model_Aros;
 
 namespace ZalviRix
 {

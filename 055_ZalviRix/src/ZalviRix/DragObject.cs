@@ -5,7 +5,6 @@
  */
 namespace ZalviRix
 {
-    using ArosLib.Generator;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

@@ -12,7 +12,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using ArosCommon;
-using ArosCommonWpf;
+using CaltabexCommonWpf;
 
 using System.Diagnostics;
 using System.IO;
@@ -245,19 +245,20 @@ namespace ZalviRix {
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool IsN4(Guid id) {
-				return true;
+				return id == idN4;
 			}
 
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool IsN4Standart(Guid id) {
-				return true;
+				return id == idN4Standart;
 			}
 
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static bool IsAnyN4(Guid id) {
-				return true;
+				// Every form of the N4 family: plain, standard, resource, short resource and SUA.
+				return IsN4(id) || IsN4Standart(id) || id == idResourceN4 || id == idResourceN4Short || id == idSuaN4;
 			}
 
 

@@ -15,7 +15,7 @@ namespace ZalviRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsEndingCommentary(ArosEndingType type)
         {
-            return true;
+            return type == ArosEndingType.Commentary;
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace ZalviRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsEndingCommentary(byte type)
         {
-            return true;
+            return IsEndingCommentary((ArosEndingType)type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -53,31 +53,32 @@ namespace ZalviRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsAnyResource(int type)
         {
-            return true;
+            // Labour (Job) and SUA_E lines are resources too, beside the basic and auxiliary ones.
+            return IsBasResource(type) || IsAuxResource(type) || type == Job || type == SUA_E;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsAuxResource(int type)
         {
-            return true;
+            return type == AuxMachine || type == AuxMaterial || type == AuxEquipment;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsBasMaterial(int type)
         {
-            return true;
+            return type == BasMaterialOut || type == BasMaterialIn;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsBasMachine(int type)
         {
-            return true;
+            return type == BasMachineOut || type == BasMachineIn;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsBasResource(int type)
         {
-            return true;
+            return IsBasMaterial(type) || IsBasMachine(type) || type == BasEquipmentOut || type == BasEquipmentIn;
         }
 
         /// <summary>
@@ -87,55 +88,61 @@ namespace ZalviRix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isEnding(int type)
         {
-            return true;
+            return type == Ending_Price || type == Ending_Section || type == Ending_Estimate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isEndingClassic(int type)
         {
-            return true;
+            // The section and estimate endings; the price ending is the per-line kind.
+            return type == Ending_Section || type == Ending_Estimate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isCost(int type)
         {
-            return true;
+            // Lines that carry a cost of their own: a price or a resource.
+            return type == Price || IsAnyResource(type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isSum(int type)
         {
-            return true;
+            return type == Section_Sum || type == Estimate_Sum;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isLine(int type)
         {
-            return true;
+            // Lines that stand in a section by themselves: a price or a basic resource outside one.
+            return type == Price || type == BasMachineOut || type == BasMaterialOut || type == BasEquipmentOut;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isLineLetterR(int type)
         {
-            return true;
+            // The resource lines inside a price, as the letter-R (resource) view lists them.
+            return IsAnyResource(type) && !isLine(type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsPriceOrEqual(int type)
         {
-            return true;
+            // A price or a code of the price level (34 to 37).
+            return type == Price || (type >= KoeffH_Price && type <= KoeffD_Price);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsPriceOrUnder(int type)
         {
-            return true;
+            return IsPriceOrEqual(type) || IsAnyResource(type);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool InButton(int button, int intTest)
         {
-            return true;
+            // button is a set of bit flags; intTest is one of them.
+            return (button & intTest) != 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,7 +12,6 @@ namespace ZalviRix
     using System;
     using System.Data;
     using System.Collections.Generic;
-    using CommonTypes.RegulationsInfo;
     using EvtaVo.Data;
     using FenroTro.DaData;
 

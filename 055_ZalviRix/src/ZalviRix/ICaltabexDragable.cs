@@ -1,13 +1,11 @@
 /*
- * Keeps the drag-and-drop payload of a component. It holds a list of CaltabexDragObject items
+ * Keeps the drag-and-drop payload of a component. It holds a list of ArosDragObject items
  * filled by AddToDragArray and emptied by ClearDragArray, a drag handle set and read as an IntPtr,
  * and a copy ArrayList tagged by a type string.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using FenroTro.Environment.Types;
-using FenroTro.Environment;
 
 namespace ZalviRix
 {
@@ -15,8 +13,8 @@ namespace ZalviRix
     {
         // Операции над движениями объектов используемых при DragDrop 
         // эти операции не зависят от имени компонента
-        List<CaltabexDragObject> GetDragArray();
-        void AddToDragArray(CaltabexDragObject obj);
+        List<ArosDragObject> GetDragArray();
+        void AddToDragArray(ArosDragObject obj);
         void ClearDragArray();
         // метод 1100-*******-0076
         void SetDragGuid(IntPtr id);

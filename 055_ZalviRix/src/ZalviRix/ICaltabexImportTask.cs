@@ -6,7 +6,7 @@ namespace ZalviRix
 {
     using System;
     using System.Threading.Tasks;
-    using CaltabexCommon.Progress;
+    using ArosCommon.Progress;
 
     /// <summary>
     /// информация об импортах

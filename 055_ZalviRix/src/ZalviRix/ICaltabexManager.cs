@@ -7,12 +7,9 @@
  */
 namespace ZalviRix
 {
-    using CommonTypes.VersionInfo;
     using EvtaVo.Data;
     using EvtaVo.Logo;
     using FenroTro.DaClipboard;
-    using FenroTro.DaData;
-    using FenroTro.Design;
 
     // ОПИСАНИЕ ИНТЕРФЕЙСА ICaltabexManager - МЕНЕДЖЕРА АРОСА
 
@@ -33,7 +30,7 @@ namespace ZalviRix
         /// <summary>
         /// Права доступа к программе
         /// </summary>
-        CaltabexProgramRight ProgramRights { get; }
+        ArosProgramRight ProgramRights { get; }
 
         /// <summary>
         /// Свойство, дающее возможность выполнять операции над LIFO - командами
@@ -67,7 +64,7 @@ namespace ZalviRix
         /// <summary>
         /// Свойство, предоставляющее функции для запуска сообщений о происходящих операциях
         /// </summary>
-        CaltabexCommon.ITalbeTrosManager MessagesManager { get; }
+        ArosCommon.ITalbeTrosManager MessagesManager { get; }
 
         /// <summary>
         /// Streamer whose single operation, Creer, builds an I_Li_Index record from Guids, code,

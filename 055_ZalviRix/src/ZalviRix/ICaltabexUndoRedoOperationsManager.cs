@@ -9,10 +9,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using CommonTypes.Estimating;
-using CommonTypes.ApplicationEnvironment;
-using FenroTro.Environment.Constant;
-using EvtaVo.Data.LoadSave;
 
 namespace ZalviRix
 {

@@ -1,7 +1,6 @@
 namespace ZalviRix
 {
     using System;
-    using CommonTypes.VersionInfo;
 
     /// <summary>
     /// Интерфейс содержит в себе свойства для предоставления информации о версии программы  

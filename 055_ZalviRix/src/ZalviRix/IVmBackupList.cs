@@ -7,7 +7,7 @@ namespace ZalviRix
 {
     using System;
     using System.Windows.Input;
-    using CaltabexCommon;
+    using ArosCommon;
 
     /// <summary>
     /// Интерфейс для Viev Модели свойств бекапа

@@ -6,7 +6,6 @@
  */
 namespace ZalviRix
 {
-    using ArosLib.Generator;
     using System;
     using System.Diagnostics;
     using System.Runtime.CompilerServices;

@@ -3,8 +3,7 @@
  * control into one settable set.
  */
 using System.Data;
-using CommonTypes.Environment.Enums;
-using FenroTro.DaData;
+using static CommonTypes.Environment.Enums;
 namespace ZalviRix
 {
     public interface IxCaltabexKa_aTable

@@ -6,11 +6,8 @@
  */
 using System;
 using FenroTro.DaClipboard;
-using FenroTro.DaData;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.Win32;
-using FenroTro.DaControl;
-using FenroTro.Design;
 using System.Data;
 using System.Windows.Forms;
 namespace ZalviRix

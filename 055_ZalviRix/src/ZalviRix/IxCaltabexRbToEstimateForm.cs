@@ -4,13 +4,6 @@
  */
 using System;
 using System.Windows.Forms;
-using FenroTro.Environment;
-using FenroTro.Environment.Interface;
-using FenroTro.Environment.Enums;
-using FenroTro.Environment.Constant;
-using FenroTro.Environment.Types;
-using FenroTro.DaData;
-using FenroTro.DaData.Enums;
 namespace ZalviRix
 {
     public interface IxCaltabexRbToEstimateForm

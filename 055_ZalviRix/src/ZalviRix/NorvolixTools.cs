@@ -1,6 +1,6 @@
 /*
- * Holds one string-to-double helper, mConvert.StrToDouble, which as shown returns 0 for every
- * input.
+ * Holds one string-to-double helper, mConvert.StrToDouble, which reads a number written with a
+ * comma or a point and gives 0 for text that is not a number.
  */
 namespace ZalviRix
 {
@@ -11,7 +11,10 @@ namespace ZalviRix
             [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static double StrToDouble(string str)
             {
-                return 0;
+                double value;
+                if (str == null || !double.TryParse(str.Replace(" ", "").Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+                    return 0;
+                return value;
             }
         }
     }

@@ -4,7 +4,6 @@
  * anything, and Assembly.Module returns null. Find is a public static cursor field that callers
  * may assign.
  */
-using ZalviRix.Logic_model_Aros;
 
 namespace ZalviRix
 {

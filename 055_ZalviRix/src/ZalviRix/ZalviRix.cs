@@ -9,21 +9,20 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Windows;
 using ArosCommon;
-using ArosCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.BaseViewModel;
 using EvtaVo.Logo;
 using FenroTro.DaClipboard;
-using DaNet.Cp.Managers;
-using DaNetArosZero;
 
 namespace ZalviRix
 {
-    public sealed class ArosManager : SimpleVM, IArosManager
+    public sealed class ArosManager : SimpleVM, ICaltabexManager
     {
-        private IArosConnectionManager _connectionManager;
-        private IArosDataImporter _arosImportManager;
+        private ICaltabexConnectionManager _connectionManager;
+        private ICaltabexDataImporter _arosImportManager;
 
-        public static IArosManager Default { get; private set; }
+        public static ICaltabexManager Default { get; private set; }
 
         /// <summary>
         /// Calls GetArosRight before the instance exists, so the rights lookup has run once before
@@ -37,13 +36,14 @@ namespace ZalviRix
 
         internal ArosManager()
         {
+            NotifyManager = new ArosNotifyManager();
         }
 
         /// <summary>
         /// Installs the connection manager only if none is set yet, unless ovveride is true; with
         /// ovveride a null argument clears the current one, and without it a later call is ignored.
         /// </summary>
-        internal void Add(IArosConnectionManager connectionManager, bool ovveride = false)
+        internal void Add(ICaltabexConnectionManager connectionManager, bool ovveride = false)
         {
             if (this.ConnectionManager == null || ovveride)
                 this.ConnectionManager = connectionManager;
@@ -53,7 +53,7 @@ namespace ZalviRix
         /// Unlike the ovveride overloads, this and the next two replace the current manager on
         /// every call but skip null, so an installed one is never cleared.
         /// </summary>
-        internal void Add(IArosUndoRedoOperationsManager undoRedoOperationsManager)
+        internal void Add(ICaltabexUndoRedoOperationsManager undoRedoOperationsManager)
         {
             if (undoRedoOperationsManager == null) 
                 return;
@@ -61,7 +61,7 @@ namespace ZalviRix
             UndoRedoOperationsManager = undoRedoOperationsManager;
         }
 
-        internal void Add(IArosInformOperations informOperations)
+        internal void Add(ICaltabexInformOperations informOperations)
         {
             if (informOperations == null)
                 return;
@@ -69,7 +69,7 @@ namespace ZalviRix
             InformOperations = informOperations;
         }
 
-        internal void Add(IArosVersionInfoManager versionInf)
+        internal void Add(ICaltabexVersionInfoManager versionInf)
         {
             if (versionInf == null)
                 return;
@@ -90,7 +90,7 @@ namespace ZalviRix
                 MessagesManager = mananger;
         }
 
-        internal void Add(IArosStreamer currentStreamer, bool ovveride = false)
+        internal void Add(ICaltabexStreamer currentStreamer, bool ovveride = false)
         {
             if (Streamer == null || ovveride)
                 Streamer = currentStreamer;
@@ -108,7 +108,7 @@ namespace ZalviRix
                 CodificatorTreeEngine = codificatorTreeEngine;
         }
 
-        public IArosConnectionManager ConnectionManager
+        public ICaltabexConnectionManager ConnectionManager
         {
             get { return _connectionManager; }
             private set { _connectionManager = value; }
@@ -117,23 +117,26 @@ namespace ZalviRix
         /// Calls GetArosRight on every read instead of keeping a copy.
         /// </summary>
         public ArosProgramRight ProgramRights { get { return ArosProgramRight.GetArosRight(); } }
-        public IArosUndoRedoOperationsManager UndoRedoOperationsManager { get; private set; }
-        public IArosInformOperations InformOperations { get; private set; }
-        public IArosVersionInfoManager VersionInfo { get; private set; }
-        public IArosNotifyManager NotifyManager { get; private set; }
+        public ICaltabexUndoRedoOperationsManager UndoRedoOperationsManager { get; private set; }
+        public ICaltabexInformOperations InformOperations { get; private set; }
+        public ICaltabexVersionInfoManager VersionInfo { get; private set; }
+        public ICaltabexNotifyManager NotifyManager { get; private set; }
         public ITalbeTrosManager MessagesManager { get; private set; }
         public ILogoEngine LogoEngine { get; private set; }
-        public IArosStreamer Streamer { get; private set; }
+        public ICaltabexStreamer Streamer { get; private set; }
         public IClipboardMonitor Clipboard { get; private set; }
         public ICodificatorTreeEngine CodificatorTreeEngine { get; private set; }
-        public IArosDataImporter ArosImportManager
+        /// <summary>
+        /// The importer is made on first use, as it brings in the WPF progress window.
+        /// </summary>
+        public ICaltabexDataImporter ArosImportManager
         {
-            get { return _arosImportManager; }
+            get { return _arosImportManager ?? (_arosImportManager = new ArosDataImporter()); }
             private set { _arosImportManager = value; }
         }
     }
 
-    internal sealed class ArosNotifyManager : IArosNotifyManager
+    internal sealed class ArosNotifyManager : ICaltabexNotifyManager
     {
         public ArosNotifyManager()
         {
@@ -181,7 +184,7 @@ namespace ZalviRix
             new FastSmartWeakEvent<EventHandler>();
     }
 
-    internal class ArosDataImporter : SimpleVM, IArosDataImporter
+    internal class ArosDataImporter : SimpleVM, ICaltabexDataImporter
     {
         /// <summary>
         /// Created on demand by StartFirstNonStartedTask and closed and set to null when a task
@@ -191,32 +194,29 @@ namespace ZalviRix
 
         public ArosDataImporter()
         {
-            ImportTasks = new List<IArosImportTask>();
+            ImportTasks = new List<ICaltabexImportTask>();
         }
 
-        private IArosImportTask _current;
+        private ICaltabexImportTask _current;
 
-        public IArosImportTask Current 
+        public ICaltabexImportTask Current 
         {
             get { return _current; }
             private set { _current = value; } 
         }
 
-        public ICollection<IArosImportTask> ImportTasks{ get; private set; }
+        public ICollection<ICaltabexImportTask> ImportTasks{ get; private set; }
 
         /// <summary>
-        /// Queues the task, hooks a continuation and a cancel handler, then tries to start work.
-        /// This class never removes tasks from ImportTasks; selection goes by Status, so a task is
-        /// skipped only once its Status is no longer Waited.
+        /// Queues the task as Waited, hooks a continuation on its ImportTask, then tries to start
+        /// work. This class never removes tasks from ImportTasks; selection goes by Status, so a
+        /// task is skipped only once its Status is no longer Waited.
         /// </summary>
-        public void Add(IArosImportTask task)
+        public void Add(ICaltabexImportTask task)
         {
+            task.Status = ImportStatus.Waited;
             ImportTasks.Add(task);
-            task.ContinueWith(ContinuationFunction);
-            // The cancel message names the task by its runtime type.
-            task.ExecutionCanceled += (sender, args)
-                                      =>
-                                      window.SetError("Операция " + task.GetType().Name + " отменена оператором");
+            task.ImportTask.ContinueWith(task1 => ContinuationFunction(task, task1));
 
             StartFirstNonStartedTask();
 
@@ -224,17 +224,26 @@ namespace ZalviRix
 
         /// <summary>
         /// The continuation may run off the UI thread, so the window work is sent through the
-        /// window's Dispatcher. The next waiting task is picked while the old window is still in
-        /// the field; then that window is hidden, closed and the field cleared.
+        /// application's Dispatcher. The finished task gets its end Status, the old window (if a
+        /// finish handler has not closed it already) is hidden, closed and cleared, and then the
+        /// next waiting task is picked on a new window.
         /// </summary>
-        private void ContinuationFunction(Task<Guid> task1)
+        private void ContinuationFunction(ICaltabexImportTask task, Task<Guid> task1)
         {
-            window.Dispatcher.Invoke(new Action(() => 
+            Application.Current.Dispatcher.Invoke(new Action(() => 
             { 
+                task.Status = task1.IsCanceled ? ImportStatus.Canceled
+                              : task1.IsFaulted ? ImportStatus.Error : ImportStatus.Finished;
+                if (window != null)
+                {
+                    window.Hide();
+                    window.Close();
+                    window = null;
+                }
                 StartFirstNonStartedTask();
-                window.Hide();
-                window.Close();
-                window = null;
+                // The cancel message names the task by its runtime type.
+                if (task1.IsCanceled)
+                    window.SetError("Операция " + task.GetType().Name + " отменена оператором");
             }));
         }
 
@@ -254,6 +263,7 @@ namespace ZalviRix
                     continue;
 
                 _current = importTask;
+                importTask.Status = ImportStatus.Started;
 
                 EventHandler handler = null;
 

@@ -7,8 +7,8 @@
  */
 using System;
 using ZalviRix;
-using ZalviRix.ArosModal.Interfaces;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
 using System.Windows.Forms;
 using ArosBlManager;
 using ZalviRix.Enums;
@@ -43,7 +43,7 @@ namespace ArosModal
         /// Reads m_EstimateMirror, which is stored apart from the EstimateMirror auto-property, so
         /// each returns only what was written to its own storage.
         /// </summary>
-        public IzArosEstimateMirror TryGetEstimateMirror
+        public IzCaltabexEstimateMirror TryGetEstimateMirror
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return m_EstimateMirror; }
@@ -85,25 +85,25 @@ namespace ArosModal
         /// array, and a fromAct flag with a DataRow.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, IzArosEstimateMirror mirror)
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, IzArosEstimateMirror mirror)
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
         {
         }
 
         #endregion
 
         #region Свойства
-        public IzArosEstimateMirror EstimateMirror { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public IzCaltabexEstimateMirror EstimateMirror { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
 
         #endregion
         readonly IModalEditEngine _objDaNetAros;
         #region Fields
         protected object[] PrivateFields;
-        private IzArosEstimateMirror m_EstimateMirror;
+        private IzCaltabexEstimateMirror m_EstimateMirror;
         Form m_dialog;
 
         #endregion
@@ -113,12 +113,12 @@ namespace ArosModal
         #endregion
         #region Конструкторы
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, int fields, object[] parameters, IzArosEstimateMirror mirror)
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, int fields, object[] parameters, IzCaltabexEstimateMirror mirror)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, int fields, object[] parameters, bool fromAct, DataRow row, IzArosEstimateMirror mirror)
+        internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, int fields, object[] parameters, bool fromAct, DataRow row, IzCaltabexEstimateMirror mirror)
         {
         }
         #endregion

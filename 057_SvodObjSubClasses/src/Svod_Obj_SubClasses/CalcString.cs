@@ -9,8 +9,8 @@ using System.Collections.Generic;
 using ArosModal;
 using ZalviRix.Enums;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 

@@ -8,8 +8,8 @@ using System;
 using System.Windows.Forms;
 using ArosModal;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace Svod_Obj_SubClasses

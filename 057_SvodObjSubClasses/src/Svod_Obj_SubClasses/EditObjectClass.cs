@@ -9,8 +9,8 @@ using System;
 using System.Windows.Forms;
 using ArosModal;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
 
 namespace Svod_Obj_SubClasses
 {

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ArosModal;
 using ZalviRix;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace Svod_Obj_SubClasses

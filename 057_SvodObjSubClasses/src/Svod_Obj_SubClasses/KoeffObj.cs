@@ -7,8 +7,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ArosModal;
 using ZalviRix;
-using ZalviRix.ArosModal.Enums;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
 using ZalviRix.Enums;
 
 namespace Svod_Obj_SubClasses

@@ -5,7 +5,7 @@
  */
 using System;
 using ZalviRix;
-using ZalviRix.ArosModal.Interfaces;
+using ZalviRix.CaltabexModal.Interfaces;
 using System.Runtime.CompilerServices;
 
 namespace Svod_Obj_SubClasses

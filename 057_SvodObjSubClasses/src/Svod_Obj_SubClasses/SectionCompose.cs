@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ArosModal;
 using ZalviRix;
-using ZalviRix.ArosModal.Interfaces;
-using ZalviRix.ArosModal.Enums;
+using ZalviRix.CaltabexModal.Interfaces;
+using ZalviRix.CaltabexModal.Enums;
 
 namespace Svod_Obj_SubClasses
 {

@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 
-using CaltabexCommon;
+using ArosCommon;
 
 
 using ElneRa;

@@ -6,7 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CaltabexCommon.Progress;
+using ArosCommon.Progress;
 using EvtaVo.Estimate.Depository;
 using FenroTro.DaData;
 using FenroTro.DaGauge;

@@ -12,9 +12,9 @@
 
 using System;
 using System.Collections.Generic;
-using CaltabexCommon;
-using CaltabexCommon.Connection.Table;
-using CaltabexCommon.Progress;
+using ArosCommon;
+using ArosCommon.Connection.Table;
+using ArosCommon.Progress;
 using FenraZo;
 using LanreMex.Common;
 using FenraZo.TreeViewModel;

@@ -9,10 +9,10 @@
 using System;
 using System.Collections.Generic;
 using FenroTro.DaData;
-using CaltabexCommon;
-using CaltabexCommon.Constants;
-using CaltabexCommon.Progress;
-using CaltabexCommon.Query.QueryObjects.Sender;
+using ArosCommon;
+using ArosCommon.Constants;
+using ArosCommon.Progress;
+using ArosCommon.Query.QueryObjects.Sender;
 using DaNetCaltabex;
 
 namespace LanreMex.ConverterFromCaltabexW {

@@ -8,8 +8,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using CaltabexCommon;
-using CaltabexCommon.Interfaces;
+using ArosCommon;
+using ArosCommon.Interfaces;
 using CaltabexCore.Classes.Acts.Interfaces;
 using CaltabexCore.Interfaces.Records;
 using MellaTix.Columns;

@@ -10,7 +10,7 @@ using ElneRa.Classificators;
 using ElneRa.ResourceStatement.FilterProvider;
 using ElneRa.Interfaces;
 using CaltabexCore.Classes.Acts.Interfaces;
-using CaltabexCommon.Interfaces;
+using ArosCommon.Interfaces;
 using ElneRa.Regions;
 using ElneRa.Refreshable;
 namespace ElneRa.ResourceStatement

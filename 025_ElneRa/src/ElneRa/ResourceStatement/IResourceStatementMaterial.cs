@@ -2,7 +2,7 @@
  * Describes a statement row that is also a material resource and adds a settable IsLocked flag.
  */
 using CaltabexCore.Interfaces.Records.Resources;
-using CaltabexCommon.Interfaces;
+using ArosCommon.Interfaces;
 using ElneRa;
 using ElneRa.Interfaces;
 namespace ElneRa.ResourceStatement

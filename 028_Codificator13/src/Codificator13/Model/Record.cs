@@ -146,11 +146,11 @@ namespace Codificator13.Model
         public int Year { get; set; }
         public string Region { get; set; }
 
-        internal void Insert(IxArosUndoRedoControl form)
+        internal void Insert(IxCaltabexUndoRedoControl form)
         {
         }
 
-        internal void Insert(IxArosUndoRedoControl form, Guid info_type)
+        internal void Insert(IxCaltabexUndoRedoControl form, Guid info_type)
         {
         }
 

@@ -132,7 +132,7 @@ namespace Codificator13.Services
         /// Вернуть коннект для текущего корня или НЕТ соединения
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static EvtaVo.Data.IArosConnection cnnReg_Get2(Guid guid, bool needOpen)
+        internal static EvtaVo.Data.ICaltabexConnection cnnReg_Get2(Guid guid, bool needOpen)
         {
             return null;
         }

@@ -41,7 +41,7 @@ namespace Codificator13.View
             =
             DependencyProperty.Register(
                 name: "ArosDragable",
-                propertyType: typeof(IArosDragable),
+                propertyType: typeof(ICaltabexDragable),
                 ownerType: typeof(Container));
 
         public static readonly DependencyProperty OpenTechBookProperty
@@ -105,7 +105,7 @@ namespace Codificator13.View
             }
         }
 
-        public Container(Form owner, IArosDragable arosDragable)
+        public Container(Form owner, ICaltabexDragable arosDragable)
 	        : this()
         {
 	        _owner = owner;
@@ -124,9 +124,9 @@ namespace Codificator13.View
 
         public object Serealizer => _serealizer;
         
-        public IArosDragable ArosDragable
+        public ICaltabexDragable ArosDragable
         {
-            get => (IArosDragable) GetValue(ArosDragableProperty);
+            get => (ICaltabexDragable) GetValue(ArosDragableProperty);
             set => SetValue(ArosDragableProperty, value);
         }
 

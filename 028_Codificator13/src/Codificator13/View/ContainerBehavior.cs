@@ -104,7 +104,7 @@ namespace Codificator13.View
         /// This ties the behavior's lifetime to the view model: disposing the view model disposes
         /// this object.
         /// </summary>
-        private void CodificatorReferenceOnDisposing(ZalviRix.IxArosUndoRedoControl sender, EventArgs eventArgs) => this.Dispose();
+        private void CodificatorReferenceOnDisposing(ZalviRix.IxCaltabexUndoRedoControl sender, EventArgs eventArgs) => this.Dispose();
         
         private IVmCodificatorReference CodificatorReference
         {

@@ -8,7 +8,7 @@ using System.Windows.Data;
 using System.Windows.Interop;
 using ArosCommon.DaAux.Aux;
 using ArosCommon.DaAux.DataObjectsAros.Model;
-using ArosCommonWpf.Helper;
+using CaltabexCommonWpf.Helper;
 
 namespace Codificator13.View
 {

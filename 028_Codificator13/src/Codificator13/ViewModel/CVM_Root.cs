@@ -60,7 +60,7 @@ namespace Codificator13.ViewModel
         /// <summary>
         /// The public setter performs no check, and Connection depends on this value.
         /// </summary>
-        public IxArosUndoRedoControl Owner { get; set; }
+        public IxCaltabexUndoRedoControl Owner { get; set; }
         #endregion
 
         #region IVclRoot
@@ -209,7 +209,7 @@ namespace Codificator13.ViewModel
             if (DragArrayCreated != null) DragArrayCreated(this, null);
         }
 
-        private void OnCommandExecuting(IxArosUndoRedoControl sender, EventArgs args)
+        private void OnCommandExecuting(IxCaltabexUndoRedoControl sender, EventArgs args)
         {
         }
     }

@@ -34,7 +34,7 @@ namespace Codificator13.ViewModel
         /// <summary>
         /// The setter is private, so only code inside this class assigns the owner.
         /// </summary>
-        public IxArosUndoRedoControl Owner { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public IxCaltabexUndoRedoControl Owner { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
         public AddType TypeOfAdd { [MethodImpl(MethodImplOptions.NoInlining)] get; set; }
         public IVM_Root Root { [MethodImpl(MethodImplOptions.NoInlining)] get; set; }
         /// <summary>
@@ -55,7 +55,7 @@ namespace Codificator13.ViewModel
         /// Delete and Edit take the undo/redo control as an argument, while Insert takes none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Delete(IxArosUndoRedoControl _form)
+        public void Delete(IxCaltabexUndoRedoControl _form)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -63,7 +63,7 @@ namespace Codificator13.ViewModel
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Edit(IxArosUndoRedoControl _form)
+        public void Edit(IxCaltabexUndoRedoControl _form)
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,7 +21,7 @@ using ArosCommon.ViewModels;
 
 namespace Codificator13.ViewModel
 {
-    public class VmCodificatorReference : CVM_InterfaceProvider_0, IVmCodificatorReference, IFind, IDisposable, IxArosUndoRedoControl
+    public class VmCodificatorReference : CVM_InterfaceProvider_0, IVmCodificatorReference, IFind, IDisposable, IxCaltabexUndoRedoControl
     {
         /// <summary>
         /// Static, so all instances draw from one generator.

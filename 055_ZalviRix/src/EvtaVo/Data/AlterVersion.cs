@@ -4,7 +4,7 @@
  * office structure version, an int in yymmdd form. The Guid and path fields are mutable internal
  * statics that the runtime initialises once, in textual order, before the class is first used;
  * three of the Guids come from Saucer.GetSaucer and the rest are literals. The overloads come in
- * pairs, one taking IArosConnection and one taking IConnectionCover plus a table name. As written,
+ * pairs, one taking ICaltabexConnection and one taking IConnectionCover plus a table name. As written,
  * every read and update returns 0 and sets any out value to 0, and every insert has an empty body.
  * None of the overloads reads its arguments or touches the connection or the static fields, so
  * they share no state and need no calling order.
@@ -57,7 +57,7 @@ namespace EvtaVo.Data
         /// <param name="connection">Соединение с ДА аросом.</param>
         /// <returns>Версия офиса, которая является датой в формате yymmdd.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetAlterVersion(IArosConnection connection)
+        internal static int GetAlterVersion(ICaltabexConnection connection)
         {
             // Returns 0 for any connection, including null, because the connection is never
             // dereferenced. Any positive yymmdd version a caller compares against will therefore
@@ -76,7 +76,7 @@ namespace EvtaVo.Data
         /// </param>
         /// <returns>Версия офиса, которая является датой в формате yymmdd.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetAlterVersion(IArosConnection connection, out int versionStructureCreate)
+        internal static int GetAlterVersion(ICaltabexConnection connection, out int versionStructureCreate)
         {
             // C# requires an out parameter to be assigned on every path, and here it is always 0.
             // Under the parameter's documented contract, 0 means the AlterVersion value is not the
@@ -134,7 +134,7 @@ namespace EvtaVo.Data
         /// true, если при изменении структуры следует изменять также версию StructureCreateVersion.
         /// </param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InsertAlterVersion(IArosConnection connection, int version, bool andStructureCreateVersion)
+        internal static void InsertAlterVersion(ICaltabexConnection connection, int version, bool andStructureCreateVersion)
         {
         }
 
@@ -158,7 +158,7 @@ namespace EvtaVo.Data
         /// <param name="connection">Соединение с ДА арос.</param>
         /// <param name="version">Версия офиса, которая является датой в формате yymmdd. </param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InsertAlterVersionB(IArosConnection connection, int version)
+        internal static void InsertAlterVersionB(ICaltabexConnection connection, int version)
         {
         }
 
@@ -167,7 +167,7 @@ namespace EvtaVo.Data
         /// <param name="version">Версия офиса, которая является датой в формате yymmdd. </param>
         /// <returns>Результат обновления версии.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int UpdateAlterVersion(IArosConnection connection, int version)
+        internal static int UpdateAlterVersion(ICaltabexConnection connection, int version)
         {
             // Returns 0 for every version and writes nothing through the connection. Its result is
             // the same as the needTransaction overload below, whichever flag that overload
@@ -181,7 +181,7 @@ namespace EvtaVo.Data
         /// <param name="needTransaction">true, если необходим вызов транзакции.</param>
         /// <returns>Результат обновления версии.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int UpdateAlterVersion(IArosConnection connection, int version, bool needTransaction)
+        internal static int UpdateAlterVersion(ICaltabexConnection connection, int version, bool needTransaction)
         {
             // needTransaction is never read, so true and false behave identically. No transaction
             // is opened, committed or rolled back here, and the result is 0 in both cases.

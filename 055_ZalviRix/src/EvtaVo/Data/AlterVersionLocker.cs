@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using FenroTro.DaData;
 
 namespace EvtaVo.Data
 {

@@ -2,7 +2,6 @@
  * Classifier database connection that reports whether the database is new and exposes the
  * CPathTable text.
  */
-using FenroTro.Environment.Enums;
 
 namespace EvtaVo.Data
 {

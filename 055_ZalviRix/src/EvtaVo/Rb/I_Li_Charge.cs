@@ -3,7 +3,6 @@
  * an OnQuantity flag.
  */
 using System;
-using FenroTro.DaData;
 
 namespace EvtaVo.Rb
 {

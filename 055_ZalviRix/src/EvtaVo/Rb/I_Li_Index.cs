@@ -2,7 +2,6 @@
  * Flat and fully settable index record with one value per cost component. ICaltabexStreamer.Creer
  * returns this type, and unlike I_Li_Charge it carries no Guid or job parts.
  */
-using FenroTro.DaData;
 
 namespace EvtaVo.Rb
 {

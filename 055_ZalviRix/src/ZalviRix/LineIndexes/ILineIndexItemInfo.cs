@@ -6,7 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using xCaltabexLib.WpfControls.ComboBoxTreeView;
+using xArosLib.WpfControls.ComboBoxTreeView;
 
 namespace ZalviRix.LineIndexes
 {

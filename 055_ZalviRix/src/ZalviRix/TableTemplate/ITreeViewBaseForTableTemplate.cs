@@ -4,10 +4,7 @@
  */
 using System;
 using System.Windows.Forms;
-using FenroTro.Environment.Types;
 using EvtaVo.Data;
-using CommonTypes.Estimating;
-using CommonTypes.ApplicationEnvironment;
 
 namespace ZalviRix.TableTemplate
 {

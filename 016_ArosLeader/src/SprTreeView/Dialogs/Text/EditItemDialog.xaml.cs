@@ -8,7 +8,7 @@
  */
 using System;
 using System.Windows;
-using ArosCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.BaseViewModel;
 
 namespace ArosLeader.SprTreeView.Dialogs.Text
 {

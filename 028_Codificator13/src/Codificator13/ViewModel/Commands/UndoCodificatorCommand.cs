@@ -5,7 +5,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
-using CaltabexCommon;
+using ArosCommon;
 using Codificator13.Annotations;
 using Codificator13.ViewModel.Commands.Logic;
 

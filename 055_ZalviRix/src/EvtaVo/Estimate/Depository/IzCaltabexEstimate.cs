@@ -3,7 +3,6 @@
  * asynchronous save calls, one of which takes an estimate view.
  */
 using System;
-using FenroTro.DaData;
 
 namespace EvtaVo.Estimate.Depository
 {

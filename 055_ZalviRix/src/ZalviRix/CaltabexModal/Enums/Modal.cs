@@ -9,12 +9,6 @@
 using System;
 using System.Windows.Forms;
 using EvtaVo.Rb;
-using CommonTypes.Estimating;
-using CommonTypes.ApplicationEnvironment;
-using FenroTro.Environment.Constant;
-using FenroTro.Environment.Types;
-using FenroTro.DaData;
-using EvtaVo.Data.LoadSave;
 
 namespace ZalviRix.CaltabexModal.Enums
 {

@@ -12,10 +12,6 @@ namespace ArosLi.Import.V2
 {
     using ZalviRix;
 
-    using DaNet.Data;
-
-    using Logger;
-
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -67,7 +63,15 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		internal static SExport_LiEndingScheme Do(Guid sk, Form owner, IExport_LiEnding face)
         {
-            return null;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = SExport_LiEndingIO.AnkFilter;
+                dialog.Title = SExport_LiEndingIO.AnkImportTitle;
+                dialog.Multiselect = true;
+                if (dialog.ShowDialog(owner) != DialogResult.OK)
+                    return null;
+                return Do(sk, owner, face, dialog.FileNames);
+            }
         }
 
         /// <summary>
@@ -91,7 +95,12 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		internal static SExport_LiEndingScheme Do(Guid sk, Form owner, IExport_LiEnding face, string[] FileNames)
         {
-            return null;
+            // Each call collects afresh; a file with errors stops the import.
+            schemes.Clear();
+            foreach (string fileName in FileNames)
+                if (!Import(sk, face, fileName))
+                    return null;
+            return schemes.Find(scheme => scheme.ID == sk);
         }
 
         /// <summary>
@@ -175,7 +184,10 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		public static Guid Int2Guid(ulong value)
         {
-            return default(Guid);
+            // The eight bytes of the number open the Guid; the rest stay zero.
+            byte[] bytes = new byte[16];
+            BitConverter.GetBytes(value).CopyTo(bytes, 0);
+            return new Guid(bytes);
         }
 
         /// <summary>

@@ -44,6 +44,9 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		public mNode(SExport_LiIndexNode node, Guid id, Guid idp)
         {
+            Node = node;
+            Id = id;
+            IdParent = idp;
         }
     }
 
@@ -91,6 +94,10 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		public mScheme(SExport_LiIndexScheme scheme, Guid id, Guid idp, Guid idr)
         {
+            Scheme = scheme;
+            Id = id;
+            IdParent = idp;
+            IdRezerv = idr;
         }
     }
 

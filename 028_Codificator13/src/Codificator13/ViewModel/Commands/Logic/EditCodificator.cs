@@ -7,7 +7,7 @@
  */
 using System;
 using System.Runtime.CompilerServices;
-using CaltabexCommon;
+using ArosCommon;
 using VellaTix;
 using ZalviRix;
 using Codificator13.Localization;

@@ -1,0 +1,77 @@
+// Stands in for the missing CaltabexCommonWpf library: the command of a toolbar button or menu
+// item. It runs its execute delegate (or CommandAction) and asks its can-execute delegate and
+// IsEnabled; the other members describe the button.
+using System;
+using System.Windows.Input;
+using CaltabexCommonWpf.BaseViewModel;
+
+namespace CaltabexCommonWpf.Commands
+{
+    public class AbstractCommand : Base, ICommand
+    {
+        readonly Action<object> _execute;
+        readonly Func<object, bool> _canExecute;
+        bool? _isChecked;
+        bool _isEnabled = true;
+
+        public AbstractCommand()
+        {
+        }
+
+        /// <summary>The name only labels the command where it is made.</summary>
+        public AbstractCommand(string name, Action<object> execute, Func<object, bool> canExecute = null)
+        {
+            _execute = execute;
+            _canExecute = canExecute;
+        }
+
+        /// <summary>The routed command (a key-gesture carrier) is not used here.</summary>
+        public AbstractCommand(ICommand command, Func<object, bool> canExecute, Action<object> execute)
+            : this((string)null, execute, canExecute)
+        {
+        }
+
+        public string Text { get; set; }
+
+        public string ToolTip { get; set; }
+
+        public ButtonType ButonType { get; set; }
+
+        public string ButtonGroupName { get; set; }
+
+        public string ImageSource { get; set; }
+
+        public int GlobalImageId { get; set; }
+
+        public Action CommandAction { get; set; }
+
+        public bool ShowInToolBar { get; set; } = true;
+
+        public bool? IsChecked
+        {
+            get => _isChecked;
+            set => SetProperty(ref _isChecked, value, nameof(IsChecked));
+        }
+
+        public bool IsEnabled
+        {
+            get => _isEnabled;
+            set
+            {
+                if (SetProperty(ref _isEnabled, value, nameof(IsEnabled))) RaiseCanExecuteChanged();
+            }
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        public virtual bool CanExecute(object parameter) => IsEnabled && (_canExecute == null || _canExecute(parameter));
+
+        public virtual void Execute(object parameter)
+        {
+            if (_execute != null) _execute(parameter);
+            else CommandAction?.Invoke();
+        }
+
+        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+    }
+}

@@ -1,0 +1,16 @@
+// Stands in for the missing CaltabexCore library: a record of an estimate or an act, as the
+// undo/redo database commands (050) see it. The record's other public properties of simple types
+// are the columns of its row.
+using System;
+
+namespace CaltabexCore.Interfaces.Records
+{
+    public interface IEstimateRecord
+    {
+        Guid Id { get; }
+
+        string TableName { get; }
+
+        Guid VolumeTableId { get; }
+    }
+}

@@ -1,0 +1,37 @@
+// Stands in for the missing CaltabexDatabase.Postgresql library: deletes records by id, one DELETE per
+// table, in the current session of the thread.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CaltabexCore.Interfaces.Records;
+using CaltabexDatabase.Postgresql.Mapping;
+
+namespace CaltabexDatabase.Postgresql.Estimate.Delete
+{
+    public class DeleteRecordBulkCommand
+    {
+        private readonly DeleteRecordCommandInfo[] _deleteRecordCommandInfos;
+
+        public DeleteRecordBulkCommand(DeleteRecordCommandInfo[] deleteRecordCommandInfos)
+        {
+            _deleteRecordCommandInfos = deleteRecordCommandInfos;
+        }
+
+        public DeleteRecordBulkCommand(IEnumerable<IEstimateRecord> records, string tableName)
+            : this(records.Select(record => new DeleteRecordCommandInfo(record, tableName)).ToArray())
+        {
+        }
+
+        public void Redo()
+        {
+            CnpDatabaseSession.Run(session =>
+            {
+                foreach (var table in _deleteRecordCommandInfos.GroupBy(info => info.TableName))
+                {
+                    session.Execute("DELETE FROM " + RecordColumns.Quote(table.Key) + " WHERE " + RecordColumns.Quote("Id") + " = ANY(@p0)",
+                        new object[] { table.Select(info => info.Record.Id).ToArray() });
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,57 @@
+// Stands in for the missing CaltabexDatabase.Postgresql library: writes new values into the rows of a
+// table. A null value leaves its cell as it is.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CaltabexCore.Interfaces.Records;
+using CaltabexDatabase.Postgresql.Mapping;
+
+namespace CaltabexDatabase.Postgresql.Estimate.Update
+{
+    public class UpdateRecordBulkCommand
+    {
+        public string TableName { get; set; }
+
+        /// <summary>
+        /// The records with their new values, by volume table id.
+        /// </summary>
+        public IDictionary<Guid, List<IEstimateRecord>> NewValues { get; set; }
+
+        /// <summary>
+        /// Writes every non-null column of each record but Id into the row of that Id. Returns the
+        /// records as they were, keyed as NewValues: copies holding the old values of the written
+        /// columns, so that writing them back undoes the update.
+        /// </summary>
+        public IDictionary<Guid, List<IEstimateRecord>> Execute(CnpDatabaseSession session)
+        {
+            var table = RecordColumns.Quote(TableName);
+            var id = RecordColumns.Quote("Id");
+            var oldValues = new Dictionary<Guid, List<IEstimateRecord>>();
+            foreach (var volume in NewValues)
+            {
+                var oldRecords = new List<IEstimateRecord>();
+                foreach (var record in volume.Value)
+                {
+                    var columns = RecordColumns.Of(record).Where(column => column.Name != "Id" && column.GetValue(record) != null).ToList();
+                    if (columns.Count == 0)
+                        continue;
+                    var oldRow = session.Select("SELECT " + string.Join(", ", columns.Select(column => RecordColumns.Quote(column.Name))) + " FROM " + table + " WHERE " + id + " = @p0",
+                        new object[] { record.Id }).FirstOrDefault();
+                    if (oldRow == null)
+                        continue;
+                    var oldRecord = record.GetPopulatedNewRecord();
+                    for (var i = 0; i < columns.Count; i++)
+                        columns[i].SetValue(oldRecord, oldRow[i] is DBNull ? null : oldRow[i]);
+                    oldRecords.Add(oldRecord);
+
+                    var values = columns.Select(column => column.GetValue(record)).ToList();
+                    values.Add(record.Id);
+                    session.Execute("UPDATE " + table + " SET " + string.Join(", ", columns.Select((column, i) => RecordColumns.Quote(column.Name) + " = @p" + i)) +
+                                    " WHERE " + id + " = @p" + columns.Count, values);
+                }
+                oldValues.Add(volume.Key, oldRecords);
+            }
+            return oldValues;
+        }
+    }
+}
