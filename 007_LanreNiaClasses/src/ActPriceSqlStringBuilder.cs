@@ -10,6 +10,25 @@ namespace LanreNia.Classes
         ParentSqlStringBuilder<ActSectionSqlStringBuilder>
     {
         /// <summary>
+        /// Ties the builder to its parent and creates its child builders with this one as their
+        /// parent, so their forced runs flush this builder first.
+        /// </summary>
+        public ActPriceSqlStringBuilder(ActSectionSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+            WorkersSqlBuilder = new ResourceSqlStringBuilder(this);
+            MaterialSqlBuilder = new ResourceSqlStringBuilder(this);
+            MainMaterialSqlBuilder = new ActMainResourceSqlStringBuilder(this);
+            MechanismSqlBuilder = new ResourceSqlStringBuilder(this);
+            MainMechanismSqlBuilder = new ActMainResourceSqlStringBuilder(this);
+            IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+            CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+            RiseInWinterSqlBuilder = new ResourceSqlStringBuilder(this);
+            NrSqlBuilder = new ResourceSqlStringBuilder(this);
+            SpSqlBuilder = new ResourceSqlStringBuilder(this);
+        }
+
+        /// <summary>
         /// Построитель SQL-команд для ресурса "Работники расценки в акте"
         /// </summary>
         public ResourceSqlStringBuilder

@@ -12,6 +12,20 @@ namespace LanreNia.Classes
         IMainResourceSqlStringBuilder
     {
         /// <summary>
+        /// Ties the builder to its parent and creates its child builders with this one as their
+        /// parent, so their forced runs flush this builder first.
+        /// </summary>
+        public ActReplacedMainResourceSqlStringBuilder(ActMainResourceSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+            IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+            CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+            RiseInWinterSqlBuilder = new ResourceSqlStringBuilder(this);
+            NrSqlBuilder = new ResourceSqlStringBuilder(this);
+            SpSqlBuilder = new ResourceSqlStringBuilder(this);
+        }
+
+        /// <summary>
         /// Построитель SQL-команд для тегов основного ресурса замены
         /// <see cref="Раздела в акте"/> и <see cref="Расценки в акте"/>
         /// </summary>

@@ -11,6 +11,23 @@ namespace LanreNia.Classes
         ParentSqlStringBuilder<ActSectionSqlStringBuilder>
     {
         /// <summary>
+        /// Ties the builder to its parent and creates its child builders with this one as their
+        /// parent, so their forced runs flush this builder first.
+        /// </summary>
+        public ActSectionSqlStringBuilder(ActSectionSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+            SectionSqlBuilder = new ParentSqlStringBuilder<SqlStringBuilder>(this);
+            PriceSqlBuilder = new ActPriceSqlStringBuilder(this);
+            IndependentMaterialSqlBuilder = new ActMainResourceSqlStringBuilder(this);
+            IndependentMechanismSqlBuilder = new ActMainResourceSqlStringBuilder(this);
+            IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+            TextRecordSqlBuilder = new ActTextRecordSqlStringBuilder(this);
+            CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+            EndingSqlBuilder = new ResourceSqlStringBuilder(this);
+        }
+
+        /// <summary>
         /// Построитель SQL-команд
         /// для интегрированного <see cref="Раздела в акте"/> с новыми расценками
         /// </summary>

@@ -9,5 +9,12 @@ namespace LanreNia.Classes
     public sealed class ActTextRecordSqlStringBuilder :
         ParentSqlStringBuilder<ActSectionSqlStringBuilder>
     {
+        /// <summary>
+        /// Ties the builder to its parent, whose rows its forced runs flush first.
+        /// </summary>
+        public ActTextRecordSqlStringBuilder(ActSectionSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+        }
     }
 }

@@ -10,6 +10,16 @@ namespace LanreNia.Classes
    /// <summary>Билдер коэффициентов</summary>
    public sealed class CoefficientSqlStringBuilder : ParentSqlStringBuilder<SqlStringBuilder>
    {
+      /// <summary>
+      /// Ties the builder to its parent and creates its child builders with this one as their
+      /// parent, so their forced runs flush this builder first.
+      /// </summary>
+      public CoefficientSqlStringBuilder(SqlStringBuilder parentSqlBuilder)
+         : base(parentSqlBuilder)
+      {
+         CoefficientTypeSqlBuilder = new CoefficientTypeSqlStringBuilder(this);
+      }
+
       /// <summary>Билдер типов коэффициентов</summary>
       public CoefficientTypeSqlStringBuilder CoefficientTypeSqlBuilder { get; private set; }
 

@@ -38,10 +38,12 @@ namespace LanreNia.Classes
 
 		public override int ForceExecuteNonQueryIfHasNoParents()
 		{
+			// Parents that hold rows run first, so child rows never reach the database before them.
+			int result = ParentSqlBuilder != null ? ParentSqlBuilder.ForceExecuteNonQueryIfHasNoParents() : 0;
 			if (RowsCount == 0)
-				return ParentSqlBuilder != null ? ParentSqlBuilder.ForceExecuteNonQueryIfHasNoParents() : 0; ;
+				return result;
 
-			return ForceExecuteNonQuery();
+			return result + ForceExecuteNonQuery();
 		}
 	}
 }

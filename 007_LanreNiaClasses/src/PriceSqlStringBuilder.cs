@@ -10,6 +10,25 @@ namespace LanreNia.Classes
         ParentSqlStringBuilder<SectionSqlStringBuilder>
     {
         /// <summary>
+        /// Ties the builder to its parent and creates its child builders with this one as their
+        /// parent, so their forced runs flush this builder first.
+        /// </summary>
+        public PriceSqlStringBuilder(SectionSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+            WorkersSqlBuilder = new ResourceSqlStringBuilder(this);
+            MaterialSqlBuilder = new ResourceSqlStringBuilder(this);
+            MainMaterialSqlBuilder = new MainResourceSqlStringBuilder(this);
+            MechanismSqlBuilder = new ResourceSqlStringBuilder(this);
+            MainMechanismSqlBuilder = new MainResourceSqlStringBuilder(this);
+            IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+            CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+            RiseInWinterSqlBuilder = new ResourceSqlStringBuilder(this);
+            NrSqlBuilder = new ResourceSqlStringBuilder(this);
+            SpSqlBuilder = new ResourceSqlStringBuilder(this);
+        }
+
+        /// <summary>
         /// Построитель SQL-команд для ресурса "Работники расценки"
         /// </summary>
         public ResourceSqlStringBuilder

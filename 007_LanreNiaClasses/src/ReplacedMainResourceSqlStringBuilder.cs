@@ -10,6 +10,20 @@ namespace LanreNia.Classes
 {
    public sealed class ReplacedMainResourceSqlStringBuilder : ParentSqlStringBuilder<SqlStringBuilder>, IMainResourceSqlStringBuilder
    {
+      /// <summary>
+      /// Ties the builder to its parent and creates its child builders with this one as their
+      /// parent, so their forced runs flush this builder first.
+      /// </summary>
+      public ReplacedMainResourceSqlStringBuilder(SqlStringBuilder parentSqlBuilder)
+         : base(parentSqlBuilder)
+      {
+         IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+         CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+         RiseInWinterSqlBuilder = new ResourceSqlStringBuilder(this);
+         NrSqlBuilder = new ResourceSqlStringBuilder(this);
+         SpSqlBuilder = new ResourceSqlStringBuilder(this);
+      }
+
       /// <summary>Билдер индексов</summary>
       public ResourceSqlStringBuilder IndexSqlBuilder { get; private set; }
 

@@ -8,5 +8,12 @@ namespace LanreNia.Classes
     public sealed class ResourceSqlStringBuilder :
         ParentSqlStringBuilder<SqlStringBuilder>
     {
+        /// <summary>
+        /// Ties the builder to its parent, whose rows its forced runs flush first.
+        /// </summary>
+        public ResourceSqlStringBuilder(SqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+        }
     }
 }

@@ -11,6 +11,23 @@ namespace LanreNia.Classes
         ParentSqlStringBuilder<SectionSqlStringBuilder>
     {
         /// <summary>
+        /// Ties the builder to its parent and creates its child builders with this one as their
+        /// parent, so their forced runs flush this builder first.
+        /// </summary>
+        public SectionSqlStringBuilder(SectionSqlStringBuilder parentSqlBuilder)
+            : base(parentSqlBuilder)
+        {
+            SectionSqlBuilder = new ParentSqlStringBuilder<SqlStringBuilder>(this);
+            PriceSqlBuilder = new PriceSqlStringBuilder(this);
+            IndependentMaterialSqlBuilder = new IndependentResourceSqlStringBuilder(this);
+            IndependentMechanismSqlBuilder = new IndependentResourceSqlStringBuilder(this);
+            TextRecordSqlBuilder = new TextRecordSqlStringBuilder(this);
+            IndexSqlBuilder = new ResourceSqlStringBuilder(this);
+            CoefficientSqlBuilder = new CoefficientSqlStringBuilder(this);
+            EndingSqlBuilder = new CoefficientSqlStringBuilder(this);
+        }
+
+        /// <summary>
         /// Построитель SQL-команд
         /// для интегрированного <see cref="Раздела"/> с новыми расценками
         /// </summary>

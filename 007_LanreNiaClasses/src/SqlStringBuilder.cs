@@ -1,16 +1,15 @@
 /*
- * Collects SQL text for a PostgreSQL connection in a buffer that always starts with a fixed prefix
- * and suffix, and counts the rows that callers report. AskExecuteNonQuery runs the buffer once the
- * count reaches MaxRowsCount, through a virtual hook that subclasses use to run other builders
- * first. Every run resets the buffer and the batch count. InitStringBuilder must come first
- * because it creates the buffer.
+ * Collects SQL text for a PostgreSQL connection in a buffer that always starts with a fixed prefix,
+ * and counts the rows that callers report; the fixed suffix is added after the rows when the batch
+ * runs. AskExecuteNonQuery runs the buffer once the count reaches MaxRowsCount, through a virtual
+ * hook that subclasses use to run other builders first. Every run resets the buffer and the batch
+ * count. InitStringBuilder must come first because it creates the buffer.
  */
 using Npgsql;
 using System;
 using System.Text;
 using System.Diagnostics;
 using LanreNia.Helpers;
-using LanreNia.Enums;
 using LanreNia.Interfaces;
 
 namespace LanreNia.Classes
@@ -26,8 +25,8 @@ namespace LanreNia.Classes
 		private string _endInitString;
 
 		/// <summary>
-		/// Defaults to zero, so until it is set AskExecuteNonQuery runs the batch on every call,
-		/// even when no rows were counted.
+		/// Defaults to zero, so until it is set AskExecuteNonQuery runs the batch on every call
+		/// that is not delayed, even when no rows were counted.
 		/// </summary>
 		private int _maxRowsCount = 0;
 
@@ -125,13 +124,12 @@ namespace LanreNia.Classes
 		{
 			SqlString = new StringBuilder();
 			SqlString.Append(_beginInitString);
-			SqlString.Append(_endInitString);
 			RowsCount = 0;
 		}
 
 		protected internal virtual int ForceExecuteNonQuery()
 		{
-			var command = new NpgsqlCommand(SqlString.ToString(), _connection);
+			var command = new NpgsqlCommand(SqlString.ToString() + _endInitString, _connection);
 			var result = SqlExecuteHelper.ExecuteNonQuery(command);
 
 			ClearSqlStringBuilder();
@@ -158,9 +156,9 @@ namespace LanreNia.Classes
 			if (!IsAskExecuteNonQueryHasMaxRowsCount())
 				return 0;
 
-			// With DelayExecute false, a full batch stays in the buffer and keeps growing until it
+			// With DelayExecute true, a full batch stays in the buffer and keeps growing until it
 			// is forced.
-			if (DelayExecute)
+			if (!DelayExecute)
 				return ForceExecuteNonQueryWithParents();
 			else
 				return 0;

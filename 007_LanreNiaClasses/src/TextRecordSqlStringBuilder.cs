@@ -10,6 +10,14 @@ namespace LanreNia.Classes
    /// <summary>Текстовый билдер записей (Insert into)</summary>
    public sealed class TextRecordSqlStringBuilder : ParentSqlStringBuilder<SectionSqlStringBuilder>
    {
+      /// <summary>
+      /// Ties the builder to its parent, whose rows its forced runs flush first.
+      /// </summary>
+      public TextRecordSqlStringBuilder(SectionSqlStringBuilder parentSqlBuilder)
+         : base(parentSqlBuilder)
+      {
+      }
+
       public override int ForceExecuteNonQueryIfHasNoParents()
       {
          return 1;

@@ -7,6 +7,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows;
+using ArosCommon;
+using EvroNix;
+using Logger;
+using ZalviRix;
 
 namespace ArosLeader
 {
@@ -32,6 +36,9 @@ namespace ArosLeader
         private void App_OnStartup(object sender, StartupEventArgs e)
         {
             SetTracing();
+            ArosSettingsList.Init("ArosSettings.xml");
+            ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
+            Log.Info("ArosLeader: старт");
         }
 
         public static void SetTracing()

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using SettingsInterfaces;
-using FenroTro.DaLogger;
 
 
 namespace EvroNix
@@ -19,6 +18,7 @@ namespace EvroNix
         [OnDeserialized]
         void OnDeserializedMethod(StreamingContext context)
         {
+            InitDefaults();
         }
 
         /// <summary>
@@ -34,6 +34,10 @@ namespace EvroNix
 
         void InitDefaults()
         {
+            if (CostLevel == null) CostLevel = new Option<bool>("CostLevel", false);
+            if (Course == null) Course = new Option<string>("Course", "");
+            if (Mode == null) Mode = new Option<int>("Mode", 0);
+            if (Formula == null) Formula = new Option<string>("Formula", "");
         }
 
         #region IOptionContainer Members
@@ -45,7 +49,7 @@ namespace EvroNix
         {
             get
             {
-                return null;
+                return new IOption[] { CostLevel, Course, Mode, Formula };
             }
         }
 

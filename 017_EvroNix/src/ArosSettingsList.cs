@@ -2,7 +2,7 @@
  * Keeps every option group of the client in one shared static instance, AllSettings, which is read
  * from and written to a single XML file in the machine-wide application-data folder through
  * DataContractSerializer. Init must run first: it sets the file name that FullPath uses and loads
- * the instance, writing a file with empty groups if none exists yet. Save writes the current
+ * the instance, writing a file with new groups if none exists yet. Save writes the current
  * instance and then calls Init again, so AllSettings is replaced by a fresh copy read back from
  * disk. After every read, the deserialization callback fills any group that came back empty with a
  * new default container. Settings then hands out all 25 groups as one list.
@@ -16,7 +16,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
 using IO.Ast.Common.Reflection;
-using ArosCommon.Properties;
 using Logger;
 using SettingsInterfaces.Dialogs;
 
@@ -141,7 +140,7 @@ namespace EvroNix
                     {
                         // The serializer writes the DataMember properties, non-public ones
                         // included, as elements ordered by their Order numbers.
-                        var ser = new DataContractSerializer(typeof(ArosSettingsList));
+                        var ser = new DataContractSerializer(typeof(ArosSettingsList), Types);
                         ser.WriteObject(fs, this);
                         fs.Flush();
                     }
@@ -160,11 +159,12 @@ namespace EvroNix
             try
             {
                 ArosSettingsList settingsList = null;
-                // On first run, an instance with empty groups is written so that the open below
-                // finds a file. Its groups get defaults when the file is read back.
+                // On first run, an instance with new groups is written so that the open below
+                // finds a file. Their options get defaults when the file is read back.
                 if (!File.Exists(FullPath))
                 {
                     settingsList = new ArosSettingsList();
+                    settingsList.InitDefaults();
                     settingsList.SerializeSettingsList();
                 }
 
@@ -179,16 +179,18 @@ namespace EvroNix
                         // has filled the members, OnDeserializedMethod replaces empty groups with
                         // defaults.
                         allSettings =
-                            (ArosSettingsList)new DataContractSerializer(typeof(ArosSettingsList)).ReadObject(fs);
+                            (ArosSettingsList)new DataContractSerializer(typeof(ArosSettingsList), Types).ReadObject(fs);
                     }
                     catch (Exception)
                     {
-                        // An unreadable file is answered with a new instance that Save writes over
-                        // it. Save in turn calls Init, which loads again and sets AllSettings; the
-                        // outer Init then assigns the instance returned here.
+                        // An unreadable file is closed and overwritten by Save with new groups. Save
+                        // in turn calls Init, which loads them again with their defaults and sets
+                        // AllSettings; that instance is returned, so the outer Init keeps it.
+                        fs.Close();
                         var ns = new ArosSettingsList();
+                        ns.InitDefaults();
                         ns.Save();
-                        return ns;
+                        return AllSettings;
                     }
 
                     return allSettings;
@@ -212,6 +214,8 @@ namespace EvroNix
 
         /// <summary>
         /// Добавляет тип ArosSettingsList 
+        /// and the group and option classes behind its interface-typed members, which the
+        /// serializer must know to write and read them.
         /// </summary>
         private static IEnumerable<Type> Types
         {
@@ -219,7 +223,18 @@ namespace EvroNix
             {
                 return new List<Type>()
                 {                    
-                    typeof(ArosSettingsList)
+                    typeof(ArosSettingsList),
+                    typeof(LocalEstimateListOptionContainer), typeof(SettingsOptionContainer), typeof(InformReferenceOptionContainer),
+                    typeof(CompositeListReferenceOptionContainer), typeof(ObjectListReferenceOptionContainer),
+                    typeof(ContractsReferenceOptionContainer), typeof(LocalEstimateOptionContainer), typeof(AddCostUnitFormula),
+                    typeof(CoefficientFromTechnicalPartReferenceOptionContainer), typeof(CoefficientCommonReference),
+                    typeof(ContractorsReference), typeof(CustomersReference), typeof(TakedownReference), typeof(IndexesReferenсe),
+                    typeof(EndingReferenсe), typeof(FormulaReference), typeof(RecalcResourcesOptions), typeof(BackupListOptionContainer),
+                    typeof(DialogsVisibilityOptionContainer), typeof(DialogVisibilityOptionContaner), typeof(RecalcFromNormativeOptions),
+                    typeof(ContactAsOptionContainer), typeof(ClassificatorReferenceOptionContainer),
+                    typeof(Option<string>), typeof(Option<int>), typeof(Option<double>), typeof(Option<bool>), typeof(Option<bool?>),
+                    typeof(Option<Guid>), typeof(Option<DateTime>), typeof(OptionBool), typeof(OptionInt), typeof(OptionDouble),
+                    typeof(DialogVisibilityOption), typeof(NonEditableStringOption), typeof(Configurator.PasswordOption)
                 };
 
             }                 
@@ -346,17 +361,17 @@ namespace EvroNix
             LocalEstimate = new LocalEstimateOptionContainer();
             AddCostUnitFormula = new AddCostUnitFormula();
             CoefficientFromTechnicalPartReference = new CoefficientFromTechnicalPartReferenceOptionContainer();
-            CoefficientCommonReference = new CoefficientCommonReferenceOptionContainer();
-            ContractorsReference = new ContractorsReferenceOptionContainer();
-            CustomersReference = new CustomersReferenceOptionContainer();
-            TakedownReference = new TakedownReferenceOptionContainer();
-            IndexesReference = new IndexesReferenсeOptionContainer();
-            EndingsReference = new EndingReferenсeOptionContainer();
-            FormulaReference = new FormulaReferenceOptionContainer();
-            RecalcResourcesOptions = new RecalcResourcesOptionContainer(); 
+            CoefficientCommonReference = new CoefficientCommonReference();
+            ContractorsReference = new ContractorsReference();
+            CustomersReference = new CustomersReference();
+            TakedownReference = new TakedownReference();
+            IndexesReference = new IndexesReferenсe();
+            EndingsReference = new EndingReferenсe();
+            FormulaReference = new FormulaReference();
+            RecalcResourcesOptions = new RecalcResourcesOptions(); 
             BackupListOptions = new BackupListOptionContainer();
             DialogsVisibilityOptions = new DialogsVisibilityOptionContainer();
-            RecalcFromNormativeOptions = new RecalcFromNormativeOptionContainer();
+            RecalcFromNormativeOptions = new RecalcFromNormativeOptions();
             ContactAsOptions = new ContactAsOptionContainer();
             ClassificatorReferenceOptions = new ClassificatorReferenceOptionContainer();
         }
@@ -370,6 +385,8 @@ namespace EvroNix
         [OnDeserialized]
         internal void OnDeserializedMethod(StreamingContext context)
         {
+            // The serializer skips field initializers, so the lock object is made here.
+            _loker = new object();
             // The checks are independent of one another, so a missing group is filled without
             // touching the groups read from the file.
             if (MaterialReference.IsNull())
@@ -422,35 +439,35 @@ namespace EvroNix
             }
             if (CoefficientCommonReference.IsNull())
             {
-                CoefficientCommonReference = new CoefficientCommonReferenceOptionContainer();
+                CoefficientCommonReference = new CoefficientCommonReference();
             }
             if(ContractorsReference.IsNull())
             {
-                ContractorsReference = new ContractorsReferenceOptionContainer();
+                ContractorsReference = new ContractorsReference();
             }
             if(CustomersReference.IsNull())
             {
-                CustomersReference = new CustomersReferenceOptionContainer();
+                CustomersReference = new CustomersReference();
             }
             if(TakedownReference.IsNull())
             {
-                TakedownReference = new TakedownReferenceOptionContainer();
+                TakedownReference = new TakedownReference();
             }
             if(IndexesReference.IsNull())
             {
-                IndexesReference = new IndexesReferenсeOptionContainer();
+                IndexesReference = new IndexesReferenсe();
             }
             if(EndingsReference.IsNull())
             {
-                EndingsReference = new EndingReferenсeOptionContainer();
+                EndingsReference = new EndingReferenсe();
             }
             if(FormulaReference.IsNull())
             {
-                FormulaReference = new FormulaReferenceOptionContainer();
+                FormulaReference = new FormulaReference();
             }
             if(RecalcResourcesOptions.IsNull())
             {
-                RecalcResourcesOptions = new RecalcResourcesOptionContainer();
+                RecalcResourcesOptions = new RecalcResourcesOptions();
             }
             if (BackupListOptions.IsNull())
             {
@@ -462,7 +479,7 @@ namespace EvroNix
             }
             if (RecalcFromNormativeOptions.IsNull())
             {
-                RecalcFromNormativeOptions = new RecalcFromNormativeOptionContainer();
+                RecalcFromNormativeOptions = new RecalcFromNormativeOptions();
             }
             if (ContactAsOptions.IsNull())
             {

@@ -2,13 +2,14 @@
  * Holds the backup settings for a tree form: the database connection (user, password, host, port,
  * database name), the automatic backup mode, how many backups to keep, when the last one was made
  * and where backups are written. Each setting is an option object that pairs a stored key with a
- * value. InitDefaults extends the base defaults and replaces every option here with a fresh
- * default.
+ * value. InitDefaults, run after every load, extends the base defaults and gives each option here
+ * that is still missing a fresh default.
  */
 using System;
 using System.Runtime.Serialization;
 using SettingsInterfaces;
 using SettingsInterfaces.Configurator;
+using EvroNix.Configurator;
 
 namespace EvroNix
 {
@@ -39,25 +40,25 @@ namespace EvroNix
        {
            // The default folder is derived from the current user's My Documents path, read when
            // the defaults are built, with the {0} placeholder filled by that path.
-           return string.Format(@"{0}\Док И"" {0}\Backups", System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments));
+           return string.Format(@"{0}\Док И\Backups", System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments));
        }
        
        #endregion
        protected override void InitDefaults()
        {
            // Runs the base class defaults first; the assignments below cover only the members
-           // declared in this class.
+           // declared in this class, and only those the loaded data lacked.
            base.InitDefaults();
-           UserName = new Option<string>("UserName", "");
-           Password = new PasswordOption("Password", "");
-           IpAdress = new Option<string>("ipAdress", "127.0.0.1");
-           Port = new Option<int>("port", 5432);
-           DataBaseName = new Option<string>("dbName", "DocII");
+           if (UserName == null) UserName = new Option<string>("UserName", "");
+           if (Password == null) Password = new PasswordOption("Password", "");
+           if (IpAdress == null) IpAdress = new Option<string>("ipAdress", "127.0.0.1");
+           if (Port == null) Port = new Option<int>("port", 5432);
+           if (DataBaseName == null) DataBaseName = new Option<string>("dbName", "DocII");
            // The mode is stored as an int cast from the AutoCreateBackupModeValues enum.
-           AutoCreateBackupMode = new Option<int>("autoCreateBackupMode", (int)AutoCreateBackupModeValues.None);
-           CountOfStoredBackups = new Option<int>("countOfStoredBackups", 3);
-           LastCreatedBackupDate = new Option<DateTime>("lastCreatedBackupDate", DateTime.Today);
-           BackupPath = new Option<string>("backupPath", GetDefaultBackupPath());
+           if (AutoCreateBackupMode == null) AutoCreateBackupMode = new Option<int>("autoCreateBackupMode", (int)AutoCreateBackupModeValues.None);
+           if (CountOfStoredBackups == null) CountOfStoredBackups = new Option<int>("countOfStoredBackups", 3);
+           if (LastCreatedBackupDate == null) LastCreatedBackupDate = new Option<DateTime>("lastCreatedBackupDate", DateTime.Today);
+           if (BackupPath == null) BackupPath = new Option<string>("backupPath", GetDefaultBackupPath());
        }
    }
 }

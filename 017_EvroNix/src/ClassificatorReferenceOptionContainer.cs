@@ -2,7 +2,8 @@
  * Keeps the classifier reference view's vertical splitter position and the default classifier,
  * price period, region and city, each as a named option. The serializer writes and reads the
  * values in their declared Order. After deserialization the hook calls InitDefaults, which gives
- * every property a new default option. Items exposes the five options in a fixed order.
+ * every property the data lacked a new default option. Items exposes the five options in a fixed
+ * order.
  */
 using System;
 using System.Linq;
@@ -32,16 +33,15 @@ namespace EvroNix
         public IOption<Guid> DefaultCityId { get; set; }
         #endregion
         /// <summary>
-        /// Each option is created anew no matter what was read, so after loading the splitter reads
-        /// 20.
+        /// Only options missing from what was read are created, so a new splitter reads 20.
         /// </summary>
         private void InitDefaults()
         {
-            VericalSplitterPercent = new Option<double>("VerticalSplitterPercent", 20);
-            DefaultClassificatorId = new Option<Guid>("DefaultClassificatorId", new Guid());
-            DefaultPricePeriodId = new Option<Guid>("DefaultPricePeriodId", new Guid());
-            DefaultRegionId = new Option<Guid>("DefaultRegionId", new Guid());
-            DefaultCityId = new Option<Guid>("DefaultCityId", new Guid());
+            if (VericalSplitterPercent == null) VericalSplitterPercent = new Option<double>("VerticalSplitterPercent", 20);
+            if (DefaultClassificatorId == null) DefaultClassificatorId = new Option<Guid>("DefaultClassificatorId", new Guid());
+            if (DefaultPricePeriodId == null) DefaultPricePeriodId = new Option<Guid>("DefaultPricePeriodId", new Guid());
+            if (DefaultRegionId == null) DefaultRegionId = new Option<Guid>("DefaultRegionId", new Guid());
+            if (DefaultCityId == null) DefaultCityId = new Option<Guid>("DefaultCityId", new Guid());
         }
         [OnDeserialized]
         void OnDeserializedMethod(StreamingContext context)

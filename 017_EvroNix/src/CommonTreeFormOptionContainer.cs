@@ -6,7 +6,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using SettingsInterfaces;
-using SettingsInterfaces.Impl;
 
 
 namespace EvroNix
@@ -48,6 +47,7 @@ namespace EvroNix
 				this.HorisontalSplitPersent = new Option<double>(this, "HorisontalSplitPersent");
 			if (this.IsTreeVisible == null)
 				this.IsTreeVisible = new Option<bool>(this, "IsTreeVisible");
+			InitDefaults();
 		}
 	}
 }

@@ -1,8 +1,8 @@
 /*
  * Stores the user's company contact details: company name, city, email, telephone and contact
  * person, each a string option that defaults to empty. The serializer fills Name and the five
- * options by Order. The deserialization hook then reassigns all five to new empty options. Root is
- * not serialized.
+ * options by Order. The deserialization hook then gives each option the data lacked a new empty
+ * one. Root is not serialized.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -55,11 +55,11 @@ namespace EvroNix
 
         private void InitDefaults()
         {
-            CompanyName = new Option<string>("CompanyName", "");
-            City = new Option<string>("City", "");
-            Email = new Option<string>("Email", "");
-            Telefon = new Option<string>("Telefon", "");
-            Contact = new Option<string>("Contact", "");
+            if (CompanyName == null) CompanyName = new Option<string>("CompanyName", "");
+            if (City == null) City = new Option<string>("City", "");
+            if (Email == null) Email = new Option<string>("Email", "");
+            if (Telefon == null) Telefon = new Option<string>("Telefon", "");
+            if (Contact == null) Contact = new Option<string>("Contact", "");
         }
         [OnDeserialized]
         void OnDeserializedMethod(StreamingContext context)

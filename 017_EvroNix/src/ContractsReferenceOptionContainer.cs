@@ -2,11 +2,13 @@
  * Adds no members to CommonTreeFormOptionContainer; it only implements
  * IContractsReferenceOptionContainer.
  */
-using CaltabexCommon;
+using System.Runtime.Serialization;
+using ArosCommon;
 using SettingsInterfaces;
 
 namespace EvroNix
 {
+    [DataContract]
     public class ContractsReferenceOptionContainer : CommonTreeFormOptionContainer, IContractsReferenceOptionContainer
     {
 

@@ -2,7 +2,7 @@
  * Holds the show-or-hide choice for one dialog, identified by Name. After deserialization,
  * InitDefaults builds three options ordered by Priority. The visibility flag and the read-only
  * description are both looked up in DialogsVisibilityLayer by this Name. The nullable user value
- * is set to true.
+ * starts at true and keeps what was saved.
  */
 using System;
 using System.Collections.Generic;
@@ -18,6 +18,16 @@ namespace EvroNix
     // Класс-контейнер элементов, отвечающих за показ\не показ диалогов
     class DialogVisibilityOptionContaner : IDialogVisibilityOptionContaner
     {
+        /// <summary>
+        /// A new entry of the list root for the dialog named name.
+        /// </summary>
+        public DialogVisibilityOptionContaner(IDialogsVisibilityOptionContainer root, string name)
+        {
+            Root = root;
+            Name = name;
+            InitDefaults();
+        }
+
         #region string
         [DataMember (Order=0)]
         public string Name { get; set; }
@@ -48,7 +58,7 @@ namespace EvroNix
             // The stored visibility is replaced by the layer's current value for this dialog.
             Visibility = new DialogVisibilityOption { Name = "Visible", Priority = 0,
                                                         Value = DialogsVisibilityLayer.GetDlgVisibility(Name) };
-            UserValue = new Option<Nullable<bool>>{ Name = "UserValue", Priority = 1,
+            if (UserValue == null) UserValue = new Option<Nullable<bool>>{ Name = "UserValue", Priority = 1,
                                                        Value = true };
 
             Description = new NonEditableStringOption { Name = "Description", Priority = 2,

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using SettingsInterfaces.Dialogs;
 using SettingsInterfaces;
-using SettingsInterfaces.Dialogs.Impl;
 
 namespace EvroNix
 {
@@ -35,8 +34,8 @@ namespace EvroNix
 
 		void InitDefaults()
 		{
-			this.ShowEstimateNeedConvertedToNewQuestion = new DialogVisibilityOption(this, "Запрос на конвертацию версии сметы");
-            this.ShowProgramNeedAdminRightInformation = new DialogVisibilityOption(this, "Программа ASD.Leader запущена не с правами администратора");
+			this.ShowEstimateNeedConvertedToNewQuestion = new DialogVisibilityOptionContaner(this, "Запрос на конвертацию версии сметы");
+            this.ShowProgramNeedAdminRightInformation = new DialogVisibilityOptionContaner(this, "Программа ASD.Leader запущена не с правами администратора");
 
         }
 
@@ -48,10 +47,10 @@ namespace EvroNix
 		void OnDeserializedMethod(StreamingContext context)
 		{
 			if (this.ShowEstimateNeedConvertedToNewQuestion == null)
-				this.ShowEstimateNeedConvertedToNewQuestion = new DialogVisibilityOption(this, "Запрос на конвертацию версии сметы");
+				this.ShowEstimateNeedConvertedToNewQuestion = new DialogVisibilityOptionContaner(this, "Запрос на конвертацию версии сметы");
 
             if (this.ShowProgramNeedAdminRightInformation == null)
-                this.ShowProgramNeedAdminRightInformation = new DialogVisibilityOption(this, "Программа ASD.Leader запущена не с правами администратора");
+                this.ShowProgramNeedAdminRightInformation = new DialogVisibilityOptionContaner(this, "Программа ASD.Leader запущена не с правами администратора");
 		}
 
 		public ICommonSettingsList Root { get; set; }

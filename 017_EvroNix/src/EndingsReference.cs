@@ -1,6 +1,6 @@
 /*
  * Holds a named container with a single wrap-mode option, listed through Items; its values are
- * assigned only when data-contract deserialization completes, replacing whatever was read.
+ * assigned only when data-contract deserialization completes, where the data lacked them.
  */
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -25,7 +25,7 @@ namespace EvroNix
 
 		private void InitDefaults()
 		{
-			WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			if (WrapMode == null) WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
             Name = "Height";
 		}
 

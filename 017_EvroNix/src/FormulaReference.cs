@@ -1,7 +1,8 @@
 /*
  * Holds wrap, column and sort settings as four typed options under a name, listed through Items in
  * declaration order. The serializer does not run constructors, so InitDefaults, called from the
- * OnDeserialized callback, assigns every option and Name after the members are read.
+ * OnDeserialized callback, assigns Name and every option the data lacked after the members are
+ * read.
  */
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -38,10 +39,10 @@ namespace EvroNix
 
 		private void InitDefaults()
 		{
-			WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
-			ColumMode = new Option<string> { Value = "Force", Name = "ColumMode" };
-			SortType = new Option<int> { Value = 0, Name = "SortType" };
-			SortOrder = new Option<bool> { Value = false, Name = "SortOrder" };
+			if (WrapMode == null) WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			if (ColumMode == null) ColumMode = new Option<string> { Value = "Force", Name = "ColumMode" };
+			if (SortType == null) SortType = new Option<int> { Value = 0, Name = "SortType" };
+			if (SortOrder == null) SortOrder = new Option<bool> { Value = false, Name = "SortOrder" };
 			Name = "Height";
 		}
 

@@ -5,8 +5,6 @@
 using System;
 using System.Runtime.Serialization;
 using SettingsInterfaces;
-using SettingsInterfaces.Impl;
-using SettingsInterfaces.References.Indexes;
 using System.Collections.Generic;
 
 namespace EvroNix

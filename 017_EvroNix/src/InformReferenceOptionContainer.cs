@@ -3,7 +3,6 @@
  */
 using System.Runtime.Serialization;
 using SettingsInterfaces;
-using SettingsInterfaces.Impl;
 
 
 namespace EvroNix

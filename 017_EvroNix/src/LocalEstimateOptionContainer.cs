@@ -1,6 +1,6 @@
 /*
- * Holds a named set of serialized options (wrap mode, a Guid selection and a splitter share), but
- * the OnDeserialized callback resets only WrapMode.
+ * Holds a named set of serialized options (wrap mode, a Guid selection and a splitter share); the
+ * OnDeserialized callback creates those the data lacked.
  */
 using System;
 using System.Collections.Generic;
@@ -38,11 +38,13 @@ namespace EvroNix
 		}
 
 		/// <summary>
-		/// Name and the other two options keep what was read, or null when absent from the data.
+		/// Name and the options keep what was read; a new splitter reads 20 like the classificator's.
 		/// </summary>
 		private void InitDefaults()
 		{
-			WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			if (WrapMode == null) WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			if (LastSelectedCodificatorId == null) LastSelectedCodificatorId = new Option<Guid>("LastSelectedCodificatorId", Guid.Empty);
+			if (VericalSplitterPercent == null) VericalSplitterPercent = new Option<double>("VerticalSplitterPercent", 20);
 		}
 
 		[OnDeserialized]

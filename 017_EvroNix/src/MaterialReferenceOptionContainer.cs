@@ -1,6 +1,6 @@
 /*
  * Holds a selected zone and a wrap mode option, listed through Items in that order; after
- * deserialization InitDefaults reassigns both with fresh objects.
+ * deserialization InitDefaults gives each one the data lacked a fresh object.
  */
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -27,10 +27,10 @@ namespace EvroNix
 
 		private void InitDefaults()
 		{
-			WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
+			if (WrapMode == null) WrapMode = new Option<string> { Value = "One", Name = "WrapMode" };
 			// The option's Name is HeightRanges, not SelectedZone, so anything matching options by
 			// Name sees that string.
-			SelectedZone = new Option<int>() { Value = 0, Name = "HeightRanges" };
+			if (SelectedZone == null) SelectedZone = new Option<int>() { Value = 0, Name = "HeightRanges" };
 		}
 
 		[OnDeserialized]

@@ -2,11 +2,13 @@
  * Adds no members to CommonTreeFormOptionContainer, implementing only
  * IObjectListReferenceOptionContainer.
  */
-using CaltabexCommon;
+using System.Runtime.Serialization;
+using ArosCommon;
 using SettingsInterfaces;
 
 namespace EvroNix
 {
+	[DataContract]
 	public class ObjectListReferenceOptionContainer : CommonTreeFormOptionContainer, IObjectListReferenceOptionContainer
 	{
 	}

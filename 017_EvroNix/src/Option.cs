@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace EvroNix
 {
@@ -22,8 +22,35 @@ namespace EvroNix
         private T _defaultValue;
         private T _value;
 
+        public Option() { }
+
+        /// <summary>
+        /// A new option starts at its default value.
+        /// </summary>
+        public Option(string name, T defaultValue)
+        {
+            Name = name;
+            _defaultValue = defaultValue;
+            _value = defaultValue;
+        }
+
+        /// <summary>
+        /// The owner container is only named at the call; the option does not keep it.
+        /// </summary>
+        public Option(SettingsInterfaces.IOptionContainer owner) { }
+
+        public Option(SettingsInterfaces.IOptionContainer owner, string name)
+        {
+            Name = name;
+        }
+
         [DataMember(Order = 0)]
         public string Name { get; set; }
+
+        /// <summary>
+        /// Display order of the option inside its container; not saved.
+        /// </summary>
+        public int Priority { get; set; }
 
         object SettingsInterfaces.IOption.Value
         {

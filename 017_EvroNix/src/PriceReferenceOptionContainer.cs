@@ -5,7 +5,6 @@
 using System;
 using System.Runtime.Serialization;
 using SettingsInterfaces;
-using SettingsInterfaces.Impl;
 
 
 namespace EvroNix
@@ -18,5 +17,11 @@ namespace EvroNix
 
 		[DataMember(Order = 5)]
 		public IOption<String> WrapMode { get; set; }
+
+		protected override void InitDefaults()
+		{
+			if (SelectedZone == null) SelectedZone = new Option<int>("SelectedZone", 0);
+			if (WrapMode == null) WrapMode = new Option<String>("WrapMode", "One");
+		}
 	}
 }

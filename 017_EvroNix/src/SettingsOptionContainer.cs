@@ -7,8 +7,9 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
-using CaltabexCommon.Print;
+using ArosCommon.Print;
 using SettingsInterfaces;
 
 namespace EvroNix
@@ -25,6 +26,7 @@ namespace EvroNix
         /// </summary>
         public SettingsOptionContainer()
         {
+            InitDefaults();
         }
 
         #endregion
@@ -40,9 +42,18 @@ namespace EvroNix
 
         /// <summary>
         /// Only members marked DataMember are written, and Items carries no such mark, so it is
-        /// never part of the saved form.
+        /// never part of the saved form. It skips options that are unset.
         /// </summary>
-        public IEnumerable<IOption> Items { get; }
+        public IEnumerable<IOption> Items => new IOption[]
+        {
+            CurrentTheme, CurrentFont, ShowToolBarButtonsDescription, CurrentPrintServer,
+            ShowConvertedEstimateTab, UseDocOrRtf, UseXlsOrXml,
+            ShowBottomToolBarButtonsDescription, ShowGreenAutoHideMessages,
+            ShowYellowAutoHideMessages, ShowRedAutoHideMessages, InvertMainResourcesColor,
+            UseClassicToggleSwitch, UseSingleLineToolBarsInLocalEstimate, IsFilterToolBarOpened,
+            IsFilterAutoSearch, CanSendAnonymousStatistic, CanSendAnonymousFullStatistic,
+            LastFullSend, CurrentTablesTheme, ShowEstimateNumber, AskBewforeExit, ShowToolTips
+        }.Where(o => o != null);
 
         #region Fields
 
@@ -124,9 +135,34 @@ namespace EvroNix
 
         #region SetDefaults
 
+        /// <summary>
+        /// Creates the options the data lacked, each at the default of its type. CurrentPrintServer
+        /// stays unset: TemplateType names no value that could be saved.
+        /// </summary>
         private void InitDefaults()
         {
-          
+            if (CurrentTheme == null) CurrentTheme = new Option<string>("CurrentTheme", "");
+            if (CurrentFont == null) CurrentFont = new Option<string>("CurrentFont", "");
+            if (ShowToolBarButtonsDescription == null) ShowToolBarButtonsDescription = new Option<bool>("ShowToolBarButtonsDescription", false);
+            if (ShowConvertedEstimateTab == null) ShowConvertedEstimateTab = new Option<bool>("ShowConvertedEstimateTab", false);
+            if (UseDocOrRtf == null) UseDocOrRtf = new Option<bool>("UseDocOrRtf", false);
+            if (UseXlsOrXml == null) UseXlsOrXml = new Option<bool>("UseXlsOrXml", false);
+            if (ShowBottomToolBarButtonsDescription == null) ShowBottomToolBarButtonsDescription = new Option<bool>("ShowBottomToolBarButtonsDescription", false);
+            if (ShowGreenAutoHideMessages == null) ShowGreenAutoHideMessages = new Option<bool>("ShowGreenAutoHideMessages", false);
+            if (ShowYellowAutoHideMessages == null) ShowYellowAutoHideMessages = new Option<bool>("ShowYellowAutoHideMessages", false);
+            if (ShowRedAutoHideMessages == null) ShowRedAutoHideMessages = new Option<bool>("ShowRedAutoHideMessages", false);
+            if (InvertMainResourcesColor == null) InvertMainResourcesColor = new Option<bool>("InvertMainResourcesColor", false);
+            if (UseClassicToggleSwitch == null) UseClassicToggleSwitch = new Option<bool>("UseClassicToggleSwitch", false);
+            if (UseSingleLineToolBarsInLocalEstimate == null) UseSingleLineToolBarsInLocalEstimate = new Option<bool>("UseSingleLineToolBarsInLocalEstimate", false);
+            if (IsFilterToolBarOpened == null) IsFilterToolBarOpened = new Option<bool>("IsFilterToolBarOpened", false);
+            if (IsFilterAutoSearch == null) IsFilterAutoSearch = new Option<bool>("IsFilterAutoSearch", false);
+            if (CanSendAnonymousStatistic == null) CanSendAnonymousStatistic = new Option<bool>("CanSendAnonymousStatistic", false);
+            if (CanSendAnonymousFullStatistic == null) CanSendAnonymousFullStatistic = new Option<bool>("CanSendAnonymousFullStatistic", false);
+            if (LastFullSend == null) LastFullSend = new Option<DateTime>("LastFullSend", DateTime.MinValue);
+            if (CurrentTablesTheme == null) CurrentTablesTheme = new Option<string>("CurrentTablesTheme", "");
+            if (ShowEstimateNumber == null) ShowEstimateNumber = new Option<bool>("ShowEstimateNumber", false);
+            if (AskBewforeExit == null) AskBewforeExit = new Option<bool>("AskBewforeExit", false);
+            if (ShowToolTips == null) ShowToolTips = new Option<bool>("ShowToolTips", false);
         }
 
         /// <summary>
@@ -136,6 +172,7 @@ namespace EvroNix
         [OnDeserialized]
         private void OnDeserializedMethod(StreamingContext context)
         {
+            InitDefaults();
         }
 
         #endregion

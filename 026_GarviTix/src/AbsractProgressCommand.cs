@@ -10,7 +10,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using CaltabexCommonWpf.Commands;
-using CaltabexCommon;
+using ArosCommon;
 using Logger;
 
 namespace GarviTix
@@ -18,7 +18,7 @@ namespace GarviTix
     public abstract class AbstractAsyncCommand : AbstractCommand
     {
         /// <summary>
-        /// True from the start of OnExecutePrivate until the modal dialog has closed, because
+        /// True from Execute until the modal dialog has closed, because
         /// Dispatcher.Invoke blocks while the shown dialog runs; Execute ignores calls while it is
         /// set.
         /// </summary>
@@ -30,6 +30,9 @@ namespace GarviTix
         {
             if (!IsExecuting)
             {
+                // Set here on the calling thread, so a second click before the task starts is
+                // ignored.
+                IsExecuting = true;
                 // Must be called on a thread with a synchronization context, normally the UI
                 // thread. FromCurrentSynchronizationContext captures that context so the
                 // continuation raises CanExecuteChanged there after the dialog closes.
@@ -90,7 +93,13 @@ namespace GarviTix
 
         public sealed override bool CanExecute(Object parameter)
         {
-            return true;
+            // A null parameter (WPF's before CommandParameter is bound) is taken as default(T)
+            // where CanUseNull allows it.
+            if (parameter == null && !CanUseNull)
+            {
+                return false;
+            }
+            return OnCanExecuteWithParametr(parameter == null ? default(T) : (T)parameter);
         }
 
         protected virtual bool CanUseNull => true;
@@ -98,9 +107,8 @@ namespace GarviTix
         protected sealed override void OnExecute(Object parameter, IWaitDialog waitDialog)
         {
             
-            // The cast throws when the command parameter is not a T, and also when it is null and
-            // T is a non-nullable value type.
-            OnExecuteWithParametr((T)parameter, waitDialog);
+            // The cast throws when the command parameter is not a T; null is taken as default(T).
+            OnExecuteWithParametr(parameter == null ? default(T) : (T)parameter, waitDialog);
         }
     }
 
@@ -111,7 +119,7 @@ namespace GarviTix
 
         public sealed override bool CanExecute(Object parameter)
         {
-            return true;
+            return CanExecuteWithOutParametr();
         }
 
         protected sealed override void OnExecute(Object parameter, IWaitDialog waitDialog)
@@ -131,7 +139,7 @@ namespace GarviTix
 
         public sealed override bool CanExecute(Object parameter)
         {
-            return true;
+            return CanExecuteWithOutParametr();
         }
 
         protected sealed override void OnExecute(Object parameter, IWaitDialog waitDialog)

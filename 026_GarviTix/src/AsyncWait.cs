@@ -10,8 +10,8 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using CaltabexCommon;
-using CaltabexCommon.Progress;
+using ArosCommon;
+using ArosCommon.Progress;
 
 namespace GarviTix
 {

@@ -5,7 +5,7 @@
  * other casts the command parameter to T.
  */
 using System;
-using CaltabexCommon;
+using ArosCommon;
 using CaltabexCommonWpf.Commands;
 
 namespace GarviTix
@@ -79,14 +79,14 @@ namespace GarviTix
 
         public override bool CanExecute(object parameter)
         {
-            // Casts the raw parameter, so a parameter that is not a T throws InvalidCastException
-            // instead of returning false.
-            return _canExecute((T)parameter);
+            // A parameter that is not a T (also null for a value type T, as WPF passes before
+            // CommandParameter is bound) disables the command instead of throwing.
+            return (parameter is T || parameter == null && default(T) == null) && _canExecute((T)parameter);
         }
 
         protected override void OnExecute(Object parameter, IWaitDialog waitDialog)
         {
-            if (CanExecute((T)parameter))
+            if (CanExecute(parameter))
             {
                 _execute((T)parameter, waitDialog);
             }

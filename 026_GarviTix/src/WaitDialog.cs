@@ -14,10 +14,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
-using CaltabexCommon;
-using CaltabexCommon.Progress;
+using ArosCommon;
+using ArosCommon.Progress;
+using ArosCommon.Commands;
 using CaltabexCommonWpf.BaseViewModel;
-using CaltabexCommonWpf.Commands;
 using Logger;
 
 namespace GarviTix
@@ -204,6 +204,39 @@ namespace GarviTix
             OnPropertyChanged(() => TimeInfo);
         }
 
+        /// <summary>While set, WaitWindow's polling timer calls Update.</summary>
+        public bool DoTiming { get; set; }
+
+        public void SetMessage(string message)
+        {
+            Message = message;
+        }
+
+        /// <summary>Seconds before WaitWindow shows itself; 0 shows it at once.</summary>
+        public double DelayShow { get; set; }
+
+        /// <summary>Size step WaitWindow adds to its height.</summary>
+        public double Size { get; set; }
+
+        /// <summary>Polled by WaitWindow, which closes itself once the work has ended.</summary>
+        public bool ShouldClose
+        {
+            get { return IsCompleted; }
+        }
+
+        /// <summary>
+        /// WaitWindow reports every close here. The window is forgotten so ContinuationAction does
+        /// not close it again; a close before the work ends (Escape) counts as the user's cancel.
+        /// </summary>
+        public void DialogClosed()
+        {
+            _wnd = null;
+            if (!IsCompleted && IsCancelEnabled)
+            {
+                ExecuteCancelCommand();
+            }
+        }
+
         public void ForceVisible()
         {
             // Queued on the UI dispatcher without waiting, so Visible changes after this returns;
@@ -265,10 +298,17 @@ namespace GarviTix
             _progress = progress;
         }
 
+        /// <summary>
+        /// Raised on the worker's thread: takes the value and message, and a cancel the user asked
+        /// for is thrown back into the worker as TaskCanceledException.
+        /// </summary>
         void ProgressOnProgressChanged(object sender, ProgressChangedEventArgs progressChangedEventArgs)
         {
+            _progressValue = progressChangedEventArgs.Value;
+            GetMessageIfAnyProgress();
             OnPropertyChanged(() => ProgressValue);
             OnPropertyChanged(() => FullText);
+            CancelIfAvailable();
         }
         public ICommand CancelCommand { get; private set; }
         void ExecuteCancelCommand()

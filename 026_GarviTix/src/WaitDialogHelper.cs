@@ -5,7 +5,7 @@ namespace GarviTix
 {
     public static class WaitDialogHelper
     {
-        public static void SetMessage(this CaltabexCommon.IWaitDialog dialog, string message)
+        public static void SetMessage(this ArosCommon.IWaitDialog dialog, string message)
         {
             dialog.Message = message;
         }

@@ -1,8 +1,8 @@
 /*
  * Sizes a window to the primary screen from the dialog's delay and size settings, shows it on a
  * show-timer tick, and closes it when a polling tick finds ShouldClose set or Escape is pressed.
- * Every close ends in OnClosed, which reports through DialogClosed, so the dialog field must be
- * set before Loaded or Close runs.
+ * Every close ends in OnClosed, which reports through DialogClosed; the dialog is taken from the
+ * DataContext as soon as it is set.
  */
 using System;
 using System.Diagnostics;
@@ -11,7 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using CaltabexCommon;
+using ArosCommon;
 
 namespace GarviTix
 {
@@ -29,7 +29,12 @@ namespace GarviTix
         public WaitWindow()
         {
             InitializeComponent();
+            // The dialog is the view model that WaitDialog.Start sets as DataContext.
+            DataContextChanged += (sender, e) => Dialog = e.NewValue as IWaitDialog;
         }
+
+        /// <summary>Set by WaitDialog while it closes the window itself once the work has ended.</summary>
+        public bool CloseCurrentScreen { get; set; }
 
         private void ShowTimerOnTick(object sender, EventArgs eventArgs)
         {
@@ -47,10 +52,21 @@ namespace GarviTix
             // With no delay, 97 comes off the screen height; the second term adds a quarter of
             // (CaptionHeight − 22) per Size unit, so a caption height of 22 adds nothing.
             Height = (SystemParameters.FullPrimaryScreenHeight - (_dialog.DelayShow <= 0.0 ? 97.0 : 0.0)) + (SystemParameters.CaptionHeight - 22.0) / 4d * _dialog.Size;
+            CheckTimer = new DispatcherTimer(TimeSpan.FromMilliseconds(200), DispatcherPriority.Normal, TimerOnTick, Dispatcher);
+            if (_dialog.DelayShow > 0.0)
+            {
+                // Hidden until the show timer ticks, so short work never flashes the window.
+                Visibility = Visibility.Hidden;
+                ShowTimer = new DispatcherTimer(TimeSpan.FromSeconds(_dialog.DelayShow), DispatcherPriority.Normal, ShowTimerOnTick, Dispatcher);
+            }
         }
 
         private void TimerOnTick(object sender, EventArgs eventArgs)
         {
+            if (Dialog.DoTiming)
+            {
+                Dialog.Update();
+            }
             if (Dialog.ShouldClose)
             {
                 Close();
@@ -71,6 +87,8 @@ namespace GarviTix
         protected override void OnClosed(EventArgs e)
         {
             // Runs after Escape and after ShouldClose alike, so the dialog learns of every close.
+            CheckTimer?.Stop();
+            ShowTimer?.Stop();
             Dialog.DialogClosed();
             base.OnClosed(e);
         }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using RecordGenerators;
 using SolroTro;
 using System.Data.SqlClient;
-using ArosDatabase;
+using CaltabexDatabase;
 using ArosCommon;
 using BrisaZo;
 using LanreMex;

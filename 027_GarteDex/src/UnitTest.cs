@@ -26,7 +26,7 @@ using ArosCore.Classes.Undo;
 using ArosCore.Interfaces.Fields;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Resources;
-using ArosDatabase.Postgresql.Estimate.Load;
+using CaltabexDatabase.Postgresql.Estimate.Load;
 using BrisaZo;
 using BrisaZo.TypeWork;
 using BrisaZo.TypeWork.AutoUpdateModels.RidistribAutoUpdateModels;

@@ -18,7 +18,14 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Guid FindComputerId()
         {
-            return default(Guid);
+            // Processor, motherboard and BIOS serials through WMI, hashed into one Guid.
+            var text = "";
+            foreach (var query in new[] { "SELECT ProcessorId FROM Win32_Processor", "SELECT SerialNumber FROM Win32_BaseBoard", "SELECT SerialNumber FROM Win32_BIOS" })
+                using (var searcher = new ManagementObjectSearcher(query))
+                    foreach (ManagementObject mo in searcher.Get())
+                        foreach (var property in mo.Properties)
+                            text += property.Value;
+            return new Guid(GetHash(text));
         }
 
         /// <summary>
@@ -31,7 +38,7 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Guid);
+                return FindComputerId();
             }
         }
 
@@ -39,7 +46,9 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] GetHash(string inputString)
         {
-            return null;
+            // MD5 gives the 16 bytes a Guid is made of.
+            using (var md5 = MD5.Create())
+                return md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(inputString));
         }
 
     }

@@ -47,13 +47,25 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillValues(HardwareInfo info)
         {
+            using (var searcher = new ManagementObjectSearcher("SELECT Name FROM Win32_Processor"))
+                foreach (ManagementObject mo in searcher.Get())
+                    info.CpuName = mo["Name"].ToString().Trim();
+            using (var searcher = new ManagementObjectSearcher("SELECT TotalPhysicalMemory FROM Win32_ComputerSystem"))
+                foreach (ManagementObject mo in searcher.Get())
+                    info.MemorySize = (ulong)mo["TotalPhysicalMemory"] / (1024 * 1024) + " МБ";
+            info.VolumeInfo = FillVolumes();
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string FillVolumes()
         {
-            return null;
+            // Local fixed disks only (DriveType 3).
+            var text = "";
+            using (var searcher = new ManagementObjectSearcher("SELECT Name, FileSystem, Size, FreeSpace FROM Win32_LogicalDisk WHERE DriveType = 3"))
+                foreach (ManagementObject mo in searcher.Get())
+                    text += mo["Name"] + " " + mo["FileSystem"] + " свободно " + (ulong)mo["FreeSpace"] / (1024 * 1024 * 1024) + " из " + (ulong)mo["Size"] / (1024 * 1024 * 1024) + " ГБ; ";
+            return text;
         }
 
         /// <summary>
@@ -65,12 +77,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return instance;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                instance = value;
             }
         }
 
@@ -87,12 +100,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.cpuName;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                cpuName = value;
             }
         }
 
@@ -106,12 +120,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.memorySize;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                memorySize = value;
             }
         }
 
@@ -125,12 +140,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.volumeInfo;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                volumeInfo = value;
             }
         }
 
@@ -144,7 +160,7 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return "Процессор: " + CpuName + System.Environment.NewLine + "Память: " + MemorySize + System.Environment.NewLine + "Диски: " + VolumeInfo;
             }
         }
 

@@ -42,6 +42,13 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillValues(OperationSystemInfo info)
         {
+            info.Name = Environment.OSVersion.VersionString;
+            info.OsVersion = Environment.OSVersion.Version;
+            info.Bitness = Environment.Is64BitOperatingSystem ? "x64" : "x86";
+            // The marketing name ("Microsoft Windows 10 Pro"), which OSVersion does not give.
+            using (var searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem"))
+                foreach (ManagementObject mo in searcher.Get())
+                    info.WmiName = mo["Caption"].ToString().Trim();
         }
 
         /// <summary>
@@ -53,12 +60,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return instance;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                instance = value;
             }
         }
 
@@ -76,12 +84,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.name;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                name = value;
             }
         }
 
@@ -98,12 +107,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.wmiName;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                wmiName = value;
             }
         }
 
@@ -125,12 +135,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.version;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                version = value;
             }
         }        
 
@@ -147,12 +158,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.bitness;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                bitness = value;
             }
         }
 
@@ -164,7 +176,7 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return "ОС: " + WmiName + " (" + Name + "), версия " + OsVersion + ", " + Bitness;
             }
         }
     }

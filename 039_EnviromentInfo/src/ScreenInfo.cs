@@ -25,12 +25,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Size);
+                return Instance.screenSize;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                screenSize = value;
             }
         }
 
@@ -43,12 +44,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Size);
+                return Instance.dpi;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                dpi = value;
             }
         }
 
@@ -61,12 +63,13 @@ namespace EnviromentInfo
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return 0;
+                return Instance.monitorSize;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                monitorSize = value;
             }
         }
 
@@ -103,12 +106,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return instance;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                instance = value;
             }
         }
         
@@ -127,6 +131,22 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillValues(ScreenInfo info)
         {
+            // The screen's device context; GetDeviceCaps indices 8 and 10 are HORZRES and VERTRES
+            // (pixels), 88 and 90 are LOGPIXELSX and LOGPIXELSY.
+            using (var graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+            {
+                var hdc = graphics.GetHdc();
+                try
+                {
+                    info.ScreenSize = new Size(GetDeviceCaps(hdc, 8), GetDeviceCaps(hdc, 10));
+                    info.Dpi = new Size(GetDeviceCaps(hdc, 88), GetDeviceCaps(hdc, 90));
+                }
+                finally
+                {
+                    graphics.ReleaseHdc(hdc);
+                }
+            }
+            info.MonitorSize = GetMonitorSize();
         }
 
         /// <summary>
@@ -138,7 +158,7 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return "Экран: " + ScreenSize.Width + "x" + ScreenSize.Height + ", DPI " + Dpi.Width + "x" + Dpi.Height + ", диагональ " + MonitorSize + "\"";
             }
         }
 
@@ -146,7 +166,21 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static double GetMonitorSize()
         {
-            return 0;
+            // GetDeviceCaps indices 4 and 6 are HORZSIZE and VERTSIZE, in millimetres; the result is
+            // the diagonal in inches.
+            using (var graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+            {
+                var hdc = graphics.GetHdc();
+                try
+                {
+                    double width = GetDeviceCaps(hdc, 4), height = GetDeviceCaps(hdc, 6);
+                    return Math.Round(Math.Sqrt(width * width + height * height) / 25.4, 1);
+                }
+                finally
+                {
+                    graphics.ReleaseHdc(hdc);
+                }
+            }
         }
     }
 }

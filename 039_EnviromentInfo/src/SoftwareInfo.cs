@@ -28,12 +28,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.msOfficeName;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                msOfficeName = value;
             }
         }
 
@@ -43,12 +44,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.openOfficeName;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                openOfficeName = value;
             }
         }
 
@@ -58,12 +60,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return Instance.antivirusName;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                antivirusName = value;
             }
         }
 
@@ -108,6 +111,9 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void FillValues(SoftwareInfo info)
         {
+            info.MsOfficeName = GetOfficeInfo();
+            info.OpenOfficeName = GetOpenOfficeInfo();
+            info.AntivirusName = GetAntivirusInfo();
         }
 
         private static SoftwareInfo Instance
@@ -116,12 +122,13 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return instance;
             }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                instance = value;
             }
         }
 
@@ -132,21 +139,31 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetAntivirusInfo()
         {
-            return null;
+            // Every antivirus that Windows Security Center knows of, comma-separated.
+            var text = "";
+            using (var searcher = new ManagementObjectSearcher(@"root\SecurityCenter2", "SELECT displayName FROM AntiVirusProduct"))
+                foreach (ManagementObject mo in searcher.Get())
+                    text += (text == "" ? "" : ", ") + mo["displayName"];
+            return text;
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetOfficeInfo()
         {
-            return null;
+            // The current version of Word's automation ProgID, e.g. "Word.Application.16", or null
+            // when Word is not registered.
+            using (var key = Registry.ClassesRoot.OpenSubKey(@"Word.Application\CurVer"))
+                return key?.GetValue(null) as string;
         }
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetOpenOfficeInfo()
         {
-            return null;
+            // The description of OpenOffice's automation ProgID, or null when it is not registered.
+            using (var key = Registry.ClassesRoot.OpenSubKey("com.sun.star.ServiceManager"))
+                return key?.GetValue(null) as string;
         }
 
         
@@ -157,6 +174,12 @@ namespace EnviromentInfo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetInstalledApps()
         {
+            // The display names under the machine's Uninstall key go to the trace listeners.
+            using (var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall"))
+                foreach (var name in key?.GetSubKeyNames() ?? new string[0])
+                    using (var app = key.OpenSubKey(name))
+                        if (app?.GetValue("DisplayName") != null)
+                            Trace.WriteLine(app.GetValue("DisplayName"));
         }
 
         /// <summary>
@@ -168,7 +191,7 @@ namespace EnviromentInfo
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return "MS Office: " + MsOfficeName + System.Environment.NewLine + "OpenOffice: " + OpenOfficeName + System.Environment.NewLine + "Антивирус: " + AntivirusName;
             }
         }
     }

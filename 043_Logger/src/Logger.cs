@@ -10,7 +10,7 @@ using System;
 using System.Text;
 using System.Net.Mail;
 using System.Threading.Tasks;
-using CaltabexCommon;
+using ArosCommon;
 using Npgsql;
 
 namespace Logger
@@ -94,14 +94,12 @@ namespace Logger
         {
             if (exception == null) return null;
             var errorText = "Текст ошибки:" + Environment.NewLine + exception.Message + Environment.NewLine;
-            var npgsql = exception as NpgsqlException;
+            var npgsql = exception as PostgresException;
             if (npgsql != null)
             {
                 errorText = errorText + Environment.NewLine + "TableName: " + npgsql.TableName;
                 errorText = errorText + Environment.NewLine + "Detail: " + npgsql.Detail;
-                errorText = errorText + Environment.NewLine + "ErrorSql: " + npgsql.ErrorSql;
-                if (npgsql.InnerException != null)
-                    errorText = errorText + Environment.NewLine + GetExeptionMessage(npgsql.InnerException, displayStackTrace);
+                errorText = errorText + Environment.NewLine + "ErrorSql: " + npgsql.Statement?.SQL;
             }
             var smtp = exception as SmtpException;
             if (smtp != null)
@@ -115,7 +113,7 @@ namespace Logger
             }
             if (displayStackTrace)
             {
-                errorText = errorText + "Подробная информация:" + Environment.NewLine;
+                errorText = errorText + Environment.NewLine + "Подробная информация:" + Environment.NewLine;
                 errorText = errorText + "HelpLink:" + Environment.NewLine + exception.HelpLink + Environment.NewLine;
                 errorText = errorText + "Source:" + Environment.NewLine + exception.Source + Environment.NewLine;
                 errorText = errorText + "TargetSite:" + Environment.NewLine + exception.TargetSite + Environment.NewLine;
@@ -181,7 +179,7 @@ namespace Logger
             return text;
         }
 
-        static string GetExeptionText(Exception exception, bool displayStackTrace, bool displayInfo)
+        internal static string GetExeptionText(Exception exception, bool displayStackTrace, bool displayInfo)
         {
             var text = GetExceptionMessageForDisplay(exception, displayStackTrace);
             // Environment info is added once, after all the exception text, and not once per inner

@@ -3,7 +3,6 @@
  * UseXlsOrXml.
  */
 using ArosCommon.Print;
-using ArosCommon.Report;
 
 namespace SettingsInterfaces
 {

@@ -1,8 +1,10 @@
 /*
  * Base for undoable database commands, generic over the transaction type. It stores the command
- * list that owns the command, which SetDatabaseCommandList sets before the command runs. Redo,
- * Undo, CommandType and RemoveAllActCommands are left to subclasses.
+ * list that owns the command, which SetDatabaseCommandList sets before the command runs, and the
+ * list container and postprocessing action a wrapper hands it. Redo, Undo, CommandType and
+ * RemoveAllActCommands are left to subclasses.
  */
+using System;
 using UndoRedoCore;
 
 namespace UndoRedoDatabase
@@ -10,6 +12,20 @@ namespace UndoRedoDatabase
     public abstract class UndoRedoDatabaseCommand<T> : IUndoRedoDatabaseCommand<T> where T : System.Data.Common.DbTransaction
     {
         private IUndoRedoDatabaseCommandList<T> m_databaseCommandList;
+        private IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> m_commandListContainer;
+        private Action m_postprocessingAction;
+
+        protected UndoRedoDatabaseCommand()
+        {
+        }
+
+        /// <summary>
+        /// The bulk commands pass the id of their kind in the missing database library (3); nothing
+        /// here reads it.
+        /// </summary>
+        protected UndoRedoDatabaseCommand(int commandId)
+        {
+        }
 
         protected IUndoRedoDatabaseCommandList<T> DatabaseCommandList
         {
@@ -23,6 +39,16 @@ namespace UndoRedoDatabase
         public virtual void SetDatabaseCommandList(IUndoRedoDatabaseCommandList<T> databaseCommandList)
         {
             m_databaseCommandList = databaseCommandList;
+        }
+
+        public virtual void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
+        {
+            m_commandListContainer = commandListContainer;
+        }
+
+        public void SetPostprocessingAction(Action postprocessingAction)
+        {
+            m_postprocessingAction = postprocessingAction;
         }
 
         public abstract void Redo();

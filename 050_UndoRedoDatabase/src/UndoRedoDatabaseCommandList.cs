@@ -1,9 +1,10 @@
 /*
  * Runs undo/redo commands against a PostgreSQL database one at a time on background tasks, all
  * sharing one connection and one transaction opened in the constructor. Add, Redo and Undo push a
- * PendingCommand onto _taskList and call RunTaskListCommands. That method takes the last entry,
- * records it in _undoRedoCommandList and starts a task whose continuation removes the entry and
- * tries to start the next one. _currentCommandIndex marks the last applied command; Undo and Redo
+ * PendingCommand onto _taskList and call RunTaskListCommands. That method takes the first entry,
+ * records it in _undoRedoCommandList and starts a task; the task then runs the record commands the
+ * command queued through AddRecordCommand, and its continuation removes the entry, reports a
+ * failure and starts the next one. _currentCommandIndex marks the last applied command; Undo and Redo
  * move it and queue the matching command. Synchronize waits for the running task, and public
  * operations call it first so the history does not change under a running command.
  */
@@ -13,6 +14,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
+using CaltabexDatabase.Postgresql;
+using CaltabexDatabase.Postgresql.Mapping;
 using UndoRedoCore;
 
 namespace UndoRedoDatabase
@@ -68,21 +71,27 @@ namespace UndoRedoDatabase
         /// </summary>
         private List<IUndoRedoCommand> _undoRedoCommandList;
         /// <summary>
-        /// Holds commands whose Undo threw while the history was being trimmed; capped at 200 by
-        /// dropping the oldest.
+        /// Emptied with the history; trimming forgets the oldest command without undoing it, so
+        /// nothing fills it any more.
         /// </summary>
         private readonly Queue<IUndoRedoCommand> _undoOldCommandList;
         /// <summary>
-        /// Commands waiting to run; entries are always taken and removed from the end, so it
-        /// behaves as a stack.
+        /// Commands waiting to run; entries are taken and removed from the front, in the order they
+        /// were queued.
         /// </summary>
         private readonly LinkedList<PendingCommand> _taskList;
         /// <summary>
         /// Compared with _currentCommandIndex when trimming; ClearUnconfirmed and trimming set it
         /// to -1.
         /// </summary>
-        private int _realCommandIndex;
-        private int _currentCommandIndex;
+        private int _realCommandIndex = -1;
+        private int _currentCommandIndex = -1;
+
+        /// <summary>
+        /// Record work queued by the running command through AddRecordCommand.
+        /// </summary>
+        private readonly Queue<Action> _recordCommands = new Queue<Action>();
+        private readonly ChangeRecordData _changeRecordData = new ChangeRecordData();
 
         /// <summary>
         /// Continuation of the running command; while it is non-null, RunTaskListCommands starts
@@ -165,6 +174,47 @@ namespace UndoRedoDatabase
         public CancellationToken GetCancellationToken()
         {
             return _cancellationTokenSource.Token;
+        }
+
+        public ChangeRecordData ChangeRecordData
+        {
+            get { return _changeRecordData; }
+        }
+
+        public void AddRecordCommand(Action recordCommand)
+        {
+            lock (_recordCommands)
+                _recordCommands.Enqueue(recordCommand);
+        }
+
+        /// <summary>
+        /// Runs the queued record work in order, including work queued by that work, in a session
+        /// on this list's transaction; what a failure leaves queued is dropped.
+        /// </summary>
+        void RunRecordCommands()
+        {
+            try
+            {
+                using (new CnpDatabaseSession(new Salepoint(_transaction)))
+                {
+                    while (true)
+                    {
+                        Action recordCommand;
+                        lock (_recordCommands)
+                        {
+                            if (_recordCommands.Count == 0)
+                                return;
+                            recordCommand = _recordCommands.Dequeue();
+                        }
+                        recordCommand();
+                    }
+                }
+            }
+            finally
+            {
+                lock (_recordCommands)
+                    _recordCommands.Clear();
+            }
         }
 
         public void Dispose()
@@ -573,29 +623,8 @@ namespace UndoRedoDatabase
             // _realCommandIndex; for example, index 20 with a real index of -1 gives 21 > 20.
             if ((_currentCommandIndex - _realCommandIndex > 20) && _undoRedoCommandList.Count == 21)
             {
-                var undoRedoCommand = _undoRedoCommandList[0];
-                try
-                {
-                    // The oldest command is undone before it leaves the history.
-                    undoRedoCommand.Undo();
-                }
-                catch(Exception)
-                {
-                    // If Undo throws, the command is kept in _undoOldCommandList, at most 200 with
-                    // the oldest dropped, and the exception propagates.
-                    _undoOldCommandList.Enqueue(undoRedoCommand);
-                    if (_undoOldCommandList.Count > 200)
-                    {
-                        _undoOldCommandList.Dequeue();
-                    }
-                    throw;
-                }
-                finally
-                {
-                    // Runs whether or not Undo succeeded, so the oldest entry leaves the history
-                    // either way.
-                    _undoRedoCommandList.RemoveAt(0);
-                }
+                // The oldest command leaves the history; its change stays in the database.
+                _undoRedoCommandList.RemoveAt(0);
 
                 _realCommandIndex = -1;
                 // After the removal 20 commands remain, so the index becomes 19 and points at the
@@ -609,8 +638,8 @@ namespace UndoRedoDatabase
         /// </summary>
         void RunNextCommandUnsafe()
         {
-            // Last is null on an empty list, so callers queue an entry before calling this.
-            var currentPendingCommand = _taskList.Last.Value;
+            // First is null on an empty list; RunTaskListCommands starts nothing then.
+            var currentPendingCommand = _taskList.First.Value;
 
             // Registering before the task starts means the history and the index already reflect
             // the command while it runs.
@@ -621,6 +650,7 @@ namespace UndoRedoDatabase
             var newTask = Task.Factory.StartNew(() =>
             {
                 currentPendingCommand.RunCommand();
+                RunRecordCommands();
             }, currentCts.Token);
 
             // The continuation runs under the same lock as SafeCommandCount, so history reads and
@@ -636,7 +666,7 @@ namespace UndoRedoDatabase
                         parentTask.Wait();
                         OnBeforeCommandExecutedEvent(CommandCountUnsafe());
 
-                        // Removes the newest pending entry, taken to be the one that just ran.
+                        // Removes the first pending entry, the one that just ran.
                         ClearCommandUnsafe();
 
                         OnAfterCommandExecutedEvent(CommandCountUnsafe());
@@ -658,11 +688,14 @@ namespace UndoRedoDatabase
                     {
                         _taskException = taskException;
                         _onCanceledTask = parentTask;
+                        // The failed entry leaves the pending list, and the failure is reported.
+                        ClearCommandUnsafe();
+                        OnUndoRedoCommandExceptionEvent(currentPendingCommand.Command, currentPendingCommand.IsRedoCommand, taskException, _attemptsNumber);
                     }
                     finally
                     {
-                        // Tries to start the next pending entry; this does nothing while _task is
-                        // non-null.
+                        // This run is over, so the next pending entry can start.
+                        _task = null;
                         RunTaskListCommands();
                     }
                 }
@@ -676,9 +709,9 @@ namespace UndoRedoDatabase
         /// </summary>
         private void ClearCommandUnsafe()
         {
-            // выполненной комманды должна быть последняя комманда в списке параметров
+            // выполненной комманды должна быть первая комманда в списке параметров
             if (_taskList.Count > 0)
-                _taskList.RemoveLast();
+                _taskList.RemoveFirst();
         }
 
         /// <summary>
@@ -699,14 +732,17 @@ namespace UndoRedoDatabase
         public void RunTaskListCommands()
         {
             // Only one command chain runs at a time; while _task is set, the entry just queued
-            // waits.
-            if (_task != null)
-                return;
-            
-            // The attempt counter restarts for each new chain and is passed to exception handlers.
-            _attemptsNumber = 0;
-            
-            RunNextCommandUnsafe();
+            // waits. The lock keeps a finishing run from clearing _task before it is set.
+            lock (this)
+            {
+                if (_task != null || _taskList.Count == 0)
+                    return;
+
+                // The attempt counter restarts for each new chain and is passed to exception handlers.
+                _attemptsNumber = 0;
+
+                RunNextCommandUnsafe();
+            }
 
         }
 
@@ -727,9 +763,13 @@ namespace UndoRedoDatabase
                     return false;
                 }
 
-                taskObj = _task;
-                if (taskObj != null)
+                // Waits until no command is running or pending: each run sets _task to the next one.
+                while (true)
                 {
+                    lock (this)
+                        taskObj = _task;
+                    if (taskObj == null)
+                        break;
                     //Wait for any active task running command
                     taskObj.Wait();
                 }

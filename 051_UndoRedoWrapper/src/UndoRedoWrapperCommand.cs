@@ -3,7 +3,8 @@
  * Init a subclass supplies, then keeps and returns that same pair. The database command list and
  * the command list container must be set before the first GetCommands call, because only then are
  * they passed on to the database command. The postprocessing action given to the constructor is
- * attached to the model command at the same moment.
+ * attached to the model command at the same moment. Redo runs the model command and then the
+ * database command, Undo reverts them in the reverse order, and the kind is the database command's.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -90,17 +91,34 @@ namespace UndoRedoWrapper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Redo()
         {
+            GetCommands(out var modelCommand, out var databaseCommand);
+            modelCommand.Redo();
+            databaseCommand.Redo();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Undo()
         {
+            GetCommands(out var modelCommand, out var databaseCommand);
+            databaseCommand.Undo();
+            modelCommand.Undo();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UndoRedoCommandType CommandType()
         {
-            return default(UndoRedoCommandType);
+            GetCommands(out var modelCommand, out var databaseCommand);
+            return databaseCommand.CommandType();
+        }
+
+        /// <summary>
+        /// Replaces the action given to the constructor; it reaches the model command when the
+        /// pair is built.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetPostprocessingAction(Action postprocessingAction)
+        {
+            _postprocessingAction = postprocessingAction;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

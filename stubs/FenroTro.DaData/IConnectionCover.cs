@@ -35,5 +35,8 @@ namespace FenroTro.DaData
         int? TryGetFolder(Guid id);
 
         void InsertEstimateRecord(int? folder, string type, Dictionary<string, object> values);
+
+        /// <summary>Makes the schemas, tables, indexes and views of the description that the base lacks.</summary>
+        void CreateStructure(IDatabaseStructure structure);
     }
 }

@@ -1,7 +1,8 @@
 /*
  * Holds the application's database connection settings and saves them to, or reads them from, one
  * XML file with DataContractSerializer. Init must run first, because it sets the file name that,
- * joined to the default XML folder, gives the path used by both Save and Load. A new instance gets
+ * joined to the default XML folder, gives the path used by both Save and Load, and it puts the
+ * loaded list, or a new one, in AllSettings. A new instance gets
  * fresh option containers, while a loaded one takes them from the file and only recreates its lock
  * object. Save serializes under that lock, and the static Load returns null when the file cannot
  * be parsed.
@@ -50,6 +51,8 @@ namespace EvroNix.Configurator
 			// A null name falls back to the default file name.
 			FileName = name ?? "ConfiguratorSettings.xml"; //use "ConfiguratorSettings.xml" by default!
 			DefaultBaseNamePrefix = dbNamePrefix;
+			// The saved settings, or new ones when there is no file or it cannot be parsed.
+			AllSettings = (File.Exists(FullPath) ? Load() : null) ?? new ConfiguratorSettingsList();
 		}
 
 		[SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations"),
@@ -143,9 +146,10 @@ namespace EvroNix.Configurator
 
 		/// <summary>
 		/// Builds a new list on each call. The concrete types are required because the data members
-		/// are declared as interfaces.
+		/// are declared as interfaces, the options inside the containers too.
 		/// </summary>
-		private static IEnumerable<Type> Types { get { return new List<Type> { typeof(DataBaseConnectionOptionContainer), typeof(DataBaseRbOptionContainer) }; } }
+		private static IEnumerable<Type> Types { get { return new List<Type> { typeof(DataBaseConnectionOptionContainer), typeof(DataBaseRbOptionContainer),
+			typeof(Option<bool>), typeof(Option<string>), typeof(Option<int>), typeof(Option<double>), typeof(PasswordOption), typeof(FolderPathOption) }; } }
 
 		public static bool UseFlash { get; set; }
 		public static bool RestorePortableServer { get; set; }

@@ -60,15 +60,44 @@ namespace EvroNix.Configurator
 		[DataMember(Order = 14)]
 		public SettingsInterfaces.IOption<bool> State { get; set; }
 
+		public DataBaseConnectionOptionContainer()
+		{
+			InitDefaults();
+		}
+
+		/// <summary>
+		/// Creates the options the data lacked: both sets reach 127.0.0.1:5432, and the portable
+		/// set is in use.
+		/// </summary>
 		private void InitDefaults()
 		{
-
+			if (IsPortable == null) IsPortable = new Option<bool>("IsPortable", true);
+			if (PortableUserName == null) PortableUserName = new Option<string>("PortableUserName", "");
+			if (PortablePassword == null) PortablePassword = new PasswordOption("PortablePassword", "");
+			if (PortableIpAdress == null) PortableIpAdress = new Option<string>("PortableIpAdress", "127.0.0.1");
+			if (PortablePort == null) PortablePort = new Option<int>("PortablePort", 5432);
+			if (PortableDataBaseName == null) PortableDataBaseName = new Option<string>("PortableDataBaseName", "");
+			if (PortableDataBasePath == null) PortableDataBasePath = new FolderPathOption { Name = "PortableDataBasePath" };
+			if (InformPath == null) InformPath = new FolderPathOption { Name = "InformPath" };
+			if (ServerUserName == null) ServerUserName = new Option<string>("ServerUserName", "");
+			if (ServerPassword == null) ServerPassword = new PasswordOption("ServerPassword", "");
+			if (ServerIpAdress == null) ServerIpAdress = new Option<string>("ServerIpAdress", "127.0.0.1");
+			if (ServerPort == null) ServerPort = new Option<int>("ServerPort", 5432);
+			if (ServerDataBaseName == null) ServerDataBaseName = new Option<string>("ServerDataBaseName", "");
+			if (State == null) State = new Option<bool>("State", false);
 		}//private void InitDefaults()
 		[OnDeserialized]
 		private void OnDeserializedMethod(StreamingContext context)
 		{
-
+			InitDefaults();
 		}//private void OnDeserializedMethod(StreamingContext context)
+
+		// The set of fields in use: the portable one or the server one, as IsPortable says.
+		private string UserName { get { return this.IsPortable.Value ? this.PortableUserName.Value : this.ServerUserName.Value; } }
+		private string Password { get { return this.IsPortable.Value ? this.PortablePassword.Value : this.ServerPassword.Value; } }
+		private string IpAdress { get { return this.IsPortable.Value ? this.PortableIpAdress.Value : this.ServerIpAdress.Value; } }
+		private int Port { get { return this.IsPortable.Value ? this.PortablePort.Value : this.ServerPort.Value; } }
+		private string DataBaseName { get { return this.IsPortable.Value ? this.PortableDataBaseName.Value : this.ServerDataBaseName.Value; } }
 
 		#region AppPublicPropriety
 
@@ -119,27 +148,27 @@ namespace EvroNix.Configurator
 
 		public string ConnectionDbString
 		{
-			get { return this.GetConnectionString(this.PortableDataBaseName.Value); }
+			get { return this.GetConnectionString(this.DataBaseName); }
 		}//public string ConnectionDbString
 
 		public string GetConnectionString(string databaseName)
 		{
-			string ret = string.Format(@"PORT = {0}; DATABASE = {1}; HOST = {2}; PASSWORD = {3}; USER ID = {4}; ENLIST = true; BACKUPTOCACHE = True; APPLICATIONNAME = {5}; CLIENTID = {6}; INSTANCEID = {7}; COMMANDTIMEOUT=3000;", this.PortablePort.Value, databaseName, this.PortableIpAdress.Value, this.PortablePassword.Value, this.PortableUserName.Value, this.ApplicationName, this.ApplicationId, this.ApplicationProcessId);
+			string ret = string.Format(@"PORT = {0}; DATABASE = {1}; HOST = {2}; PASSWORD = {3}; USER ID = {4}; ENLIST = true; BACKUPTOCACHE = True; APPLICATIONNAME = {5}; CLIENTID = {6}; INSTANCEID = {7}; COMMANDTIMEOUT=3000;", this.Port, databaseName, this.IpAdress, this.Password, this.UserName, this.ApplicationName, this.ApplicationId, this.ApplicationProcessId);
 			return ret;
 		}//public string GetConnectionString(string databaseName)
 
 		public string GetConnectionString(int port)
 		{
-			string ret = string.Format(@"PORT = {0}; DATABASE = {1}; HOST = {2}; PASSWORD = {3}; USER ID = {4}; ENLIST = true; BACKUPTOCACHE = True; APPLICATIONNAME = {5}; CLIENTID = {6}; INSTANCEID = {7}; COMMANDTIMEOUT=3000;", port, this.PortableDataBaseName.Value, this.PortableIpAdress.Value, this.PortablePassword.Value, this.PortableUserName.Value, this.ApplicationName, this.ApplicationId, this.ApplicationProcessId);
+			string ret = string.Format(@"PORT = {0}; DATABASE = {1}; HOST = {2}; PASSWORD = {3}; USER ID = {4}; ENLIST = true; BACKUPTOCACHE = True; APPLICATIONNAME = {5}; CLIENTID = {6}; INSTANCEID = {7}; COMMANDTIMEOUT=3000;", port, this.DataBaseName, this.IpAdress, this.Password, this.UserName, this.ApplicationName, this.ApplicationId, this.ApplicationProcessId);
 			return ret;
 		}//public string GetConnectionString(int port)
 
 		public string PgRestoreConnectionString(string sourcePath)
 		{
 			string ret = string.Format(@"--verbose --host {0} --port {1} --username {2} --dbname {3} --no-password --exit-on-error --no-owner ""{4}""", 
-				this.PortableIpAdress.Value, 
-				this.PortablePort.Value, this.PortableUserName.Value, 
-				this.PortableDataBaseName.Value, 
+				this.IpAdress, 
+				this.Port, this.UserName, 
+				this.DataBaseName, 
 				sourcePath);
 			return ret;
 		}//public string PgRestoreConnectionString(string sourcePath)
@@ -147,10 +176,10 @@ namespace EvroNix.Configurator
 		public string PgpDumpConnectionString(string outputPath)
 		{
 			string ret = string.Format(@"--verbose -U{0} --host {1}  --port {2} --verbose --format=custom --blobs --exclude-table=internal_logs --exclude-table=login_reports --exclude-table=exceptionlogs --no-password -d{3} --file=""{4}""", 
-				this.PortableUserName.Value, 
-				this.PortableIpAdress.Value, 
-				this.PortablePort.Value, 
-				this.PortableDataBaseName.Value, 
+				this.UserName, 
+				this.IpAdress, 
+				this.Port, 
+				this.DataBaseName, 
 				outputPath);
 			return ret;
 		}//public string PgpDumpConnectionString(string outputPath)

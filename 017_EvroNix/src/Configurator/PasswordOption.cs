@@ -13,6 +13,16 @@ namespace EvroNix.Configurator
         [DataMember(Order = 0)]
         public string Name { get; set; }
 
+        /// <summary>
+        /// A new password option starts at its default value.
+        /// </summary>
+        public PasswordOption(string name, string defaultValue)
+        {
+            Name = name;
+            DefaultValue = defaultValue;
+            Value = defaultValue;
+        }
+
         [DataMember(Order = 1, Name = "Value")]
         private string _value = string.Empty;
 

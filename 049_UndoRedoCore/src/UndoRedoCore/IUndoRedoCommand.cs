@@ -2,6 +2,7 @@
  * Contract for one reversible step: replay it, revert it, report its kind flags, and strip
  * act-type work from its undo side.
  */
+using System;
 using System.Data.Common;
 
 namespace UndoRedoCore
@@ -24,5 +25,10 @@ namespace UndoRedoCore
         /// Убрать из Undo все команды ForAct
         /// </summary>
         void RemoveAllActCommands();
+
+        /// <summary>
+        /// Действие после выполнения команды (Redo или Undo)
+        /// </summary>
+        void SetPostprocessingAction(Action postprocessingAction);
     }
 }

@@ -14,5 +14,12 @@ namespace UndoRedoCore
         /// </summary>
         /// <param name="databaseCommandList">Список команд</param>
         void SetDatabaseCommandList(IUndoRedoDatabaseCommandList<T> databaseCommandList);
+
+        /// <summary>
+        /// Установить контейнер через его тип
+        /// </summary>
+        /// <param name="commandListContainer">Владелец</param>
+        // ReSharper disable once InconsistentNaming
+        void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer);
     }
 }

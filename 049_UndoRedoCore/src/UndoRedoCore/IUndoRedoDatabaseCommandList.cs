@@ -3,6 +3,7 @@
  * transaction and cancellation token, and failures are reported through an exception event instead
  * of only through the list.
  */
+using System;
 using System.Data.Common;
 using System.Threading;
 
@@ -18,6 +19,17 @@ namespace UndoRedoCore
         T GetTransaction();
         CancellationToken GetCancellationToken();
         event UndoRedoCommandExceptionEventHandler UndoRedoCommandExceptionEvent;
+
+        /// <summary>
+        /// Progress of the record work of the running command
+        /// </summary>
+        ChangeRecordData ChangeRecordData { get; }
+
+        /// <summary>
+        /// Queue a step of record work; the list runs the queued steps in order, in its transaction,
+        /// after the running command
+        /// </summary>
+        void AddRecordCommand(Action recordCommand);
 
 
         /// <summary>

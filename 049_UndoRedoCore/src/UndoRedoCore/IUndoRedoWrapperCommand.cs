@@ -17,13 +17,6 @@ namespace UndoRedoCore
         #region commands
 
         /// <summary>
-        /// Установить контейнер через его тип
-        /// </summary>
-        /// <param name="commandListContainer">Владелец</param>
-        // ReSharper disable once InconsistentNaming
-        void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer);
-
-        /// <summary>
         /// Получить команду
         /// </summary>
         /// <param name="modelCommand">команда</param>

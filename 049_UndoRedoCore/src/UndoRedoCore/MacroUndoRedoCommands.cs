@@ -1,11 +1,13 @@
 /*
- * Defines the command-kind flags and two macro commands, one holding database commands and one
+ * Defines the command kind and two macro commands, one holding database commands and one
  * holding wrapped commands. Both hand Redo, Undo, kind reporting and act-removal straight to the
  * generic macro base. The database-list and container setters take their argument without keeping
  * it, so a macro holds no reference to a list or transaction. NoInlining keeps each of these
  * methods as its own stack frame, so traces name the macro type.
  */
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;
 using System.Data.Common;
@@ -31,34 +33,93 @@ namespace UndoRedoCore
     /// <summary>
     ///     Тип выполняемой команды
     /// </summary>
-    [Flags]
-    public enum UndoRedoCommandType : byte
+    /// <remarks>
+    /// One design for the whole solution: a class, as the database commands use it. A kind is named
+    /// by the ids of its redo and undo sides, and kinds with the same pair are equal. It carries the
+    /// data of the last change of its kind: SendData sets what Redo hands on, SetUndoRedoDataRaw what
+    /// Undo hands on, and both hand it to the subscribers of Executed.
+    /// </remarks>
+    public class UndoRedoCommandType
     {
         /// <summary>
-        /// Values are bit flags: ForAll is 3, ForEstimate | ForAct, and ViewWasChanged is a
-        /// separate bit, so ForAct | ViewWasChanged gives 6; test with bitwise AND, since
-        /// HasFlag(None) is true for every value.
+        /// Команда без своего типа
         /// </summary>
-        None = 0,
+        public static readonly UndoRedoCommandType Null = new UndoRedoCommandType(Guid.Empty, Guid.Empty);
+
         /// <summary>
-        /// Предварительная
+        /// Изменение записей
         /// </summary>
-        ForEstimate = 1,
-        
+        public static readonly UndoRedoCommandType UpdateRecords = new UndoRedoCommandType(new Guid("c7ac8156-b754-44db-9474-ac79681e755a"), new Guid("d66ba00d-c796-4932-8543-2b4742df1746"));
+
         /// <summary>
-        /// Выполняемая
+        /// Замена записей
         /// </summary>
-        ForAct = 2,
-        
+        public static readonly UndoRedoCommandType ReplaceRecords = new UndoRedoCommandType(new Guid("f89156fe-5cf9-4101-8d02-fabe099bceb7"), new Guid("a8991a51-c14d-4dfa-9437-e232eab71268"));
+
+        private readonly Guid _redoId;
+        private readonly Guid _undoId;
+        private IDictionary<string, object> _redoData;
+        private IDictionary<string, object> _undoData;
+
+        public UndoRedoCommandType(Guid redoId, Guid undoId)
+        {
+            _redoId = redoId;
+            _undoId = undoId;
+        }
+
         /// <summary>
-        /// Все
+        /// Raised by Redo (true) and Undo (false) of every kind, with the data handed to it.
         /// </summary>
-        ForAll = 3,
-        
+        public static event Action<UndoRedoCommandType, bool, IDictionary<string, object>> Executed;
+
+        public void Redo()
+        {
+            Executed?.Invoke(this, true, _redoData);
+        }
+
+        public void Undo()
+        {
+            Executed?.Invoke(this, false, _undoData);
+        }
+
+        public void SendData(IDictionary<string, object> redoData)
+        {
+            _redoData = redoData;
+        }
+
+        public void SetUndoRedoDataRaw(IDictionary<string, object> undoData)
+        {
+            _undoData = undoData;
+        }
+
         /// <summary>
-        /// Изменено отображение
+        /// The raw data of a change: the records it touched.
         /// </summary>
-        ViewWasChanged = 4
+        public Dictionary<string, object> GetUndoRedoDataRaw<TRecord>(IEnumerable<TRecord> records)
+        {
+            return new Dictionary<string, object> { { "Records", records.Cast<object>().ToList() } };
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as UndoRedoCommandType;
+            return other != null && other._redoId == _redoId && other._undoId == _undoId;
+        }
+
+        public override int GetHashCode()
+        {
+            return _redoId.GetHashCode() ^ _undoId.GetHashCode();
+        }
+
+        public static bool operator ==(UndoRedoCommandType left, UndoRedoCommandType right)
+        {
+            return Equals(left, right);
+        }
+
+        public static bool operator !=(UndoRedoCommandType left, UndoRedoCommandType right)
+        {
+            return !Equals(left, right);
+        }
     }
 
     /// <summary>
@@ -74,6 +135,15 @@ namespace UndoRedoCore
         /// <param name="databaseCommandList">Список транзакций</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetDatabaseCommandList(IUndoRedoDatabaseCommandList<T> databaseCommandList)
+        {
+        }
+
+        /// <summary>
+        /// Установить контейнер через его тип
+        /// </summary>
+        /// <param name="commandListContainer">Владелец</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
         {
         }
     }
@@ -151,8 +221,7 @@ namespace UndoRedoCore
         }
 
         /// <summary>
-        /// Reports the base class's kind flags for the macro unchanged, so callers can test ForAct
-        /// or ForEstimate on it.
+        /// Reports the base class's kind for the macro unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override UndoRedoCommandType CommandType()

@@ -3,7 +3,8 @@
  * command. The constructor first files each info by act id, table name, parent id and previous id.
  * It then flattens every act's tables into lists and cuts each list into slices of at most 200.
  * SetDatabaseCommandList shares the command list with every batch. Redo hands each batch's Redo to
- * that list, followed by this list's own Null command type. Undo does nothing at this level.
+ * that list, followed by this list's own Null command type; Undo does the same with each batch's
+ * Undo, in reverse order.
  */
 using System;
 using System.Collections.Generic;
@@ -120,6 +121,13 @@ namespace UndoRedoDatabase.AddCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Undo()
         {
+            // Each batch's Undo is handed over in the reverse order of Redo, so later batches are
+            // reverted first.
+            for (var i = _commandList.Count - 1; i >= 0; i--)
+            {
+                DatabaseCommandList.AddRecordCommand(_commandList[i].Undo);
+            }
+            DatabaseCommandList.AddRecordCommand(CommandType().Undo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

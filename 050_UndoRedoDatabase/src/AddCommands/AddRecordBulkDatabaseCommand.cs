@@ -2,8 +2,9 @@
  * Adds one batch of records, all from a single table, and removes them again on undo. The
  * constructor puts the add infos in an order taken from their PreviousId links and keeps that
  * list. Redo hands one AddRecordBulkCommand for the list to DatabaseCommandList and raises the
- * progress value. Undo builds comparison data that depends on the table name, queues the table's
- * command type Undo, and passes that data on when it is accepted.
+ * progress value. Undo queues a bulk delete of the batch, builds comparison data that depends on
+ * the table name, queues the table's command type Undo, and passes that data on when it is
+ * accepted.
  */
 using System;
 using System.Linq;
@@ -11,11 +12,11 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Npgsql;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
+using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Estimate.Select.Act;
 using CaltabexDatabase.Postgresql.Estimate.Select.Joint;
 using UndoRedoCore;
-using CaltabexCommon;
-using CaltabexCore.Interfaces.Act;
+using ArosCommon;
 using CaltabexCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate;
 using UndoRedoDatabase.Helper;
@@ -37,34 +38,21 @@ namespace UndoRedoDatabase.AddCommands
             _redoId = new Guid("21538587-4450-4bf1-bcce-fcced58edf8d");
             _undoId = new Guid("2cd747bb-b773-4bf7-8af9-a65da4729845");
 
-            // previousIds is deferred and is re-evaluated each time it is enumerated; it yields
-            // the non-null PreviousIds in the batch.
-            var previousIds = addRecordCommandInfos.Select(x => x.PreviousId).Where(previousId => previousId.HasValue);
-            // Maps the records whose Id is no other record's PreviousId, the chain ends, to their
-            // PreviousId; ToDictionary needs unique Ids and throws ArgumentException otherwise.
-            var lastIdForPreviousId = addRecordCommandInfos.Where(x => previousIds.All(previousId => previousId != x.Id)).ToDictionary(x => x.Id, x => x.PreviousId.Value);
-            // Collects the records with no PreviousId, the chain heads.
-            var firstId = addRecordCommandInfos.Where(x => x.PreviousId == null).ToDictionary(x => x.Id, x => x.PreviousId);
+            // A record whose PreviousId is null or outside the batch heads a chain; each record
+            // follows the one its PreviousId names, so a predecessor is always inserted first.
+            var batchIds = new HashSet<Guid>(addRecordCommandInfos.Select(x => x.Id));
+            var nextRecords = addRecordCommandInfos.Where(x => x.PreviousId.HasValue && batchIds.Contains(x.PreviousId.Value)).ToLookup(x => x.PreviousId.Value);
+            var chainRecords = new Queue<AddRecordCommandInfo>(addRecordCommandInfos.Where(x => !x.PreviousId.HasValue || !batchIds.Contains(x.PreviousId.Value)));
 
             var sortedRecordBatch = new List<PreviousRecordIds>(addRecordCommandInfos.Count);
 
-            foreach (var previousId in previousIds)
+            while (chainRecords.Count > 0)
             {
-                if (!lastIdForPreviousId.ContainsKey(previousId.Value)) continue;
-                var sortedRecordId = sortedRecordBatch.FirstOrDefault(vr => vr.Id == previousId.Value) ?? new PreviousRecordIds(addRecordCommandInfos.First(x => x.Id == previousId.Value));
-
-                sortedRecordBatch.Add(new PreviousRecordIds(addRecordCommandInfos.First(x => x.Id == lastIdForPreviousId[previousId.Value])));
-                sortedRecordBatch.Add(sortedRecordId);
+                var chainRecord = chainRecords.Dequeue();
+                sortedRecordBatch.Add(new PreviousRecordIds(chainRecord));
+                foreach (var nextRecord in nextRecords[chainRecord.Id])
+                    chainRecords.Enqueue(nextRecord);
             }
-
-            // Chain heads are appended after any linked entries.
-            foreach (var autoId in firstId)
-            {
-                sortedRecordBatch.Add(new PreviousRecordIds(addRecordCommandInfos.First(x => x.Id == autoId.Key)));
-            }
-
-            // Reverses the collected order before it is mapped back to the infos.
-            sortedRecordBatch.Reverse();
 
             // Keeps the entries whose Id is in the batch and maps each back to its
             // AddRecordCommandInfo through Join, which keeps the order of sortedRecordBatch; Redo
@@ -100,13 +88,14 @@ namespace UndoRedoDatabase.AddCommands
                 nextRecordIds.Remove(nextRecordId);
                 nextRecordIds.Insert(nextRecordIds.Count, nextRecordId);
             }
-            for (var i = 0; i < _tableName.Count(); i++)
+            foreach (var addRecordCommandInfo in _addRecordCommandInfos)
             {
-                sumDeleteCmd.Add(_addRecordCommandInfos.Last().Record.GetPopulatedNewRecord());
+                sumDeleteCmd.Add(addRecordCommandInfo.Record.GetPopulatedNewRecord());
                 isNull.Add(Guid.Empty);
             }
             //Set Redo data
             var recordList = _addRecordCommandInfos.Select(record => record.Record).ToList();
+            DatabaseCommandList.AddRecordCommand(new DeleteRecordBulkCommand(recordList, _tableName).Redo);
 
             var undoredoDictionary = new Dictionary<string, dynamic>();
             // nameof yields the plain member names Act, SubAct, Component, SubComponent and

@@ -1,8 +1,9 @@
 /*
  * Removes one batch of records, all from a single table, and adds them back on undo. It works by
  * handing bulk delete or add operations to the shared DatabaseCommandList instead of running them
- * itself. Redo walks the batch's PreviousId chain from its head, raising the progress value at
- * each step, and then queues one more bulk delete of the whole batch. Undo queues a bulk add of
+ * itself. Redo walks the batch's PreviousId chain from its head, deleting one record and raising
+ * the progress value at each step, and then queues one more bulk delete of the whole batch for the
+ * records the walk did not reach. Undo queues a bulk add of
  * the same records and gives the table's command type its undo/redo data. DatabaseCommandList
  * reaches this command through SetDatabaseCommandList, which the list classes below call on each
  * child.
@@ -96,9 +97,10 @@ namespace UndoRedoDatabase.RemoveCommands
                     nextId = keyValuePair.Key;
 
                     var undoRedoDictionary = new Dictionary<string, dynamic>();
-                    // ToArray runs the projection at once, so undoRedoDictionary already holds the
-                    // first non-empty UndoRedoProperties when the check below reads it.
-                    var deleteRecordCommandInfos = _records.Select(rcrd =>
+                    // Only the record of this step is deleted. ToArray runs the projection at once,
+                    // so undoRedoDictionary already holds its UndoRedoProperties when the check
+                    // below reads it.
+                    var deleteRecordCommandInfos = _records.Where(rcrd => rcrd.Id == keyValuePair.Key).Select(rcrd =>
                     {
                         var recordCommandInfo = new DeleteRecordCommandInfo(rcrd, _tableName);
                         if (undoRedoDictionary.Count <= 0) undoRedoDictionary = recordCommandInfo.UndoRedoProperties;

@@ -3,7 +3,8 @@
  * one table at a time, and runs them as a single command. Either constructor groups its input by
  * table name and cuts each group's ids into consecutive slices. SetDatabaseCommandList passes the
  * shared command list down to every batch. Redo hands each batch's Redo to that list in creation
- * order, followed by this list's own Null command type. Undo does nothing at this level.
+ * order, followed by this list's own Null command type; Undo hands over each batch's Undo in
+ * reverse order.
  */
 using System;
 using System.Collections.Generic;
@@ -124,6 +125,13 @@ namespace UndoRedoDatabase.RemoveCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Undo()
         {
+            // Each batch's Undo is handed over in the reverse order of Redo, so later batches are
+            // reverted first.
+            for (var i = _commandList.Count - 1; i >= 0; i--)
+            {
+                DatabaseCommandList.AddRecordCommand(_commandList[i].Undo);
+            }
+            DatabaseCommandList.AddRecordCommand(CommandType().Undo);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,10 +5,8 @@
  */
 using System.Collections.Generic;
 using UndoRedoCore;
-using CaltabexCore.Interfaces;
 using CaltabexDatabase.Postgresql;
 using CaltabexCore.Interfaces.Records;
-using CaltabexDatabase.Postgresql.Session;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Mapping;

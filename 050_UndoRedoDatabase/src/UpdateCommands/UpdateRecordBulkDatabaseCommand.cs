@@ -2,18 +2,15 @@
  * Applies one bulk update of estimate records to a single table and reverses it. Both directions
  * pick a Salepoint the same way: the transaction of the owning command list when one is attached,
  * otherwise the dispatcher's production database. Redo hands the stored dictionary of record lists
- * to UpdateRecordBulkCommand. Undo builds a RecordIdDictionary from that same dictionary and runs
- * a bulk remove on the same table.
+ * to UpdateRecordBulkCommand and keeps the values it overwrote. Undo writes those old values back
+ * the same way.
  */
 using System;
 using System.Collections.Generic;
 using UndoRedoCore;
-using CaltabexCore;
-using CaltabexCore.Interfaces;
 using CaltabexDatabase.Postgresql.Estimate.Update;
 using CaltabexCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql;
-using CaltabexDatabase.Postgresql.Estimate.Delete;
 
 namespace UndoRedoDatabase.UpdateCommands
 {
@@ -26,6 +23,9 @@ namespace UndoRedoDatabase.UpdateCommands
 
         //новые значения, которые будут присвоены выбранной расценке по ключу. Если значение null, то это значит, что данная ячейка не должна быть изменена!!!
         IDictionary<Guid, List<IEstimateRecord>> _newRecordsValues;
+
+        //значения, которые Redo перезаписал; Undo возвращает их
+        IDictionary<Guid, List<IEstimateRecord>> _oldRecordsValues;
 
         private readonly string _tableName;
 
@@ -70,7 +70,7 @@ namespace UndoRedoDatabase.UpdateCommands
                 updateCommand.TableName = _tableName;
                 updateCommand.NewValues = _newRecordsValues;
 
-                var result = updateCommand.Execute(session);
+                _oldRecordsValues = updateCommand.Execute(session);
 
             }
         }
@@ -89,12 +89,12 @@ namespace UndoRedoDatabase.UpdateCommands
 
             using (CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession session = new CaltabexDatabase.Postgresql.Mapping.CnpDatabaseSession(salepoint))
             {
-                // Undo deletes the rows identified by the same dictionary Redo wrote, rather than
-                // writing earlier values back.
-                RemoveRecordBulkCommandFromTable deleteCommand = new RemoveRecordBulkCommandFromTable(_tableName,
-                    new RecordIdDictionary<IDictionary<Guid, List<Guid>>>(_newRecordsValues));
+                // Undo writes back the values that Redo overwrote.
+                UpdateRecordBulkCommand updateCommand = new UpdateRecordBulkCommand();
+                updateCommand.TableName = _tableName;
+                updateCommand.NewValues = _oldRecordsValues;
 
-                var result = deleteCommand.Execute(session);
+                var result = updateCommand.Execute(session);
             }
         }
 

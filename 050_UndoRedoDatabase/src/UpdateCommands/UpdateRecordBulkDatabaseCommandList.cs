@@ -8,10 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UndoRedoCore;
-using CaltabexCore.Interfaces;
 using CaltabexCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql;
-using CaltabexDatabase.Postgresql.Session;
 
 namespace UndoRedoDatabase.UpdateCommands
 {

@@ -5,7 +5,6 @@
  */
 namespace EvroNix.EstimateLocal.Columns
 {
-    using Helpers;
 
     using System;
     using System.Xml.Serialization;
@@ -22,9 +21,10 @@ namespace EvroNix.EstimateLocal.Columns
         [DataMember]
         public bool Visible
         {
-            get { return true; }
-            set { ; }
+            get { return _visible; }
+            set { _visible = value; }
         }
+        bool _visible = true;
 
         /// <summary>
         /// DataMember on these private fields makes the DataContract serializer write them despite
@@ -42,13 +42,13 @@ namespace EvroNix.EstimateLocal.Columns
 
         public DataGridLength Width
         {
-            get { return default(DataGridLength); }
-            set { ; }
+            get { return new DataGridLength(_value, _type, _desiredValue, _displayValue); }
+            set { _value = value.Value; _type = value.UnitType; _desiredValue = value.DesiredValue; _displayValue = value.DisplayValue; }
         }
 
 
         public ColumnInfo(){ }
-        public ColumnInfo(double width){}
+        public ColumnInfo(double width){ Width = new DataGridLength(width); }
         
     }
     public static class DraraLixColumnsSerializer
@@ -65,15 +65,15 @@ namespace EvroNix.EstimateLocal.Columns
             LocalEstimateColumnsInfos.Deserialise();
         }
 
-        static string Folder => null;
+        static string Folder => Configurator.ConfiguratorSettingsList.DefaultXmlPath;
 
-        static string FileName => null;
+        static string FileName => "LocalEstimateColumns.xml";
 
         /// <summary>
         /// Assigned only by the static constructor.
         /// </summary>
-        public static IColumnInfoDictionary LocalEstimateColumnsInfos { get => null; private set { } }
+        public static IColumnInfoDictionary LocalEstimateColumnsInfos { get; private set; }
 
-        public static string LocalEstimateFilePath { get => null; private set { } }
+        public static string LocalEstimateFilePath { get; private set; }
 }
 }

@@ -3,9 +3,13 @@
  * table, so that settings code can find a column's stored configuration by key. Every key is a
  * static auto-property with a private setter. Code anywhere can read a key, but only code inside
  * the declaring nested class can assign it. One value per property is shared by all readers in the
- * process. Because Guid is a value type, each read hands back a copy that compares by value.
+ * process. Because Guid is a value type, each read hands back a copy that compares by value. Each
+ * nested class's static constructor gives its keys their fixed values.
  */
 using System;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace EvroNix.EstimateLocal.Columns
 {
@@ -16,12 +20,29 @@ namespace EvroNix.EstimateLocal.Columns
   public static class KnownColumnsGuids
   {
     /// <summary>
+    /// Gives every key of a group a fixed value: a Guid made from the SHA-1 hash of the group's
+    /// and the key's names, the same in every run and different for every key.
+    /// </summary>
+    private static void Assign(Type group)
+    {
+      using (var sha1 = SHA1.Create())
+        foreach (var key in group.GetProperties(BindingFlags.Public | BindingFlags.Static))
+        {
+          var hash = sha1.ComputeHash(Encoding.UTF8.GetBytes(group.Name + "." + key.Name));
+          Array.Resize(ref hash, 16);
+          key.SetValue(null, new Guid(hash));
+        }
+    }
+
+    /// <summary>
     /// Columns that other tables also have, such as Image, Code, Name and Unit, are declared again
     /// here rather than reused, so SourcebookColumnGuids.Code and BasicAndIndexes.Code are separate
     /// properties and code must pick the group that matches its table.
     /// </summary>
     public static class SourcebookColumnGuids
     {
+      static SourcebookColumnGuids() { Assign(typeof(SourcebookColumnGuids)); }
+
       /// <summary>
       /// The private setter makes the compiler reject any assignment from outside
       /// SourcebookColumnGuids, even from the enclosing KnownColumnsGuids, so a key in this group
@@ -109,6 +130,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class BasicAndIndexes
     {
+      static BasicAndIndexes() { Assign(typeof(BasicAndIndexes)); }
+
       public static Guid Image { get; private set; }
       public static Guid PlusMinus { get; private set; }
       public static Guid Npp { get; private set; }
@@ -145,6 +168,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class Resource
     {
+      static Resource() { Assign(typeof(Resource)); }
+
       public static Guid Image { get; private set; }
       public static Guid PlusMinus { get; private set; }
       public static Guid Npp { get; private set; }
@@ -170,6 +195,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class LetterRCommon
     {
+      static LetterRCommon() { Assign(typeof(LetterRCommon)); }
+
       public static Guid Image { get; private set; }
       public static Guid ReplaceImage { get; private set; }
       public static Guid Code { get; private set; }
@@ -192,6 +219,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class LetterRElectro
     {
+      static LetterRElectro() { Assign(typeof(LetterRElectro)); }
+
       public static Guid PowerConsumption { get; private set; }
     }
 
@@ -202,6 +231,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class ActCommon
     {
+      static ActCommon() { Assign(typeof(ActCommon)); }
+
       public static Guid Image { get; private set; }
       public static Guid PlusMinus { get; private set; }
       public static Guid Npp { get; private set; }
@@ -232,11 +263,15 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class ActBasickAndIndexes
     {
+      static ActBasickAndIndexes() { Assign(typeof(ActBasickAndIndexes)); }
+
       public static Guid DirectCostUnit { get; private set; }
     }
 
     public static class ActResource
     {
+      static ActResource() { Assign(typeof(ActResource)); }
+
       public static Guid VolumeByOne { get; private set; }
       public static Guid CostUnit { get; private set; }
     }
@@ -247,6 +282,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class TransportReferences
     {
+      static TransportReferences() { Assign(typeof(TransportReferences)); }
+
       public static Guid Image { get; private set; }
       public static Guid Code { get; private set; }
       public static Guid Name { get; private set; }
@@ -261,6 +298,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class TransportPlan
     {
+      static TransportPlan() { Assign(typeof(TransportPlan)); }
+
       public static Guid Npp { get; private set; }
       public static Guid Image { get; private set; }
       public static Guid Code { get; private set; }
@@ -279,6 +318,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class ResourceStatement
     {
+      static ResourceStatement() { Assign(typeof(ResourceStatement)); }
+
       public static Guid Npp { get; private set; }
       public static Guid Image { get; private set; }
       public static Guid Code { get; private set; }
@@ -307,6 +348,8 @@ namespace EvroNix.EstimateLocal.Columns
     /// </summary>
     public static class ResourceStatementAverage
     {
+      static ResourceStatementAverage() { Assign(typeof(ResourceStatementAverage)); }
+
       public static Guid Npp { get; private set; }
       public static Guid Image { get; private set; }
       public static Guid Code { get; private set; }

@@ -4,12 +4,14 @@
  * default XML folder to a fixed file name. It then creates an SDictionary bound to that path and
  * calls Deserialise on it at once. SDictionary wraps a Guid-to-ColumnInfo dictionary and forwards
  * the IDictionary members to it. It reads and writes itself with DataContractSerializer, and falls
- * back to an empty dictionary when the file holds another format version or cannot be parsed.
+ * back to an empty dictionary when the file is missing, holds another format version or cannot be
+ * parsed.
  * Saving happens only when a caller invokes Serialise on ColumnsInfos.
  */
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
 using EvroNix.Configurator;
@@ -43,9 +45,9 @@ namespace EvroNix.EstimateLocal.Columns
 			FullFilePath = Folder + FileName;
 			ColumnsInfos = new SDictionary(FullFilePath);
 
-            // Loading runs inside the static constructor. Any exception it rethrows, such as a
-            // missing file, reaches the first caller wrapped in a TypeInitializationException, and
-            // the class stays unusable for the rest of the process.
+            // Loading runs inside the static constructor. Any exception it rethrows reaches the
+            // first caller wrapped in a TypeInitializationException, and the class stays unusable
+            // for the rest of the process; a missing file only leaves the columns empty.
             ColumnsInfos.Deserialise();
 		}
 
@@ -185,9 +187,7 @@ namespace EvroNix.EstimateLocal.Columns
 		}
 		private static string FileName
 		{
-			// This is the same file name that RscAircraftDataGridColumnsSerializer uses, so both
-			// classes load from and save to one path.
-			get { return "EstimateDataGridColumnsSerializer.xml"; }
+			get { return "RscTransportationPlanColumns.xml"; }
 		}
 
 		public static IColumnInfoDictionary ColumnsInfos { get; private set; }
@@ -359,7 +359,6 @@ namespace EvroNix.EstimateLocal.Columns
 		// ReSharper disable once RedundantAssignment
 		public void Serialise()
 		{
-			AddIfNotExist(Guid.NewGuid(), null);
 			// Stamps the current format version so that the next Deserialise accepts this file.
 			_version = FormatVersion;
 
@@ -383,6 +382,12 @@ namespace EvroNix.EstimateLocal.Columns
 			DataContractSerializer dc = new DataContractSerializer(GetType(), KnownTypes);
 			try
 			{
+				// Before the first save there is no file: the columns start empty.
+				if (!File.Exists(_serializePath))
+				{
+					InitDefaultColumns();
+					return;
+				}
 				using (XmlReader xr = XmlReader.Create(_serializePath))
 				{
 					dic = (SDictionary)dc.ReadObject(xr, true);
@@ -417,8 +422,8 @@ namespace EvroNix.EstimateLocal.Columns
 			}
 			catch (Exception ex)
 			{
-				// Everything else, including a missing file or folder reported by
-				// XmlReader.Create, is logged as fatal and rethrown to the caller.
+				// Everything else, such as an unreadable file, is logged as fatal and rethrown to
+				// the caller.
 				Log.Fatal(ex.Message);
 				throw;
 			}

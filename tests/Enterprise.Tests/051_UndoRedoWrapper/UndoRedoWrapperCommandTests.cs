@@ -1,0 +1,94 @@
+// Tests of the wrapper commands of 051_UndoRedoWrapper: a model change and its database change run
+// and revert as one step on the PostgreSQL command list; a view change runs its redraw.
+using System;
+using System.Collections.Generic;
+using Npgsql;
+using UndoRedoCore;
+using UndoRedoDatabase;
+using UndoRedoWrapper;
+using UndoRedoWrapper.Helper;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class UndoRedoWrapperCommandTests
+    {
+        class ModelAddCommand : IUndoRedoCommand
+        {
+            readonly List<int> _model; readonly int _value;
+            public ModelAddCommand(List<int> model, int value) { _model = model; _value = value; }
+            public void Redo() { _model.Add(_value); }
+            public void Undo() { _model.Remove(_value); }
+            public UndoRedoCommandType CommandType() { return UndoRedoCommandType.Null; }
+            public void RemoveAllActCommands() { }
+            public void SetPostprocessingAction(Action postprocessingAction) { }
+        }
+
+        class DatabaseAddCommand : UndoRedoDatabaseCommand<NpgsqlTransaction>
+        {
+            readonly int _value;
+            public DatabaseAddCommand(int value) { _value = value; }
+            public override void Redo() { Run("INSERT INTO t051 (v) VALUES (@v)"); }
+            public override void Undo() { Run("DELETE FROM t051 WHERE v = @v"); }
+            void Run(string sql)
+            {
+                var transaction = DatabaseCommandList.GetTransaction();
+                var command = new NpgsqlCommand(sql, transaction.Connection, transaction);
+                command.Parameters.AddWithValue("v", _value);
+                command.ExecuteNonQuery();
+            }
+            public override UndoRedoCommandType CommandType() { return UndoRedoCommandType.UpdateRecords; }
+            public override void RemoveAllActCommands() { }
+        }
+
+        class AddValueWrapperCommand : UndoRedoWrapperCommand<NpgsqlTransaction>
+        {
+            readonly List<int> _model; readonly int _value;
+            public AddValueWrapperCommand(List<int> model, int value) : base(null, "add") { _model = model; _value = value; }
+            protected override void Init(out IUndoRedoCommand modelCommand, out IUndoRedoDatabaseCommand<NpgsqlTransaction> databaseCommand)
+            {
+                modelCommand = new ModelAddCommand(_model, _value);
+                databaseCommand = new DatabaseAddCommand(_value);
+            }
+        }
+
+        static long Count(UndoRedoDatabaseCommandList list)
+        {
+            Assert.True(list.Synchronize());
+            return (long)new NpgsqlCommand("SELECT count(*) FROM t051", list.GetConnection(), list.GetTransaction()).ExecuteScalar();
+        }
+
+        [Fact]
+        public void WrapperRunsAndRevertsModelAndDatabaseTogether()
+        {
+            var model = new List<int>();
+            using (var list = new UndoRedoDatabaseCommandList(Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
+                       ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test"))
+            {
+                new NpgsqlCommand("CREATE TEMP TABLE t051 (v int)", list.GetConnection(), list.GetTransaction()).ExecuteNonQuery();
+                var wrapper = new AddValueWrapperCommand(model, 7);
+
+                list.Add(wrapper, true);
+                Assert.Equal(1, Count(list));
+                Assert.Equal(new[] { 7 }, model);
+                Assert.Equal(UndoRedoCommandType.UpdateRecords, wrapper.CommandType());
+
+                list.Undo();
+                Assert.Equal(0, Count(list));
+                Assert.Empty(model);
+            }
+        }
+
+        [Fact]
+        public void ViewChangeRunsItsPostprocessingOnRedoAndUndo()
+        {
+            var redraws = 0;
+            var command = new ChangeViewUndoRedoWrapperCommand(() => redraws++, "view");
+
+            command.Redo();
+            command.Undo();
+
+            Assert.Equal(2, redraws);
+        }
+    }
+}
