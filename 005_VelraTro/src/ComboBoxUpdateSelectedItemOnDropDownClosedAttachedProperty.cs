@@ -1,10 +1,12 @@
 /*
- * An attached boolean for ComboBox elements. Only the static setter changes the DropDownClosed
- * subscription: true adds the handler and false removes it.
+ * An attached boolean for ComboBox elements. Its change callback changes the DropDownClosed
+ * subscription: true adds the handler and false removes it. On closing the drop-down the handler
+ * writes the selected item to the source of its binding.
  */
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 
 namespace VelraTro
 {
@@ -15,17 +17,20 @@ namespace VelraTro
 				"UpdateSelectedItemOnDropDownClosed", 
 				typeof(bool), 
 				typeof(ComboBoxUpdateSelectedItemOnDropDownClosedAttachedProperty),
-				new PropertyMetadata(false));
+				new PropertyMetadata(false, OnUpdateSelectedItemOnDropDownClosedChanged));
 
-		/// <summary>
-		/// The cast throws InvalidCastException for anything that is not a ComboBox. Passing true
-		/// twice adds the handler twice. A value applied through SetValue, a style or a binding
-		/// stores the flag but leaves the subscription as it was.
-		/// </summary>
 		public static void SetUpdateSelectedItemOnDropDownClosed(DependencyObject element, bool value)
 		{
 			element.SetValue(UpdateSelectedItemOnDropDownClosedProperty, value);
-			if (value)
+		}
+
+		/// <summary>
+		/// Runs for a value set from code, XAML, a style or a binding alike. The cast throws
+		/// InvalidCastException for anything that is not a ComboBox.
+		/// </summary>
+		private static void OnUpdateSelectedItemOnDropDownClosedChanged(DependencyObject element, DependencyPropertyChangedEventArgs e)
+		{
+			if ((bool)e.NewValue)
 				((ComboBox)element).DropDownClosed += ComboBox_DropDownClosed;
 			else
 				((ComboBox)element).DropDownClosed -= ComboBox_DropDownClosed;
@@ -33,6 +38,7 @@ namespace VelraTro
 
 		private static void ComboBox_DropDownClosed(object sender, EventArgs e)
 		{
+			((ComboBox)sender).GetBindingExpression(Selector.SelectedItemProperty)?.UpdateSource();
 		}
 
 		public static bool GetUpdateSelectedItemOnDropDownClosed(DependencyObject element)

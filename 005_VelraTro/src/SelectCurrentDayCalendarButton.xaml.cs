@@ -1,6 +1,7 @@
 /*
  * A button whose template holds a Calendar part named "Calendar". OnApplyTemplate caches that
- * part, and each click on an enabled button sets the calendar's selected date to today.
+ * part, and each click on an enabled button sets the calendar's selected date to today. Once loaded,
+ * the button gives the calendar the focus.
  */
 using System;
 using System.Windows;
@@ -16,6 +17,12 @@ namespace VelraTro
 		static SelectCurrentDayCalendarButton()
 		{
 			DefaultStyleKeyProperty.OverrideMetadata(typeof(SelectCurrentDayCalendarButton), new FrameworkPropertyMetadata(typeof(SelectCurrentDayCalendarButton)));
+		}
+
+		public SelectCurrentDayCalendarButton()
+		{
+			InitializeComponent();
+			Loaded += OnLoaded;
 		}
 
 		private Calendar Calendar {
@@ -34,7 +41,7 @@ namespace VelraTro
 
 		private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
 		{
-			calendar.Focus();
+			calendar?.Focus();
 		}
 
 		bool IsDisabled => IsEnabled == false;

@@ -30,15 +30,14 @@ namespace VelraTro
 			// Находим в тексте, в скобках (сочетание клавиш), например: Вырезать (Ctrl+X)
 			int start = text.IndexOf("(");
 			int end = text.LastIndexOf(")");
-			if (start == -1 || end == -1)
-				return string.Empty;
+			if (start == -1 || end < start)
+				return toolipText;
 			// For "Cut (Ctrl+X)", start is 4 and end is 11, so the length is 8 and the part taken
 			// is "(Ctrl+X)".
 			string gestureText = text.Substring(start, end - start + 1);
 			if (gestureText == string.Empty)
 				return string.Empty;
-			// Text with no parentheses makes the method return an empty string, so the tooltip is
-			// dropped entirely rather than shown without a shortcut.
+			// Text with no bracketed shortcut leaves the tooltip as it is.
 			return $"{toolipText} {gestureText}";
 		}
 
@@ -49,7 +48,9 @@ namespace VelraTro
 				return text;
 			else
 			{
-				int end = text.IndexOf(")");
+				int end = text.LastIndexOf(")");
+				if (end < start)
+					return text;
 				string gestureText = text.Substring(start, end - start + 1);
 				// For "Cut (Ctrl+X)" the bracketed part becomes a space and the trailing space is
 				// trimmed, giving "Cut".

@@ -1,12 +1,13 @@
 /*
- * A value converter declared for VmPrintServer-to-ImageSource bindings. Convert ignores its
- * arguments and returns null for every input. ConvertBack throws NotSupportedException, so a
- * binding that writes back from target to source fails.
+ * A value converter declared for VmPrintServer-to-ImageSource bindings. Convert returns the icon of
+ * the print server from this assembly's Images folder, and null for anything else. ConvertBack
+ * throws NotSupportedException, so a binding that writes back from target to source fails.
  */
 using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 
 namespace VelraTro
 {
@@ -28,7 +29,9 @@ namespace VelraTro
 		/// <returns> Иконка для сервера печати </returns>
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			return null;
+			if (!(value is VmPrintServer))
+				return null;
+			return new BitmapImage(new Uri("pack://application:,,,/VelraTro;component/Images/PrintServer" + value + ".png"));
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter,

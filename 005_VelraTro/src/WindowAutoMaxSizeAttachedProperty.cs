@@ -1,3 +1,9 @@
+/*
+ * An attached boolean for windows: while it is true the window is kept within the screen's working
+ * area. Once loaded its maximum size is the working area, and after each resize it is moved back
+ * inside that area.
+ */
+using System;
 using System.Windows;
 
 namespace VelraTro
@@ -17,12 +23,25 @@ namespace VelraTro
 		}
 
 		/// <summary>
-		/// The body is empty, so setting AutoMaxSize only stores the value and changes nothing else
-		/// on the window.
+		/// True subscribes the window's Loaded and SizeChanged, false unsubscribes them; anything
+		/// that is not a window is left alone.
 		/// </summary>
 		private static void PropertyChangedCallback(DependencyObject dependencyObject,
 			DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
 		{
+			var window = dependencyObject as Window;
+			if (window == null)
+				return;
+			if ((bool)dependencyPropertyChangedEventArgs.NewValue)
+			{
+				window.Loaded += WindowOnLoaded;
+				window.SizeChanged += WindowOnSizeChanged;
+			}
+			else
+			{
+				window.Loaded -= WindowOnLoaded;
+				window.SizeChanged -= WindowOnSizeChanged;
+			}
 		}
 
 		public static void SetAutoMaxSize(DependencyObject element, bool value)
@@ -32,10 +51,22 @@ namespace VelraTro
 		
 		private static void WindowOnSizeChanged(object sender, SizeChangedEventArgs sizeChangedEventArgs)
 		{
+			var window = (Window)sender;
+			var workArea = SystemParameters.WorkArea;
+			if (window.WindowState != WindowState.Normal)
+				return;
+			if (window.Left + window.ActualWidth > workArea.Right)
+				window.Left = Math.Max(workArea.Left, workArea.Right - window.ActualWidth);
+			if (window.Top + window.ActualHeight > workArea.Bottom)
+				window.Top = Math.Max(workArea.Top, workArea.Bottom - window.ActualHeight);
 		}
 		
 		private static void WindowOnLoaded(object sender, RoutedEventArgs routedEventArgs)
 		{
+			var window = (Window)sender;
+			window.MaxWidth = SystemParameters.WorkArea.Width;
+			window.MaxHeight = SystemParameters.WorkArea.Height;
+			WindowOnSizeChanged(sender, null);
 		}
 		
 		/// <summary>

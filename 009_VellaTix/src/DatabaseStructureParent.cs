@@ -53,6 +53,7 @@ namespace VellaTix
             }
             set
             {
+                LI_INDEX_ITEM_2_ = value;
             }
         }
 
@@ -67,6 +68,7 @@ namespace VellaTix
             }
             set
             {
+                LI_INDEX_CODE_2_ = value;
             }
         }
 
@@ -85,6 +87,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_ = value;
             }
         }
 
@@ -98,6 +101,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_B_ = value;
             }
         }
 
@@ -112,6 +116,7 @@ namespace VellaTix
             }
             set
             {
+                C_PATH_ = value;
             }
         }
 
@@ -125,6 +130,7 @@ namespace VellaTix
             }
             set
             {
+                C_TP_ = value;
             }
         }
 
@@ -138,6 +144,7 @@ namespace VellaTix
             }
             set
             {
+                C_PATH_LIST_ = value;
             }
         }
 
@@ -161,6 +168,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_ = value;
             }
         }
 
@@ -174,6 +182,7 @@ namespace VellaTix
             }
             set
             {
+                C_PATH_ = value;
             }
         }
 
@@ -196,6 +205,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_ = value;
             }
         }
 
@@ -209,6 +219,7 @@ namespace VellaTix
             }
             set
             {
+                C_PATH_ = value;
             }
         }
 
@@ -223,16 +234,17 @@ namespace VellaTix
             }
             set
             {
+                PriceList_ = value;
             }
         }
 
         /// <summary>
         /// Unlike PriceList, which is a single slot, this takes an id, so callers ask for a prices
-        /// table per Guid; it returns null for every id, so callers must handle null.
+        /// table per Guid; each price list has its own table, named with the id's suffix.
         /// </summary>
         public IDatabaseStructureTable GetPricesTable(Guid id)
         {
-            return null;
+            return Schemas.StructureBuilder.TableById(this, typeof(Architecture.Agregator.DbClassificator.ClassificatorPrices), id);
         }
     }
 
@@ -253,6 +265,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_ = value;
             }
         }
 
@@ -270,15 +283,16 @@ namespace VellaTix
             }
             set
             {
+                LI_TRANSPORTSHEMA_LIST_ = value;
             }
         }
 
         /// <summary>
-        /// Returns null for any id, so callers must check the result before use.
+        /// One map table per id, named with the id's suffix.
         /// </summary>
         public IDatabaseStructureTable ShemaPath(Guid id)
         {
-            return null;
+            return Schemas.StructureBuilder.TableById(this, typeof(Architecture.Agregator.DbTransportShema.ShemaPath), id);
         }
     }
 
@@ -300,6 +314,7 @@ namespace VellaTix
             }
             set
             {
+                LI_ALTER_VERSION_ = value;
             }
         }
 
@@ -313,28 +328,30 @@ namespace VellaTix
             }
             set
             {
+                LI_TRANSPORTATION_LIST_ = value;
             }
         }
 
         /// <summary>
-        /// Both per-id accessors in this class return null for any id, so callers must check the
-        /// result before use.
+        /// Both per-id accessors in this class give the table of that id, named with the id's
+        /// suffix.
         /// </summary>
         public IDatabaseStructureTable TransportationPath(Guid id)
         {
-            return null;
+            return Schemas.StructureBuilder.TableById(this, typeof(Architecture.Agregator.DbTransportation.TransportationPath), id);
         }
 
         public IDatabaseStructureTable TransportationCost(Guid id)
         {
-            return null;
+            return Schemas.StructureBuilder.TableById(this, typeof(Architecture.Agregator.DbTransportation.TransportationCost), id);
         }
     }
 
 
     /// <summary>
     /// Bundles five field slots with the TableParent they belong to; the slots stay null until
-    /// assigned, since the constructor sets only TableParent.
+    /// assigned, since the constructor sets only TableParent (StructureBuilder adds them as
+    /// columns of that table).
     /// </summary>
     internal class Alvovio2011AcceleratorHelperFields
     {
@@ -356,7 +373,7 @@ namespace VellaTix
     /// <summary>
     /// Wraps one registered table together with the schema version that introduced it.
     /// </summary>
-    internal class TableParent
+    internal partial class TableParent
     {
         internal IDatabaseStructureTable Table;
         /// <summary>

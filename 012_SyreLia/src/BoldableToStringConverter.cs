@@ -1,6 +1,6 @@
 /*
- * Declares the converter for the bold state. It adds no members of its own and takes all of its
- * behavior from OneWayBooleanToStringConverter.
+ * Declares the converter for the bold state. It only passes its captions (true: the row can be made
+ * bold) to OneWayBooleanToStringConverter, which does the conversion.
  */
 using System.Windows.Data;
 
@@ -9,5 +9,9 @@ namespace SyreLia
     [ValueConversion(typeof(bool), typeof(string))]
     public class BoldableToStringConverter : OneWayBooleanToStringConverter
     {
+        public BoldableToStringConverter()
+            : base("Выделить жирным", "Снять выделение жирным", "Выделить жирным")
+        {
+        }
     }
 }

@@ -11,5 +11,10 @@ namespace SyreLia
     {
         public const string Fixed = "Фиксировать цену (только ресурсы)";
         public const string Unfixed = "Снять фиксацию цены";
+
+        public CostFixableToMenuStringConverter()
+            : base(Fixed, Unfixed, Fixed)
+        {
+        }
     }
 }

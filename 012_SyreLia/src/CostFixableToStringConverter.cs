@@ -11,5 +11,10 @@ namespace SyreLia
     {
         public const string Fixed = "Фиксировать цену";
         public const string Unfixed = "Снять фиксацию цены";
+
+        public CostFixableToStringConverter()
+            : base(Fixed, Unfixed, Fixed)
+        {
+        }
     }
 }

@@ -11,5 +11,10 @@ namespace SyreLia
     {
         public const string Fixed = "Фиксировать строку";
         public const string Unfixed = "Снять фиксацию строки";
+
+        public FixableToStringConverter()
+            : base(Fixed, Unfixed, Fixed)
+        {
+        }
     }
 }

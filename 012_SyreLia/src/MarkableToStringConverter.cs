@@ -1,6 +1,6 @@
 /*
- * Declares the converter for the mark state. It adds no members and takes all of its behavior from
- * OneWayBooleanToStringConverter.
+ * Declares the converter for the mark state. It only passes its captions (true: the row can be
+ * marked) to OneWayBooleanToStringConverter, which does the conversion.
  */
 using System.Windows.Data;
 
@@ -9,5 +9,9 @@ namespace SyreLia
     [ValueConversion(typeof(bool), typeof(string))]
     public class MarkableToStringConverter : OneWayBooleanToStringConverter
     {
+        public MarkableToStringConverter()
+            : base("Отметить", "Снять отметку", "Отметить")
+        {
+        }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Serves as the abstract base for the caption converters. Each subclass passes a text for true, a
- * text for false and a default text to the protected constructor.
+ * text for false and a default text to the protected constructor. Convert gives the text for a
+ * bool and the default text for anything else (a null bool? included); it does not convert back.
  */
 using System;
 using System.Globalization;
@@ -23,13 +24,18 @@ namespace SyreLia
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected OneWayBooleanToStringConverter(string trueValue, string falseValue, string defaultValue)
         {
+            _trueValue = trueValue;
+            _falseValue = falseValue;
+            _defaultValue = defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         
         {
-            return null;
+            if (value is bool)
+                return (bool)value ? _trueValue : _falseValue;
+            return _defaultValue;
         }
 
         /// <summary>
@@ -40,7 +46,7 @@ namespace SyreLia
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return Binding.DoNothing;
         }
     }
 }

@@ -35,13 +35,14 @@ namespace ConvertTypesFromDB
                        !(val.GetType() == typeof(System.Int64))) )
 						return Convert.ToInt32(val); 
 
-					// Parsing uses the current culture, so the string "2.5" parses as Single 2.5
-					// and then becomes 2 by the same rounding.
-					if (System.Single.TryParse(val.ToString(), out Single result))
-						return Convert.ToInt32(result);
-
+					// Parsing uses the current culture, so the string "2.5" parses as Decimal 2.5
+					// and then becomes 2 by the same rounding. Decimal is tried before Single, which
+					// keeps only about 7 digits.
 					if (System.Decimal.TryParse(val.ToString(), out Decimal result1))
 						return Convert.ToInt32(result1);
+
+					if (System.Single.TryParse(val.ToString(), out Single result))
+						return Convert.ToInt32(result);
 
 					if (System.Double.TryParse(val.ToString(), out Double result2))
 						return Convert.ToInt32(result2);
@@ -68,14 +69,13 @@ namespace ConvertTypesFromDB
                     !(val.GetType() == typeof(System.Int64))) )
 						return Convert.ToDouble(val); 
 
-					if (Single.TryParse(val.ToString(), out Single result))
-						return Convert.ToDouble(result);
-
 					if (Decimal.TryParse(val.ToString(), out Decimal result1))
 						return Convert.ToDouble(result1);
 
-					// The last parser here is Int32, not Double as in the other numeric methods.
-					if (Int32.TryParse(val.ToString(), out Int32 result2))
+					if (Single.TryParse(val.ToString(), out Single result))
+						return Convert.ToDouble(result);
+
+					if (Double.TryParse(val.ToString(), out Double result2))
 						return Convert.ToDouble(result2);
 
 					// Unparseable text that is not empty throws, while empty text gives 0.
@@ -106,11 +106,11 @@ namespace ConvertTypesFromDB
                 !(val.GetType() == typeof(System.Int64))) )
 					return Convert.ToString(val); 
 
-				if (Single.TryParse(val.ToString(), out Single result))
-					return Convert.ToString(result);
-
 				if (Decimal.TryParse(val.ToString(), out Decimal result1))
 					return Convert.ToString(result1);
+
+				if (Single.TryParse(val.ToString(), out Single result))
+					return Convert.ToString(result);
 
 				if (Double.TryParse(val.ToString(), out Double result2))
 					return Convert.ToString(result2);
@@ -143,17 +143,17 @@ namespace ConvertTypesFromDB
 				if (val == null || val == System.DBNull.Value) return 0;
 
 				// Here Int32 is the excluded primitive, so a boxed int takes the parsing path: 7
-				// becomes the text "7", parses as Single 7 and returns 7.
+				// becomes the text "7", parses as Decimal 7 and returns 7.
 				if (val is System.Int64 
 				|| (val.GetType().IsPrimitive && 
                 !(val.GetType() == typeof(System.Int32))) )
 					return System.Convert.ToInt64(val); 
 
-				if (Single.TryParse(val.ToString(), out Single result))
-					return System.Convert.ToInt64(result);
-
 				if (Decimal.TryParse(val.ToString(), out Decimal result1))
 					return System.Convert.ToInt64(result1);
+
+				if (Single.TryParse(val.ToString(), out Single result))
+					return System.Convert.ToInt64(result);
 
 				if (Double.TryParse(val.ToString(), out Double result2))
 					return System.Convert.ToInt64(result2);

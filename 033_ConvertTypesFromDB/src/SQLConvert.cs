@@ -40,10 +40,10 @@ namespace ConvertTypesFromDB
 		/// </summary>
         public static string ToSQLServerString(DateTime date)
 		{
-			string separador = "#";
-			// Parts are not zero-padded and the time of day is dropped, so DateTime.MinValue gives
-			// 1#1#1.
-			string fecha = date.Year.ToString() + separador + date.Month.ToString() + separador + date.Day.ToString();
+			string separador = "";
+			// yyyyMMdd, the one form SQL Server reads alike under every DATEFORMAT; the time of day
+			// is dropped, so DateTime.MinValue gives 00010101.
+			string fecha = date.Year.ToString("0000") + separador + date.Month.ToString("00") + separador + date.Day.ToString("00");
 			return fecha;
 		}
 

@@ -442,17 +442,16 @@ namespace FenroTro.DaConfig
                         }
                         else
                         {
-                            // DecodeName leaves text without _xHHHH_ patterns unchanged, but turns
-                            // any such pattern into its character, e.g. a_x0020_b is read as a b.
-                            item.__value = XmlConvert.DecodeName(val);
+                            // Written raw as CDATA, so read back as it stands.
+                            item.__value = val;
                         }
                         break;
                     }
                 case ConfigType.QueueStrings:
                     {
-                        // Entries are enqueued into the object already held in __value, which
-                        // right after construction is the very Queue passed as the default, so
-                        // loaded entries are appended after anything that queue already holds.
+                        // The stored entries replace the default in a Queue of their own, so Save
+                        // no longer takes the loaded queue for the default and drops it.
+                        item.__value = new Queue<String>();
                         Boolean cmp = reader.MoveToFirstChild();
                         while (cmp)
                         {
@@ -461,7 +460,7 @@ namespace FenroTro.DaConfig
                             // in the name.
                             if (reader.Name.IndexOf(XmlConst.xmlItem) == 0)
                             {
-                                ((Queue<String>)item.__value).Enqueue(XmlConvert.DecodeName(reader.Value));
+                                ((Queue<String>)item.__value).Enqueue(reader.Value);
                             }
                             // MoveToNext moves among siblings only, so content nested inside an
                             // Item child is never visited as a separate entry.

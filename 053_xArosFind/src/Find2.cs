@@ -17,10 +17,8 @@ using ZalviRix.Find;
 using EvtaVo.Data;
 
 using FenroTro.DaData;
-using FenroTro.DaWin;
 using Logger;
 
-using DaNet25f.Windows;
 using DaNetAros;
 
 namespace xArosFind

@@ -12,7 +12,7 @@ namespace xArosFind
 
         public FindFilter(EnumDocumentFilter filter)
         {
-
+            Filter = filter;
         }
     }
 }
