@@ -4,11 +4,7 @@
  * Guid, so one structure can describe any number of lists.
  */
 using System;
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 
 namespace VellaTix
 {

@@ -2,11 +2,7 @@
  * Describes the codificator database as two get-only table properties on top of
  * IDatabaseStructure; unlike the classifier structure, it has no price lists and no per-id tables.
  */
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 
 namespace VellaTix
 {

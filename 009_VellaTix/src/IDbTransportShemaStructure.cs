@@ -3,11 +3,7 @@
  * scheme, its own table obtained by Guid. System is imported only for that Guid parameter.
  */
 using System;
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 
 namespace VellaTix
 {

@@ -3,11 +3,7 @@
  * and cost tables that are each looked up per transportation by a Guid id.
  */
 using System;
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 
 namespace VellaTix
 {

@@ -1,5 +1,6 @@
-// Stands in for the missing DaNet25f library: the connection to the reference database ({$schema} is
-// its schema) and the loading of DbSets from its tables.
+// Stands in for the missing DaNet25f library: the connection to the program's own database (reference
+// tables REF_*, LI_*, INDEXES..., agreements; {$schema} is their schema) and the loading of DbSets
+// from its tables.
 using System.Data;
 using FenroTro.DaData;
 
@@ -7,8 +8,8 @@ namespace DaNet25f.Data
 {
     public static class SQLTools
     {
-        /// <summary>The open connection to the reference database.</summary>
-        public static IConnectionCover Connection { get; set; }
+        /// <summary>The open connection to the program's database (a FenroTro.DaData cover, not this namespace's year-database cover).</summary>
+        public static FenroTro.DaData.IConnectionCover Connection { get; set; }
 
         /// <summary>What {$schema} in a query stands for.</summary>
         public static string Schema { get; set; } = "public";

@@ -73,11 +73,15 @@ namespace FenroTro.DaData
                 LastAffectedRows = cmd.ExecuteNonQuery();
         }
 
+        /// <summary>Whether the table is there: in the schema it names, else in the connection's current schema.</summary>
         public bool HasTable(string table)
         {
             int dot = table.LastIndexOf('.');
             string schema = dot < 0 ? null : table.Substring(0, dot).Trim('[', ']', '"');
             string name = table.Substring(dot + 1).Trim('[', ']', '"');
+            if (schema == null && Type != DatabaseType.Access)
+                schema = SimpleSelect(Type == DatabaseType.PostgreSql ? "SELECT current_schema()" : "SELECT SCHEMA_NAME()",
+                    r => r.Read() ? Convert.ToString(r[0]) : null);
             return Connection.GetSchema("Tables").Rows.Cast<DataRow>().Any(r =>
                 string.Equals(Convert.ToString(r["TABLE_NAME"]), name, StringComparison.OrdinalIgnoreCase)
                 && (schema == null || string.Equals(Convert.ToString(r["TABLE_SCHEMA"]), schema, StringComparison.OrdinalIgnoreCase)));

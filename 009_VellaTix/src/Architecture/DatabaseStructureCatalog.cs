@@ -23,7 +23,7 @@ namespace VellaTix.Architecture
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDatabaseStructure PrepareCreation(int version)
         {
-            return null;
+            return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(DatabaseStructureCatalog));
         }
 
         /// <summary>

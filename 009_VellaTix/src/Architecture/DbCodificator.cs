@@ -13,11 +13,14 @@ namespace VellaTix.Architecture
     internal abstract partial class DbCodificator
     {
         /// <summary>
-        /// Returns null for any version and root id, so callers must handle null.
+        /// The same tables for any version and root id.
         /// </summary>
         internal static IDbCodificatorStructure PrepareCreation(int version, Guid idRoot)
         {
-            return null;
+            DbCodificatorStructure da = Schemas.StructureBuilder.Build(new DbCodificatorStructure(version), typeof(DbCodificator));
+            da.LI_ALTER_VERSION = Schemas.StructureBuilder.Table(da, typeof(LI_ALTER_VERSION));
+            da.C_PATH = Schemas.StructureBuilder.Table(da, typeof(C_PATH));
+            return da;
         }
 
 
@@ -63,11 +66,11 @@ namespace VellaTix.Architecture
     
 
             /// <summary>
-            /// Returns null for any id, so it yields no WHERE text.
+            /// Selects the row with that ID.
             /// </summary>
             public string GetWhereByID(Guid id)
             {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
     }

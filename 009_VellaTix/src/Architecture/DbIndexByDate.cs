@@ -1,18 +1,22 @@
 /*
  * Declares two nested TableParent classes for index item and index code tables. Each
  * IDatabaseStructureField field stands for a column, and neither class declares an index.
- * PrepareCreation takes a version and an id and returns null for every input.
+ * PrepareCreation takes a version and an id; the tables of each id are named with its suffix.
  */
 using System;
-using DaNet25f.Data;
-using DaNetArosZero;
 using FenroTro.DaData;
 
 namespace VellaTix.Architecture
 {
     internal abstract class DbIndexByDate
     {
-        internal static IDbIndexByDateStructure PrepareCreation(int version, Guid id) => null;
+        internal static IDbIndexByDateStructure PrepareCreation(int version, Guid id)
+        {
+            DatabaseStructureParentIndexByDate da = Schemas.StructureBuilder.Build(new DatabaseStructureParentIndexByDate(version), typeof(DbIndexByDate), null, Rb_Dir.GetSuffix(id));
+            da.LI_INDEX_ITEM_2 = Schemas.StructureBuilder.Table(da, typeof(LI_INDEX_ITEM_2));
+            da.LI_INDEX_CODE_2 = Schemas.StructureBuilder.Table(da, typeof(LI_INDEX_CODE_2));
+            return da;
+        }
 
         #region Codificators
 

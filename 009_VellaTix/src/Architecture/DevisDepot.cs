@@ -13,7 +13,7 @@ namespace VellaTix.Architecture
     {
         internal static IDatabaseStructure PrepareCreation(int version)
         {
-            return null;
+            return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(DevisDepot));
         }
 
 

@@ -2,11 +2,7 @@
  * Declares the date-indexed database structure as two get-only table properties; it sits in the
  * Architecture namespace and imports VellaTix alongside it.
  */
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 using VellaTix;
 
 

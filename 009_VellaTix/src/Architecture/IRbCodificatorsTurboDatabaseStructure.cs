@@ -4,11 +4,7 @@
  * C_PATH_LIST.
  */
 using System;
-using DaNetDataExtentions.Data;
-using FenroTro.Utilites.ExDataRelation;
-using FenroTro.DaNet02.Data;
 using FenroTro.DaData;
-using FenroTro.Utilites;
 using VellaTix;
 
 namespace VellaTix.Architecture

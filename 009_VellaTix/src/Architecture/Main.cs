@@ -3,7 +3,7 @@
  * TableParent and lists its columns as IDatabaseStructureField members and its indexes as
  * IDatabaseStructureIndex members. The nested classes hold no code and do not refer to one
  * another, so nothing here fixes an order of calls. The only method, PrepareCreation, takes a
- * version number and returns null. The layouts fall into families with repeated column sets: the
+ * version number and builds the structure from the nested layouts. The layouts fall into families with repeated column sets: the
  * S_COMPOSITE, S_OBJECT and S_PATH records, link tables named with _2_ that pair two id columns,
  * three lock tables with one shared layout, user and group tables, F_PATH, and the agreement
  * tables.
@@ -17,9 +17,8 @@ namespace VellaTix.Architecture
     //-----------------------------------------------------------------------------------------------
     internal static IDatabaseStructure PrepareCreation(int version)
       {
-      // The version argument is never read, so every version gets the same null result, and no
-      // structure object is built from the nested layouts here.
-      return null;
+      // Every version gets the same tables, built from the nested layouts.
+      return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(Main));
       }
     //***********************************************************************************************
     private class ALTER_VERSION : TableParent

@@ -1,7 +1,7 @@
 /*
  * Declares the print-template table layouts as nested TableParent classes of PrintTemplates, on
  * the same pattern as Main: columns are IDatabaseStructureField members and no index is declared.
- * PrepareCreation returns null for any version.
+ * PrepareCreation builds the structure from them for any version.
  */
 using FenroTro.DaData;
 namespace VellaTix.Architecture
@@ -12,8 +12,8 @@ namespace VellaTix.Architecture
     //-----------------------------------------------------------------------------------------------
     internal static IDatabaseStructure PrepareCreation(int version)
       {
-      // As in Main, the version argument is never read and the result is always null.
-      return null;
+      // As in Main, every version gets the same tables.
+      return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(PrintTemplates));
       }
     //***********************************************************************************************
     private class PT_ALTER_VERSION : TableParent

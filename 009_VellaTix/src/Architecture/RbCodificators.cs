@@ -2,8 +2,8 @@
  * Declares the classifier layouts: a version-change pair, plus a classifier tree with its name and
  * parameter tables. The container is abstract and has only static methods and nested classes. The
  * tree, name and parameter classes also implement IRbCodificators through a public GetWhereByID.
- * That method returns null for every id, and so do both PrepareCreation overloads, so each caller
- * must check for null. As in the regulations group, none of the field or index slots has an
+ * That method selects the row of an id, and both PrepareCreation overloads build the structure
+ * from the tables. As in the regulations group, none of the field or index slots has an
  * initializer.
  */
 using System;
@@ -27,9 +27,9 @@ namespace VellaTix.Architecture
             )]
         internal static FenroTro.DaData.IDatabaseStructure PrepareCreation(int version)
         {
-            // C# picks this overload when only a version is passed. Like the two-argument
-            // overload, it returns null, and NoInlining keeps it as its own frame.
-            return null;
+            // C# picks this overload when only a version is passed: all the tables below, and
+            // NoInlining keeps it as its own frame.
+            return PrepareCreation(version, null);
         }
 
         /// <summary>
@@ -40,9 +40,10 @@ namespace VellaTix.Architecture
             )]
         internal static FenroTro.DaData.IDatabaseStructure PrepareCreation(int version, List<TableParent> tables)
         {
-            // Chosen when a List<TableParent> is passed as well. It returns null whatever the list
-            // holds, including when the list is empty or null.
-            return null;
+            // Chosen when a List<TableParent> is passed as well: the structure holds the tables the
+            // list holds, or all the tables below when it is null.
+            DatabaseStructureParent da = new DatabaseStructureParent(version);
+            return tables == null ? Schemas.StructureBuilder.Build(da, typeof(RbCodificators)) : Schemas.StructureBuilder.Build(da, tables);
         }
 
         #endregion
@@ -113,7 +114,7 @@ namespace VellaTix.Architecture
             /// <summary>
             /// Declared public because an implicit implementation of an IRbCodificators member must
             /// be public; the internal enclosing class still limits its reach to this assembly. It
-            /// returns null for every Guid.
+            /// selects the row with that ID.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(
                 System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -121,7 +122,7 @@ namespace VellaTix.Architecture
             public string GetWhereByID(Guid id)
             {
 
-                return null;
+                return string.Format("ID = '{0}'", id);
 
             }
         }
@@ -153,7 +154,7 @@ namespace VellaTix.Architecture
             public string GetWhereByID(Guid id)
             {
 
-                return null;
+                return string.Format("ID = '{0}'", id);
 
             }
         }
@@ -175,8 +176,8 @@ namespace VellaTix.Architecture
             internal FenroTro.DaData.IDatabaseStructureIndex index_XDELETED;
 
             /// <summary>
-            /// Has the same body as the other two GetWhereByID implementations, so C_TP yields null
-            /// for every id just as C_PATH and C_PATH_NAMES do.
+            /// Has the same body as the other two GetWhereByID implementations, so C_TP selects by ID
+            /// just as C_PATH and C_PATH_NAMES do.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(
                 System.Runtime.CompilerServices.MethodImplOptions.NoInlining
@@ -184,7 +185,7 @@ namespace VellaTix.Architecture
             public string GetWhereByID(Guid id)
             {
 
-                return null;
+                return string.Format("ID = '{0}'", id);
 
             }
         }

@@ -1,14 +1,12 @@
 /*
  * Repeats several table descriptors as nested TableParent classes. C_PATH, C_PATH_NAMES, C_TP and
  * C_PATH_LIST implement IRbCodificators through a GetWhereByID method. One PrepareCreation
- * overload takes a version and the other also takes a list of TableParent; both return null and
- * never read or change the list. The nested types share names with those in RbIndTurbo but are
+ * overload takes a version and the other also takes a list of TableParent, the tables to hold
+ * (all of them when it is null). The nested types share names with those in RbIndTurbo but are
  * distinct types, so a column added to one class does not appear in the other.
  */
 using System;
 using System.Collections.Generic;
-using DaNet25f.Data;
-using DaNetArosZero;
 using FenroTro.DaData;
 
 namespace VellaTix.Architecture
@@ -18,12 +16,21 @@ namespace VellaTix.Architecture
     /// </summary>
     internal abstract class RbCodificatorsTurbo
     {
-        internal static IRbCodificatorsTurboDatabaseStructure PrepareCreation(int version) => null;
+        internal static IRbCodificatorsTurboDatabaseStructure PrepareCreation(int version) => PrepareCreation(version, null);
         /// <summary>
-        /// The tables list is accepted but not read, so passing null or an empty list gives the
-        /// same null result.
+        /// The structure holds the tables the list holds, or all the tables below when it is null.
         /// </summary>
-        internal static IRbCodificatorsTurboDatabaseStructure PrepareCreation(int version, System.Collections.Generic.List<TableParent> tables) => null;
+        internal static IRbCodificatorsTurboDatabaseStructure PrepareCreation(int version, System.Collections.Generic.List<TableParent> tables)
+        {
+            RbCodificatorsTurboDatabaseStructure da = new RbCodificatorsTurboDatabaseStructure(version);
+            if (tables == null) Schemas.StructureBuilder.Build(da, typeof(RbCodificatorsTurbo)); else Schemas.StructureBuilder.Build(da, tables);
+            da.LI_ALTER_VERSION = Schemas.StructureBuilder.Table(da, typeof(LI_ALTER_VERSION));
+            da.LI_ALTER_VERSION_B = Schemas.StructureBuilder.Table(da, typeof(LI_ALTER_VERSION_B));
+            da.C_PATH = Schemas.StructureBuilder.Table(da, typeof(C_PATH));
+            da.C_TP = Schemas.StructureBuilder.Table(da, typeof(C_TP));
+            da.C_PATH_LIST = Schemas.StructureBuilder.Table(da, typeof(C_PATH_LIST));
+            return da;
+        }
 
         #region Codificators
         /// <summary>
@@ -83,10 +90,10 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureIndex index_GROUP;
 
             /// <summary>
-            /// Returns null for every id, as do the GetWhereByID methods of the other three
+            /// Selects the row with that ID, as do the GetWhereByID methods of the other three
             /// codificator classes here.
             /// </summary>
-            public string GetWhereByID(Guid id) { return null; }
+            public string GetWhereByID(Guid id) { return string.Format("ID = '{0}'", id); }
         }
 
         /// <summary>
@@ -110,7 +117,7 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureIndex index_TIE2;
             internal IDatabaseStructureIndex index_TIE3;
 
-            public string GetWhereByID(Guid id) { return null; }
+            public string GetWhereByID(Guid id) { return string.Format("ID = '{0}'", id); }
         }
         /// <summary>
         /// Same four columns and single XDELETED index as RbIndTurbo.C_TP. Only IRbCodificators and
@@ -125,7 +132,7 @@ namespace VellaTix.Architecture
 
             internal IDatabaseStructureIndex index_XDELETED;
 
-            public string GetWhereByID(Guid id) { return null; }
+            public string GetWhereByID(Guid id) { return string.Format("ID = '{0}'", id); }
         }
 
         /// <summary>
@@ -164,9 +171,9 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureIndex index_XDELETED;
 
             /// <summary>
-            /// Gives the same null result for any id as the other GetWhereByID methods.
+            /// Selects by ID as the other GetWhereByID methods do.
             /// </summary>
-            public string GetWhereByID(Guid id) { return null; }
+            public string GetWhereByID(Guid id) { return string.Format("ID = '{0}'", id); }
         }
         #endregion
     }

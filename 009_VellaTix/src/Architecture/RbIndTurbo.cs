@@ -2,22 +2,21 @@
  * Describes the tables as nested TableParent classes, one per table. Each IDatabaseStructureField
  * field stands for a column and each IDatabaseStructureIndex field for an index. None of the
  * fields has an initializer, so each starts as null. The three static entry points take a database
- * version and return null for every version. Several tables come in an _OLD layout and a _2
+ * version and build all the tables, the LI_ index tables, or the C_ codificator tables with the
+ * version tables. Several tables come in an _OLD layout and a _2
  * layout, and some classes share a name with nested classes in DbIndexByDate or
  * RbCodificatorsTurbo. Those are still distinct types, so editing one leaves the others unchanged.
  */
 using System;
-using DaNet25f.Data;
-using DaNetArosZero;
 using FenroTro.DaData;
 
 namespace VellaTix.Architecture
 {
     internal abstract class RbIndTurbo
     {
-        internal static IDatabaseStructure PrepareCreation(int version) => null;
-        internal static IDatabaseStructure PrepareCreationIndex(int version) => null;
-        internal static IDatabaseStructure PrepareCreationCodif(int version) => null;
+        internal static IDatabaseStructure PrepareCreation(int version) => Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbIndTurbo));
+        internal static IDatabaseStructure PrepareCreationIndex(int version) => Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbIndTurbo), t => t.Name.StartsWith("LI_"));
+        internal static IDatabaseStructure PrepareCreationCodif(int version) => Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbIndTurbo), t => t.Name.StartsWith("C_") || t.Name == "LI_ALTER_VERSION" || t.Name == "LI_ALTER_VERSION_B");
 
         #region DbStructure
         /// <summary>
@@ -405,10 +404,9 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureIndex index_XDELETED;
 
             /// <summary>
-            /// Required by IRbCodificators. It returns null for every id, so a caller gets no
-            /// string from this table.
+            /// Required by IRbCodificators. It selects the row with that ID.
             /// </summary>
-            public string GetWhereByID(Guid id) { return null; }
+            public string GetWhereByID(Guid id) { return string.Format("ID = '{0}'", id); }
         }
         /// <summary>
         /// Same NAME and XNAME pairing as LI_REF_TYPE, with no TYPE column and no index.

@@ -19,7 +19,7 @@ namespace VellaTix.Architecture
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDatabaseStructure PrepareCreation(int version)
         {
-            return null;
+            return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbInd_New));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -51,7 +51,7 @@ namespace VellaTix.Architecture
             [MethodImpl(MethodImplOptions.NoInlining)]
             public string GetWhereByID(Guid id)
             {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
 

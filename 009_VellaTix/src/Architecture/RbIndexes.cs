@@ -21,17 +21,19 @@ namespace VellaTix.Architecture
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDatabaseStructure PrepareCreation(int version)
         {
-            return null;
+            return PrepareCreation(version, null);
         }
 
         /// <summary>
         /// Every table class in both containers derives from TableParent, so one list passed here
-        /// can mix layouts declared in this class and in DatabaseStructureCatalog.
+        /// can mix layouts declared in this class and in DatabaseStructureCatalog. Without a list
+        /// the structure holds this class's tables.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDatabaseStructure PrepareCreation(int version, List<TableParent> tables)
         {
-            return null;
+            DatabaseStructureParent da = new DatabaseStructureParent(version);
+            return tables == null ? Schemas.StructureBuilder.Build(da, typeof(RbIndexes)) : Schemas.StructureBuilder.Build(da, tables);
         }
 
         /// <summary>

@@ -3,8 +3,8 @@
  * derives from TableParent and holds one IDatabaseStructureField member per column and one
  * IDatabaseStructureIndex member per index, in declaration order. The classes carry no logic and
  * share no state. Every table object holds its own handles, which are null until something sets
- * them. The single static method takes a version number and returns null for any version, so a
- * caller has to check for null before using the result.
+ * them. The single static method takes a version number and builds the structure from the table
+ * classes.
  */
 namespace VellaTix.Architecture
 {
@@ -280,11 +280,10 @@ namespace VellaTix.Architecture
         }
 
         /// <summary>
-        /// NoInlining stops the JIT from inlining this call, so it keeps its own stack frame. The
-        /// expression body returns null for every version, including zero and negative values, and
-        /// reads none of the table classes above.
+        /// NoInlining stops the JIT from inlining this call, so it keeps its own stack frame. Every
+        /// version gets the table classes above.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static IDatabaseStructure PrepareCreation(int version) => null;
+        internal static IDatabaseStructure PrepareCreation(int version) => Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbMain));
     }
 }

@@ -457,7 +457,7 @@ namespace VellaTix.Architecture
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static IDatabaseStructure PrepareCreation(Guid id, int version)
 		{
-			return null;
+			return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbRegulations));
 		}
 	}
 }

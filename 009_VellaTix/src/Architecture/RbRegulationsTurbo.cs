@@ -5,8 +5,7 @@
  * coefficient, attribute, version-change and update-history tables. Each nested class derives from
  * TableParent. It holds one IDatabaseStructureField per column and one IDatabaseStructureIndex per
  * index. None of these fields has an initializer, so every slot stays null until something assigns
- * it. PrepareCreation is the only method, and its result is null, so callers must be ready for a
- * null structure.
+ * it. PrepareCreation is the only method; it builds the structure from the table classes.
  */
 using System;
 
@@ -29,11 +28,9 @@ namespace VellaTix.Architecture
             )]
         internal static FenroTro.DaData.IDatabaseStructure PrepareCreation(Guid id, int version)
         {
-            // Every call returns null. The MethodImpl NoInlining attribute above keeps the JIT
-            // from inlining the method, so it always runs as its own frame and shows by name in
-            // stack traces and profilers. A caller that chains a member access onto the result
-            // gets a NullReferenceException.
-            return null;
+            // The MethodImpl NoInlining attribute above keeps the JIT from inlining the method, so
+            // it always runs as its own frame and shows by name in stack traces and profilers.
+            return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbRegulationsTurbo));
         }
         #endregion
 

@@ -82,6 +82,8 @@ namespace BrisaZo.Executor
 			// проверка на существование в справочнике
 			if (!Instance.NotDeleted().FirstOrDefault(item=> CompareString(item.Name,executor)).Equals(new DbExecutorItem()))
 				return;
+			Insert(executor);
+			Instance.ReloadItems();
 		}
 
 		/// <summary>

@@ -57,7 +57,7 @@ namespace BrisaZo.Index
 
         public bool Equals(DbIndexBaseInfo other)
         {
-            return true;
+            return Id == other.Id;
         }
     }
 
@@ -73,15 +73,34 @@ namespace BrisaZo.Index
 
         public DbIndexBaseInfo Root { get; set; }
 
+        public Guid IdRegion { get; set; }
+
         public bool Equals(DbFindIndexInfo other)
         {
-            return true;
+            return Id == other.Id && IdRegion == other.IdRegion;
         }
     }
 
-    public struct DbIndexRegionItem : IEquatable<DbIndexRegionItem>
+    /// <summary>
+    /// What a tree node's record shows: the region it belongs to and its own dictionary id.
+    /// </summary>
+    public interface IDbIndexTreeRecord
+    {
+        Guid IdRegion { get; }
+
+        Guid IdIDict { get; }
+    }
+
+    public struct DbIndexRegionItem : IEquatable<DbIndexRegionItem>, IDbIndexTreeRecord
     {
         public Guid Id { get; set; }
+
+        public Guid IdRegion { get; set; }
+
+        /// <summary>
+        /// A region is no dictionary record.
+        /// </summary>
+        Guid IDbIndexTreeRecord.IdIDict { get { return Guid.Empty; } }
 
         public string Name { get; set; }
 
@@ -91,28 +110,33 @@ namespace BrisaZo.Index
 
         public bool Equals(DbIndexRegionItem other)
         {
-            return true;
+            return Id == other.Id;
         }
     }
 
-    public struct DbIndexSchemeItem : IEquatable<DbIndexRegionItem>
+    public struct DbIndexSchemeItem : IEquatable<DbIndexSchemeItem>, IDbIndexTreeRecord
     {
         public Guid Id { get; set; }
         
-        public string Region { get; set; }
+        public Guid IdRegion { get; set; }
+
+        public Guid IdIDict { get; set; }
         
         /// <summary>
-        /// Nullable, so readers must check HasValue before using the parent id.
+        /// The IdIDict of the parent record. Nullable, so readers must check HasValue before using
+        /// the parent id.
         /// </summary>
-        public Guid? IdParent { get; set; }
+        public Guid? IdHozWorkIndex { get; set; }
         
         public string Name { get; set; }
+
+        public string Code { get; set; }
         
         public bool IsScheme { get; set; }
 
-        public bool Equals(DbIndexRegionItem other)
+        public bool Equals(DbIndexSchemeItem other)
         {
-            return true;
+            return Id == other.Id;
         }
     }
 
@@ -133,6 +157,19 @@ namespace BrisaZo.Index
         public Guid RegionId { get; set; }
 
         public string Name { get; set; }
+
+        /// <summary>
+        /// The region or scheme record the node shows.
+        /// </summary>
+        public IDbIndexTreeRecord DbItem { get; set; }
+
+        /// <summary>
+        /// Every node below this one; none here.
+        /// </summary>
+        public virtual IEnumerable<DbIndexTreeItem> AllItems
+        {
+            get { return Enumerable.Empty<DbIndexTreeItem>(); }
+        }
 
         /// <summary>
         /// These strings name properties of this class, so they must change together with Id and

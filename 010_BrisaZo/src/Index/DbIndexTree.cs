@@ -8,8 +8,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using ArosCommon.Mvvm;
-using CaltabexLib16.Resources;
 using xArosLib.WpfControls.ComboBoxTreeView;
 
 namespace BrisaZo.Index
@@ -31,9 +29,9 @@ namespace BrisaZo.Index
 
 		public override bool IsGroup
 		{
-			get { return true;}
+			get { return false;}
 		}
-		public IEnumerable<DbIndexTreeItem> AllItems
+		public override IEnumerable<DbIndexTreeItem> AllItems
 		{
 			// Combines the direct children with every descendant. ToList runs the nested
 			// flattening first, and Union keeps each node only once.
@@ -54,7 +52,7 @@ namespace BrisaZo.Index
         {
             return Items;
         }
-		public IEnumerable<DbIndexTreeItem> AllItems
+		public override IEnumerable<DbIndexTreeItem> AllItems
 		{
 			get { return Items.Union(Items.SelectMany(i => i.AllItems).ToList());}
 		}

@@ -61,23 +61,25 @@ namespace BrisaZo.Index
 			TreeRoot.Items = this.Regions.Select(i => new DbIndexTreeSection { Name = i.Name, DbItem = i, Items = new List<DbIndexTreeItem>()}).Cast<DbIndexTreeItem>().ToList();
 
 			// Each region section gets every scheme item whose IdRegion equals the region's
-			// IdRegion, and FillDbShema expands each of those items.
+			// IdRegion and whose parent record is not in that region (those are nested under their
+			// parents), and FillDbShema expands each of those items.
 			TreeRoot.Items.Cast<DbIndexTreeSection>().ToList().ForEach(
 				region =>
-				region.Items = Items.Where(i => i.IdRegion == region.DbItem.IdRegion).Select(i => FillDbShema(i, Items, region.DbItem.IdRegion)).ToList()
+				region.Items = Items.Where(i => i.IdRegion == region.DbItem.IdRegion && !Items.Any(p => p.IdRegion == i.IdRegion && p.IdIDict == i.IdHozWorkIndex)).Select(i => FillDbShema(i, Items, region.DbItem.IdRegion)).ToList()
 				);
 			return TreeRoot;
 		}
 
 		private DbIndexTreeItem FillDbShema(DbIndexSchemeItem scheme, IEnumerable<DbIndexSchemeItem> schemeItems, Guid regionId)
 		{
-			// The children are the items whose IdHozWorkIndex equals this item's IdIDict. A record
-			// with children becomes a section and a record without children becomes a leaf table.
-			// For example, item A with child B gives section A holding table B.
-			var records = schemeItems.Where(i=>i.IdHozWorkIndex == scheme.IdIDict).Select(i=> FillDbShema(i, schemeItems, regionId)).ToList();
+			// The children are the items of the region whose IdHozWorkIndex equals this item's
+			// IdIDict. A record with children becomes a section and a record without children
+			// becomes a leaf table (with no items). For example, item A with child B gives section A
+			// holding table B.
+			var records = schemeItems.Where(i=>i.IdHozWorkIndex == scheme.IdIDict && i.IdRegion == regionId).Select(i=> FillDbShema(i, schemeItems, regionId)).ToList();
 			return records.Count > 0 ? 
 				(DbIndexTreeItem)new DbIndexTreeSection { Name = scheme.Name, DbItem = scheme , Items = records} : 
-				new DbIndexTreeTable { Name = scheme.Name, DbItem = scheme};
+				new DbIndexTreeTable { Name = scheme.Name, DbItem = scheme, Items = records};
 		}
 		
 		

@@ -66,7 +66,7 @@ namespace BrisaZo.LineEnding
                         item.Id = DataConvert.ParseGuid(row["ID"]);
                         item.Name = Convert.ToString(row["NAME"]);
 
-                        item.Region = Convert.ToString(row["REGION"]);
+                        item.Region = row["REGION"] is DBNull ? null : Convert.ToString(row["REGION"]);
 
                         // A null IS_DEFAULT makes Convert.ToBoolean throw, leaving the list partly
                         // filled.

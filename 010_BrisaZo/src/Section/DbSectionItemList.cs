@@ -152,17 +152,18 @@ namespace BrisaZo.Section
 
             // The new code is the table's highest code plus one;
             // Nomenclature.IDRRef.TypeSystemListItem turns the type-system number into a reference
-            // id.
+            // id. The name is the description; [_Fld1198RRef] gets the empty reference.
             string sql =
                 string.Format(
-                    "INSERT INTO [_Reference205] ([_IDRREF], [_Marked], [_Code], [_Fld6460RRef], [_Fld1198RRef], [_VERSION]) " +
-                    "VALUES (X'{0}', {1}, '{2}', X'{3}', X'{4}', 0)",
+                    "INSERT INTO [_Reference205] ([_IDRREF], [_Marked], [_Code], [_Description], [_Fld6460RRef], [_Fld1198RRef], [_VERSION]) " +
+                    "VALUES (X'{0}', {1}, '{2}', N'{5}', X'{3}', X'{4}', 0)",
                     DataConvert.UuidAsString(id),
                     IBPersistentValue.FalseValue,
                     IBPersistentValue.CreateIntValue(YearDbHelper.GetIntLastCodeFromExternalTable("_Reference205", "_Code") + 1,
                         "_Reference205", "_Code"),
                     DataConvert.UuidAsString(Nomenclature.IDRRef.TypeSystemListItem(typeSystem)),
-                    DataConvert.UuidAsString(new Guid(name)));
+                    DataConvert.UuidAsString(Guid.Empty),
+                    name.Replace("'", "''"));
 
             YearDbHelper.ExecuteNonQuery(sql);
 

@@ -136,6 +136,7 @@ namespace BrisaZo.Staff
 
             // обновить внутренний список
             DbStaffList.Instance.ReloadItems();
+            RaiseChangedEvent();
         }
 
         /// <summary>
@@ -154,18 +155,19 @@ namespace BrisaZo.Staff
 
             // обновить внутренний список
             DbStaffList.Instance.ReloadItems();
+            RaiseChangedEvent();
         }
 
         public DbStaffItem Find(string byName)
         {
-            // Exact, case-sensitive match that also returns deleted entries; null if the list was
-            // never loaded.
-            return Items == null ? null : Items.FirstOrDefault(i => i.Name.Equals(byName));
+            // Exact, case-sensitive match that also returns deleted entries; the empty item if the
+            // list was never loaded or holds no such name.
+            return Items == null ? default(DbStaffItem) : Items.FirstOrDefault(i => i.Name.Equals(byName));
         }
 
         public DbStaffItem Find(Guid byId)
         {
-            return Items == null ? null : Items.FirstOrDefault(i => i.Id.Equals(byId));
+            return Items == null ? default(DbStaffItem) : Items.FirstOrDefault(i => i.Id.Equals(byId));
         }
 
         public static event EventHandler Changed

@@ -29,12 +29,13 @@ namespace BrisaZo.TypeWork
         /// subclass constructor body runs.
         /// </summary>
         protected virtual string SelectSql =>
-            $"SELECT [_IDRRef] Id, RTRIM(LTRIM([_Description])) Name, [_Fld13182RRef] TypeSystemId " +
+            $"SELECT [_IDRRef] Id, RTRIM(LTRIM([_Description])) Name, " +
+            $"(SELECT [_Code] FROM [{EnvSettings.GetDbname()}].[dbo].[_Reference384] WHERE [_IDRRef] = [_Fld13182RRef]) TypeSystem " +
             $"FROM[{EnvSettings.GetDbname()}].[dbo].[_Reference35] ";
 
         /// <summary>
-        /// Columns are read by position in SELECT order: id, name, system code; the first returned
-        /// line is skipped.
+        /// Columns are read by position in SELECT order: id, name, system code (the _Code of the
+        /// type system the reference points at); the first returned line is skipped.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReloadItems() => Items = new DaNet25fTextQuery(false).
@@ -81,8 +82,13 @@ namespace BrisaZo.TypeWork
             // Полное и чистое соответствие
             var byFullMatch = items.FirstOrDefault(i => IsTypeWorkSame(i.Name, oldTypeWork));
             // A match whose Id is Guid.Empty also counts as not found, because the test compares
-            // with default by Id; then oldTypeWork is returned unchanged.
+            // with default by Id.
             if (!byFullMatch.Equals(default(DbTypeWork))) return byFullMatch.Name;
+
+            // Соответствие без учёта регистра и лишних пробелов: имя берётся из справочника
+            var byName = items.FirstOrDefault(i => string.Equals(CaltabexLib16.Utils.PathUtils.NormalizeName(i.Name),
+                CaltabexLib16.Utils.PathUtils.NormalizeName(oldTypeWork), System.StringComparison.OrdinalIgnoreCase));
+            if (!byName.Equals(default(DbTypeWork))) return byName.Name;
 
             return oldTypeWork;
         }

@@ -8,7 +8,6 @@
  * with a Guid root folder.
  */
 using System.Runtime.CompilerServices;
-using FenroTro.AutomatedRelations;
 using FenroTro.DaData;
 using System;
 using VellaTix.Schemas;
@@ -33,7 +32,12 @@ namespace VellaTix.Architecture.Agregator
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDbClassificatorStructure PrepareCreation(int version, Guid idRoot)
         {
-            return null;
+            // ClassificatorPrices is kept per price list: GetPricesTable gives it.
+            DbClassificatorStructure da = StructureBuilder.Build(new DbClassificatorStructure(version, idRoot), typeof(DbClassificator), t => t != typeof(ClassificatorPrices));
+            da.LI_ALTER_VERSION = StructureBuilder.Table(da, typeof(LI_ALTER_VERSION));
+            da.C_PATH = StructureBuilder.Table(da, typeof(ClassificatorPath));
+            da.PriceList = StructureBuilder.Table(da, typeof(ClassificatorPriceList));
+            return da;
         }
 
         #region СПРАВОЧНИКИ
@@ -179,7 +183,7 @@ namespace VellaTix.Architecture.Agregator
             [MethodImpl(MethodImplOptions.NoInlining)]
             public string GetWhereByID(Guid id)
             {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
 
@@ -234,7 +238,7 @@ namespace VellaTix.Architecture.Agregator
             [MethodImpl(MethodImplOptions.NoInlining)]
             public string GetWhereByID(Guid id)
             {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
 
@@ -293,7 +297,7 @@ namespace VellaTix.Architecture.Agregator
             [MethodImpl(MethodImplOptions.NoInlining)]
             public string GetWhereByID(Guid id)
             {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
 

@@ -10,7 +10,6 @@
 
 
 using FenroTro.DaData;
-using VellaTix.Architecture.AddUpdate;
 using System;
 
 
@@ -18,7 +17,12 @@ namespace VellaTix.Architecture.Agregator {
 
     public abstract class DbTransportation {
         public static IDbTransportationStructure PrepareCreation(int version) {
-            return null;
+            // TransportationPath and TransportationCost are kept per id: the structure gives them.
+            DbTransportationStructure da = Schemas.StructureBuilder.Build(new DbTransportationStructure(version), typeof(DbTransportation),
+                t => t != typeof(TransportationPath) && t != typeof(TransportationCost));
+            da.AlterVersion = Schemas.StructureBuilder.Table(da, typeof(LI_ALTER_VERSION));
+            da.TransportationList = Schemas.StructureBuilder.Table(da, typeof(TransportationList));
+            return da;
         }
 
         /// <summary>
@@ -53,7 +57,7 @@ namespace VellaTix.Architecture.Agregator {
                     NAME = AddFieldString("NAME", "Описание", true, 500),
                     Unit = AddFieldString("Unit", "Ед.изм.", true, 512);
             public string GetWhereByID(Guid id) {
-            return null;
+            return string.Format("ID = '{0}'", id);
             }
         }
 
@@ -66,7 +70,7 @@ namespace VellaTix.Architecture.Agregator {
             internal IDatabaseStructureField ID = FieldID();
             internal IDatabaseStructureField DATA = new ImageField(typeof(TransportationCost), "DATA", "DATA", true, 10);
             public string GetWhereByID(Guid id) {
-                return null;
+                return string.Format("ID = '{0}'", id);
             }
         }
 
@@ -84,7 +88,11 @@ namespace VellaTix.Architecture.Agregator {
 
     public static class DbTransportShema {
         internal static IDbTransportShemaStructure PrepareCreation(int version) {
-            return null;
+            // ShemaPath is kept per id: the structure gives it.
+            DbTransportShemaStructure da = Schemas.StructureBuilder.Build(new DbTransportShemaStructure(version), typeof(DbTransportShema), t => t != typeof(ShemaPath));
+            da.AlterVersion = Schemas.StructureBuilder.Table(da, typeof(LI_ALTER_VERSION));
+            da.ShemaList = Schemas.StructureBuilder.Table(da, typeof(ShemaList));
+            return da;
         }
 
         internal class LI_ALTER_VERSION : TableParent {

@@ -9,13 +9,12 @@
 
 
 using FenroTro.DaData;
-using VellaTix.Architecture.AddUpdate;
 
 
 namespace VellaTix.Architecture.Agregator {
     internal abstract class MainAgregatorArchitecture {
         internal static IDatabaseStructure PrepareCreation(int version) {
-            return null;
+            return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(MainAgregatorArchitecture));
         }
 
         /// <summary>

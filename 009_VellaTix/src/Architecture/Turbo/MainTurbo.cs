@@ -8,7 +8,6 @@
  * with the same five columns, naming the machine, process and user that hold the lock.
  */
 using System.Runtime.CompilerServices;
-using FenroTro.AutomatedRelations;
 using FenroTro.DaData;
 using VellaTix.Architecture.Agregator;
 using VellaTix.Schemas;
@@ -29,7 +28,7 @@ namespace VellaTix.Architecture.Turbo
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IDatabaseStructure PrepareCreation(int version)
         {
-            return null;
+            return StructureBuilder.Build(new DatabaseStructureParent(version), typeof(MainTurbo));
         }
 
         #region ТАБЛИЦЫ

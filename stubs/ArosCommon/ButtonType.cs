@@ -1,0 +1,10 @@
+// Stands in for the missing ArosCommon library: the role of a message-box button.
+namespace ArosCommon
+{
+    public enum ButtonType
+    {
+        Ok,
+        No,
+        Cancel
+    }
+}
