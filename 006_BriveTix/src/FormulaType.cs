@@ -5,7 +5,7 @@ namespace BriveTix
 {
 	public enum FormulaType
 	{
-		Value = 0,
+		Number = 0,
 		Formula = 1,
 		Error = 2
 	}

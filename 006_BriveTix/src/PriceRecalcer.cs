@@ -8,7 +8,6 @@
 using System.Runtime.CompilerServices;
 using ArosCore.Classes.Calc;
 using ArosCore.Classes.Costs;
-using ArosCore.Classes.Costs.Totals;
 using ArosCore.Interfaces.Costs;
 using ArosCore.Interfaces.Costs.Totals;
 using ArosCore.Interfaces.Fields;

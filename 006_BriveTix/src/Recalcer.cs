@@ -44,7 +44,7 @@ namespace BriveTix
             var oldUDS = Convert.ToDouble(cost.UDs);
 
             var x = oldUDS * Math.Pow(10, cost.CostAccuracy);
-            var y = Math.Round(x);
+            var y = Math.Round(x, MidpointRounding.AwayFromZero);
 
             var result = double.Parse((y * Math.Pow(10, -cost.CostAccuracy)).ToMoneyString());
 

@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using ArosCore.Classes.Calc;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Resources;
-using NCalc;
 using static ArosCore.Classes.Calc.EstimateChargeCalcSource;
 using static ArosCore.Classes.Calc.EstimateIndexCalcSource;
 using static braleRen.EstimateCalculator.IRecalcer;
@@ -109,11 +108,7 @@ namespace BriveTix
             resource.Quantity = formula.CalcFormula(out q);
 
             if (resource.ResourceType.IsContainer())
-                if (resource.ClauseRef.Attribute != null && !ClauseAttributes.ContainerClause.IsEndsWith(resource.ClauseRef.Attribute, ClauseAttributes.ExpendProductClause))
-                    foreach (var item in resource.MainResources)
-                        item.ApplayQuantityByType(resource, item.Quantity);
-                else
-                    if (!resource.Name.EndsWith(ClauseAttributes.ExpendProductClause))
+                if (resource.ClauseRef.Attribute != null ? !ClauseAttributes.ContainerClause.IsEndsWith(resource.ClauseRef.Attribute, ClauseAttributes.ExpendProductClause) : !resource.Name.EndsWith(ClauseAttributes.ExpendProductClause))
                     foreach (var item in resource.MainResources)
                         item.ApplayQuantityByType(resource, item.Quantity);
 
@@ -125,7 +120,7 @@ namespace BriveTix
         /// leaves them unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ApplayQuantityByType(this IEstimateMainResource mainResource, IEstimateMainResource place, string formula)
+        public static void ApplayQuantityByType(this IEstimateMainResource mainResource, IEstimateRecord place, string formula)
         {
             mainResource.ApplayQuantityByType(mainResource.ResourceType == ResourceType.Machinery 
                 || mainResource.ResourceType == ResourceType.Equipment 
@@ -151,7 +146,7 @@ namespace BriveTix
                 {
                     mainResource.ParentedQt = formula;
                 }
-                if (parentResource.ResourceType == ResourceType.Labor)
+                else if (parentResource.ResourceType == ResourceType.Labor)
                 {
                     mainResource.ParentedQt = formula;
                 }
@@ -186,7 +181,7 @@ namespace BriveTix
         #endregion
 
         /// <summary>
-        /// q starts at 0. Error and ServerError results return the input unchanged. A Formula
+        /// q starts at 0. Error results return the input unchanged. A Formula
         /// result sets q to Rezult and returns the output formula. Any other result is parsed with
         /// the invariant culture, because OutputFormula uses a dot as the decimal separator. Any
         /// exception also returns the original text.
@@ -199,7 +194,7 @@ namespace BriveTix
             {
                 var rr = quantity.CalcFormula();
 
-                if (rr.Type == FormulaType.Error || rr.Type == FormulaType.ServerError)
+                if (rr.Type == FormulaType.Error)
                     return quantity;
 
                 if (rr.Type == FormulaType.Formula)

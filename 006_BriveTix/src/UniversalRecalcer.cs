@@ -12,13 +12,10 @@ using ArosCore.Interfaces.Costs;
 using ArosCore.Interfaces.Costs.Totals;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Resources;
-using ArosCore.Messages.Constants;
-using static ArosCore.TalbeTros;
 using static BriveTix.Recalcer;
 using static BriveTix.CoefficientRecalcer;
 using static BriveTix.SectionRecalcer;
 using System.Threading.Tasks;
-using ArosCore.Utility;
 using Logger;
 
 namespace BriveTix

@@ -1,7 +1,8 @@
 /*
  * Declares a multi-binding converter with internal visibility, so only code and XAML in this
  * assembly can use it. Convert receives one value for each child binding, and ConvertBack must
- * return one value for each target type.
+ * return one value for each target type. This one hands the values on as they are: Convert gives a
+ * copy of the array (for example as one command parameter), ConvertBack gives the array back.
  */
 using System;
 using System.Globalization;
@@ -16,14 +17,14 @@ namespace SyreLia
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         
         {
-            return null;
+            return values.Clone();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return value as object[];
         }
     }
 }

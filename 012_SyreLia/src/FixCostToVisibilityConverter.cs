@@ -1,7 +1,9 @@
 /*
  * Declares a pair of converters that map a nullable fixed-price state to WPF Visibility. One
  * handles the fixed case and one handles the unfixed case. Both implement the IValueConverter
- * contract, so a binding calls Convert on the way to the view and ConvertBack on the way back.
+ * contract, so a binding calls Convert on the way to the view and ConvertBack on the way back. The
+ * first shows its element only for a fixed price (true), the second only for an unfixed one
+ * (false); null (not known) hides both.
  */
 using System;
 using System.Globalization;
@@ -26,14 +28,14 @@ namespace SyreLia
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         
         {
-            return null;
+            return value as bool? == true ? Visibility.Visible : Visibility.Collapsed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return value is Visibility visibility && visibility == Visibility.Visible;
         }
     }
 
@@ -44,14 +46,14 @@ namespace SyreLia
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return value as bool? == false ? Visibility.Visible : Visibility.Collapsed;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return !(value is Visibility visibility && visibility == Visibility.Visible);
         }
     }
 }

@@ -1,7 +1,7 @@
 /*
  * Declares a converter that reports whether a bound value is present. Its source type is object,
  * so it can sit on any binding, and its declared result is a bool suited to enabling or checking
- * elements.
+ * elements. It does not convert back.
  */
 using System;
 using System.Globalization;
@@ -17,14 +17,14 @@ namespace SyreLia
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         
         {
-            return null;
+            return value != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            return Binding.DoNothing;
         }
     }
 }

@@ -1,6 +1,8 @@
 /*
  * Declares a converter from string to double. It keeps a per-instance number format through the
  * Format property and uses a private static helper that rewrites text before or after parsing.
+ * Either decimal separator (point or comma) is read in the current culture; text that is not a
+ * number gives 0. Back, the number is written with Format in the current culture.
  */
 using System;
 using System.Globalization;
@@ -32,14 +34,18 @@ namespace SyreLia
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         
         {
-            return null;
+            double result;
+            return double.TryParse(DoubleToCulture(value as string ?? string.Empty), NumberStyles.Float | NumberStyles.AllowThousands,
+                CultureInfo.CurrentCulture, out result) ? result : 0d;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
 
         {
-            return null;
+            if (!(value is double))
+                return null;
+            return ((double)value).ToString(_format, CultureInfo.CurrentCulture);
         }
 
         /// <summary>
@@ -49,7 +55,8 @@ namespace SyreLia
         private static string DoubleToCulture(string value)
         
         {
-            return null;
+            var separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            return value.Trim().Replace(" ", string.Empty).Replace(".", separator).Replace(",", separator);
         }
 
         /// <summary>
@@ -62,11 +69,11 @@ namespace SyreLia
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return null;
+                return _format;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
-            { }
+            { _format = value; }
         }
     }
 }

@@ -46,14 +46,14 @@ namespace ElneBex
         public string InputGestureText { get; private set; } 
         
         /// <summary>
-        /// Only the mouse binding carries InputGestureText; the key binding is built from key and
-        /// modifiers alone.
+        /// Both bindings are built from the action or key and the modifiers alone; a mouse gesture
+        /// has no display text.
         /// </summary>
         public InputBinding CreateInputBinding(ICommand command)
         {
             if(_IsMouse)
             {
-                return new MouseBinding(command, new MouseGesture(MouseAction,ModifierKeys,InputGestureText));
+                return new MouseBinding(command, new MouseGesture(MouseAction,ModifierKeys));
             }
             return new KeyBinding(command, KeyboradKey, ModifierKeys);
         }
@@ -63,9 +63,11 @@ namespace ElneBex
             {
                 if (_IsMouse)
                 {
-                    return new MouseGesture(MouseAction, ModifierKeys, InputGestureText);
+                    return new MouseGesture(MouseAction, ModifierKeys);
                 }
-                return new KeyGesture(KeyboradKey, ModifierKeys, InputGestureText);
+                // Menus show this text beside the command, so it is the shortcut ("Ctrl+N"), not
+                // the description.
+                return new KeyGesture(KeyboradKey, ModifierKeys, AutoCreate);
             }
         }
         /// <summary>

@@ -38,6 +38,7 @@ namespace ArosLeader
             SetTracing();
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
+            LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
             Log.Info("ArosLeader: старт");
         }
 

@@ -32,6 +32,16 @@ namespace EvroNix
         public IOption<string> Contact { get; private set; }
         #endregion
 
+        /// <summary>
+        /// Where the contact request is sent, and the credentials it is sent with.
+        /// </summary>
+        [DataMember(Order = 6)]
+        public IOption<string> RequestUrl { get; private set; }
+        [DataMember(Order = 7)]
+        public IOption<string> RequestUserName { get; private set; }
+        [DataMember(Order = 8)]
+        public IOption<string> RequestPassword { get; private set; }
+
         #region IOptionContainer Members
 
         [DataMember(Order = 0)]
@@ -44,7 +54,7 @@ namespace EvroNix
 
         public IEnumerable<IOption> Items
         {
-            get { return (new IOption[] { CompanyName, City, Email, Telefon, Contact }).AsEnumerable(); }
+            get { return (new IOption[] { CompanyName, City, Email, Telefon, Contact, RequestUrl, RequestUserName, RequestPassword }).AsEnumerable(); }
         }
 
         #endregion
@@ -60,6 +70,9 @@ namespace EvroNix
             if (Email == null) Email = new Option<string>("Email", "");
             if (Telefon == null) Telefon = new Option<string>("Telefon", "");
             if (Contact == null) Contact = new Option<string>("Contact", "");
+            if (RequestUrl == null) RequestUrl = new Option<string>("RequestUrl", "");
+            if (RequestUserName == null) RequestUserName = new Option<string>("RequestUserName", "");
+            if (RequestPassword == null) RequestPassword = new Option<string>("RequestPassword", "");
         }
         [OnDeserialized]
         void OnDeserializedMethod(StreamingContext context)

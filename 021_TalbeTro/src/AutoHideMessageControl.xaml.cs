@@ -90,6 +90,15 @@ namespace TalbeTro
             _timer.Start();
         }
 
+        /// <summary>
+        /// Shows the control again, with the toggle button released, for a new countdown.
+        /// </summary>
+        private void ShowMessage()
+        {
+            Visibility = Visibility.Visible;
+            ToggleButton.IsChecked = false;
+        }
+
         private void Stop()
         {
             _timer.Stop();

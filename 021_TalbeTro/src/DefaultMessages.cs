@@ -4,8 +4,6 @@
  * missing codifier settings. GetWaitText wraps an operation name into the standard wait line.
  * GetRecalcPriceCostUnitExtended picks a recalculation description for a RecalcFromResourcesMode.
  */
-using BriveTix.PriceRecalcer;
-
 namespace TalbeTro
 {
     public static class DefaultMessages

@@ -27,9 +27,13 @@ namespace TalbeTro
 
         private void Message_OnPreviewKeyDown(object sender, KeyEventArgs e)
         {
-            // Escape is routed to FireCancel; a null DataContext is ignored.
+            // Escape is routed to FireCancel; a null DataContext is ignored. The key is handled
+            // here, so a cancel button does not take it as a press too.
             if (e.Key == Key.Escape)
+            {
                 ((VmParrotMessage) DataContext)?.FireCancel();
+                e.Handled = true;
+            }
         }
 
         protected override void OnContentRendered(EventArgs e)
@@ -77,6 +81,9 @@ namespace TalbeTro
 
         private void SetFocus(Button button)
         {
+            // The default button takes the keyboard focus.
+            if (button.IsDefault)
+                button.Focus();
         }
     }
 }

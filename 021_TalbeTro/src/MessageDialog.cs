@@ -1,9 +1,9 @@
 /*
  * Builds a VmParrotMessage for each kind of notice or question, hands it to CreateDialog, and then
- * reads the answer back from the button slots of that same view model. SetDefault always fills
- * FirstButton. SetCancel fills SecondButton, or ThirdButton when SecondButton is already set, so
- * the order of these calls decides where each button ends up. The static methods carry the logic,
- * and the IMessageDialog members forward to them.
+ * reads the answer back from the button slots of that same view model (which one was pressed).
+ * SetDefault always fills FirstButton. SetCancel fills SecondButton, or ThirdButton when
+ * SecondButton is already set, so the order of these calls decides where each button ends up. The
+ * static methods carry the logic, and the IMessageDialog members forward to them.
  */
 using System.Windows;
 using ArosCommon;
@@ -19,7 +19,7 @@ namespace TalbeTro
         /// setting.
         /// </summary>
         public static void ShowInformation(string message, IWaitDialog waitDialog = null,
-            IDialogVisibilityOption visibilityOption = null)
+            IDialogVisibilityOptionContaner visibilityOption = null)
         {
             var vm = new VmParrotMessage
             {
@@ -48,17 +48,16 @@ namespace TalbeTro
 
 
         /// <summary>
-        /// Passes isNoDefault as false, which further down moves the default onto the No button.
+        /// Passes isNoDefault as false, so Yes stays the default.
         /// </summary>
         public static bool ShowYesNoQuestion(string message, IWaitDialog waitDialog = null) =>
             ShowYesNoQuestion(message, null, null, false, waitDialog);
 
         /// <summary>
-        /// Inverts the flag before forwarding. True becomes false and makes No the default; false
-        /// leaves Yes as the default.
+        /// Forwards the flag: true makes No the default; false leaves Yes as the default.
         /// </summary>
         public static bool ShowYesNoQuestion(string message, bool isNoDefault) =>
-            ShowYesNoQuestion(message, null, null, isNoDefault ? false : true, null);
+            ShowYesNoQuestion(message, null, null, isNoDefault, null);
 
         public static bool ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault, IWaitDialog waitDialog = null)
         {
@@ -81,8 +80,8 @@ namespace TalbeTro
                 vm.SetCancel(new VmParrotButtonInfo {ButtonType = ButtonType.Cancel, Text = "Нет"});
             }
 
-            // A false flag moves the Enter-key default from the Yes button to the No button.
-            if (isNoDefault == false)
+            // A true flag moves the Enter-key default from the Yes button to the No button.
+            if (isNoDefault)
             {
                 vm.FirstButton.IsDefault = false;
                 vm.SecondButton.IsDefault = true;
@@ -90,9 +89,8 @@ namespace TalbeTro
 
             CreateDialog(vm);
 
-            // The answer is read from FirstButton.ButtonType after CreateDialog returns; true
-            // means that slot still holds Ok.
-            return vm.FirstButton.ButtonType == ButtonType.Ok;
+            // The answer is read after CreateDialog returns: true when the Yes button was pressed.
+            return vm.FirstButton.IsPresed;
         }
 
         public static bool ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault, 
@@ -120,7 +118,7 @@ namespace TalbeTro
                 vm.SetCancel(new VmParrotButtonInfo { ButtonType = ButtonType.Cancel, Text = "Нет" });
             }
 
-            if (isNoDefault == false)
+            if (isNoDefault)
             {
                 vm.FirstButton.IsDefault = false;
                 vm.SecondButton.IsDefault = true;
@@ -128,7 +126,7 @@ namespace TalbeTro
 
             CreateDialog(vm);
 
-            return vm.FirstButton.ButtonType == ButtonType.Ok;
+            return vm.FirstButton.IsPresed;
         }
 
         public static bool? ShowYesNoCancelQuestion(string message) =>
@@ -154,12 +152,12 @@ namespace TalbeTro
 
             CreateDialog(vm);
 
-            // The answer is read back in slot order. Ok in the first slot gives true, No in the
-            // second gives false, and anything else gives null, meaning cancelled.
-            if (vm.FirstButton.ButtonType == ButtonType.Ok)
+            // The answer is read back in slot order. A press of the first button gives true, of
+            // the second false, and anything else (Cancel, Escape) gives null, meaning cancelled.
+            if (vm.FirstButton.IsPresed)
                 return true;
 
-            if (vm.SecondButton.ButtonType == ButtonType.No)
+            if (vm.SecondButton.IsPresed)
                 return false;
 
             return null;
@@ -183,10 +181,10 @@ namespace TalbeTro
 
             CreateDialog(vm);
 
-            if (vm.FirstButton.ButtonType == ButtonType.Ok)
+            if (vm.FirstButton.IsPresed)
                 return true;
 
-            if (vm.SecondButton.ButtonType == ButtonType.No)
+            if (vm.SecondButton.IsPresed)
                 return false;
 
             return null;

@@ -2,6 +2,7 @@
  * Loads every part of an OPC package stored as an application resource into memory and serves the
  * parts one at a time as images. Init must run before the other members. Callers then take
  * GetFirst and drop that item with RemomeFirst to move through the parts in package order.
+ * Made without a package, it is a plain list of images that the caller fills through Add (Items).
  */
 using System;
 using System.Collections.Generic;
@@ -20,6 +21,17 @@ namespace TalbeTro
         public VmImageList(Uri packagePath)
         {
             PackagePath = packagePath;
+        }
+
+        public VmImageList()
+        {
+        }
+
+        public List<ImageSource> Items { get; } = new List<ImageSource>();
+
+        public void Add(ImageSource image)
+        {
+            Items.Add(image);
         }
 
 

@@ -2,7 +2,9 @@
  * Cycles a bird picture through eight PNG frames loaded from application pack resources. The
  * constructor loads the frame list twice at once, on a background task and on its own thread. It
  * waits for both, keeps the combined frames in CurrentList, then starts one more background load
- * kept in Buffer. A DispatcherTimer on the application dispatcher calls Refresh every half second.
+ * kept in Buffer. A DispatcherTimer on the application dispatcher calls Refresh every half second,
+ * which shows the next frame; Dispose stops the timer. Frames are frozen, so the UI thread can use
+ * the ones loaded on a background thread.
  */
 namespace TalbeTro
 {
@@ -89,6 +91,16 @@ namespace TalbeTro
             this.Refresh();
         }
 
+        private int _frame;
+
+        private void Refresh()
+        {
+            if (CurrentList.Items.Count == 0)
+                return;
+            _frame %= CurrentList.Items.Count;
+            CurrentImage = CurrentList.Items[_frame++];
+        }
+
         #endregion
 
         #region Properties
@@ -129,6 +141,7 @@ namespace TalbeTro
                 foreach (string name in Names)
                 {
                     var bitmapImage = new BitmapImage(new Uri(App + name));
+                    bitmapImage.Freeze();
                     list.Add(bitmapImage);
                     Thread.Sleep(100);
                 }
@@ -146,6 +159,7 @@ namespace TalbeTro
 
         public void Dispose()
         {
+            Timer.Stop();
         }
 
         #endregion

@@ -1,8 +1,9 @@
 /*
- * Describes one dialog button for binding: its text, visibility and default/cancel flags, each
- * raising change notification through SetProperty. Pressing it marks it pressed, sets the window's
- * DialogResult to true and closes the window, so after the dialog returns the caller can find the
- * chosen button by IsPresed.
+ * Describes one dialog button for binding: its text, role, visibility and default/cancel flags,
+ * each raising change notification through SetProperty. A new button is visible. Pressing it
+ * (PressCommand, with the window as parameter) marks it pressed, sets the window's DialogResult to
+ * true and closes the window, so after the dialog returns the caller can find the chosen button by
+ * IsPresed.
  */
 namespace TalbeTro
 {
@@ -10,6 +11,7 @@ namespace TalbeTro
     using System.Windows;
     using System.Windows.Input;
 
+    using ArosCommon;
     using CaltabexCommonWpf.BaseViewModel;
 
     public class VmParrotButtonInfo : SimpleVM
@@ -19,11 +21,16 @@ namespace TalbeTro
         private bool _isDefault;
         private bool _isPresed;
         private bool _isCancel;
+        private string _text;
         #region Ctors
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public VmParrotButtonInfo()
         {
+            // The window passes itself as the command parameter.
+            PressCommand = new CaltabexCommonWpf.Commands.RelayCommand(
+                window => ExecutePressCommand((Window)window), window => CanExecutePressCommand(window as Window));
+            Visible = true;
         }
 
 
@@ -70,6 +77,26 @@ namespace TalbeTro
                 base.SetProperty(ref _visible, value, "Visible");
             }
         }
+
+        /// <summary>
+        /// The caption the window shows on the button.
+        /// </summary>
+        public string Text
+        {
+            get
+            {
+                return _text;
+            }
+            set
+            {
+                base.SetProperty(ref _text, value, "Text");
+            }
+        }
+
+        /// <summary>
+        /// The button's role (Ok, No, Cancel); the answer itself is read from IsPresed.
+        /// </summary>
+        public ButtonType ButtonType { get; set; }
 
         public string Description
         {

@@ -1,8 +1,9 @@
 /*
  * View model of the modal message window: the text, up to three button slots and an optional
  * don't-show-again check box. The check box exists only when VisibilityOption is set and its
- * ShowCheckBox is true, and ticking it writes IsNeedToSkipShow on that option. SetDefault and
- * SetCancel fill the button slots in the order they are called.
+ * Visibility is true (the dialog is still shown), and ticking it writes false (do not show) to that
+ * option's UserValue. SetDefault and SetCancel fill the button slots in the order they are called.
+ * FireCancel (Escape) asks the window to close with no button pressed; Dispose stops the parrot.
  */
 using System;
 using System.Windows;
@@ -56,7 +57,7 @@ namespace TalbeTro
         {
             get
             {
-                return VisibilityOption != null && VisibilityOption.ShowCheckBox
+                return VisibilityOption != null && VisibilityOption.Visibility.Value
                     ? Visibility.Visible
                     : Visibility.Collapsed;
             }
@@ -65,7 +66,7 @@ namespace TalbeTro
         public bool CheckBoxValue
         {
             // Reads false whenever the check box is hidden, whatever value is stored.
-            get { return VisibilityOption != null && VisibilityOption.ShowCheckBox && _checkBoxValue ; }
+            get { return VisibilityOption != null && VisibilityOption.Visibility.Value && _checkBoxValue ; }
             set
             {
                 // Compares with the stored field rather than the getter, so a value set while the
@@ -74,8 +75,8 @@ namespace TalbeTro
                 _checkBoxValue = value;
                 // The option is updated only while the check box is shown. With no option, the
                 // choice stays local to this view model.
-                if (VisibilityOption != null && VisibilityOption.ShowCheckBox)
-                    VisibilityOption.IsNeedToSkipShow = value;
+                if (VisibilityOption != null && VisibilityOption.Visibility.Value)
+                    VisibilityOption.UserValue.Value = !value;
                 Notify(nameof(CheckBoxValue));
             }
         }
@@ -103,8 +104,19 @@ namespace TalbeTro
                 ThirdButton = button;
         }
 
+        /// <summary>
+        /// Raised by FireCancel; the message window closes on it.
+        /// </summary>
+        public event EventHandler Cancelled;
+
+        public void FireCancel()
+        {
+            Cancelled?.Invoke(this, EventArgs.Empty);
+        }
+
         public void Dispose()
         {
+            Animation?.Dispose();
         }
     }
 }

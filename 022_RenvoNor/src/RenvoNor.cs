@@ -1,11 +1,23 @@
+/*
+ * The news part: the slideshow control, the item view and the news window with their generated
+ * code, the dialog creator that shows the window once a day (or on demand), the web client, one
+ * news (a data contract of the product's web service) and the news list. The list downloads the
+ * feed (a JSON list of news) from the address in Settings.NewsUrl on a background task, keeps the
+ * newest ones for the slideshow and moves the slideshow on every 15 s unless suspended.
+ */
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
@@ -15,8 +27,10 @@ using System.Windows.Markup;
 using System.Windows.Threading;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.Commands;
 using RenvoNor.Properties;
 using MahApps.Metro.Controls;
+using Microsoft.Win32;
 
 namespace RenvoNor
 {
@@ -36,11 +50,18 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RenvoNorControl_OnMouseEnter(object sender, MouseEventArgs e)
         {
+            // The slideshow stands still while the pointer is over it.
+            var renvoNor = DataContext as VmRenvoNorList;
+            if (renvoNor != null)
+                renvoNor.IsSuspended = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RenvoNorControl_OnMouseLeave(object sender, MouseEventArgs e)
         {
+            var renvoNor = DataContext as VmRenvoNorList;
+            if (renvoNor != null)
+                renvoNor.IsSuspended = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,6 +138,9 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ButtonBase_OnClick(object sender, RoutedEventArgs e)
         {
+            Settings.Default.DoNotShowRenvoNor = DoNotShow.IsChecked == true;
+            Settings.Default.Save();
+            Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -190,45 +214,80 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         static Window Create(object vm)
         {
-            return null;
+            return new RenvoNorWindow { DataContext = vm };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override Window ViewModelToWindow(object vm)
         {
-            return null;
+            return Create(vm);
         }
 
+        /// <summary>
+        /// At start-up (forceShow false) the window opens at most once a day, not at all when the
+        /// user ticked "do not show", and only once the news have come in; forceShow opens it at once.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowNewsWindow(bool forceShow = false, ArosCommon.IWaitDialog waitDialog = null)
         {
+            if (!NeedShowNewsWindow(forceShow))
+                return;
+            var renvoNor = VmRenvoNorList.RenvoNor;
+            if (!forceShow && !renvoNor.IsSuccessfullyLoaded)
+            {
+                if (renvoNor.IsLoading)
+                    renvoNor.PropertyChanged += RenvoNorOnPropertyChanged;
+                return;
+            }
+            var dlg = ViewModelToWindow(renvoNor);
+            dlg.Closed += DlgOnClosed;
+            dlg.ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RenvoNorOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            var renvoNor = (IVmRenvoNorList)sender;
+            if (e.PropertyName != nameof(IVmRenvoNorList.IsLoading) || renvoNor.IsLoading)
+                return;
+            renvoNor.PropertyChanged -= RenvoNorOnPropertyChanged;
+            if (renvoNor.IsSuccessfullyLoaded)
+                ShowNewsWindow(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void DlgOnClosed(object sender, EventArgs eventArgs)
         {
+            NewsLastShow = DateTime.Now;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static bool NeedShowNewsWindow(bool forceShow = false)
         {
-            return true;
+            if (forceShow)
+                return true;
+            return !Settings.Default.DoNotShowRenvoNor && DateTime.Now.Date != NewsLastShow.Date;
         }
 
+        /// <summary>
+        /// The date goes to HKCU\keyName as invariant round-trip text, which GetDate reads back;
+        /// anything else there reads as DateTime.MinValue.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void SetDate(string keyName, string valueName, DateTime dateTime)
         {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+                key?.SetValue(valueName, dateTime.ToString("o", CultureInfo.InvariantCulture));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static DateTime GetDate(string keyName, string valueName)
         {
-            return default(DateTime);
+            DateTime result;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+                if (DateTime.TryParse(key?.GetValue(valueName) as string, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out result))
+                    return result;
+            return DateTime.MinValue;
         }
 
         static DateTime NewsLastShow
@@ -236,11 +295,12 @@ namespace RenvoNor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(DateTime);
+                return GetDate(@"Software\RenvoNor", "NewsLastShow");
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetDate(@"Software\RenvoNor", "NewsLastShow", value.Date);
             }
         }
 
@@ -391,6 +451,7 @@ namespace RenvoNor
             set
             {
                 _isSelected = value;
+                OnPropertyChanged("IsSelected");
             }
         }
 
@@ -425,11 +486,22 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Init()
         {
+            GoToHyperlinkCommand = new RelayCommand(o => ExecuteGoToHyperlinkCommand(), o => !string.IsNullOrEmpty(Hyperlink));
         }
 
+        /// <summary>
+        /// Opens the news' link in the default browser; a link that can't be opened is ignored.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ExecuteGoToHyperlinkCommand()
         {
+            try
+            {
+                Process.Start(Hyperlink);
+            }
+            catch
+            {
+            }
         }
 
         public ICommand GoToHyperlinkCommand
@@ -514,6 +586,9 @@ namespace RenvoNor
             this.Timer.Interval = TimeSpan.FromSeconds(15);
             this.Timer.Tick += this.TimerOnTick;
             this.Timer.Start();
+            SelectNewsCommand = new RelayCommand(o => ExecuteSelectNewsCommand(System.Convert.ToInt32(o)), o => CanExecuteSelectNewsCommand(System.Convert.ToInt32(o)));
+            GoToHyperlinkCommand = new RelayCommand(o => ExecuteGoToHyperlinkCommand(), o => CanExecuteGoToHyperlinkCommand());
+            GoToAllNewsCommand = new RelayCommand(o => ExecuteGoToAllNewsCommand());
             var n = Settings.Default.MaxItemsInSlideShow;
             if (n > 1)
                 this.MaxItemsInSlideShow = n;
@@ -523,18 +598,34 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         void SetNews(IEnumerable<VmRenvoNor> items)
         {
+            AllNews = new ObservableCollection<VmRenvoNor>(items.OrderByDescending(item => item.Date));
+            SelectedNews = null;
+            if (AllNews.Count > 0)
+                ExecuteSelectNewsCommand(0);
         }
 
+        /// <summary>
+        /// Downloads on a background task; the result is taken on the caller's synchronization
+        /// context (the UI thread) when it has one.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Task ReloadNews()
         {
-            return null;
+            IsLoading = true;
+            InternetError = false;
+            var scheduler = SynchronizationContext.Current != null
+                ? TaskScheduler.FromCurrentSynchronizationContext()
+                : TaskScheduler.Default;
+            return Task.Factory.StartNew(() => DownloadFileList())
+                .ContinueWith(OnNewsLoaded, CancellationToken.None, TaskContinuationOptions.None, scheduler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static List<VmRenvoNor> DownloadFileList()
         {
-            return null;
+            using (var client = new NewsWebClient())
+            using (var stream = client.OpenRead(Settings.Default.NewsUrl))
+                return Deserialise(stream);
         }
 
         public bool InternetError
@@ -548,6 +639,8 @@ namespace RenvoNor
             set
             {
                 _internetError = value;
+                OnPropertyChanged("InternetError");
+                OnPropertyChanged("IsSuccessfullyLoaded");
             }
         }
 
@@ -562,6 +655,8 @@ namespace RenvoNor
             private set
             {
                 _isLoading = value;
+                OnPropertyChanged("IsLoading");
+                OnPropertyChanged("IsSuccessfullyLoaded");
             }
         }
 
@@ -570,40 +665,56 @@ namespace RenvoNor
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(bool);
+                return !IsLoading && !InternetError && AllNews != null;
             }
         }
 
+        /// <summary>
+        /// Moves the slideshow on to the next news, back to the first after the last.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void TimerOnTick(object sender, EventArgs eventArgs)
         {
+            var count = News.Count();
+            if (IsSuspended || count == 0)
+                return;
+            ExecuteSelectNewsCommand((News.ToList().IndexOf(SelectedNews) + 1) % count);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool CanExecuteGoToHyperlinkCommand()
         {
-            return true;
+            return SelectedNews != null && SelectedNews.GoToHyperlinkCommand.CanExecute(null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ExecuteGoToHyperlinkCommand()
         {
+            SelectedNews.GoToHyperlinkCommand.Execute(null);
         }
 
+        /// <summary>
+        /// "All news" is the news window over the whole list.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void ExecuteGoToAllNewsCommand()
         {
+            DialogCreator.Instance.ShowNewsWindow(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool CanExecuteSelectNewsCommand(int i)
         {
-            return true;
+            return i >= 0 && i < News.Count();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void ExecuteSelectNewsCommand(int i)
         {
+            if (SelectedNews != null)
+                SelectedNews.IsSelected = false;
+            SelectedNews = News.ElementAt(i);
+            SelectedNews.IsSelected = true;
         }
 
         public ObservableCollection<VmRenvoNor> AllNews
@@ -617,6 +728,8 @@ namespace RenvoNor
             set
             {
                 _allNews = value;
+                OnPropertyChanged("AllNews");
+                OnPropertyChanged("News");
             }
         }
 
@@ -631,6 +744,7 @@ namespace RenvoNor
             set
             {
                 _selectedNews = value;
+                OnPropertyChanged("SelectedNews");
             }
         }
 
@@ -662,12 +776,16 @@ namespace RenvoNor
             }
         }
 
+        /// <summary>
+        /// The newest news, as many as the slideshow takes (all of them when that is not set).
+        /// </summary>
         public IEnumerable<VmRenvoNor> News
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                var all = AllNews ?? Enumerable.Empty<VmRenvoNor>();
+                return MaxItemsInSlideShow > 0 ? all.Take(MaxItemsInSlideShow) : all;
             }
         }
 
@@ -702,20 +820,29 @@ namespace RenvoNor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.IO.MemoryStream Serialise(List<VmRenvoNor> records)
         {
-            return null;
+            var ms = new MemoryStream();
+            new DataContractJsonSerializer(typeof(List<VmRenvoNor>)).WriteObject(ms, records);
+            ms.Position = 0;
+            return ms;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<VmRenvoNor> Deserialise(System.IO.Stream ms)
         {
-            return null;
+            return (List<VmRenvoNor>)new DataContractJsonSerializer(typeof(List<VmRenvoNor>)).ReadObject(ms);
         }
 
+        /// <summary>
+        /// The news are in place before IsLoading turns false; a failed download (or an empty
+        /// answer) only sets InternetError.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnNewsLoaded(Task<List<VmRenvoNor>> task)
         {
+            if (!task.IsFaulted && task.Result != null)
+                SetNews(task.Result);
             IsLoading = false;
-            InternetError = Object.ReferenceEquals(task.Result, null);
+            InternetError = task.IsFaulted || Object.ReferenceEquals(task.Result, null);
         }
     }
 }

@@ -4,8 +4,9 @@
  * object. It wraps the theme's window control-box icons as frozen images and rebuilds the merged
  * resource dictionaries of both the application and the main window. SetFont picks a preset from
  * the AllFonts table and falls back to the small preset. Static flags report the active theme by
- * its concrete type and the active font by instance. A helper class re-encodes bitmap image
- * sources as System.Drawing images or icons of a requested size.
+ * its concrete type and the active font by instance. Each switch replaces the previous theme's
+ * dictionaries in the application and notifies every binding on the manager. A helper class
+ * re-encodes bitmap image sources as System.Drawing images or icons of a requested size.
  */
 using System;
 using System.Collections.Generic;
@@ -25,7 +26,6 @@ using VelreZo.Themes.ColorizedBlue;
 using VelreZo.Themes.ModernAmber;
 using VelreZo.Themes.ModernOlive;
 using VelreZo.Themes.RandomColorsTheme;
-using VelreZo.UIElements;
 using CaltabexCommonWpf.BaseViewModel;
 // ReSharper disable InconsistentNaming
 
@@ -101,16 +101,16 @@ namespace VelreZo
         /// Each read builds a brand-new theme object with an empty table key just to return its
         /// thumbnail, so reading a thumbnail changes nothing about the active theme.
         /// </summary>
-        public static ImageSource BlueThemeThumbnailImageSource => GenerateTheme(Blue).ThumbnailImageSource;
+        public static ImageSource BlueThemeThumbnailImageSource => GenerateTheme(Blue).ThemeThumbnail;
 
-        public static ImageSource GrayThemeThumbnailImageSource => GenerateTheme(Gray).ThumbnailImageSource;
+        public static ImageSource GrayThemeThumbnailImageSource => GenerateTheme(Gray).ThemeThumbnail;
 
-        public static ImageSource PinkThemeThumbnailImageSource => GenerateTheme(Pink).ThumbnailImageSource;
+        public static ImageSource PinkThemeThumbnailImageSource => GenerateTheme(Pink).ThemeThumbnail;
 
         public static ImageSource ColorizedBlueThemeThumbnailImageSource =>
-            GenerateTheme(ColorizedBlue).ThumbnailImageSource;
+            GenerateTheme(ColorizedBlue).ThemeThumbnail;
 
-        public static ImageSource OliveThemeThumbnailImageSource => GenerateTheme(Olive).ThumbnailImageSource;
+        public static ImageSource OliveThemeThumbnailImageSource => GenerateTheme(Olive).ThemeThumbnail;
 
         /// <summary>
         /// Regenerates RandomThemeKey before building the preview. GenerateTheme regenerates it
@@ -121,11 +121,11 @@ namespace VelreZo
             get
             {
                 GenerateRandomTheme();
-                return GenerateTheme(Random).ThumbnailImageSource;
+                return GenerateTheme(Random).ThemeThumbnail;
             }
         }
 
-        public static ImageSource AmberThemeThumbnailImageSource => GenerateTheme(Amber).ThumbnailImageSource;
+        public static ImageSource AmberThemeThumbnailImageSource => GenerateTheme(Amber).ThemeThumbnail;
 
         public static Dictionary<string, IThemeFont> AllFonts { get; private set; }
         public static CaltabexThemeManager CaltabexTheme { get; private set; }
@@ -154,6 +154,20 @@ namespace VelreZo
         /// Rebuilt by GenerateRandomTheme and passed to RandomColorsUITheme as its first argument.
         /// </summary>
         private static string RandomThemeKey { get; set; }
+
+        /// <summary>
+        /// What the random key is made of: two values that are new on each read, so every
+        /// generated random theme gets other colours, and the names of the colours it draws.
+        /// </summary>
+        private static string key1 => Guid.NewGuid().ToString("N");
+        private static string key2 => DateTime.Now.Ticks.ToString();
+        private static readonly string[] KeysForRandom = { "Glow", "Accent", "Highlight" };
+
+        /// <summary>
+        /// The dictionaries the last SetTheme added (the theme's and the icons'); the next switch
+        /// takes them out again.
+        /// </summary>
+        private static readonly List<ResourceDictionary> ThemeDictionaries = new List<ResourceDictionary>();
         #endregion
 
         #region methods
@@ -241,20 +255,24 @@ namespace VelreZo
                 {"ControlBoxOrigSizeIconImageSource", controlBoxOrigSizeImageSource},
                 {"ControlBoxCloseIconImageSource", controlBoxCloseImageSource}
             };
-            // The current application dictionaries are copied into a list before the collections
-            // are cleared below. The new list keeps them in front, followed by the theme's
-            // dictionaries and the icon dictionary, which is added last.
+            // The current application dictionaries, less the previous theme's, are copied into a
+            // list before the collections are cleared below. The new list keeps them in front,
+            // followed by the theme's dictionaries and the icon dictionary, which is added last.
             var dic = new List<ResourceDictionary>();
             foreach (ResourceDictionary item in Application.Current.Resources.MergedDictionaries)
             {
-                dic.Add(item);
+                if (!ThemeDictionaries.Contains(item))
+                    dic.Add(item);
             }
+            ThemeDictionaries.Clear();
 
             foreach (ResourceDictionary key2 in CaltabexTheme.CurrentTheme.AllResourceDictionaries.Keys)
             {
                 dic.Add(key2);
+                ThemeDictionaries.Add(key2);
             }
             dic.Add(source);
+            ThemeDictionaries.Add(source);
 
             // The null-conditional check skips the window step when no main window exists yet.
             // That is the case when the static constructor calls this method.
@@ -286,6 +304,20 @@ namespace VelreZo
 
             FontPropertyChanged();
         }
+
+        /// <summary>
+        /// Bindings on the manager read everything again: the theme's brushes and images, and what
+        /// depends on the font.
+        /// </summary>
+        private static void AllThemeElementsPropertyChanged()
+        {
+            CaltabexTheme.OnPropertyChanged(string.Empty);
+        }
+
+        private static void FontPropertyChanged()
+        {
+            CaltabexTheme.OnPropertyChanged(string.Empty);
+        }
         #endregion
 
         /// <summary>
@@ -299,8 +331,8 @@ namespace VelreZo
                 DispalySettings = new VmDispalySettings()
             };
             GenerateRandomTheme();
-            SetTheme(CaltabexSettingsList.AllSettings?.SettingsOptions?.CurrentTheme?.Value ?? string.Empty,
-                CaltabexSettingsList.AllSettings?.SettingsOptions?.CurrentTablesTheme?.Value ?? string.Empty);
+            SetTheme(ArosSettingsList.AllSettings?.SettingsOptions?.CurrentTheme?.Value ?? string.Empty,
+                ArosSettingsList.AllSettings?.SettingsOptions?.CurrentTablesTheme?.Value ?? string.Empty);
 
             // The names must be assigned before the font objects are built. Each font's Name
             // returns one of these names, and the base font constructor chooses its sizes by
@@ -318,7 +350,7 @@ namespace VelreZo
             };
             // A saved font name that matches no key selects the small preset. Unlike SetFont, this
             // assigns CurrentFont directly.
-            var fontFromDB = CaltabexSettingsList.AllSettings?.SettingsOptions?.CurrentFont?.Value ?? string.Empty;
+            var fontFromDB = ArosSettingsList.AllSettings?.SettingsOptions?.CurrentFont?.Value ?? string.Empty;
 
             CaltabexTheme.CurrentFont = AllFonts.ContainsKey(fontFromDB) ?
                 AllFonts[fontFromDB] :
@@ -409,15 +441,15 @@ namespace VelreZo
     {
         public VmDispalySettings()
         {
-            CaltabexToolBarButtonTextVisibility = Visibility.Collapsed;
-            CaltabexBottomToolBarButtonTextVisibility = Visibility.Collapsed;
+            ArosToolBarButtonTextVisibility = Visibility.Collapsed;
+            ArosBottomToolBarButtonTextVisibility = Visibility.Collapsed;
             UseClassicToggleSwitch = false;
             ShowToolTips = false;
             UseSingleLineToolBarsInLocalEstimate = false;
         }
 
         private Visibility _caltabexToolBarButtonTextVisibility;
-        public Visibility CaltabexToolBarButtonTextVisibility
+        public Visibility ArosToolBarButtonTextVisibility
         {
             get
             {
@@ -430,7 +462,7 @@ namespace VelreZo
         }
 
         private Visibility _caltabexBottomToolBarButtonTextVisibility;
-        public Visibility CaltabexBottomToolBarButtonTextVisibility
+        public Visibility ArosBottomToolBarButtonTextVisibility
         {
             get
             {

@@ -9,8 +9,8 @@
  * and IsEquipment classify an item from the leading characters of its code alone.
  */
 using EvtaVo.Rb;
-using CaltabexCore.Interfaces.Records.Resources;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.Resources;
+using ArosCore.Interfaces.Records;
 using EvtaVo.Data;
 using ZalviRix;
 using CaltabexDatabase;

@@ -8,8 +8,8 @@
  * FindMachine goes the other way, from a line's code to a record id.
  */
 using EvtaVo.Rb.Public.X_PATH;
-using CaltabexCore.Interfaces.Records.Resources;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.Resources;
+using ArosCore.Interfaces.Records;
 using EvtaVo.Data;
 using ZalviRix;
 using System;

@@ -7,8 +7,8 @@
  * project and optional zone, or uses the estimate's PriceNotFound value. It then loads a norm
  * through the estimate's formula. FindMaterial searches the database by path parts and measure.
  */
-using CaltabexCore.Interfaces.Records.Resources;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.Resources;
+using ArosCore.Interfaces.Records;
 using EvtaVo.Data;
 using EvtaVo.Rb;
 using EvtaVo.Rb.Public.M_PATH;

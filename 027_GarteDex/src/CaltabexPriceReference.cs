@@ -7,16 +7,16 @@
  * one type-work list across all codes, and can load codificator costs into each price's work link.
  * LoadPriceLineIndexes fills a price's line indexes through the reference connection.
  */
-using CaltabexCore.Interfaces.Records.Resources;
-using CaltabexCore.Jobs;
-using CaltabexCore.Jobs.Base;
-using CaltabexCore.Jobs.Complex;
-using CaltabexCore.Jobs.Simple;
-using CaltabexCore.Lines;
-using CaltabexCore.Lines.Base;
-using CaltabexCore.Lines.Base.LineCompositionCalulations;
-using CaltabexCore.Lines.Base.LineComposition;
-using CaltabexCore.Records;
+using ArosCore.Interfaces.Records.Resources;
+using ArosCore.Jobs;
+using ArosCore.Jobs.Base;
+using ArosCore.Jobs.Complex;
+using ArosCore.Jobs.Simple;
+using ArosCore.Lines;
+using ArosCore.Lines.Base;
+using ArosCore.Lines.Base.LineCompositionCalulations;
+using ArosCore.Lines.Base.LineComposition;
+using ArosCore.Records;
 using ZalviRix;
 using BrisaZo.Contract.TypeWork;
 using BrisaZo.TypeWork;
@@ -29,9 +29,9 @@ using EvtaVo.Rb.Public.R_PATH.All.L_I;
 using EvtaVo.Rb.Public.R_PATH.All.M_PATH;
 using EvtaVo.Rb.Public.R_PATH.All.X_PATH;
 using EvtaVo.Rb.Public.R_PATH.Cached;
-using CaltabexCore.Interfaces.Records;
-using CaltabexCore.Interfaces.Records.LineCompositionCalulations;
-using CaltabexCore.Interfaces.Fields;
+using ArosCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.LineCompositionCalulations;
+using ArosCore.Interfaces.Fields;
 using EvtaVo.Rb.Public.R_PATH.Cached.B_PATH;
 using EvtaVo.Rb.Public.R_PATH.Cached.DEV_Classification_PATH;
 using EvtaVo.Rb.Public.R_PATH.Cached.M_PATH;

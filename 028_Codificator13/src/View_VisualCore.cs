@@ -1,2 +1,2 @@
 using System;using System.Collections.Generic;using Codificator13.ViewModel;using xArosLib.Serialization;using System.Windows;
-using xArosLib.Wpf.Vm;namespace Codificator13.View { public enum ViewCommands { Loaded, RootExpanded, FolderExpanded, SelectedItemChanged } abstract class VisualCore: CVM_InterfaceProvider_Context_0 { protected override void OnDisposing() { }protected Container Container {get{return null;}} }}
+using xArosLib.Wpf.Vm;namespace Codificator13.View { public enum ViewCommands { Loaded, RootExpanded, FolderExpanded, SelectedItemChanged } abstract class VisualCore: CVM_InterfaceProvider_Context_0 { protected override void OnDisposing() { }protected Container Container {get{return ContextObject as Container;}} }}

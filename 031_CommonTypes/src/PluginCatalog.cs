@@ -24,7 +24,7 @@ namespace CommonTypes
                     assemblyCatalog.Parts.ToList();
                     catalog.Catalogs.Add(assemblyCatalog);
                 }
-                catch (Exception e) when (e is ReflectionTypeLoadException || e is TypeLoadException || e is BadImageFormatException || e is FileLoadException)
+                catch (Exception e) when (e is ReflectionTypeLoadException || e is TypeLoadException || e is BadImageFormatException || e is FileLoadException || e is FileNotFoundException)
                 {
                 }
             }

@@ -8,8 +8,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using ArosCommon;
-using ArosCommon.Licence;
-using ArosCommon.Service;
 using ContactAs.Properties;
 using CaltabexCommonWpf;
 using SettingsInterfaces;

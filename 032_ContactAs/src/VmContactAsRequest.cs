@@ -1,14 +1,17 @@
 /*
- * Holds the contact form's state for the dialog and confirms it without sending anything. The
- * constructor keeps the option container and the message manager and ticks AcceptTerms. Each form
- * field is a property whose setter notifies through UpdatedProperty. OK is always enabled, and its
- * handler returns true. SendEmail and AddHeaders form a separate path that builds a form-encoded
- * POST to the configured address, reading their settings from ContactAsOptionContainer.Instance
- * rather than the container passed to the constructor.
+ * Holds the contact form's state for the dialog and sends it. The constructor keeps the option
+ * container and the message manager, fills the fields from the container and ticks AcceptTerms.
+ * Each form field is a property whose setter notifies through UpdatedProperty. OK is always
+ * enabled; it sends the fields as a form-encoded POST (SendEmail and AddHeaders) to the address in
+ * the container's request settings (RequestUrl, RequestUserName, RequestPassword, found by name
+ * among its options) and keeps the contact details in the container. When sending fails the
+ * dialog stays open and Comment says why.
  */
 using System;    
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
+using System.Text;
 using System.Windows.Input;
 using ArosCommon;
 using SettingsInterfaces;
@@ -34,6 +37,11 @@ namespace ContactAs
         {
             OptionContainer = optionContainer;
             Messages = messages;
+            CompanyName = optionContainer.CompanyName.Value;
+            City = optionContainer.City.Value;
+            Email = optionContainer.Email.Value;
+            Telefon = optionContainer.Telefon.Value;
+            Contact = optionContainer.Contact.Value;
             // Assigning through the property rather than the field raises the change notification,
             // so the terms box starts checked.
             AcceptTerms = true;
@@ -47,11 +55,20 @@ namespace ContactAs
             return true;
         }
 
-        private static void SendEmail(string text)
+        /// <summary>
+        /// A request setting of the option container, found by name among its options ("" when
+        /// it has none).
+        /// </summary>
+        private string RequestSetting(string name)
         {
-            var requestUserName = ContactAsOptionContainer.Instance.RequestUserName.UserName;
-            var requestPassword = ContactAsOptionContainer.Instance.RequestPassword.Password;
-            var requestUrl = ContactAsOptionContainer.Instance.RequestUrl.Url;
+            return OptionContainer.Items.FirstOrDefault(option => option != null && option.Name == name)?.Value as string ?? "";
+        }
+
+        private void SendEmail(string text)
+        {
+            var requestUserName = RequestSetting("RequestUserName");
+            var requestPassword = RequestSetting("RequestPassword");
+            var requestUrl = RequestSetting("RequestUrl");
 
             var request = (HttpWebRequest)WebRequest.Create(requestUrl);
             request.Method = "POST";
@@ -65,17 +82,19 @@ namespace ContactAs
             }
 
             // Headers must be set before GetRequestStream, because opening the stream starts the
-            // request and later header changes throw.
-            AddHeaders(request, text.Length);
-#pragma warning disable 168
-            // Inside the block the text is written to debug output under a separator line, and the
-            // stream is closed when the block ends.
+            // request and later header changes throw. The length is that of the UTF-8 body.
+            var body = Encoding.UTF8.GetBytes(text);
+            AddHeaders(request, body.Length);
+            // Inside the block the text is written to debug output under a separator line and to
+            // the request, and the stream is closed when the block ends.
             using (var requestStream = request.GetRequestStream())
-#pragma warning restore 168
             {
                 Debug.WriteLine("-------------------------------------------------------------");
                 Debug.WriteLine(text);
+                requestStream.Write(body, 0, body.Length);
             }
+            // A refusal from the server comes back here as a WebException.
+            request.GetResponse().Close();
         }
 
         private static void AddHeaders(HttpWebRequest request, int contentLength)
@@ -86,10 +105,31 @@ namespace ContactAs
         }
 
         /// <summary>
-        /// Returns true without reading or sending the entered fields.
+        /// Sends the fields, form-encoded, and keeps the contact details in the option container;
+        /// a failure to send keeps the dialog open with the reason in Comment.
         /// </summary>
         protected override bool ExecuteOkCommand()
         {
+            var fields = new[]
+            {
+                new[] { "CompanyName", CompanyName }, new[] { "Contact", Contact }, new[] { "Telefon", Telefon },
+                new[] { "Email", Email }, new[] { "City", City }, new[] { "Message", Message }
+            };
+            try
+            {
+                SendEmail(string.Join("&", fields.Select(f => f[0] + "=" + Uri.EscapeDataString(f[1] ?? ""))));
+            }
+            catch (Exception ex) when (ex is WebException || ex is UriFormatException || ex is NotSupportedException)
+            {
+                Comment = "Не удалось отправить заявку: " + ex.Message;
+                return false;
+            }
+            OptionContainer.CompanyName.Value = CompanyName;
+            OptionContainer.City.Value = City;
+            OptionContainer.Email.Value = Email;
+            OptionContainer.Telefon.Value = Telefon;
+            OptionContainer.Contact.Value = Contact;
+            OptionContainer.Save();
             return true;
         }
 

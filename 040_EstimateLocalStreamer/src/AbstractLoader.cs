@@ -3,7 +3,6 @@
  * number that only derived classes may set.
  */
 using ArosCore;
-using ArosCore.Alternatives;
 using ArosCore.Classes;
 using ArosCore.Classes.Estimate;
 using ArosCore.Creators;
@@ -14,15 +13,9 @@ using ArosCore.Interfaces.Fields;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Collections;
 using ArosCore.Interfaces.Records.Resources;
-using ArosCore.Interfaces.Records.Writers;
-using ArosCore.Properties;
 using ArosCommon;
-using ArosCommon.Classes;
-using ArosCommon.Interfaces;
 using FenroTro;
 using FenroTro.DaFile;
-using FenroTro.Infrastructure;
-using ServerAssembly.Classes;
 
 namespace EstimateLocalStreamer
 {

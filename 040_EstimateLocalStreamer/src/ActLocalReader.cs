@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using ArosCore;
-using ArosCore.Alternatives;
 using ArosCore.Classes;
 using ArosCore.Classes.Acts;
 using ArosCore.Classes.Acts.Interfaces;
@@ -21,15 +20,9 @@ using ArosCore.Interfaces.Fields;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Collections;
 using ArosCore.Interfaces.Records.Resources;
-using ArosCore.Interfaces.Records.Writers;
-using ArosCore.Properties;
 using ArosCommon;
-using ArosCommon.Classes;
-using ArosCommon.Interfaces;
 using FenroTro;
 using FenroTro.DaFile;
-using FenroTro.Infrastructure;
-using ServerAssembly.Classes;
 
 namespace EstimateLocalStreamer
 {

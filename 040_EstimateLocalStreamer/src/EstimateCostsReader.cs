@@ -5,7 +5,6 @@
  * taken from the stream and the object keeps its values.
  */
 using ArosCore;
-using ArosCore.Alternatives;
 using ArosCore.Classes;
 using ArosCore.Classes.Estimate;
 using ArosCore.Creators;
@@ -17,15 +16,9 @@ using ArosCore.Interfaces.Fields;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Collections;
 using ArosCore.Interfaces.Records.Resources;
-using ArosCore.Interfaces.Records.Writers;
-using ArosCore.Properties;
 using ArosCommon;
-using ArosCommon.Classes;
-using ArosCommon.Interfaces;
 using FenroTro;
 using FenroTro.DaFile;
-using FenroTro.Infrastructure;
-using ServerAssembly.Classes;
 
 namespace EstimateLocalStreamer
 {

@@ -138,11 +138,11 @@ namespace EstimateSaver
                     {
                         try
                         {
-                            // Reschedules from the settings timeout. On a timer already disposed
+                            // Reschedules to Period. On a timer already disposed
                             // by StopSaveTimer or SaveOnTimer, Change throws
                             // ObjectDisposedException, which is only logged, so the timer stays
                             // stopped.
-                            _saveTimer.Change(Settings.EstimateFileAutosaveTimeout, Settings.EstimateFileAutosaveTimeout);
+                            _saveTimer.Change(Period, Period);
                         }
                         catch (ObjectDisposedException ode)
                         {
@@ -153,7 +153,7 @@ namespace EstimateSaver
                     {
                         // Only here is the timer bound to SaveEstimateOnTimer with the estimate
                         // itself as state, rather than to SaveOnTimer with the form.
-                        _saveTimer = new Timer(SaveEstimateOnTimer, _estimate, Settings.EstimateFileAutosaveTimeout, Settings.EstimateFileAutosaveTimeout);
+                        _saveTimer = new Timer(SaveEstimateOnTimer, _estimate, Period, Period);
                         TimerStoped = false;
                     }
                 }
@@ -221,12 +221,11 @@ namespace EstimateSaver
                     return;
                 }
 
-                // On a normal tick this announces that a timed save is starting, casting the form
-                // state to IzCaltabexEstimate.
+                // On a normal tick this announces that a timed save of the estimate is starting.
                 var startHandler = SaveOnTimerStartEvent;
                 if (startHandler != null)
                 {
-                    startHandler((IzCaltabexEstimate)_form);
+                    startHandler(_estimate);
                 }
         }
         #endregion

@@ -224,14 +224,14 @@ namespace LayerTreeDataGridCommon
 
         /// <summary>
         /// An editor template built on each call and never sealed. The text box shows the value at
-        /// the given path through a one-way binding, so typed text is not written back through this
-        /// binding.
+        /// the given path through a two-way binding, which writes typed text back when the box loses
+        /// focus.
         /// </summary>
         public static DataTemplate DefaultTextBoxEditor(string binding)
         {
             DataTemplate template = new DataTemplate();
             FrameworkElementFactory textFrame = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBox));
-            textFrame.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(binding) { UpdateSourceTrigger = UpdateSourceTrigger.LostFocus, Mode = BindingMode.OneWay });
+            textFrame.SetBinding(System.Windows.Controls.TextBox.TextProperty, new Binding(binding) { UpdateSourceTrigger = UpdateSourceTrigger.LostFocus, Mode = BindingMode.TwoWay });
             // The Loaded handler runs once the editor enters the visual tree, so a newly opened
             // editor has keyboard focus with all of its text selected, and typing replaces the old
             // value.
@@ -265,8 +265,8 @@ namespace LayerTreeDataGridCommon
             comboBox.SetValue(System.Windows.Controls.ComboBox.IsDropDownOpenProperty, true);
             comboBox.SetValue(System.Windows.Controls.ComboBox.IsEditableProperty, false);
             comboBox.SetValue(System.Windows.Controls.ComboBox.SelectedValueProperty, new Binding($"{binding}") { Mode = BindingMode.OneWay });
-            // Tag receives the path as a plain string, not as a binding.
-            comboBox.SetValue(FrameworkElement.TagProperty, binding);
+            // Tag is bound to the path, so the Loaded handler finds its binding expression.
+            comboBox.SetBinding(FrameworkElement.TagProperty, new Binding(binding));
             comboBox.AddHandler(System.Windows.Controls.ComboBox.LoadedEvent, new RoutedEventHandler(SelectOnlyComboBoxEditorLoaded));
             template.VisualTree = comboBox;
             return template;
@@ -314,7 +314,7 @@ namespace LayerTreeDataGridCommon
             comboBoxEditable.SetValue(System.Windows.Controls.ComboBox.IsDropDownOpenProperty, true);
             comboBoxEditable.SetValue(System.Windows.Controls.ComboBox.IsEditableProperty, true);
             comboBoxEditable.SetValue(System.Windows.Controls.ComboBox.TextProperty, new Binding($"Source.{binding}"));
-            comboBoxEditable.SetValue(FrameworkElement.TagProperty, binding);
+            comboBoxEditable.SetBinding(FrameworkElement.TagProperty, new Binding(binding));
             comboBoxEditable.AddHandler(System.Windows.Controls.ComboBox.LoadedEvent, new RoutedEventHandler(EditableComboBoxEditorLoaded));
             template.VisualTree = comboBoxEditable;
             return template;

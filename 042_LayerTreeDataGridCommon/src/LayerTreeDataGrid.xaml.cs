@@ -6,7 +6,6 @@ using Logger.Interfaces;
 using System.Windows;
 using TreeDataGridCommon;
 using TreeDataGridCommon.Columns;
-using TreeDataGridCommon.Rows;
 
 namespace LayerTreeDataGridCommon
 {

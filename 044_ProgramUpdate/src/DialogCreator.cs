@@ -3,11 +3,13 @@
  * more than once per calendar day unless the caller forces it. The caller passes a subkey under
  * HKEY_CURRENT_USER. It is stored in the static RegistryRoot before any registry-backed property
  * is read. Every get and set helper opens that subkey with CreateSubKey, so reads also create it.
- * Closing the notice writes today's date, and the next call compares that date with the current
- * one. DownloadFileList fetches version records from the update site and sorts them.
+ * Closing the notice writes today's date (as invariant text), and the next call compares that date
+ * with the current one. DownloadFileList fetches the version records from the url argument (the
+ * update site's list) and sorts them, newest first.
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -70,9 +72,9 @@ namespace ProgramUpdate
 					if (!NeedShowNewsWindow(forceShow))
 						return;
 
-					// The url argument is parsed directly as JSON text of version records, and
-					// malformed text makes the serializer throw here, outside the try block below.
-					List<VmVersionInfo> l = VmVersionInfo.Deserialise(new MemoryStream(Encoding.UTF8.GetBytes(url))).ToList();
+					// The version records are downloaded from the url argument; a failed download or
+					// malformed JSON throws here, outside the try block below.
+					List<VmVersionInfo> l = DownloadFileList(url);
 
 					// The window code below is handed to ShowProgress together with the wait
 					// dialog and a caption taken from TextLoader.
@@ -121,22 +123,23 @@ namespace ProgramUpdate
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
 			{
 				if (key != null)
-					key.SetValue(valueName, dateTime);
+					key.SetValue(valueName, dateTime.ToString("o", CultureInfo.InvariantCulture));
 			}
 		}
 
 		private static DateTime GetDate(string keyName, string valueName)
 		{
 			// DateTime.MinValue is returned when the key cannot be opened or the value is absent
-			// or not a DateTime.
+			// or not a date in the text form SetDate writes.
 			DateTime result = DateTime.MinValue;
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
 			{
 				if (key != null)
 				{
 					object value = key.GetValue(valueName);
-					if (value is DateTime)
-						result = (DateTime)value;
+					DateTime date;
+					if (DateTime.TryParse(value as string, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out date))
+						result = date;
 				}
 			}
 			return result;
@@ -198,11 +201,11 @@ namespace ProgramUpdate
 		{
 		}
 
-		private static List<VmVersionInfo> DownloadFileList()
+		private static List<VmVersionInfo> DownloadFileList(string url)
 		{
 			List<VmVersionInfo> result = new List<VmVersionInfo>();
 
-			string tmpStr = Text.UpdateSite.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop();
+			string tmpStr = url ?? Text.UpdateSite.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop();
 			using (UpdaterWebClient client = new UpdaterWebClient())
 			{
 				using (Stream stream = client.OpenRead(tmpStr))

@@ -1,12 +1,13 @@
 /*
  * Code-behind for the update request form that loads the XAML and puts keyboard focus on the first
- * field after rendering.
+ * field after rendering. It closes with a true DialogResult once its view model's OK has succeeded.
  */
 using System;
 using System.Windows;
 using ArosCommon;
 using MahApps.Metro.Controls;
 using CaltabexCommonWpf;
+using CaltabexCommonWpf.BaseViewModel;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -20,6 +21,16 @@ namespace ProgramUpdate
         public UpdateRequestWindow()
         {
             InitializeComponent();
+            DataContextChanged += (sender, e) =>
+            {
+                var vm = e.NewValue as VmOkCancel;
+                if (vm != null)
+                    vm.PropertyChanged += (o, args) =>
+                    {
+                        if (args.PropertyName == nameof(VmOkCancel.DialogResult) && vm.DialogResult == true)
+                            DialogResult = true;
+                    };
+            };
         }
 
         protected override void OnContentRendered(EventArgs e)

@@ -3,8 +3,9 @@
  * request form. VmVersionInfo converts lists of records to and from JSON with
  * DataContractJsonSerializer. VmProgramUpdateNotify has commands that open vendor pages, with
  * addresses assembled from Text fragments, and one that opens the request form modally.
- * VmUpdateProgramRequest holds the form fields with change notifications. On OK it joins them into
- * one string, places it in a request URL and sends it with a 12-second timeout.
+ * VmUpdateProgramRequest holds the form fields with change notifications; OK is open once the
+ * terms are accepted. On OK it joins them into one string, places it, URL-encoded, in a request URL
+ * and sends it with a 12-second timeout. The commands are made with their view models.
  */
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using System.Windows.Input;
 using ArosCommon;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
+using CaltabexCommonWpf.Commands;
 using System.Runtime.Serialization.Json;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -71,6 +73,14 @@ namespace ProgramUpdate
 
     class VmProgramUpdateNotify : VmOkCancel
     {
+        public VmProgramUpdateNotify()
+        {
+            WhyNeedUpdateCommand = new RelayCommand(o => ExecuteWhyNeedUpdateCommand());
+            WhatCnagedCommand = new RelayCommand(o => ExecuteWhatCnagedCommand());
+            UpdateRequestCommand = new RelayCommand(o => ExecuteUpdateRequestCommand());
+            GoToHyperlinkCommand = new RelayCommand(o => ExecuteGoToHyperlinkCommand());
+        }
+
         #region WhyNeedUpdateCommand
 
         public ICommand WhyNeedUpdateCommand { get; private set; }
@@ -198,11 +208,12 @@ namespace ProgramUpdate
         {
             _acceptTerms = true;
             Messages = messages;
+            GoToHyperlinkCommand = new RelayCommand(o => ExecuteGoToHyperlinkCommand());
         }
 
         protected override bool CanExecuteOkCommand()
         {
-            return true;
+            return AcceptTerms;
         }
 
         private static void SendEmail(string text)
@@ -210,10 +221,10 @@ namespace ProgramUpdate
             try
             {
                 // The result is used as a format string in which {0} receives the joined field
-                // text and {1} receives ConstStrings.CompanyCode.
+                // text and {1} receives ConstStrings.CompanyCode, both URL-encoded.
                 var url = "http://" + Text.sDV6LxNsg.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop() + Text.Unit.Pop() + Text.onqVZx22aq.Pop() + Text.onxoDKHGHp.Pop() + Text.Unit.Pop() + Text.onMYy_rzb_.Pop() + Text.ono1EhMQbm.Pop();
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(
-                    string.Format(url, text, ConstStrings.CompanyCode));
+                    string.Format(url, Uri.EscapeDataString(text), Uri.EscapeDataString(ConstStrings.CompanyCode)));
                 request.Method = Text.fytHFXMqc.Pop();
                 // The value is in milliseconds, so GetResponse blocks the caller for about 12
                 // seconds at most.
@@ -299,7 +310,7 @@ namespace ProgramUpdate
 
         public bool AcceptTerms
         {
-            get { return true; }
+            get { return _acceptTerms; }
             set
             {
                 _acceptTerms = value;

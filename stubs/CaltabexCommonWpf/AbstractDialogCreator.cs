@@ -9,6 +9,9 @@ namespace CaltabexCommonWpf
         /// <summary>What the last dialog handed back to its caller.</summary>
         protected object IncomingResults { get; set; }
 
+        /// <summary>The interface texts the dialogs caption themselves with.</summary>
+        protected static TextLoader TextLoader { get; } = new TextLoader();
+
         protected abstract Window ViewModelToWindow(object vm);
     }
 }

@@ -1,6 +1,6 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: what the database knows of a record.
 using System;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace CaltabexDatabase.Postgresql
 {

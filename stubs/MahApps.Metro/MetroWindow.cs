@@ -8,5 +8,6 @@ namespace MahApps.Metro.Controls
 {
     public class MetroWindow : Window
     {
+        public MetroDialogSettings MetroDialogOptions { get; } = new MetroDialogSettings();
     }
 }

@@ -6,9 +6,6 @@
  */
 using System;
 using System.Runtime.CompilerServices;
-using NCalc;
-using static ArosCore.TalbeTros;
-using ArosCore.Messages.Constants;
 using static BriveTix.Recalcer;
 using ArosCore.Classes;
 using System.Collections.Generic;
@@ -76,7 +73,7 @@ namespace BriveTix.Formula
             // literal zero apart from a failed evaluation. "0" is a Number, but text that
             // evaluates to 0 without being a zero literal is an Error. Any non-zero result is a
             // Number, and OutputFormula is that result with commas replaced by dots.
-            var iszero = double.TryParse(formula.Replace(",", ".").Replace(" ", ""), out double formular);
+            var iszero = double.TryParse(formula.Replace(",", ".").Replace(" ", ""), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double formular);
 
             return new CalcFormulaRezult()
             {

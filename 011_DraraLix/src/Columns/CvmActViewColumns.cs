@@ -10,6 +10,7 @@ namespace DraraLix.Columns
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using System.Windows;
     using CaltabexCommonWpf.BaseViewModel;
     using CaltabexCommonWpf.TreeDataGrid.Column;
@@ -23,37 +24,37 @@ namespace DraraLix.Columns
     {
         protected IVM_Layer Model
         {
-            get { return null; }
-            set { }
+            get { return this.m_Model; }
+            set { this.m_Model = value; }
         }
 
-        public int FrozenColumnsCount => 0;
+        public int FrozenColumnsCount => this.m_Columns.Count(c => c.IsFrozen);
 
-        public bool IsMainView => true;
+        public bool IsMainView => false;
 
-        public bool IsLetterRView => true;
+        public bool IsLetterRView => false;
 
-        public bool IsElectroView => true;
+        public bool IsElectroView => false;
 
         public bool IsAct => true;
 
-        public bool IsBasicView => true;
+        public bool IsBasicView => false;
 
-        public bool IsResourceView => true;
+        public bool IsResourceView => false;
 
-        public bool IsSua => true;
+        public bool IsSua => false;
 
-        public bool IsActBasicView => true;
+        public bool IsActBasicView => !this.m_UseResourceView;
 
-        public bool IsActResourceView => true;
+        public bool IsActResourceView => this.m_UseResourceView;
 
-        public bool IsActSua => true;
+        public bool IsActSua => false;
 
         protected IColumnInfoDictionary Serializer
         {
             get
             {
-                return null;
+                return DraraLixColumnsSerializer.LocalEstimateColumnsInfos;
             }
         }
 
@@ -61,7 +62,7 @@ namespace DraraLix.Columns
         {
             get
             {
-                return null;
+                return this.m_Columns;
             }
         }
 

@@ -1,16 +1,16 @@
 /*
  * Describes the column set of a letter R act table as a view-model that answers the layer-columns
- * and tree-grid column-provider interfaces with fixed values. Every view-type flag reports true at
- * once, so code that branches on these flags sees main, letter R, electrical, act, basic, resource
- * and SUA modes together. The frozen column count is zero, and both Columns and Serializer return
- * null, so a grid built from this object gets no column list.
+ * and tree-grid column-provider interfaces. It reports the letter R and act modes, builds its
+ * columns from the saved LetterR column settings as the letter R view does, and counts the frozen
+ * ones.
  */
 using System.Collections.Generic;
 using CaltabexCommonWpf.BaseViewModel;
 using ElneRa.Interfaces;
 using System.Collections.ObjectModel;
+using System.Linq;
+using CaltabexCommonWpf.TreeDataGrid.Column;
 using MellaTix.Column;
-using PeldaVex;
 using MellaTix.Columns;
 using EvroNix.EstimateLocal.Columns;
 
@@ -26,23 +26,39 @@ namespace DraraLix.Columns
         private const string Name = @"Наименование работ и затрат";
 
         /// <summary>
-        /// The context argument is not stored, and _model keeps its default null.
+        /// The layer is kept as Model; the columns are built here.
         /// </summary>
         public CvmLetterRActViewColumns(IVM_Layer context)
         {
+            this.Model = context;
+            this._columns = new ObservableCollection<IVM_LayerColumn>();
+            foreach (IColumnInfo columnInfo in this.Serializer.LetterRColumns)
+            {
+                IVM_LayerColumn vm_LayerColumn = ColumnFactory.Instance.TryGenColumn(columnInfo.FieldName);
+                if (vm_LayerColumn != null)
+                {
+                    vm_LayerColumn.HeaderTextFormatted = columnInfo.CaptionFormatted;
+                    vm_LayerColumn.ReadOnly = !columnInfo.AllowEdit;
+                    vm_LayerColumn.Width = columnInfo.Width;
+                    vm_LayerColumn.IsFrozen = columnInfo.IsFrozen == true;
+                    vm_LayerColumn.UpdateView();
+                    this._columns.Add(vm_LayerColumn);
+                }
+            }
         }
 
         /// <summary>
-        /// Reading gives null whatever was assigned, because the setter discards its value.
+        /// The layer the columns belong to.
         /// </summary>
         protected IVM_Layer Model
         {
             get
             {
-                return null;
+                return _model;
             }
             set
             {
+                _model = value;
             }
         }
 
@@ -51,7 +67,7 @@ namespace DraraLix.Columns
         /// </summary>
         public int FrozenColumnsCount
         {
-            get { return 0; }
+            get { return _columns.Count(c => c.IsFrozen); }
         }
 
         /// <summary>
@@ -59,7 +75,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsMainView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary> 
@@ -75,7 +91,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsElectroView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -91,7 +107,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsBasicView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -99,7 +115,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsResourceView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -107,23 +123,23 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsSua
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
-        /// The combined act flags likewise return true regardless of the layer.
+        /// The combined act flags are for the act views of the main estimate.
         /// </summary>
         public bool IsActBasicView
         {
-            get { return true; }
+            get { return false; }
         }
         public bool IsActResourceView
         {
-            get { return true; }
+            get { return false; }
         }
         public bool IsActSua
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -131,17 +147,14 @@ namespace DraraLix.Columns
         /// </summary>
         protected IColumnInfoDictionary Serializer
         {
-            // Returns null, so derived classes get no column info dictionary from here.
-            get { return null; }
+            get { return DraraLixColumnsSerializer.LocalEstimateColumnsInfos; }
         }
 
         public IEnumerable<IVM_LayerColumn> Columns
         {
             get
             {
-                // Yields null rather than an empty sequence, so a foreach over it without a null
-                // check throws NullReferenceException.
-                return null;
+                return _columns;
             }
         }
 

@@ -1,16 +1,16 @@
 /*
  * Describes the column set of the electrical letter R act table through the layer-columns and
- * tree-grid column-provider interfaces, answering each question with a fixed value. All view-type
- * flags, including the electrical one, report true together, and the frozen column count is zero.
- * The constructor ignores its layer, Model always reads null, and Columns and Serializer return
- * null, so consumers receive no columns from this object.
+ * tree-grid column-provider interfaces. It reports the letter R, electrical and act modes, builds
+ * its columns from the saved LetterRElectro column settings as the letter R electrical view does,
+ * and counts the frozen ones.
  */
 using System.Collections.Generic;
 using CaltabexCommonWpf.BaseViewModel;
 using ElneRa.Interfaces;
 using System.Collections.ObjectModel;
+using System.Linq;
+using CaltabexCommonWpf.TreeDataGrid.Column;
 using MellaTix.Column;
-using PeldaVex;
 using MellaTix.Columns;
 using EvroNix.EstimateLocal.Columns;
 
@@ -20,21 +20,36 @@ namespace DraraLix.Columns
     {
         private IVM_Layer _model;
         /// <summary>
-        /// The layer passed in is dropped, and nothing here keeps a reference to it.
+        /// The layer is kept as Model; the columns are built here.
         /// </summary>
         public CvmLetterRElectroActViewColumns(IVM_Layer context)
         {
+            this.Model = context;
+            this._columns = new ObservableCollection<IVM_LayerColumn>();
+            foreach (IColumnInfo columnInfo in this.Serializer.LetterRElectroColumns)
+            {
+                IVM_LayerColumn vm_LayerColumn = ColumnFactory.Instance.TryGenColumn(columnInfo.FieldName);
+                if (vm_LayerColumn != null)
+                {
+                    vm_LayerColumn.HeaderTextFormatted = columnInfo.CaptionFormatted;
+                    vm_LayerColumn.ReadOnly = !columnInfo.AllowEdit;
+                    vm_LayerColumn.Width = columnInfo.Width;
+                    vm_LayerColumn.IsFrozen = columnInfo.IsFrozen == true;
+                    vm_LayerColumn.UpdateView();
+                    this._columns.Add(vm_LayerColumn);
+                }
+            }
         }
 
         protected IVM_Layer Model
         {
             get
             {
-                return null;
+                return _model;
             }
-            // Assignments are discarded, so the getter's null result holds after any set.
             set
             {
+                _model = value;
             }
         }
 
@@ -43,7 +58,7 @@ namespace DraraLix.Columns
         /// </summary>
         public int FrozenColumnsCount
         {
-            get { return 0; }
+            get { return _columns.Count(c => c.IsFrozen); }
         }
 
         /// <summary>
@@ -51,7 +66,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsMainView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary> 
@@ -83,7 +98,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsBasicView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -91,7 +106,7 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsResourceView
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -99,24 +114,24 @@ namespace DraraLix.Columns
         /// </summary>
         public bool IsSua
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
-        /// The act basic, act resource and act SUA flags all return true, so they do not
-        /// distinguish between act modes.
+        /// The act basic, act resource and act SUA flags are for the act views of the main
+        /// estimate.
         /// </summary>
         public bool IsActBasicView
         {
-            get { return true; }
+            get { return false; }
         }
         public bool IsActResourceView
         {
-            get { return true; }
+            get { return false; }
         }
         public bool IsActSua
         {
-            get { return true; }
+            get { return false; }
         }
 
         /// <summary>
@@ -124,17 +139,14 @@ namespace DraraLix.Columns
         /// </summary>
         protected IColumnInfoDictionary Serializer
         {
-            // Null here leaves derived classes with no column info dictionary.
-            get { return null; }
+            get { return DraraLixColumnsSerializer.LocalEstimateColumnsInfos; }
         }
 
         public IEnumerable<IVM_LayerColumn> Columns
         {
             get
             {
-                // Callers need a null check before enumerating, because a foreach over this value
-                // throws NullReferenceException.
-                return null;
+                return _columns;
             }
         }
 

@@ -8,6 +8,7 @@ namespace DraraLix.Columns
 {
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using CaltabexCommonWpf.BaseViewModel;
     using CaltabexCommonWpf.TreeDataGrid.Column;
     using MellaTix.Column;
@@ -19,39 +20,39 @@ namespace DraraLix.Columns
     {
         protected IVM_Layer Model
         {
-            get { return null; }
-            set { }
+            get { return this._model; }
+            set { this._model = value; }
         }
 
-        public int FrozenColumnsCount => 0;
+        public int FrozenColumnsCount => this._columns.Count(c => c.IsFrozen);
 
-        public bool IsMainView => true;
+        public bool IsMainView => false;
 
         public bool IsLetterRView => true;
 
-        public bool IsElectroView => true;
+        public bool IsElectroView => false;
 
-        public bool IsAct => true;
+        public bool IsAct => false;
 
-        public bool IsBasicView => true;
+        public bool IsBasicView => false;
 
-        public bool IsResourceView => true;
+        public bool IsResourceView => false;
 
-        public bool IsSua => true;
+        public bool IsSua => false;
 
-        public bool IsActBasicView => true;
+        public bool IsActBasicView => false;
 
-        public bool IsActResourceView => true;
+        public bool IsActResourceView => false;
 
-        public bool IsActSua => true;
+        public bool IsActSua => false;
 
-        protected IColumnInfoDictionary Serializer => null;
+        protected IColumnInfoDictionary Serializer => DraraLixColumnsSerializer.LocalEstimateColumnsInfos;
 
         public IEnumerable<IVM_LayerColumn> Columns
         {
             get
             {
-                return null;
+                return this._columns;
             }
         }
 

@@ -1,6 +1,6 @@
 /*
- * Exposes a single static factory for a layer's column set, and CreateSuaColumns returns null for
- * every context and suaMode.
+ * Exposes a single static factory for a layer's column set: CreateSuaColumns makes the SUA column
+ * set of a layer in the given mode.
  */
 using MellaTix.Columns;
 using ElneRa.Interfaces;
@@ -20,9 +20,7 @@ namespace DraraLix.Columns
         /// <param name="suaMode">Признак необходимости учета этапов работ и отображения. 1-1 документ, 2-1 листв, 3-все документы</param>
         public static IVM_LayerColumns CreateSuaColumns(IVM_Layer context, int suaMode = 1)
         {
-            // The default suaMode is 1, and no value, even outside 1 to 3, changes the null
-            // result.
-            return null;
+            return new CvmSuaViewColumns(context, suaMode);
         }
     }
 }

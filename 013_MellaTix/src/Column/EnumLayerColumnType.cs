@@ -1,7 +1,8 @@
 /*
- * Numbers every grid column kind of every estimate view with an explicit Int16 value, 0 to 119
+ * Numbers every grid column kind of every estimate view with an explicit Int16 value, 0 to 120
  * without gaps, in blocks: generic kinds 0–2, base-index 3–24, act 25–43, LetterR 44–55, LetterE
- * 56–67, Resource 68–80, Sua 81–93, ResourceStatement 94–111 and TransportPlan 112–119.
+ * 56–67, Resource 68–80, Sua 81–93, ResourceStatement 94–111, TransportPlan 112–119, and Column
+ * (120), the plain grid column that IVM_LayerColumn.ColumnType names.
  * IVM_LayerColumn.Type holds one of these, and IVM_DG_Properties.CanEdit and IsMerged take one.
  * Each value is written out, so moving a member keeps its number. A new member needs an unused
  * number that fits in Int16, because a repeated number makes two names compare equal.
@@ -33,9 +34,9 @@ namespace MellaTix.Column
         LctBasicCostUnitAll = 8,
         /// <summary> Стоимость единицы зарплата рабочих. </summary>
         LctBasicCostUnitWorkSalary = 9,
-        /// <summary> Стоимость единицы зарплата машинистов. </summary>
-        LctBasicCostUnitMachine = 10,
         /// <summary> Стоимость единицы машины, механизмы. </summary>
+        LctBasicCostUnitMachine = 10,
+        /// <summary> Стоимость единицы зарплата машинистов. </summary>
         LctBasicCostUnitMachineSalary = 11,
         /// <summary> Стоимость единицы материалы. </summary>
         LctBasicCostUnitMaterials = 12,
@@ -43,9 +44,9 @@ namespace MellaTix.Column
         LctBasicCostAll = 13,
         /// <summary> Стоимость зарплата всего рабочие. </summary>
         LctBasicCostWorkSalary = 14,
-        /// <summary> Стоимость  Машинисты. </summary>
-        LctBasicCostMachine = 15,
         /// <summary> Стоимость Машины, механизмы. </summary>
+        LctBasicCostMachine = 15,
+        /// <summary> Стоимость  Машинисты. </summary>
         LctBasicCostMachineSalary = 16,
         /// <summary> Стоимость материалы. </summary>
         LctBasicCostMaterials = 17,
@@ -256,6 +257,8 @@ namespace MellaTix.Column
         ///<summary> Объем</summary>
         TransportPlanVolume = 118,
         ///<summary> Всего</summary>
-        TransportPlanTotalCost = 119
+        TransportPlanTotalCost = 119,
+        /// <summary> Вид колонки (IVM_LayerColumn.ColumnType): обычная колонка грида. </summary>
+        Column = 120
     }
 }

@@ -1,10 +1,7 @@
 /*
  * Holds the column names for the act grid, again as display and editing pairs filled once by the
- * static constructor. Besides its own act columns, several pairs reuse strings from the resource
- * grid, so the act grid reads the code, name, unit, volume per one, base cost and note under the
- * same property names. Some field names begin with DG_Display even though they hold the editing
- * value, so each field's string has to be read in the constructor rather than inferred from its
- * name.
+ * static constructor. Each value is the name of the IVmActDgProperties member that the column
+ * binds to. Some field names begin with DG_Display even though they hold the editing value.
  */
 namespace MellaTix.DataProvider
 {
@@ -19,7 +16,7 @@ namespace MellaTix.DataProvider
         public static readonly string DG_RowImage;
 
         /// <summary>
-        /// Npp is the one pair whose values carry neither Display nor Resource: Npp and NppEditing.
+        /// The Npp editing member is DG_DisplayNppEditing, as IVmActDgProperties declares it.
         /// </summary>
         public static readonly string DG_DisplayNpp;
 
@@ -42,7 +39,7 @@ namespace MellaTix.DataProvider
         public static readonly string DG_ResourceVolumeByOneEditing;
 
         /// <summary>
-        /// Despite its act-specific name, this pair is given the resource grid's base cost strings.
+        /// This pair names the estimate unit cost in the act (DG_DisplayEstimateCostUnitInAct).
         /// </summary>
         public static readonly string DG_DisplayCostUnit;
 
@@ -107,69 +104,61 @@ namespace MellaTix.DataProvider
         /// </summary>
         static DgActPropertiesNames()
         {
-            DG_RowImage = "Image";
+            DG_RowImage = "DG_RowImage";
 
-            DG_DisplayNpp = "Npp";
-            // DG_DisplayNppEditing holds NppEditing, the editing value, not a display one.
-            DG_DisplayNppEditing = "NppEditing";
+            DG_DisplayNpp = "DG_DisplayNpp";
+            DG_DisplayNppEditing = "DG_DisplayNppEditing";
 
-            DG_DisplayCode = "DisplayResourceCode";
-            DG_CodeEditing = "ResourceCodeEditing";
+            DG_DisplayCode = "DG_DisplayCode";
+            DG_CodeEditing = "DG_CodeEditing";
 
-            DG_DisplayName = "DisplayResourceName";
-            DG_NameEditing = "ResourceNameEditing";
+            DG_DisplayName = "DG_DisplayName";
+            DG_NameEditing = "DG_NameEditing";
 
-            DG_DisplayUnit = "DisplayResourceUnit";
-            DG_UnitEditing = "ResourceUnitEditing";
+            DG_DisplayUnit = "DG_DisplayUnit";
+            DG_UnitEditing = "DG_UnitEditing";
 
-            DG_DisplayResourceVolumeByOne = "DisplayResourceVolumeByOne";
-            DG_ResourceVolumeByOneEditing = "ResourceVolumeByOneEditing";
+            DG_DisplayResourceVolumeByOne = "DG_DisplayResourceVolumeByOne";
+            DG_ResourceVolumeByOneEditing = "DG_ResourceVolumeByOneEditing";
 
-            DG_DisplayCostUnit = "DisplayResourceBasicCostUnitCommon";
-            DG_DisplayCostUnitEditing = "ResourceCostBasicUnitCommonEditing";
+            DG_DisplayCostUnit = "DG_DisplayEstimateCostUnitInAct";
+            DG_DisplayCostUnitEditing = "DG_EstimateCostUnitInActEditing";
 
-            // DG_DisplayVolume maps to DisplayEstimateVolumeAll, so the volume column uses the
-            // Estimate prefix, not Resource.
-            DG_DisplayVolume = "DisplayEstimateVolumeAll";
-            DG_VolumeEditing = "EstimateVolumeAllEditing";
+            DG_DisplayVolume = "DG_DisplayVolume";
+            DG_VolumeEditing = "DG_VolumeEditing";
 
-            DG_DisplayEstimateCostAllInAct = "DisplayEstimateCostAllInAct";
-            DG_EstimateCostAllInActEditing = "EstimateCostAllInActEditing";
+            DG_DisplayEstimateCostAllInAct = "DG_DisplayEstimateCostAllInAct";
+            DG_EstimateCostAllInActEditing = "DG_EstimateCostAllInActEditing";
 
-            DG_DisplayActVolume = "DisplayActVolume";
-            // As with Npp, DG_DisplayActVolumeEditing and the percent and cost unit fields after
-            // it hold the editing strings ActVolumeEditing, ActPercentVolumeEditing and
-            // ActCostUnitEditing.
-            DG_DisplayActVolumeEditing = "ActVolumeEditing";
+            DG_DisplayActVolume = "DG_DisplayActVolume";
+            DG_DisplayActVolumeEditing = "DG_DisplayActVolumeEditing";
 
-            DG_DisplayActPercentVolume = "DisplayActPercentVolume";
-            DG_DisplayActPercentVolumeEditing = "ActPercentVolumeEditing";
+            DG_DisplayActPercentVolume = "DG_DisplayActPercentVolume";
+            DG_DisplayActPercentVolumeEditing = "DG_DisplayActPercentVolumeEditing";
 
-            DG_DisplayActCostUnit = "DisplayActCostUnit";
-            DG_DisplayActCostUnitEditing = "ActCostUnitEditing";
+            DG_DisplayActCostUnit = "DG_DisplayActCostUnit";
+            DG_DisplayActCostUnitEditing = "DG_DisplayActCostUnitEditing";
 
-            DG_DisplayActCostAll = "DisplayActCostAll";
-            DG_ActCostAllEditing = "ActCostAllEditing";
+            DG_DisplayActCostAll = "DG_DisplayActCostAll";
+            DG_ActCostAllEditing = "DG_ActCostAllEditing";
 
-            DG_DisplayActResteVolume = "DisplayActResteVolume";
-            DG_ActResteVolumeEditing = "ActResteVolumeEditing";
+            DG_DisplayActResteVolume = "DG_DisplayActResteVolume";
+            DG_ActResteVolumeEditing = "DG_ActResteVolumeEditing";
 
-            DG_DisplayActResteCost = "DisplayActResteCost";
-            DG_ActResteCostEditing = "ActResteCostEditing";
+            DG_DisplayActResteCost = "DG_DisplayActResteCost";
+            DG_ActResteCostEditing = "DG_ActResteCostEditing";
 
-            DG_DisplayActCostAllEffotsWorkers = "DisplayActCostAllEffotsWorkers";
-            DG_ActCostAllEffotsWorkersEditing = "ActCostAllEffotsWorkersEditing";
+            DG_DisplayActCostAllEffotsWorkers = "DG_DisplayActCostAllEffotsWorkers";
+            DG_ActCostAllEffotsWorkersEditing = "DG_ActCostAllEffotsWorkersEditing";
 
-            DG_DisplayActCostAllEffotsMachinists = "DisplayActCostAllEffotsMachinists";
-            DG_ActCostAllEffotsMachinistsEditing = "ActCostAllEffotsMachinistsEditing";
+            DG_DisplayActCostAllEffotsMachinists = "DG_DisplayActCostAllEffotsMachinists";
+            DG_ActCostAllEffotsMachinistsEditing = "DG_ActCostAllEffotsMachinistsEditing";
 
-            // The executor pair uses the Act prefix, while the note pair below keeps the resource
-            // grid's DisplayResourceNote and ResourceNoteEditing.
-            DG_DisplayExecutor = "DisplayActExecutor";
-            DG_ExecutorEditing = "ActExecutorEditing";
+            DG_DisplayExecutor = "DG_DisplayExecutor";
+            DG_ExecutorEditing = "DG_ExecutorEditing";
 
-            DG_DisplayNote = "DisplayResourceNote";
-            DG_NoteEditing = "ResourceNoteEditing";
+            DG_DisplayNote = "DG_DisplayNote";
+            DG_NoteEditing = "DG_NoteEditing";
         } 
         #endregion
     }

@@ -1,8 +1,7 @@
 /*
  * Holds the column names for the electrical equipment grid as display and editing pairs, filled
- * once by the static constructor before first use. Every pair except power consumption carries the
- * same string as the resource grid's class, in a separate copy, so the two grids use the same
- * property names while changing one class leaves the other untouched.
+ * once by the static constructor before first use. Each value is the name of the
+ * IVmElectroDgProperties member that the column binds to.
  */
 namespace MellaTix.DataProvider
 {
@@ -19,8 +18,7 @@ namespace MellaTix.DataProvider
         public static readonly string DG_DisplayReplaceInfo;
 
         /// <summary>
-        /// Keeps the LetterR prefix in both its field name and its value LetterRReplaceInfoEditing,
-        /// the same string the resource grid uses.
+        /// Keeps the LetterR prefix in its field name and its value.
         /// </summary>
         public static readonly string DG_LetterRReplaceInfoEditing;
 
@@ -89,47 +87,40 @@ namespace MellaTix.DataProvider
         /// </summary>
         static DgElectroPropertiesNames()
         {
-            DG_RowImage = "Image";
+            DG_RowImage = "DG_RowImage";
 
-            DG_DisplayReplaceInfo = "DisplayReplaceInfo";
-            DG_LetterRReplaceInfoEditing = "LetterRReplaceInfoEditing";
+            DG_DisplayReplaceInfo = "DG_DisplayReplaceInfo";
+            DG_LetterRReplaceInfoEditing = "DG_LetterRReplaceInfoEditing";
 
-            // Field names omit Resource while the values include it, for example
-            // DisplayResourceCode for DG_DisplayCode.
-            DG_DisplayCode = "DisplayResourceCode";
-            DG_CodeEditing = "ResourceCodeEditing";
+            DG_DisplayCode = "DG_DisplayCode";
+            DG_CodeEditing = "DG_CodeEditing";
 
-            DG_DisplayName = "DisplayResourceName";
-            DG_NameEditing = "ResourceNameEditing";
+            DG_DisplayName = "DG_DisplayName";
+            DG_NameEditing = "DG_NameEditing";
 
-            DG_DisplayResourceVolumeByOne = "DisplayResourceVolumeByOne";
-            DG_ResourceVolumeByOneEditing = "ResourceVolumeByOneEditing";
+            DG_DisplayResourceVolumeByOne = "DG_DisplayResourceVolumeByOne";
+            DG_ResourceVolumeByOneEditing = "DG_ResourceVolumeByOneEditing";
 
-            DG_DisplayResourceVolumeByProject = "DisplayResourceVolumeByProject";
-            DG_ResourceVolumeByProjectEditing = "ResourceVolumeByProjectEditing";
+            DG_DisplayResourceVolumeByProject = "DG_DisplayResourceVolumeByProject";
+            DG_ResourceVolumeByProjectEditing = "DG_ResourceVolumeByProjectEditing";
 
-            DG_DisplayUnit = "DisplayResourceUnit";
-            DG_UnitEditing = "ResourceUnitEditing";
+            DG_DisplayUnit = "DG_DisplayUnit";
+            DG_UnitEditing = "DG_UnitEditing";
 
-            DG_DisplayAverageDischargeWorkers = "DisplayAverageDischargeWorkers";
-            DG_AverageDischargeWorkersEditing = "AverageDischargeWorkersEditing";
+            DG_DisplayAverageDischargeWorkers = "DG_DisplayAverageDischargeWorkers";
+            DG_AverageDischargeWorkersEditing = "DG_AverageDischargeWorkersEditing";
 
-            // As in the resource grid, the display value puts Basic before Cost and the editing
-            // value puts Cost before Basic.
-            DG_DisplayResourceBasicCostUnitCommon = "DisplayResourceBasicCostUnitCommon";
-            DG_ResourceCostBasicUnitCommonEditing = "ResourceCostBasicUnitCommonEditing";
+            DG_DisplayResourceBasicCostUnitCommon = "DG_DisplayResourceBasicCostUnitCommon";
+            DG_ResourceCostBasicUnitCommonEditing = "DG_ResourceCostBasicUnitCommonEditing";
 
-            DG_DisplayResourceCurrentCostUnitCommon = "DisplayResourceCurrentCostUnitCommon";
-            DG_ResourceCostCurrentUnitCommonEditing = "ResourceCostCurrentUnitCommonEditing";
+            DG_DisplayResourceCurrentCostUnitCommon = "DG_DisplayResourceCurrentCostUnitCommon";
+            DG_ResourceCostCurrentUnitCommonEditing = "DG_ResourceCostCurrentUnitCommonEditing";
 
-            // Values follow the Resource-in-the-middle form: DisplayResourcePowerConsumption and
-            // ResourcePowerConsumptionEditing.
-            DG_DisplayPowerConsumption = "DisplayResourcePowerConsumption";
-            DG_PowerConsumptionEditing = "ResourcePowerConsumptionEditing";
+            DG_DisplayPowerConsumption = "DG_DisplayPowerConsumption";
+            DG_PowerConsumptionEditing = "DG_PowerConsumptionEditing";
 
-            // Same note strings as the resource and act grids.
-            DG_DisplayNote = "DisplayResourceNote";
-            DG_NoteEditing = "ResourceNoteEditing";
+            DG_DisplayNote = "DG_DisplayNote";
+            DG_NoteEditing = "DG_NoteEditing";
         } 
         #endregion
     }

@@ -4,7 +4,8 @@
  * names live in static readonly fields that the static constructor fills once, before any field is
  * first read, and they never change after that. Because they are read at run time rather than
  * copied as constants, other assemblies see a changed value without being rebuilt. The names are
- * plain strings, so a typo or a renamed property is not caught by the compiler.
+ * plain strings, so a typo or a renamed property is not caught by the compiler. Each value is the
+ * name of the IVmLetterRDgProperties member that the column binds to.
  */
 namespace MellaTix.DataProvider
 {
@@ -130,52 +131,37 @@ namespace MellaTix.DataProvider
         /// </summary>
         static DgLetterRPropertiesNames()
         {
-            // The row image name is the bare word Image, with no Display or Editing variant, and
-            // the electrical and act classes assign the same value.
-            DG_RowImage = "Image";
+            DG_RowImage = "DG_RowImage";
 
-            // Both values match the field names here; the editing value keeps the LetterR prefix
-            // that the display value lacks.
-            DG_DisplayReplaceInfo = "DisplayReplaceInfo";
-            DG_LetterRReplaceInfoEditing = "LetterRReplaceInfoEditing";
+            DG_DisplayReplaceInfo = "DG_DisplayReplaceInfo";
+            DG_LetterRReplaceInfoEditing = "DG_LetterRReplaceInfoEditing";
 
-            // From here on the values insert Resource into the name, so DG_DisplayCode holds
-            // DisplayResourceCode and DG_CodeEditing holds ResourceCodeEditing; the field name
-            // alone does not give the string.
-            DG_DisplayCode = "DisplayResourceCode";
-            DG_CodeEditing = "ResourceCodeEditing";
+            DG_DisplayCode = "DG_DisplayCode";
+            DG_CodeEditing = "DG_CodeEditing";
 
-            DG_DisplayName = "DisplayResourceName";
-            DG_NameEditing = "ResourceNameEditing";
+            DG_DisplayName = "DG_DisplayName";
+            DG_NameEditing = "DG_NameEditing";
 
-            DG_DisplayResourceVolumeByOne = "DisplayResourceVolumeByOne";
-            DG_ResourceVolumeByOneEditing = "ResourceVolumeByOneEditing";
+            DG_DisplayResourceVolumeByOne = "DG_DisplayResourceVolumeByOne";
+            DG_ResourceVolumeByOneEditing = "DG_ResourceVolumeByOneEditing";
 
-            DG_DisplayResourceVolumeByProject = "DisplayResourceVolumeByProject";
-            DG_ResourceVolumeByProjectEditing = "ResourceVolumeByProjectEditing";
+            DG_DisplayResourceVolumeByProject = "DG_DisplayResourceVolumeByProject";
+            DG_ResourceVolumeByProjectEditing = "DG_ResourceVolumeByProjectEditing";
 
-            DG_DisplayUnit = "DisplayResourceUnit";
-            DG_UnitEditing = "ResourceUnitEditing";
+            DG_DisplayUnit = "DG_DisplayUnit";
+            DG_UnitEditing = "DG_UnitEditing";
 
-            // Most pairs follow one pattern: the display value is the editing value's stem with
-            // Display in front and without the Editing suffix, as in
-            // DisplayAverageDischargeWorkers and AverageDischargeWorkersEditing.
-            DG_DisplayAverageDischargeWorkers = "DisplayAverageDischargeWorkers";
-            DG_AverageDischargeWorkersEditing = "AverageDischargeWorkersEditing";
+            DG_DisplayAverageDischargeWorkers = "DG_DisplayAverageDischargeWorkers";
+            DG_AverageDischargeWorkersEditing = "DG_AverageDischargeWorkersEditing";
 
-            // The cost pairs break that pattern: the display value reads ResourceBasicCost while
-            // the editing value reads ResourceCostBasic, so one cannot be built from the other by
-            // adding or removing Display and Editing.
-            DG_DisplayResourceBasicCostUnitCommon = "DisplayResourceBasicCostUnitCommon";
-            DG_ResourceCostBasicUnitCommonEditing = "ResourceCostBasicUnitCommonEditing";
+            DG_DisplayResourceBasicCostUnitCommon = "DG_DisplayResourceBasicCostUnitCommon";
+            DG_ResourceCostBasicUnitCommonEditing = "DG_ResourceCostBasicUnitCommonEditing";
 
-            DG_DisplayResourceCurrentCostUnitCommon = "DisplayResourceCurrentCostUnitCommon";
-            DG_ResourceCostCurrentUnitCommonEditing = "ResourceCostCurrentUnitCommonEditing";
+            DG_DisplayResourceCurrentCostUnitCommon = "DG_DisplayResourceCurrentCostUnitCommon";
+            DG_ResourceCostCurrentUnitCommonEditing = "DG_ResourceCostCurrentUnitCommonEditing";
 
-            // The note values are repeated word for word in the electrical and act classes; each
-            // class holds its own copy, so changing one leaves the others as they are.
-            DG_DisplayNote = "DisplayResourceNote";
-            DG_NoteEditing = "ResourceNoteEditing";
+            DG_DisplayNote = "DG_DisplayNote";
+            DG_NoteEditing = "DG_NoteEditing";
         } 
         #endregion
     }

@@ -26,6 +26,7 @@ namespace MellaTix.DataProvider
     [MethodImpl(MethodImplOptions.NoInlining)]
     public VmDisplayText(string value)
     {
+      this.Text = value;
     }
 
     public string Text

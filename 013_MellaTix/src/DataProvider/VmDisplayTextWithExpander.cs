@@ -12,7 +12,7 @@ namespace MellaTix.DataProvider
   public class VmDisplayTextWithExpander : VmDisplayText
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public VmDisplayTextWithExpander(string name)
+    public VmDisplayTextWithExpander(string name) : base(name)
     {
     }
 

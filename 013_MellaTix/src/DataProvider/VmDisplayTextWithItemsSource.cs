@@ -17,6 +17,21 @@ namespace MellaTix.DataProvider
     [MethodImpl(MethodImplOptions.NoInlining)]
     public VmDisplayTextWithItemsSource(VmDisplayText text)
     {
+      this.Text = text.Text;
+      this.Foreground = text.Foreground;
+      this.Background = text.Background;
+      this.FontName = text.FontName;
+      this.FontSize = text.FontSize;
+      this.FontWeight = text.FontWeight;
+      this.FontStyle = text.FontStyle;
+      this.TextWrapping = text.TextWrapping;
+      this.TextAlignment = text.TextAlignment;
+      this.IsStrikeThrough = text.IsStrikeThrough;
+      this.Image = text.Image;
+      this.Visibility = text.Visibility;
+      this.HighlightedText = text.HighlightedText;
+      this.HighlightedBackground = text.HighlightedBackground;
+      this.HighlightedTextIgnoreCase = text.HighlightedTextIgnoreCase;
     }
 
     public IEnumerable<object> ItemsSource

@@ -3,7 +3,7 @@
  * parent's ArticleList.
  */
 using System;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace MellaTix.UndoRedo
 {

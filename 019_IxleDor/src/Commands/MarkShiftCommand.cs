@@ -18,15 +18,19 @@ namespace IxleDor.Commands
 
 		public MarkShiftCommand(IVM_Item0 context)
 		{
+			Context = context;
 		}
 
 		protected override void OnExecuteWithOutParametr()
 		{
+			// The range runs from the layer's current item to this one.
+			var layer = Context.Layer;
+			layer.MarkedCollection.Mark(layer.CurrentItem ?? Context, Context);
 		}
 
 		protected override bool CanExecuteWithOutParametr()
 		{
-			return true;
+			return Context.MarkType != MarkTypes.InvisisbleMarkType;
 		}
 	}
 }

@@ -18,15 +18,21 @@ namespace IxleDor.Commands
 
 		public MarkUnMarkCommand(IVM_Item0 context)
 		{
+			Context = context;
 		}
 
 		protected override void OnExecuteWithOutParametr()
 		{
+			var marked = Context.Layer.MarkedCollection;
+			if (marked.IsMarked(Context))
+				marked.UnMark(Context);
+			else
+				marked.Mark(Context);
 		}
 
 		protected override bool CanExecuteWithOutParametr()
 		{
-			return true;
+			return Context.MarkType != MarkTypes.InvisisbleMarkType;
 		}
 	}
 }

@@ -17,15 +17,17 @@ namespace IxleDor.Commands
 
 		public UnMarkAllCommand(IVM_Layer context)
 		{
+			Context = context;
 		}
 
 		protected override void OnExecuteWithOutParametr()
 		{
+			Context.MarkedCollection.Clear();
 		}
 
 		protected override bool CanExecuteWithOutParametr()
 		{
-			return true;
+			return !Context.MarkedCollection.IsEmpty;
 		}
 	}
 }

@@ -2,7 +2,7 @@
  * Builds the single column of the averages view and keeps its visibility and width in step with a
  * settings file. Setting Model creates the column, hooks its change events, registers it in the
  * shared ColumnInfoes store if absent, copies the stored values back onto it and saves. Later
- * Visible or Width changes go through the handler, which updates the stored entry and saves again.
+ * IsVisible or Width changes go through the handler, which updates the stored entry and saves again.
  */
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using CaltabexCommonWpf.BaseViewModel;
-using CaltabexCommonInterfaces.Logger;
 using MellaTix.Column;
 using MellaTix.Columns;
 using EvroNix;
@@ -22,6 +21,7 @@ namespace PeldaVex.Columns
 {
     public class CvmClassificatorViewAverageColumns: SimpleVM, IVM_LayerColumns,ITreeDataGridColumnsProvider
     {
+        private static readonly ColumnInfoes ColumnInfoes = new ColumnInfoes(Serializer);
         private IResourceStatementLocal _context;
         private ObservableCollection<IVM_LayerColumn> m_Columns;
         public CvmClassificatorViewAverageColumns(IResourceStatementLocal context)
@@ -76,23 +76,23 @@ namespace PeldaVex.Columns
             get { return m_Columns; }
         }
 
-        public bool IsMainView { get { return true; } }
-        public bool IsLetterRView { get { return true; } }
-        public bool IsElectroView { get { return true; } }
-        public bool IsAct { get { return true; } }
-        public bool IsBasicView { get { return true; } }
-        public bool IsResourceView { get { return true; } }
+        public bool IsMainView { get { return false; } }
+        public bool IsLetterRView { get { return false; } }
+        public bool IsElectroView { get { return false; } }
+        public bool IsAct { get { return false; } }
+        public bool IsBasicView { get { return false; } }
+        public bool IsResourceView { get { return false; } }
         public bool IsSua { get { return true; } }
-        public bool IsActBasicView { get { return true; } }
-        public bool IsActResourceView { get { return true; } }
-        public bool IsActSua { get { return true; } }
+        public bool IsActBasicView { get { return false; } }
+        public bool IsActResourceView { get { return false; } }
+        public bool IsActSua { get { return false; } }
         private void CvmLayerColumnOnPropertyChanged(object sender, PropertyChangedEventArgs propertyChangedEventArgs)
         {
-            // Only Visible and Width are persisted; other property changes are ignored and cause
+            // Only IsVisible and Width are persisted; other property changes are ignored and cause
             // no save.
             switch (propertyChangedEventArgs.PropertyName)
             {
-                case "Visible":
+                case "IsVisible":
                 case "Width":
                     // The value is read by reflection through the property named in the event; if
                     // the column has no such property, the entry stays unchanged but Serialize

@@ -2,14 +2,14 @@
  * Supplies the column list for the classification view and mirrors each column's visibility and
  * width to a settings file. Setting Model rebuilds the collection, subscribes to its columns, adds
  * missing entries to the shared ColumnInfoes store, applies stored values and saves. The handler
- * then saves again on each Visible or Width change.
+ * then saves again on each IsVisible or Width change. There is one column per resource statement
+ * column key (KnownColumnsGuids.ResourceStatement).
  */
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using CaltabexCommonWpf.BaseViewModel;
-using CaltabexCommonInterfaces.Logger;
 using MellaTix.Column;
 using MellaTix.Columns;
 using EvroNix;
@@ -19,17 +19,15 @@ using ColumnBase = PeldaVex.Column.CvmClassificatorViewColumn;
 using System.Collections;
 using MellaTix.Tools;
 using System.Linq;
-using ArosCommon.Models.EstimateStatementModel;
-using ArosCommon.Enums;
-using CaltabexGraphicsAxisHelperWidget.Constructors;
-using CaltabexApplicationComponents;
-using EstimateLocalColumnImageControl.Models;
+using System.Reflection;
+using System;
 
 
 namespace PeldaVex.Columns
 {
     public class CvmClassificatorViewColumns : SimpleVM, IVM_LayerColumns, ITreeDataGridColumnsProvider
     {
+        private static readonly ColumnInfoes ColumnInfoes = new ColumnInfoes(Serializer);
         private IResourceStatementLocal _context;
         private ObservableCollection<IVM_LayerColumn> m_Columns;
         public CvmClassificatorViewColumns(IResourceStatementLocal context)
@@ -43,11 +41,9 @@ namespace PeldaVex.Columns
             set
             {
                 _context = value;
-                // The collection starts empty, so the subscription, registration and restore steps
-                // below find nothing and only the save at the end does work.
-                m_Columns = new ObservableCollection<IVM_LayerColumn>
-                {
-                };
+                m_Columns = new ObservableCollection<IVM_LayerColumn>(
+                    typeof(KnownColumnsGuids.ResourceStatement).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                        .Select(key => new ColumnBase(key.Name, (Guid)key.GetValue(null))));
                 foreach (var column in m_Columns)
                     column.PropertyChanged += CvmLayerColumnOnPropertyChanged;
                 // ToList runs the filter over every column before any Add, so each Columnsubtype
@@ -69,16 +65,16 @@ namespace PeldaVex.Columns
         /// </summary>
         public int FrozenColumnsCount { get { return 0; } }
 
-        public bool IsMainView { get { return true; } }
-        public bool IsLetterRView { get { return true; } }
-        public bool IsElectroView { get { return true; } }
-        public bool IsAct { get { return true; } }
-        public bool IsBasicView { get { return true; } }
-        public bool IsResourceView { get { return true; } }
+        public bool IsMainView { get { return false; } }
+        public bool IsLetterRView { get { return false; } }
+        public bool IsElectroView { get { return false; } }
+        public bool IsAct { get { return false; } }
+        public bool IsBasicView { get { return false; } }
+        public bool IsResourceView { get { return false; } }
         public bool IsSua { get { return true; } }
-        public bool IsActBasicView { get { return true; } }
-        public bool IsActResourceView { get { return true; } }
-        public bool IsActSua { get { return true; } }
+        public bool IsActBasicView { get { return false; } }
+        public bool IsActResourceView { get { return false; } }
+        public bool IsActSua { get { return false; } }
 
         /// <summary>
         /// Both column providers live in the PeldaVex.Columns namespace, so they resolve to the same
@@ -108,7 +104,7 @@ namespace PeldaVex.Columns
         {
             switch (propertyChangedEventArgs.PropertyName)
             {
-                case "Visible":
+                case "IsVisible":
                 case "Width":
                     // The property named in the event is read by reflection. Its value and the
                     // column's RegistryFieldName go into the entry keyed by Columnsubtype. The

@@ -66,7 +66,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Blue"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,7 +82,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("BlueColorise"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Pink"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,7 +114,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Amber"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -130,7 +130,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Olive"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -146,7 +146,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Gray"); }
     }
 
     /// <summary>

@@ -98,7 +98,13 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static BitmapImage CreateBitmapImage(Uri source)
         {
-            return null;
+            var image = new BitmapImage();
+            image.BeginInit();
+            image.UriSource = source;
+            image.CacheOption = BitmapCacheOption.OnLoad;
+            image.EndInit();
+            image.Freeze();
+            return image;
         }
 
         #region Инициализация
@@ -111,6 +117,7 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected BaseTheme()
         {
+            _dictionary = new ResourceDictionary();
         }
 
         /// <summary>
@@ -1058,6 +1065,9 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void FreezeBrushes()
         {
+            foreach (PropertyInfo p in GetType().GetProperties())
+                if (typeof(Brush).IsAssignableFrom(p.PropertyType) && GetBrushPropertyValue(p) is Brush brush && brush.CanFreeze)
+                    brush.Freeze();
         }
 
         /// <summary>
@@ -1067,6 +1077,9 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void FreezeImageSources()
         {
+            foreach (PropertyInfo p in GetType().GetProperties())
+                if (typeof(ImageSource).IsAssignableFrom(p.PropertyType) && GetImageSourcePropertyValue(p) is ImageSource image && image.CanFreeze)
+                    image.Freeze();
         }
 
         /// <summary>
@@ -2302,6 +2315,20 @@ namespace VelreZo.Themes
         #endregion
 
         /// <summary>
+        /// The control-box icons and the theme's resource dictionaries (see ITheme).
+        /// </summary>
+        public Drawing ControlBoxMinIcon { get; set; }
+
+        public Drawing ControlBoxMaxIcon { get; set; }
+
+        public Drawing ControlBoxOrigSizeIcon { get; set; }
+
+        public Drawing ControlBoxCloseIcon { get; set; }
+
+        public System.Collections.Generic.IDictionary<ResourceDictionary, string> AllResourceDictionaries { get; } =
+            new System.Collections.Generic.Dictionary<ResourceDictionary, string>();
+
+        /// <summary>
         /// The runtime runs a static constructor once per application domain, before the first
         /// instance is created or any static member is accessed. If it throws, every later use of
         /// the type fails with TypeInitializationException.
@@ -2324,7 +2351,7 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object GetBrushPropertyValue(PropertyInfo p)
         {
-            return null;
+            return p.GetValue(this) as Brush;
         }
 
         /// <summary>
@@ -2334,7 +2361,7 @@ namespace VelreZo.Themes
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object GetImageSourcePropertyValue(PropertyInfo p)
         {
-            return null;
+            return p.GetValue(this) as ImageSource;
         }
     }
 }

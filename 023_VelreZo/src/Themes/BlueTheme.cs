@@ -71,7 +71,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Blue"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,7 +87,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("BlueColorise"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,7 +103,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Pink"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,7 +119,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Gray"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -135,7 +135,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Olive"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,7 +152,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Amber"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -76,7 +76,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Blue"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +92,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("BlueColorise"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -108,7 +108,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Pink"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,7 +124,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Gray"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,7 +140,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Olive"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Amber"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

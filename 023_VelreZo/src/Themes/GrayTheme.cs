@@ -70,7 +70,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Blue"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +86,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("BlueColorise"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Pink"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,7 +118,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Gray"); }
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Olive"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,7 +154,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Amber"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -104,6 +104,21 @@ namespace VelreZo.Themes
         /// </summary>
         Theme AvalonDockTheme { get; set; }
 
+        /// <summary>
+        /// The window's control-box icons (minimise, maximise, restore, close), drawn so they
+        /// scale; the theme manager shows them through image resources.
+        /// </summary>
+        System.Windows.Media.Drawing ControlBoxMinIcon { get; set; }
+        System.Windows.Media.Drawing ControlBoxMaxIcon { get; set; }
+        System.Windows.Media.Drawing ControlBoxOrigSizeIcon { get; set; }
+        System.Windows.Media.Drawing ControlBoxCloseIcon { get; set; }
+
+        /// <summary>
+        /// The resource dictionaries the theme brings (each with the path it came from), which the
+        /// theme manager merges into the application's resources.
+        /// </summary>
+        System.Collections.Generic.IDictionary<System.Windows.ResourceDictionary, string> AllResourceDictionaries { get; }
+
         System.Windows.Media.ImageSource ComboBoxArrowImageSource { get; set; }
 
         /// <summary>

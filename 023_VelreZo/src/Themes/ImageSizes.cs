@@ -1,8 +1,8 @@
 /*
  * Holds the image size settings for toolbars and context menus as six plain double properties
- * behind IThemeImageSizes. BaseImageSizes can only be created through a subclass, and the three
- * presets below add no members and set no values. Every size therefore starts at 0.0 until some
- * caller assigns it through the setters.
+ * behind IThemeImageSizes. BaseImageSizes can only be created through a subclass; the three
+ * presets below add no members and only set their sizes (toolbar, context menu, reference
+ * toolbar: 32, 16, 24 normal; 24, 16, 20 small; 16 throughout very small).
  */
 using CaltabexCommonWpf;
 
@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 
 namespace VelreZo.Themes
 {
-  internal class BaseImageSizes : BaseViewModel.SimpleVM, IThemeImageSizes
+  internal class BaseImageSizes : CaltabexCommonWpf.BaseViewModel.SimpleVM, IThemeImageSizes
   {
     /// <summary>
     /// Backing fields for the six properties; each keeps the default 0.0 until its setter is
@@ -124,15 +124,14 @@ namespace VelreZo.Themes
     #endregion
   }
 
-  /// <summary>
-  /// Neither this preset nor the two below has a constructor body, so they start with the same
-  /// all-zero sizes as the base.
-  /// </summary>
   internal class NormalImageSizes : BaseImageSizes
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public NormalImageSizes()
     {
+      ToolBarImageSizeWidth = ToolBarImageSizeHeight = 32;
+      ContextMenuImageSizeWidth = ContextMenuImageSizeHeight = 16;
+      ToolBarReferenceImageSizeWidth = ToolBarReferenceImageSizeHeight = 24;
     }
   }
 
@@ -141,6 +140,9 @@ namespace VelreZo.Themes
     [MethodImpl(MethodImplOptions.NoInlining)]
     public SmallImageSizes()
     {
+      ToolBarImageSizeWidth = ToolBarImageSizeHeight = 24;
+      ContextMenuImageSizeWidth = ContextMenuImageSizeHeight = 16;
+      ToolBarReferenceImageSizeWidth = ToolBarReferenceImageSizeHeight = 20;
     }
   }
 
@@ -149,6 +151,9 @@ namespace VelreZo.Themes
     [MethodImpl(MethodImplOptions.NoInlining)]
     public VerySmallImageSizes()
     {
+      ToolBarImageSizeWidth = ToolBarImageSizeHeight = 16;
+      ContextMenuImageSizeWidth = ContextMenuImageSizeHeight = 16;
+      ToolBarReferenceImageSizeWidth = ToolBarReferenceImageSizeHeight = 16;
     }
   }
 }

@@ -62,7 +62,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Blue"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("BlueColorise"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,7 +94,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Pink"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -110,7 +110,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Gray"); }
     }
 
     /// <summary>
@@ -129,7 +129,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Olive"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -145,7 +145,7 @@ namespace VelreZo.Themes
     protected override string BrushesResourcePath
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return TableBrushesPath("Amber"); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@
 using System;
 using System.Collections.Generic;
 using ArosCommon;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using ElneRa.Interfaces;
 using ArosCommon.Interfaces;
 using CaltabexCommonWpf.Interfaces;

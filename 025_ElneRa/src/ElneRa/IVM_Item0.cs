@@ -9,7 +9,7 @@
 using System;
 using System.Collections.Generic;
 using ArosCommon;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using ElneRa.Interfaces;
 using System.ComponentModel;
 using ArosCommon.Interfaces;
@@ -59,7 +59,7 @@ namespace ElneRa
         bool IsActRecord { get; }
 
         IEstimateRecord Model { get; }
-        CaltabexCore.Classes.Acts.Interfaces.IEstimateActRecord ActModel { get; set; }
+        ArosCore.Classes.Acts.Interfaces.IEstimateActRecord ActModel { get; set; }
         IEstimateRecord ActOrModel { get; }
 
         ImageSource ShowHideNrSpZuImage { get; }

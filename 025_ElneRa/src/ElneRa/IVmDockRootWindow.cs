@@ -11,7 +11,7 @@ using ArosCommon;
 using ElneRa.Interfaces;
 using ZalviRix;
 using System.Collections.Generic;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using ElneRa;
 using BelsaTia.ViewModel;
 

@@ -5,7 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace ElneRa
 {

@@ -31,7 +31,7 @@ namespace ThreadedWpfExplorer
         /// </summary>
         public Object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return null;
+            return value is bool && (bool)value ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace ThreadedWpfExplorer
         /// <returns>Значение converted back from Visibility to Boolean for  XAML/WPF</returns>
         public Object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return null;
+            return value is Visibility && (Visibility)value == Visibility.Visible;
         }
     }
     #endregion

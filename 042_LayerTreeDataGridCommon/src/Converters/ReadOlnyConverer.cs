@@ -56,7 +56,7 @@ namespace LayerTreeDataGridCommon.Converters
                             TargetPropertyInfo targetPropInfo = new(obj, column.PropertyName);
                             LogFactory.Instance.Logger.Debug($"CustomProperty == null and HasCustomProperty == false and PropertyName == {column.PropertyName} and dou {targetPropInfo} and IsEditable == {jsonEntryBindingDataGridRow.ITA1.IsEditable(obj, column.CustomProperty?.DynamicApiProperty, column.CustomProperty != null, jsonEntryBindingDataGridRow.PreventEditSavedData)}");
 #endif
-                            return !comparerResult && jsonEntryBindingDataGridRow.ITA1.IsEditable(
+                            return comparerResult || !jsonEntryBindingDataGridRow.ITA1.IsEditable(
                                 obj, column.CustomProperty?.DynamicApiProperty,
                               column.CustomProperty != null, jsonEntryBindingDataGridRow.PreventEditSavedData);
                         }

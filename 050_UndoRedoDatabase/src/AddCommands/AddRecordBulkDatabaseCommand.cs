@@ -17,7 +17,7 @@ using CaltabexDatabase.Postgresql.Estimate.Select.Act;
 using CaltabexDatabase.Postgresql.Estimate.Select.Joint;
 using UndoRedoCore;
 using ArosCommon;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate;
 using UndoRedoDatabase.Helper;
 

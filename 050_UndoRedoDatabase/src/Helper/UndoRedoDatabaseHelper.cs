@@ -8,7 +8,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql;
 using UndoRedoCore;
 

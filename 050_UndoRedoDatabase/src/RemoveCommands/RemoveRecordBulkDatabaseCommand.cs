@@ -12,7 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
 using Npgsql;

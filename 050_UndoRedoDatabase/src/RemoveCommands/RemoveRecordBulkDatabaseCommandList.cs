@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using Npgsql;
 using UndoRedoCore;

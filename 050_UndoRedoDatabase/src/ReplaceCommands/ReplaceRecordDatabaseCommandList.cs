@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using UndoRedoCore;
 using CaltabexDatabase.Postgresql;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Mapping;

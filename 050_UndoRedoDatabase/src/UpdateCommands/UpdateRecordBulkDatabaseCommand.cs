@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using UndoRedoCore;
 using CaltabexDatabase.Postgresql.Estimate.Update;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql;
 
 namespace UndoRedoDatabase.UpdateCommands

@@ -55,7 +55,7 @@ namespace braleRen.Grouper
 
         // Группировка Ресурсов стоименности
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IDictionary<EnumEstimateHeader, double> GroupToEstimateHeader(IEstimate estimate)
+        public static IDictionary<EstimateCalculator.EnumEstimateHeader, double> GroupToEstimateHeader(IEstimate estimate)
         {
             // Passed to FillHoles, this selects the EnumEstimateHeader branch and makes Equipment
             // the header that absorbs the rounding difference.
@@ -105,17 +105,17 @@ namespace braleRen.Grouper
 
             #endregion
 
-            var result = new Dictionary<EnumEstimateHeader, double>
+            var result = new Dictionary<EstimateCalculator.EnumEstimateHeader, double>
             {
-                { EnumEstimateHeader.Equipment, E },
-                { EnumEstimateHeader.MainMaterial, MM },
-                { EnumEstimateHeader.Material, M },
-                { EnumEstimateHeader.Salary, ZT },
-                { EnumEstimateHeader.OverHeadExpenses, OH },
-                { EnumEstimateHeader.EEV, EE },
-                { EnumEstimateHeader.Machine, MN },
-                { EnumEstimateHeader.Transportation, TR },
-                { EnumEstimateHeader.DirectCost, DC },
+                { EstimateCalculator.EnumEstimateHeader.Equipment, E },
+                { EstimateCalculator.EnumEstimateHeader.MainMaterial, MM },
+                { EstimateCalculator.EnumEstimateHeader.Material, M },
+                { EstimateCalculator.EnumEstimateHeader.Salary, ZT },
+                { EstimateCalculator.EnumEstimateHeader.OverHeadExpenses, OH },
+                { EstimateCalculator.EnumEstimateHeader.EEV, EE },
+                { EstimateCalculator.EnumEstimateHeader.Machine, MN },
+                { EstimateCalculator.EnumEstimateHeader.Transportation, TR },
+                { EstimateCalculator.EnumEstimateHeader.DirectCost, DC },
 
             };
 
@@ -124,7 +124,7 @@ namespace braleRen.Grouper
             // whose values fit in a byte round-trip.
             var igt_result = FillHoles(estimate, result.ToDictionary(it => (byte)it.Key, it => new GrouperValue(it.Value) as IGrouperValue), igt);
 
-            return igt_result.ToDictionary(it => (EnumEstimateHeader)it.Key, it => it.Value);
+            return igt_result.ToDictionary(it => (EstimateCalculator.EnumEstimateHeader)it.Key, it => it.Value);
         }
 
         #endregion
@@ -157,13 +157,13 @@ namespace braleRen.Grouper
 
             #endregion
 
-            var result = new Dictionary<EnumEstimateHeader, double>
+            var result = new Dictionary<EstimateCalculator.EnumEstimateHeader, double>
             {
-                { EnumEstimateHeader.EmployeeMachine, ZM },
-                { EnumEstimateHeader.ContractMachines, MM },
-                { EnumEstimateHeader.MachineTransportationExpenses, TM },
-                { EnumEstimateHeader.OverHead, OH },
-                { EnumEstimateHeader.AmongMachines_wz, PP },
+                { EstimateCalculator.EnumEstimateHeader.EmployeeMachine, ZM },
+                { EstimateCalculator.EnumEstimateHeader.ContractMachines, MM },
+                { EstimateCalculator.EnumEstimateHeader.MachineTransportationExpenses, TM },
+                { EstimateCalculator.EnumEstimateHeader.OverHead, OH },
+                { EstimateCalculator.EnumEstimateHeader.AmongMachines_wz, PP },
             };
 
             return new SOceDistribution(estimate, result);
@@ -187,9 +187,9 @@ namespace braleRen.Grouper
 
             // This is a single-entry table: the whole section grouping is the UN_13_1_ figure of
             // Condition_1, which CheckEstimate has already found not null.
-            var result = new Dictionary<EnumEstimateHeader, double>
+            var result = new Dictionary<EstimateCalculator.EnumEstimateHeader, double>
             {
-                { EnumEstimateHeader.UN_13_1_CostOfJobsInProductionFacilities, un_13_1 },
+                { EstimateCalculator.EnumEstimateHeader.UN_13_1_CostOfJobsInProductionFacilities, un_13_1 },
             };
 
             return new SOceDistribution(estimate, result);
@@ -318,6 +318,7 @@ namespace braleRen.Grouper
         /// <summary>
         /// Dispatches on the grouping kind: the three header kinds group by EnumEstimateHeader, the
         /// limited-cost kind groups by EnumEndingLineType, and every result is rekeyed by byte.
+        /// For the header grouping, headers without computed entries are filled from costs.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static IDictionary<byte, double> FillHoles(IEstimate estimate, IDictionary<byte, IGrouperValue> costs, EnumInternalGrouperType igt)
@@ -325,11 +326,15 @@ namespace braleRen.Grouper
             switch (igt)
             {
                 case EnumInternalGrouperType.igt_EstimateHeader:
-                    return DoGrouping_Enum<EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
+                    // Headers the computed entries lack take the figure handed in costs.
+                    var grouped = DoGrouping_Enum<EstimateCalculator.EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
+                    foreach (var hole in costs.Where(it => !grouped.ContainsKey(it.Key)))
+                        grouped.Add(hole.Key, hole.Value.Value);
+                    return grouped;
                 case EnumInternalGrouperType.igt_OceByLines:
-                    return DoGrouping_Enum<EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
+                    return DoGrouping_Enum<EstimateCalculator.EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
                 case EnumInternalGrouperType.igt_OceBySections:
-                    return DoGrouping_Enum<EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
+                    return DoGrouping_Enum<EstimateCalculator.EnumEstimateHeader>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
                 case EnumInternalGrouperType.igt_LimitedCost:
                     return DoGrouping_Enum<EnumEndingLineType>(estimate, igt).ToDictionary(it => (byte)it.Key, it => it.Value);
             }
@@ -394,7 +399,7 @@ namespace braleRen.Grouper
                     // TGrouperType only when the two types match. Equipment balances header
                     // grouping and UN_13_1_CostOfJobsInProductionFacilities balances the other
                     // header kinds; if the balancing key has no entries, no correction is added.
-                    if (typeGrouping == typeof(EnumEstimateHeader) && desc.Key.Equals((TGrouperType)(object)(igt == EnumInternalGrouperType.igt_EstimateHeader ? EnumEstimateHeader.Equipment : EnumEstimateHeader.UN_13_1_CostOfJobsInProductionFacilities)))
+                    if (typeGrouping == typeof(EstimateCalculator.EnumEstimateHeader) && desc.Key.Equals((TGrouperType)(object)(igt == EnumInternalGrouperType.igt_EstimateHeader ? EstimateCalculator.EnumEstimateHeader.Equipment : EstimateCalculator.EnumEstimateHeader.UN_13_1_CostOfJobsInProductionFacilities)))
                     {
                         // The difference is computed over all entries, not just this group, and it
                         // is added once because GroupBy keys are unique.

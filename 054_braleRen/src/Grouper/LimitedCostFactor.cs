@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using braleRen.EstimateCalculator;
-using braleRen.EstimateCalculator.Ext.Factor;
+using static braleRen.EstimateCalculator.Ext.Factor;
 
 namespace braleRen.Grouper
 {
@@ -38,13 +38,13 @@ namespace braleRen.Grouper
             return m_Factor[(int)field];
         }
 
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Salary_Working { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Salary_Working); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Salary_Machinist { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Salary_Machinist); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Machine { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Machine); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Equipment { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Equipment); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.MainMaterial { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.MainMaterial); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Material { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Material); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Transportation { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Transportation); } }
-        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.DirectCost { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.DirectCost); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Salary_Working { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Salary_Working); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Salary_Machinist { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Salary_Machinist); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Machine { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Machine); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Equipment { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Equipment); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.MainMaterial { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_MainMaterial); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Material { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Material); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.Transportation { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Transportation); } }
+        IEnumerable<double> IFactorTemplate<IEnumerable<double>>.DirectCost { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_DirectCost); } }
     }
 }

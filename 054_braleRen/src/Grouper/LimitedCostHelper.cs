@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using braleRen.EstimateCalculator;
-using braleRen.EstimateCalculator.Ext.Factor;
+using static braleRen.EstimateCalculator.Ext.Factor;
 using braleRen.Grouper.Configuration;
 
 namespace braleRen.Grouper
@@ -96,14 +96,14 @@ namespace braleRen.Grouper
         {
             var items = new[]
             {
-                factor.FactorByField(it => it.Salary_Working,       EnumFields.Salary_Working),
-                factor.FactorByField(it => it.Salary_Machinist,     EnumFields.Salary_Machinist),
-                factor.FactorByField(it => it.Machine,              EnumFields.Machine),
-                factor.FactorByField(it => it.Equipment,            EnumFields.Equipment),
-                factor.FactorByField(it => it.MainMaterial,         EnumFields.MainMaterial),
-                factor.FactorByField(it => it.Material,             EnumFields.Material),
-                factor.FactorByField(it => it.Transportation,       EnumFields.Transportation),
-                factor.FactorByField(it => it.DirectCost,           EnumFields.DirectCost),// НЕ УКАЗЫВАЕТСЯ ДЛЯ НОУ
+                factor.FactorByField(it => it.Salary_Working,       EnumFields.FactorTemplate_Salary_Working),
+                factor.FactorByField(it => it.Salary_Machinist,     EnumFields.FactorTemplate_Salary_Machinist),
+                factor.FactorByField(it => it.Machine,              EnumFields.FactorTemplate_Machine),
+                factor.FactorByField(it => it.Equipment,            EnumFields.FactorTemplate_Equipment),
+                factor.FactorByField(it => it.MainMaterial,         EnumFields.FactorTemplate_MainMaterial),
+                factor.FactorByField(it => it.Material,             EnumFields.FactorTemplate_Material),
+                factor.FactorByField(it => it.Transportation,       EnumFields.FactorTemplate_Transportation),
+                factor.FactorByField(it => it.DirectCost,           EnumFields.FactorTemplate_DirectCost),// НЕ УКАЗЫВАЕТСЯ ДЛЯ НОУ
             };
 
             return items;

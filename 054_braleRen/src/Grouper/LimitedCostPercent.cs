@@ -5,7 +5,7 @@
  */
 using System.Runtime.CompilerServices;
 using braleRen.EstimateCalculator;
-using braleRen.EstimateCalculator.Ext.Factor;
+using static braleRen.EstimateCalculator.Ext.Factor;
 
 namespace braleRen.Grouper
 {
@@ -36,13 +36,13 @@ namespace braleRen.Grouper
             return m_Factor[(int)field];
         }
 
-        double? IFactorTemplate<double?>.Salary_Working { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Salary_Working); } }
-        double? IFactorTemplate<double?>.Salary_Machinist { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Salary_Machinist); } }
-        double? IFactorTemplate<double?>.Machine { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Machine); } }
-        double? IFactorTemplate<double?>.Equipment { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Equipment); } }
-        double? IFactorTemplate<double?>.MainMaterial { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.MainMaterial); } }
-        double? IFactorTemplate<double?>.Material { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Material); } }
-        double? IFactorTemplate<double?>.Transportation { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.Transportation); } }
-        double? IFactorTemplate<double?>.DirectCost { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.DirectCost); } }
+        double? IFactorTemplate<double?>.Salary_Working { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Salary_Working); } }
+        double? IFactorTemplate<double?>.Salary_Machinist { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Salary_Machinist); } }
+        double? IFactorTemplate<double?>.Machine { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Machine); } }
+        double? IFactorTemplate<double?>.Equipment { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Equipment); } }
+        double? IFactorTemplate<double?>.MainMaterial { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_MainMaterial); } }
+        double? IFactorTemplate<double?>.Material { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Material); } }
+        double? IFactorTemplate<double?>.Transportation { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_Transportation); } }
+        double? IFactorTemplate<double?>.DirectCost { [MethodImpl(MethodImplOptions.NoInlining)] get { return GetFactor(EnumFields.FactorTemplate_DirectCost); } }
     }
 }

@@ -11,7 +11,7 @@ namespace braleRen.Grouper
 {
     public struct SOceDistribution
     {
-        private readonly Dictionary<EnumEstimateHeader, double> m_Lines;
+        private readonly Dictionary<EstimateCalculator.EnumEstimateHeader, double> m_Lines;
         private readonly double m_Endings;
         private readonly double m_VAT;
 
@@ -19,7 +19,7 @@ namespace braleRen.Grouper
         /// Returns the stored dictionary itself, so changes made through it are seen by every copy
         /// of this struct.
         /// </summary>
-        public IDictionary<EnumEstimateHeader, double> Lines
+        public IDictionary<EstimateCalculator.EnumEstimateHeader, double> Lines
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_Lines; }
@@ -36,7 +36,7 @@ namespace braleRen.Grouper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal SOceDistribution(IEstimate estimate, IDictionary<EnumEstimateHeader, double> lines)
+        internal SOceDistribution(IEstimate estimate, IDictionary<EstimateCalculator.EnumEstimateHeader, double> lines)
         {
             GrouperHelper.MakeVatEnding(estimate, lines, out m_Lines, out m_Endings, out m_VAT);
         }

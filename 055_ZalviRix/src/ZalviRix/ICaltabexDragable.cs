@@ -27,5 +27,11 @@ namespace ZalviRix
         /// than swapping it.
         /// </summary>
         ArrayList xCaltabex_CopyArray { get;}
+        /// <summary>
+        /// Whether the panel's settings are shown, and the panel's height, which the codificator's
+        /// container sets from the owner form's height.
+        /// </summary>
+        System.Windows.Forms.CheckState CheckState { get; }
+        int CurrentHeight { get; set; }
     }
 }

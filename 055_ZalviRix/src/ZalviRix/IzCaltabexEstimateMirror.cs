@@ -31,5 +31,7 @@ namespace ZalviRix
         event EventHandler EstimateClosed;
 
         void CloseEstimate();
+
+        bool SecundomerStarted { get; }
     }
 }

@@ -2,7 +2,7 @@
 // and replace of Resource rows, each undone and (for add) redone through the command list.
 using System;
 using System.Linq;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
 using UndoRedoDatabase;

@@ -1,13 +1,9 @@
 /*
  * Extends the combo-box layer column for executors with a predicate that accepts every object it
- * is given.
+ * is given: every row edits its executor with the drop-down list.
  */
 using System.Windows;
 using CaltabexCommonWpf;
-using DraraLix.FormStructure;
-using DraraLix.FormStructure.EventAdders;
-using DraraLix.Line.ViewModel;
-using DraraLix.Model;
 using MellaTix.Column;
 using TreeDataGridCommon;
 
@@ -15,6 +11,10 @@ namespace DraraLix.Column.ViewModel
 {
     public class CvmExecutorLayerColumn : CvmComboBoxLayerColumn, IVmComboBoxLayerColumn
     {
+        public CvmExecutorLayerColumn() : base(IsNeedComboBox)
+        {
+        }
+
         /// <summary>
         /// The argument is never read, so null or any other object yields true.
         /// </summary>

@@ -1,10 +1,8 @@
 /*
- * Fills in the IVM_SuaLayerColumn members on top of CvmLayerColumn without keeping any values of
- * its own.
+ * Fills in the IVM_SuaLayerColumn members on top of CvmLayerColumn: the column's percent and its
+ * real name, kept as given.
  */
-using DraraLix.Model;
 using MellaTix.Column;
-using BaseData;
 using TreeDataGridCommon;
 
 namespace DraraLix.Column.ViewModel
@@ -15,14 +13,13 @@ namespace DraraLix.Column.ViewModel
 
         public double Persent
         {
-            get { return 0.0; }
-            // Assignments are discarded, so reading the value back always gives 0.0.
-            set { }
+            get;
+            set;
         }
         public string RealName
         {
-            get { return null; }
-            set { }
+            get;
+            set;
         }
         #endregion
     }

@@ -1,5 +1,6 @@
 /*
- * Describes one grid column's visibility and width as a data contract. On first use of the static
+ * Describes one grid column's visibility and width as a data contract, with the field, caption,
+ * editability and frozen state a column provider reads. On first use of the static
  * class, it joins a folder and a file name into a path, builds the column dictionary over that
  * path and loads it.
  */
@@ -16,7 +17,7 @@ namespace EvroNix.EstimateLocal.Columns
 
     [Serializable]
     [DataContract(IsReference = false, Name = "ColumnInfo", Namespace = "http://DCS")]
-    public class ColumnInfo
+    public class ColumnInfo : IColumnInfo
     {
         [DataMember]
         public bool Visible
@@ -47,8 +48,45 @@ namespace EvroNix.EstimateLocal.Columns
         }
 
 
+        [DataMember]
+        public string FieldName { get; set; }
+
+        [DataMember]
+        public string CaptionFormatted { get; set; }
+
+        /// <summary>
+        /// Kept as its inverse, so a file saved before this member existed still allows editing.
+        /// </summary>
+        public bool AllowEdit
+        {
+            get { return !_editDenied; }
+            set { _editDenied = !value; }
+        }
+        [DataMember]
+        bool _editDenied;
+
+        [DataMember]
+        public bool? IsFrozen { get; set; }
+
         public ColumnInfo(){ }
         public ColumnInfo(double width){ Width = new DataGridLength(width); }
+
+        /// <summary>
+        /// The subtype is the entry's key in its store; the entry keeps the other values.
+        /// </summary>
+        public ColumnInfo(Guid columnsubtype, bool visible, DataGridLength width) { Visible = visible; Width = width; }
+        public ColumnInfo(Guid columnsubtype, bool visible, DataGridLength width, bool isFrozen) : this(columnsubtype, visible, width) { IsFrozen = isFrozen; }
+
+        /// <summary>
+        /// Stores a column property's new value by its type (bool: Visible, DataGridLength: Width)
+        /// together with the column's field name.
+        /// </summary>
+        public void SetType(Type type, object value, string fieldName)
+        {
+            if (type == typeof(bool)) Visible = (bool)value;
+            else if (type == typeof(DataGridLength)) Width = (DataGridLength)value;
+            FieldName = fieldName;
+        }
         
     }
     public static class DraraLixColumnsSerializer

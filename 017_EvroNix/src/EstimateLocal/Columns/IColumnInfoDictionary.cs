@@ -1,5 +1,6 @@
 /*
- * Extends a Guid-keyed dictionary of ColumnInfo with a format number and save and load calls.
+ * Extends a Guid-keyed dictionary of ColumnInfo with a format number and save and load calls, the
+ * visible columns of each estimate grid view in order, and saving a whole ColumnInfoes store.
  */
 using System;
 using System.Collections.Generic;
@@ -13,5 +14,17 @@ namespace EvroNix.EstimateLocal.Columns
         void Serialise();
 
         void Deserialise();
+
+        void Serialize(ColumnInfoes columnInfoes);
+
+        IEnumerable<IColumnInfo> BasicAndIndexesColumns { get; }
+
+        IEnumerable<IColumnInfo> ResourceColumns { get; }
+
+        IEnumerable<IColumnInfo> LetterRColumns { get; }
+
+        IEnumerable<IColumnInfo> LetterRElectroColumns { get; }
+
+        IEnumerable<IColumnInfo> ActSuaColumns { get; }
     }
 }

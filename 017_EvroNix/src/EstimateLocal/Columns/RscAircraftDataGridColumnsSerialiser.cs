@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
 using EvroNix.Configurator;
@@ -429,7 +431,48 @@ namespace EvroNix.EstimateLocal.Columns
 			}
 		}
 
+		/// <summary>
+		/// Takes the store's entries over this dictionary's and saves.
+		/// </summary>
+		public void Serialize(ColumnInfoes columnInfoes)
+		{
+			foreach (var entry in columnInfoes.Columns)
+				_dictionary[entry.Key] = entry.Value;
+			Serialise();
+		}
+
+		public IEnumerable<IColumnInfo> BasicAndIndexesColumns { get { return Group(typeof(KnownColumnsGuids.BasicAndIndexes)); } }
+
+		public IEnumerable<IColumnInfo> ResourceColumns { get { return Group(typeof(KnownColumnsGuids.Resource)); } }
+
+		public IEnumerable<IColumnInfo> LetterRColumns { get { return Group(typeof(KnownColumnsGuids.LetterRCommon)); } }
+
+		public IEnumerable<IColumnInfo> LetterRElectroColumns
+		{
+			get { return Group(typeof(KnownColumnsGuids.LetterRCommon)).Concat(Group(typeof(KnownColumnsGuids.LetterRElectro))); }
+		}
+
+		public IEnumerable<IColumnInfo> ActSuaColumns { get { return Group(typeof(KnownColumnsGuids.ActCommon)); } }
+
 		#endregion IColumnInfoDictionary Members
+
+		/// <summary>
+		/// The visible columns of one KnownColumnsGuids group in its key order: the saved entry, or
+		/// a default one where nothing is saved. An entry with no field name takes its key's name.
+		/// </summary>
+		private IEnumerable<IColumnInfo> Group(System.Type group)
+		{
+			foreach (var key in group.GetProperties(BindingFlags.Public | BindingFlags.Static))
+			{
+				ColumnInfo info;
+				if (!_dictionary.TryGetValue((Guid)key.GetValue(null), out info))
+					info = new ColumnInfo();
+				if (info.FieldName == null)
+					info.FieldName = key.Name;
+				if (info.Visible)
+					yield return info;
+			}
+		}
 
 		/// <summary>
 		/// Leaves an existing entry untouched, whereas the indexer setter would replace it.

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using MellaTix.Column;
 using MellaTix.Tools;
+using ColumnBase = PeldaVex.Column.CvmClassificatorViewColumn;
 
 namespace PeldaVex.Column.View
 {

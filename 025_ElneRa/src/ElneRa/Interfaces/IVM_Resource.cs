@@ -2,7 +2,7 @@
  * Describes a coded resource with read-only flags for being main and for being shown in the
  * LetterR and LetterE views.
  */
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 namespace ElneRa.Interfaces
 {
     public interface IVM_Resource: IVM_Code

@@ -1,7 +1,7 @@
 /*
  * Describes a resource tagged with an EstimateJobType and a double Range.
  */
-using CaltabexCore.Interfaces.Fields;
+using ArosCore.Interfaces.Fields;
 namespace ElneRa.Interfaces
 {
     public interface IVmJobResource : IVM_Resource

@@ -4,12 +4,12 @@
  * two grouping flags. It also adds the selected region, price period and classificator, and a
  * TransportPlanViewMode.
  */
-using CaltabexCore.Interfaces.Records;
-using CaltabexCore.Interfaces.Transport;
+using ArosCore.Interfaces.Records;
+using ArosCore.Interfaces.Transport;
 using ElneRa.Classificators;
 using ElneRa.ResourceStatement.FilterProvider;
 using ElneRa.Interfaces;
-using CaltabexCore.Classes.Acts.Interfaces;
+using ArosCore.Classes.Acts.Interfaces;
 using ArosCommon.Interfaces;
 using ElneRa.Regions;
 using ElneRa.Refreshable;

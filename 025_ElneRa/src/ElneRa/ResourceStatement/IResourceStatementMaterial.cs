@@ -1,7 +1,7 @@
 /*
  * Describes a statement row that is also a material resource and adds a settable IsLocked flag.
  */
-using CaltabexCore.Interfaces.Records.Resources;
+using ArosCore.Interfaces.Records.Resources;
 using ArosCommon.Interfaces;
 using ElneRa;
 using ElneRa.Interfaces;

@@ -3,8 +3,8 @@
  * GroupedModels.
  */
 using System.Collections.Generic;
-using CaltabexCore.Interfaces.Records;
-using CaltabexCore.Interfaces.Records.Resources;
+using ArosCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.Resources;
 namespace ElneRa.ResourceStatement
 {
     public interface IResourceStatementMaterialGroup : IResourceStatementMaterial

@@ -11,9 +11,7 @@ using System.Collections.Generic;
 using ZalviRix;
 using Codificator13.Annotations;
 using Codificator13.ViewModel;
-using DaNetAros;
 using System.Drawing;
-using xArosLib.Misc.Clone;
 
 namespace Codificator13.Model
 {
@@ -57,6 +55,10 @@ namespace Codificator13.Model
         public bool CanDispose { get { return true; } }
         public bool IsOld { get; set; }
         public Guid Id { get { return id; } set { id = value; } }
+        /// <summary>
+        /// The key Cash13 keeps the record under; the loader sets it to Id.
+        /// </summary>
+        public Guid CodeLink { get; set; }
 
         public string Name { get { return name; } set { name = value; } }
         public string FullName { get { return fullName; } set { fullName = value; } }
@@ -124,10 +126,12 @@ namespace Codificator13.Model
 
         protected virtual void OnChanged(string _s)
         {
+            Changed?.Invoke(_s);
         }
 
         public void Remove(IVM_SimpleItem _item)
         {
+            Items?.Remove(_item);
         }
 
         public void InvalidateColections()
@@ -146,8 +150,19 @@ namespace Codificator13.Model
         public int Year { get; set; }
         public string Region { get; set; }
 
+        /// <summary>
+        /// Writes the record as a new row of c_path_list through the form's connection; an empty
+        /// IdParent makes it a root.
+        /// </summary>
         internal void Insert(IxCaltabexUndoRedoControl form)
         {
+            ((IVmCodificatorReference)form).Cover.NonQuerySelect(
+                "insert into c_path_list (id, id_parent, code, name, fullname, font, year, region) values (@id, @id_parent, @code, @name, @fullname, @font, @year, @region)",
+                new Dictionary<string, object>
+                {
+                    { "id", Id }, { "id_parent", IdParent == Guid.Empty ? (object)null : IdParent }, { "code", Code }, { "name", Name },
+                    { "fullname", FullName }, { "font", (int)Font }, { "year", Year }, { "region", Region }
+                }, r => 0);
         }
 
         internal void Insert(IxCaltabexUndoRedoControl form, Guid info_type)

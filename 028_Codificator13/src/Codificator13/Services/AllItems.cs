@@ -8,6 +8,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using Codificator13.Annotations;
@@ -29,7 +30,11 @@ namespace Codificator13.Services
         private static readonly List<Dictionary<Guid, IVM_SimpleItem>> allDict = new List<Dictionary<Guid, IVM_SimpleItem>>();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static IEnumerable<IVM_SimpleItem> GetElementsFromAll(Guid _id) => null;
+        public static IEnumerable<IVM_SimpleItem> GetElementsFromAll(Guid _id)
+        {
+            lock (allDict)
+                return allDict.Where(d => d.ContainsKey(_id)).Select(d => d[_id]).ToArray();
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AllItems()
@@ -44,77 +49,92 @@ namespace Codificator13.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(IVM_SimpleItem _vm)
         {
-
+            Vms[_vm.ID] = _vm;
         }
 
-        public int Count { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0;}}
+        public int Count { [MethodImpl(MethodImplOptions.NoInlining)]get { return Vms.Count;}}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Contains(
             IVM_SimpleItem _vm
             )
         {
-            return true;
+            return Vms.ContainsValue(_vm);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Contains(Guid _id)
         {
-            return true;
+            return Vms.ContainsKey(_id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Refresh(
             Guid _id, Action _onEnd = null)
         {
-            
+            (GetById(_id) as IVM_SimpleGroup)?.RefreshItems(_onEnd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IVM_ComplexityElement GetSelected()
         {
-            return null;
+            return Vms.Values.OfType<IVM_ComplexityElement>().FirstOrDefault(x => x.Selected);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Remove(Guid _id)
         {
-            
+            Vms.Remove(_id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Select(Guid _guid, object _o)
         {
+            IVM_SimpleItem vm = GetById(_guid);
+            if (vm != null)
+                vm.Selected = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IVM_SimpleItem GetById(Guid _id)
         {
-            return null;
+            IVM_SimpleItem vm;
+            return Vms.TryGetValue(_id, out vm) ? vm : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IEnumerator<IDisposable> GetEnumerator()
         {
-            return default(IEnumerator<IDisposable>);
+            return Vms.Values.OfType<IDisposable>().GetEnumerator();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return null;
+            return GetEnumerator();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IVM_SimpleItem[] GetAllChildren(Guid _id)
         {
-            return null;
+            // Children whose parent chain reaches the item, so a group's grandchildren count too.
+            return Vms.Values.Where(x => x.ID != _id && HasAncestor(x, _id)).ToArray();
+        }
+
+        private static bool HasAncestor(IVM_SimpleItem _vm, Guid _id)
+        {
+            for (IVM_SimpleGroup p = _vm.Parent; p != null; p = p.Parent)
+                if (p.ID == _id)
+                    return true;
+            return false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
-            
+            lock (allDict)
+                allDict.Remove(Vms);
+            Vms.Clear();
         }
 
     }

@@ -29,10 +29,11 @@ namespace Codificator13.Services
     {
        
         /// <summary>
-        /// Built once, by whichever of AssignGoup or FillRecord first finds it null, and then
-        /// reused by both methods.
+        /// Built once by FillRecord from Record's properties; AssignGoup keeps its own list of the
+        /// element type's properties in elementProp.
         /// </summary>
         static List<PropertyInfo> itemProp=null;
+        static List<PropertyInfo> elementProp=null;
         /// <summary>
         /// Item field names. In the Template, Copy and Paste branches, each of them except the
         /// export and location ids is replaced by the CodeLink of its UUIDData value.
@@ -77,9 +78,9 @@ namespace Codificator13.Services
         /// </summary>
         public static void AssignGoup(IVM_ComplexityElement from, IVM_ComplexityElement to)
         {
-            if (itemProp == null)
-                itemProp = from.GetType().GetProperties().Where(i => item.Contains(i.Name)).ToList();
-            foreach (PropertyInfo property in itemProp)
+            if (elementProp == null)
+                elementProp = from.GetType().GetProperties().Where(i => item.Contains(i.Name)).ToList();
+            foreach (PropertyInfo property in elementProp)
             {
                 property.SetValue(to, property.GetValue(from, null) , null);
             }
@@ -101,7 +102,7 @@ namespace Codificator13.Services
             try
             {
                 // Copies every Record property from arg[0] by name. A DBNull value becomes a fresh
-                // Guid for NAME, false for bool and bool? properties, and null for everything
+                // Guid's text for Name, false for bool and bool? properties, and null for everything
                 // else.
                 foreach (PropertyInfo p in record.GetType().GetProperties())
                 {
@@ -109,8 +110,8 @@ namespace Codificator13.Services
                     // it skips every remaining step up to Division and Estimate.
                     if (p.GetValue(arg[0], null).GetType() == (typeof(DBNull)))
                     {
-                        if (p.Name == "NAME")
-                            p.SetValue(record, Guid.NewGuid(), null);
+                        if (p.Name == nameof(Record.Name))
+                            p.SetValue(record, Guid.NewGuid().ToString(), null);
                         else 
                             if (p.PropertyType == typeof(bool) || p.PropertyType == typeof(bool?) )
                                 p.SetValue(record, false , null);

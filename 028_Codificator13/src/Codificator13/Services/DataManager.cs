@@ -1,7 +1,7 @@
 /*
  * Holds the PostgreSQL text used to read the codifier tree from c_path_list, plus the region and
  * year lists that scope it, together with the manager that fills tree groups. Every tree query
- * returns the same columns: ID, Code, a numeric Name, XPARENT, XORDER, an expanded flag, a
+ * returns the same columns: ID, Code, Name, ID_PARENT, the code as XORDER, an expanded flag, a
  * constant false IsLeaf, region and year. The expanded flag is true when a live child row exists.
  * Each complete query drops rows whose xdeleted is 1 and sorts by xorder.
  */
@@ -12,6 +12,8 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
+using System.Windows.Data;
+using Codificator13.Model;
 using System.Windows.Threading;
 using Codificator13.Annotations;
 using Codificator13.ViewModel;
@@ -29,17 +31,17 @@ namespace Codificator13.Services
     {
 
         /// <summary>
-        /// Root rows are those whose XPARENT is null or the empty GUID. Name is the numeric value
-        /// of the first 12 characters of name, so a name starting 000123456789 gives 123456789. The
-        /// expanded subquery looks for a child whose xdeleted is not 1, with null counted as 0. The
-        /// text stops inside the WHERE clause, and the filters that follow are appended to it.
+        /// Root rows are those whose ID_PARENT is null or the empty GUID. Name is the name column.
+        /// The expanded subquery looks for a child whose xdeleted is not 1, with null counted as 0. The
+        /// text ends after the root condition, and the filters that follow are appended to it. Code
+        /// stands as XORDER, the order of the rows.
         /// </summary>
-        public static readonly string QueryGetRootSql = "select ID, Code, to_number(Left(\"name\"::text, 12), '999999999999') as Name, XPARENT, XORDER, (exists(select ID from c_path_list where xparent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where((xparent = '00000000-0000-0000-0000-000000000000' or xparent IS null) ";
+        public static readonly string QueryGetRootSql = "select ID, Code, \"name\" as Name, ID_PARENT, Code as XORDER, (exists(select ID from c_path_list where id_parent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where(id_parent = '00000000-0000-0000-0000-000000000000' or id_parent IS null) ";
         /// <summary>
         /// Same columns as QueryGetRootSql, but here the root condition is closed and also admits
         /// the three fixed IDs listed below, whatever their parent is.
         /// </summary>
-        public static readonly string QueryGetRootSqlToNewCodificator = "select ID, Code, to_number(Left(\"name\"::text, 12), '999999999999') as Name, XPARENT, XORDER, (exists(select ID from c_path_list where xparent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where ((xparent = '00000000-0000-0000-0000-000000000000' or xparent IS null)" 
+        public static readonly string QueryGetRootSqlToNewCodificator = "select ID, Code, \"name\" as Name, ID_PARENT, Code as XORDER, (exists(select ID from c_path_list where id_parent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where ((id_parent = '00000000-0000-0000-0000-000000000000' or id_parent IS null)" 
         //для корней "РЕЕСТРЫ ТЕРРИТОРИЙ" пользовательского региона и "НОМЕНКЛАТУРНАЯ ГРУППА ЕМУ","ОБЩАЯ НОМЕНКЛАТУРНАЯ ГРУППА"
                  + "OR id in('00000040-fefe-000d-0004-000200000100','00000000-ffff-ffff-ffff-000200000003','00000000-ffff-ffff-ffff-000000000003'))";
 
@@ -59,11 +61,11 @@ namespace Codificator13.Services
             "and region in(select region from c_params where(parameter #> '{databaseInfo, codificator, 1}') = '{\"value\": 1, \"type\": \"integer\"}') and(coalesce(xdeleted, 0) <> coalesce(1, 0)) ORDER BY xorder";
 
         /// <summary>
-        /// Unions the one-region roots of QueryGetRootOne with the extended root set for the same
-        /// region and year. Both halves share {0} and {1}, but in this half the year is quoted as
-        /// text.
+        /// Unions the one-region roots of QueryGetRootOne, without its ORDER BY, with the extended
+        /// root set for the same region and year; the union is sorted at its end. Both halves share
+        /// {0} and {1}, but in this half the year is quoted as text.
         /// </summary>
-        internal static readonly string QueryGetRootNewOne = QueryGetRootOne + " union " + QueryGetRootSqlToNewCodificator +
+        internal static readonly string QueryGetRootNewOne = QueryGetRootOne.Replace(" ORDER BY xorder", "") + " union " + QueryGetRootSqlToNewCodificator +
             "and region='{0}' and year='{1}' and (coalesce(xdeleted, 0) <> coalesce(1, 0)) ORDER BY xorder";
 
         /// <summary>
@@ -71,9 +73,9 @@ namespace Codificator13.Services
         /// the numeric year. Distinct drops any duplicate rows that condition produces.
         /// </summary>
         private static readonly string QueryGetGroupOne = "select distinct ID, Code, " +
-                                                "to_number(Left(\"name\"::text, 12), '999999999999') as Name, " +
-                                                "XPARENT, XORDER, "+
-                                                "(exists(select ID from c_path_list where xparent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where {0}   and region='{1}' and year={2} and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
+                                                "\"name\" as Name, " +
+                                                "ID_PARENT, Code as XORDER, "+
+                                                "(exists(select ID from c_path_list where id_parent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where {0}   and region='{1}' and year={2} and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
 
 
         private readonly string QueryGetGroup;
@@ -140,15 +142,16 @@ namespace Codificator13.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static WhatLoad GetWhat(string what)
         {
-            return default(WhatLoad);
+            WhatLoad load;
+            return Enum.TryParse(what, out load) ? load : default(WhatLoad);
         }
 
         public DataManager()
         {
-            
+            QueryGetGroup = QueryGetGroupOne;
         }
 
-        public static DataManager Default => null;
+        public static DataManager Default { get; } = new DataManager();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetNewCodificatorGroups(IDbCodificatorConnection connection, Guid id) => null;
@@ -163,12 +166,12 @@ namespace Codificator13.Services
         /// </summary>
         public static string NewGuid
         {
-            get { return null; }
+            get { return Guid.NewGuid().ToString(); }
         }
 
-        public static string EmptyGuid => null;
+        public static string EmptyGuid => Guid.Empty.ToString();
 
-        public bool IsBusy => true;
+        public bool IsBusy => currentExecuter != null && currentExecuter.IsBusy;
 
         /// <summary>
         /// Загрузка данных
@@ -177,13 +180,40 @@ namespace Codificator13.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadData(IVM_SimpleGroup vm)
         {
-            
+            // The root's children are the regions, a region's the years, a year's the root rows of
+            // its region and year (with the extended roots in the user region), and a row's its
+            // child rows.
+            string sql;
+            IVM_Codificator area = vm as IVM_Codificator;
+            switch (vm.Type)
+            {
+                case EnumItemType.itRootHeader:
+                    whatLoad = WhatLoad.Regions;
+                    sql = QueryNeedRegions;
+                    break;
+                case EnumItemType.itRegion:
+                    whatLoad = WhatLoad.Years;
+                    sql = string.Format(QueryYears, area.Region);
+                    break;
+                case EnumItemType.itYear:
+                    whatLoad = IsOldRegion(vm) ? WhatLoad.Roots : WhatLoad.NewRoots;
+                    sql = string.Format(whatLoad == WhatLoad.Roots ? QueryGetRootOne : QueryGetRootNewOne, area.Region, area.Year);
+                    break;
+                default:
+                    whatLoad = WhatLoad.Groups;
+                    sql = string.Format(QueryGetGroup, "id_parent = '" + vm.ID + "'", area.Region, area.Year);
+                    break;
+            }
+            curData = vm;
+            list.Add(vm);
+            ClearOld();
+            currentExecuter = vm.Root.Connection.Execute(sql, _onRecord, _onEnd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsOldRegion(IVM_SimpleItem _curData)
         {
-            return true;
+            return !_curData.ВПользовательскомРегионе();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -195,37 +225,101 @@ namespace Codificator13.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearOld()
         {
-          
+            childCount = 0;
+            foreach (IDisposable item in curData.Items.OfType<IDisposable>().ToArray())
+                item.Dispose();
+            curData.Items.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void _onEnd()
         {
+            curData.Loaded = true;
+            curData.ChildCount = childCount;
+            curData.HasItems = childCount > 0;
+            RemoveFromLoadList(curData);
+            curData.InvalidateColections();
         }
 
+        /// <summary>
+        /// Takes the record's items out of the loaded trees.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RemoveRec(Guid guid)
         {
-         
+            foreach (IVM_SimpleItem vm in AllItems.GetElementsFromAll(guid))
+            {
+                vm.Parent?.Items.Remove(vm);
+                vm.Parent?.InvalidateColections();
+                (vm as IDisposable)?.Dispose();
+            }
         }
         
+        /// <summary>
+        /// Reloads the groups that show the record.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UpdateRec(Guid guid)
         {
-            
+            foreach (IVM_SimpleItem vm in AllItems.GetElementsFromAll(guid))
+                vm.Parent?.RefreshItems();
         }
 
+        /// <summary>
+        /// Reloads the loaded groups with the id parentId, so the new record shows, and selects it.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void AddRec(Guid parentId, Guid guid, bool setSelected)
         {
-           
+            foreach (IVM_SimpleGroup parent in AllItems.GetElementsFromAll(parentId).OfType<IVM_SimpleGroup>())
+                parent.RefreshItems(() =>
+                {
+                    if (setSelected)
+                        parent.AllItems.Select(guid, null);
+                });
         }
         
 
+        /// <summary>
+        /// Makes the element of one row: a region or year by the row's tag, else a root, group or
+        /// item of c_path_list (a row with live children is a group).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool _onRecord(object[] arg)
         {
-           
+            IVM_Codificator area = curData as IVM_Codificator;
+            Record record = new Record { Region = area?.Region, Year = area?.Year ?? 0 };
+            switch (GetWhat(arg[0] as string))
+            {
+                case WhatLoad.Regions:
+                    record.Id = (Guid)arg[2];
+                    record.Name = record.Region = (string)arg[1];
+                    record.Type = EnumItemType.itRegion;
+                    break;
+                case WhatLoad.Years:
+                    record.Id = Guid.NewGuid();
+                    record.Year = Convert.ToInt32(arg[1]);
+                    record.Name = record.Year.ToString();
+                    record.Type = EnumItemType.itYear;
+                    break;
+                default:
+                    record.Id = (Guid)arg[0];
+                    record.Code = arg[1] as string;
+                    record.Name = Convert.ToString(arg[2]);
+                    record.IdParent = arg[3] as Guid? ?? Guid.Empty;
+                    record.Type = curData.Type == EnumItemType.itYear ? EnumItemType.itHeader
+                        : (bool)arg[5] ? EnumItemType.itGroup : EnumItemType.itItem;
+                    break;
+            }
+            record.CodeLink = record.Id;
+            record.AddParent(curData);
+            CVM_SimpleItem item = record.Type == EnumItemType.itItem
+                ? (CVM_SimpleItem)new CVM_Item(record.Id, curData) { Name = record.Name, Code = record.Code, Level = (uint)record.Type }
+                : new CVM_Codificator(record.Id, curData) { Name = record.Name, Code = record.Code, Level = (uint)record.Type, Region = record.Region, Year = record.Year };
+            item.Type = record.Type;
+            item.Model = record;
+            Add(curData, item);
+            childCount++;
             return true;
         }
 
@@ -247,7 +341,7 @@ namespace Codificator13.Services
             [NotNull] IVM_SimpleGroup group
             )
         {
-            return true;
+            return list.Contains(group);
         }
 
 
@@ -257,19 +351,23 @@ namespace Codificator13.Services
         /// </summary>
         public void RemoveFromLoadList(object o, bool withCouunition = false)
         {
-           
+            list.Remove(o);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Add(IVM_SimpleGroup group, IVM_SimpleItem item, bool containsCheck = true)
         {
-            
+            if (!containsCheck || !group.Items.Contains(item))
+                group.Items.Add(item);
         }
 
+        /// <summary>
+        /// A view of the children without the items, which leaves the groups.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ICollectionView GetWithoutItem(object items)
         {
-            return null;
+            return new ListCollectionView((System.Collections.IList)items) { Filter = x => !(x is IVM_Item) };
         }
         
 
@@ -296,11 +394,10 @@ namespace Codificator13.Services
 
         private IBackgroundExecuter currentExecuter;
         /// <summary>
-        /// Captured once, when the type is first initialized, so DataManager must not be touched
-        /// before a WPF Application exists. Application.Current is null at that point, and
-        /// initializing this field would throw, leaving the type unusable.
+        /// The application's dispatcher, read when asked, so DataManager can be used before a WPF
+        /// Application exists (then this is null).
         /// </summary>
-        public static Dispatcher dispatcher = Application.Current.Dispatcher;
+        public static Dispatcher dispatcher => Application.Current?.Dispatcher;
 
     }
 }

@@ -14,7 +14,9 @@ namespace Codificator13.Services
         /// <param name="_item">Выбранный элемент</param>
         public static void SetSelectedItem(IVM_SimpleItem _item)
         {
-            
+            // The root shows the item as its selection; a group is loaded when first chosen.
+            _item.Root.SelectedItem = _item;
+            (_item as IVM_SimpleGroup)?.JustLoad();
         }
 
         

@@ -16,12 +16,12 @@ namespace Codificator13.Services
         /// </summary>
         public static string ToGuidStr(this object _guid)
         {
-            return null;
+            return _guid == null ? null : _guid.ToString().ToGuid().ToString("N");
         }
 
         public static Guid ToGuid(this string _guid)
         {
-            return Guid.Empty;
+            return string.IsNullOrEmpty(_guid) ? Guid.Empty : new Guid(_guid);
         }
 
 
@@ -30,7 +30,8 @@ namespace Codificator13.Services
         /// </summary>
         internal static byte[] ToByte(this object _o)
         {
-            return null;
+            // A Guid gives its 16 bytes, its text the same bytes, and bytes stay as they are.
+            return _o is Guid ? ((Guid)_o).ToByteArray() : _o as byte[] ?? (_o as string)?.ToGuid().ToByteArray();
         }
     }
 }

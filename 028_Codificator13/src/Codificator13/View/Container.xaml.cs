@@ -3,8 +3,8 @@
  * The two-argument constructor first chains to the parameterless one, which builds the XAML and
  * hooks Loaded; then it stores the Windows Forms owner and drag panel and makes a new view model
  * the control's data context. On each Loaded event, when the stored panel state is Unchecked, the
- * panel height is taken as a share of the owner form's height. Because OnLoaded reads ArosDragable
- * and Owner, a control that gets loaded must be built with the two-argument constructor.
+ * panel height is taken as a share of the owner form's height; a control built from XAML has no
+ * panel and no owner, and its Loaded leaves the height alone.
  */
 using System;
 using System.Windows;
@@ -65,17 +65,28 @@ namespace Codificator13.View
 
         private bool NeedFindPositionOnLoaded { get; set; } = true;
 
+        /// <summary>
+        /// Hands the pair to the data context's find, which selects the item.
+        /// </summary>
         private static void FindItemPropertyChanged(
             DependencyObject dependencyObject,
             DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
         {
-            
+            Container container = (Container)dependencyObject;
+            if (dependencyPropertyChangedEventArgs.NewValue != null)
+                (container.DataContext as Codificator13.IFind)?.find_position((FindItemPair)dependencyPropertyChangedEventArgs.NewValue);
         }
 
+		/// <summary>
+		/// Gives the tree's root the method that opens a record in the technical book.
+		/// </summary>
 		private static void OpenTechBookPropertyChanged(
             DependencyObject dependencyObject,
             DependencyPropertyChangedEventArgs eventArgs)
         {
+			IVM_Root root = (((Container)dependencyObject).DataContext as IVmCodificatorReference)?.Data;
+			if (root != null)
+				root.OpenTechBook = (Action<string, IRbRoot>)eventArgs.NewValue;
 		}
 
 		public Container()
@@ -87,10 +98,16 @@ namespace Codificator13.View
 			// Loaded can fire again when the control re-enters the visual tree, so the height is
 			// recomputed on every load.
 			Loaded += OnLoaded;
+			InitBehavior();
 		}
 
         private void OnLoaded(object sender, RoutedEventArgs routedEventArgs)
         {
+            // Only the two-argument constructor sets the panel and the owner form; a control made
+            // from XAML has neither, and its height is left alone.
+            if (ArosDragable == null || Owner == null)
+                return;
+
             // Any other check state leaves CurrentHeight as it was.
             if (ArosDragable.CheckState == CheckState.Unchecked) //Если в базе было запомнено, что настройки не активны
             {
@@ -113,6 +130,7 @@ namespace Codificator13.View
             
             _vmCodificatorReference
                 = new VmCodificatorReference();
+            _vmCodificatorReference.Init();
 
             // MainFormContent is the x:Name of this UserControl, so this sets the control's own
             // DataContext, which the tree and the grid inherit.
@@ -190,6 +208,8 @@ namespace Codificator13.View
         /// </summary>
         private void InitBehavior()
         {
+            // The behaviour holds itself through the control's Loaded event.
+            new ContainerBehavior { Container = this };
         }
 
         private void Expander_Loaded(object sender, RoutedEventArgs e)
@@ -199,6 +219,20 @@ namespace Codificator13.View
         /// <summary> https://stackoverflow.com/questions/3075294/wpf-treeview-scroll-binging-to-selected-item </summary>
         private static TreeViewItem FindTreeViewItemByDataContext(System.Windows.Controls.TreeView tree, object item)
         {
+            return FindTreeViewItem(tree, item);
+        }
+
+        /// <summary>
+        /// Searches the containers generated so far, depth first.
+        /// </summary>
+        private static TreeViewItem FindTreeViewItem(ItemsControl parent, object item)
+        {
+            if (parent.ItemContainerGenerator.ContainerFromItem(item) is TreeViewItem found)
+                return found;
+            foreach (object child in parent.Items)
+                if (parent.ItemContainerGenerator.ContainerFromItem(child) is TreeViewItem childItem
+                    && FindTreeViewItem(childItem, item) is TreeViewItem inner)
+                    return inner;
             return null;
         }
     }

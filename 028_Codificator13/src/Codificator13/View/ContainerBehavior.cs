@@ -1,8 +1,9 @@
 /*
  * Ties a Container control to its view model, its commands and its tree and grid cores. Assigning
- * Container subscribes to that control's Loaded event, and that handler subscribes to FormClosed
- * on the control's Owner form, so Owner must be set before the control loads. The tracked
- * IVmCodificatorReference is watched for its OnDisposing event, and when the view model raises it,
+ * Container makes the tree and grid cores and subscribes to that control's Loaded event, and that
+ * handler takes the control's view model and subscribes to FormClosed on the control's Owner form
+ * when it has one. The tracked
+ * IVmCodificatorReference is watched for its Disposing event, and when the view model raises it,
  * this behavior disposes itself. Its own OnDisposing detaches that handler so the view model no
  * longer holds a reference back to the behavior.
  */
@@ -17,6 +18,7 @@ using xArosLib.Wpf.Vm;
 using Codificator13.ViewModel;
 using Control = System.Windows.Forms.Control;
 using ZalviRix;
+using ArosCommon.Commands;
 
 namespace Codificator13.View
 {
@@ -43,6 +45,7 @@ namespace Codificator13.View
 
         public ContainerBehavior()
         {
+            _HideShowTreeCommand = new DelegateCommand(ExecuteHideShowTreeCommand, CanExecuteHideShowTreeCommand);
         }
 
         #region Commands
@@ -78,8 +81,10 @@ namespace Codificator13.View
             // setter is removed.
             base.OnDisposing();
 
+            (m_TreeViewCore as IDisposable)?.Dispose();
+            (m_DataGridCore as IDisposable)?.Dispose();
             if (CodificatorReference != null)
-                CodificatorReference.OnDisposing -= this.CodificatorReferenceOnDisposing;
+                CodificatorReference.Disposing -= this.CodificatorReferenceOnDisposing;
         }
 
         #endregion
@@ -97,6 +102,8 @@ namespace Codificator13.View
                 m_Owner = value;
                 // The value must not be null, because its Loaded event is subscribed right away.
                 m_Owner.Loaded += container_Loaded;
+                InitTreeViewCore();
+                InitDataGridCore();
             }
         }
 
@@ -124,13 +131,13 @@ namespace Codificator13.View
                 {
                     // The old view model is unhooked first, so it can no longer dispose this
                     // behavior.
-                    _codificatorReference.OnDisposing -= CodificatorReferenceOnDisposing;
+                    _codificatorReference.Disposing -= CodificatorReferenceOnDisposing;
                 }
                 _codificatorReference = value;
                 // A null value only detaches, which leaves no view model tracked.
                 if (_codificatorReference != null)
                 {
-                    _codificatorReference.OnDisposing += CodificatorReferenceOnDisposing;
+                    _codificatorReference.Disposing += CodificatorReferenceOnDisposing;
                 }
             }
         }
@@ -154,8 +161,12 @@ namespace Codificator13.View
         /// <param name="e"> параметры события</param>
         private void container_Loaded(object sender, RoutedEventArgs e)
         {
+            // The view model in the control's data context ties its end to this behaviour.
+            CodificatorReference = Container.DataContext as IVmCodificatorReference;
             //Регистрация событий в Окне
-            Container.Owner.FormClosed += Owner_FormClosed;
+            // A control made from XAML has no owner form.
+            if (Container.Owner != null)
+                Container.Owner.FormClosed += Owner_FormClosed;
         }
 
         /// <summary>
@@ -163,6 +174,8 @@ namespace Codificator13.View
         /// </summary>
         private void Owner_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Container.Owner.FormClosed -= Owner_FormClosed;
+            this.Dispose();
         }
 
         #endregion
@@ -189,7 +202,7 @@ namespace Codificator13.View
         {
             get
             {
-                return null;
+                return m_Owner?.tree;
             }
         }
 
@@ -205,6 +218,7 @@ namespace Codificator13.View
 
         private void InitTreeViewCore()
         {
+            m_TreeViewCore = new TreeViewCore(m_Owner);
         }
 
         #region Команда Hide/Show Tree
@@ -241,6 +255,7 @@ namespace Codificator13.View
         /// </summary>
         private void ExecuteHideShowTreeCommand()
         {
+            TreeViewCore.IsTreeVisible = !TreeViewCore.IsTreeVisible;
         }
 
         #endregion
@@ -251,13 +266,14 @@ namespace Codificator13.View
 
         private void InitDataGridCore()
         {
+            m_DataGridCore = new DataGridCore(m_Owner);
         }
 
 
 
         public System.Windows.Controls.DataGrid DataGrid
         {
-            get { return null; }
+            get { return m_Owner?.grid; }
         }
 
 

@@ -1,38 +1,48 @@
 /*
- * Implements the grid controller, column-name lookup and serialization-client contracts with
- * members that hold no state: each body is empty or returns a fixed value. Serialization writes
- * and reads nothing, name lookups yield null or an empty string, and the sort indexer reports no
- * direction. The name mode and column-width mode always read back Alternative and Short. Because
- * no member reads or writes a field, calls may come in any order, including attach, detach and
- * disposal, and none depends on an earlier one.
+ * Implements the grid controller, column-name lookup and serialization-client contracts over the
+ * container's grid: focus and selection, the sorting by column, the name mode and the column
+ * widths, which serialization saves and restores. A double click or Enter on a group's row opens
+ * the group.
  */
 using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Xml.Serialization;
-using Codificator13.View.Windows;
 using Codificator13.ViewModel;
-using xArosLib.General;
 using xArosLib.Serialization;
-using xArosLib.Serializable;
 using xArosLib.Wpf.DataGrid;
 using xArosLib.Wpf.DragDrop;
 using System.Windows.Markup;
+using Codificator13.Properties;
+using Codificator13.Services;
 
 namespace Codificator13.View
 {
     internal class DataGridCore : VisualCore, IDataGridCore, ISerializerClient, IKnowColumnNames
     {
+        private DataGrid m_DataGrid;
+
+        /// <summary>
+        /// The core of the container's grid.
+        /// </summary>
+        public DataGridCore(Container container)
+        {
+            ContextObject = container;
+            AttachGrid(container.grid);
+        }
+
         protected override void OnDisposing()
         {
+            DetachGrid();
         }
 
         #region ISerializerClient
         /// <summary>
-        /// Reports the unassigned-version constant, and Serialize and Deserialize leave the stream
-        /// untouched, so a save and load round trip restores no grid settings.
+        /// Reports the unassigned-version constant; the name mode and the widths mode are saved
+        /// and restored.
         /// </summary>
         public uint SerializationVersion
         {
@@ -44,10 +54,14 @@ namespace Codificator13.View
 
         public void Serialize(ISerializationStream stream)
         {
+            stream.Write(NameMode);
+            stream.Write(DataGridColumnWidths);
         }
 
         public void Deserialize(ISerializationStream stream)
         {
+            NameMode = (EnumNameMode)stream.Read();
+            DataGridColumnWidths = (EnumDataGridColumnWidths)stream.Read();
         }
         #endregion
 
@@ -55,30 +69,38 @@ namespace Codificator13.View
 
 
         /// <summary>
-        /// Yields null for every binding, null included.
+        /// The bound path; null for no binding.
         /// </summary>
         private string GetNameByBinding(Binding binding)
         {
-            return null;
+            return binding?.Path?.Path;
         }
 
         /// <summary>
-        /// Yields an empty string rather than null for every column, so callers can compare or
-        /// concatenate the result without a null check.
+        /// The column's sort path, else its bound path; an empty string rather than null, so
+        /// callers can compare or concatenate the result without a null check.
         /// </summary>
         public string GetName(DataGridColumn column)
         {
-            return "";
+            return column.SortMemberPath ?? GetNameByBinding((column as DataGridBoundColumn)?.Binding as Binding) ?? "";
         }
         #endregion IKnowColumnNames
 
         #region Data Grid routines
         private void DetachGrid()
         {
+            if (m_DataGrid == null)
+                return;
+            m_DataGrid.LoadingRow -= m_DataGrid_LoadingRow;
+            m_DataGrid.UnloadingRow -= m_DataGrid_UnloadingRow;
+            m_DataGrid = null;
         }
 
         private void AttachGrid(DataGrid grid)
         {
+            m_DataGrid = grid;
+            m_DataGrid.LoadingRow += m_DataGrid_LoadingRow;
+            m_DataGrid.UnloadingRow += m_DataGrid_UnloadingRow;
         }
 
         public void BeginItemsSourceChanging()
@@ -90,19 +112,23 @@ namespace Codificator13.View
         }
 
         /// <summary>
-        /// None of the three Focus overloads changes focus or selection; an unknown item or an
-        /// out-of-range index has the same lack of effect as a valid one.
+        /// Selects the row, brings it into view and focuses the grid.
         /// </summary>
         public void Focus(object item)
         {
+            m_DataGrid.SelectedItem = item;
+            m_DataGrid.ScrollIntoView(item);
+            Focus();
         }
 
         public void Focus(int item)
         {
+            Focus(m_DataGrid.Items[item]);
         }
 
         public void Focus()
         {
+            m_DataGrid.Focus();
         }
 
         private void m_DataGrid_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
@@ -111,10 +137,14 @@ namespace Codificator13.View
 
         private void m_DataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
+            e.Row.MouseDoubleClick += DataGridRow_MouseDoubleClick;
+            e.Row.KeyDown += DataGridRow_KeyDown;
         }
 
         private void UnloadRow(DataGridRow row)
         {
+            row.MouseDoubleClick -= DataGridRow_MouseDoubleClick;
+            row.KeyDown -= DataGridRow_KeyDown;
         }
 
         private void UnloadAllRows()
@@ -123,6 +153,7 @@ namespace Codificator13.View
 
         private void m_DataGrid_UnloadingRow(object sender, DataGridRowEventArgs e)
         {
+            UnloadRow(e.Row);
         }
 
         private void Row_Loaded(object sender, RoutedEventArgs e)
@@ -144,18 +175,24 @@ namespace Codificator13.View
 
         #region Sorting
         /// <summary>
-        /// The getter yields null, meaning unsorted, for any column name, and the setter drops the
-        /// value: assigning Descending to a column and reading it back gives null.
+        /// The grid's sorting by the column: null when it is not sorted by it, and setting null
+        /// drops the column from the sorting.
         /// </summary>
         public ListSortDirection? this[string column]
         {
             get
             {
                 ListSortDirection? _dir = null;
+                foreach (SortDescription sort in m_DataGrid.Items.SortDescriptions.Where(x => x.PropertyName == ConvertColumnName(column)))
+                    _dir = sort.Direction;
                 return _dir;
             }
             set
             {
+                foreach (SortDescription sort in m_DataGrid.Items.SortDescriptions.Where(x => x.PropertyName == ConvertColumnName(column)).ToArray())
+                    m_DataGrid.Items.SortDescriptions.Remove(sort);
+                if (value != null)
+                    m_DataGrid.Items.SortDescriptions.Add(new SortDescription(ConvertColumnName(column), value.Value));
             }
         }
 
@@ -194,16 +231,27 @@ namespace Codificator13.View
         {
         }
 
+        /// <summary>
+        /// A group's row opens the group: it becomes the selection and the grid shows its children.
+        /// </summary>
         private void DefaultRowAction(DataGridRow row)
         {
+            IVM_SimpleGroup group = row.Item as IVM_SimpleGroup;
+            if (group == null)
+                return;
+            HierarchyHelper.SetSelectedItem(group);
+            m_DataGrid.ItemsSource = group.GridItems;
         }
 
         private void DataGridRow_KeyDown(object sender, System.Windows.Input.KeyEventArgs args)
         {
+            if (args.Key == Key.Enter)
+                DefaultRowAction((DataGridRow)sender);
         }
 
         private void DataGridRow_MouseDoubleClick(object sender, RoutedEventArgs args)
         {
+            DefaultRowAction((DataGridRow)sender);
         }
         #endregion
 
@@ -218,50 +266,64 @@ namespace Codificator13.View
         #endregion
 
         #region NameMode
+        private EnumNameMode nameMode;
+
         /// <summary>
-        /// Always reads Alternative; the setter returns at once, so assigning another mode leaves
-        /// later reads unchanged.
+        /// Keeps the mode set, FullName at first.
         /// </summary>
         public EnumNameMode NameMode
         {
             get
             {
-                return EnumNameMode.Alternative;
+                return nameMode;
             }
             set
             {
-                return;
+                nameMode = value;
             }
         }
         #endregion
 
         #region Column Widths
+        /// <summary>
+        /// Auto sizes the columns to their cells; Manual gives them the saved widths.
+        /// </summary>
         private void ApplyDataGridColumnWidths()
         {
+            foreach (DataGridColumn column in m_DataGrid.Columns)
+                column.Width = DataGridColumnWidths == EnumDataGridColumnWidths.Auto || GetColumnWidth(GetName(column)) == 0
+                    ? DataGridLength.Auto
+                    : new DataGridLength(GetColumnWidth(GetName(column)));
         }
 
+        private EnumDataGridColumnWidths dataGridColumnWidths;
+
         /// <summary>
-        /// Always reads Short; assignments are dropped the same way as for the name mode.
+        /// Keeps the widths mode set, Manual at first.
         /// </summary>
         public EnumDataGridColumnWidths DataGridColumnWidths
         {
             get
             {
-                return EnumDataGridColumnWidths.Short;
+                return dataGridColumnWidths;
             }
             set
             {
-                return;
+                dataGridColumnWidths = value;
+                ApplyDataGridColumnWidths();
             }
         }
 
         /// <summary>
-        /// Yields a width of 0 for every column name.
+        /// The saved width of the column at the named column's position, 0 when none is saved.
         /// </summary>
         private int GetColumnWidth(string col)
         {
             int _v = 0;
-
+            string[] widths = Settings.Default.ViewElementWidths.Split(' ');
+            int index = m_DataGrid.Columns.ToList().FindIndex(x => GetName(x) == col);
+            if (index >= 0 && index < widths.Length)
+                int.TryParse(widths[index], out _v);
             return _v;
         }
         #endregion

@@ -5,10 +5,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using System.Windows.Interop;
-using ArosCommon.DaAux.Aux;
-using ArosCommon.DaAux.DataObjectsAros.Model;
-using CaltabexCommonWpf.Helper;
 
 namespace Codificator13.View
 {

@@ -12,10 +12,10 @@ namespace Codificator13.View
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // The value must be a VM_ComplexityElement; root elements get the placeholder.
+            // The value must be an IVM_ComplexityElement; root elements get the placeholder.
             // ConvertBack hands the value back unchanged.
-            if (((VM_ComplexityElement)value).Parent != null)
-                return ((VM_ComplexityElement)value).CodePath;
+            if (((IVM_ComplexityElement)value).Parent != null)
+                return ((IVM_ComplexityElement)value).CodePath;
             return " Отсутствует";
         }
 

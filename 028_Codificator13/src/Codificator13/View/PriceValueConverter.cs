@@ -12,9 +12,9 @@ namespace Codificator13.View
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var element = parameter as VM_SimpleItem;
-            // The converter parameter picks the placeholder. An empty price with no VM_SimpleItem
-            // parameter gets the first one, and an empty price with a VM_SimpleItem gets the
+            var element = parameter as CVM_SimpleItem;
+            // The converter parameter picks the placeholder. An empty price with no CVM_SimpleItem
+            // parameter gets the first one, and an empty price with a CVM_SimpleItem gets the
             // second. Non-empty prices pass through as they are.
             if (string.IsNullOrEmpty((string)value) & (Equals(element, null)))
                 return "< ЦЕНА НЕ ЗАДАНА >";

@@ -15,7 +15,7 @@ namespace Codificator13.View
             if (parameter.ToString()=="X")
             {
                 
-                    return 160;
+                    return 160d;
             }
             // values[0] must be a boxed double for this cast.
             return (double) values[0]*2.5;

@@ -9,12 +9,6 @@ using System;
 using System.Drawing;
 using Codificator13.Model;
 using Codificator13.ViewModel.Commands;
-using Codificator13.ViewModel.Messaging;
-using xZalviRix.Interfaces;
-using xArosLib.ExtensionMethods;
-using xArosLib.General;
-using xArosLib.Message;
-using xArosLib.MessageQueue;
 using xArosLib.Serialization;
 
 
@@ -24,6 +18,17 @@ namespace Codificator13.ViewModel
 	public class CVM_Group 
         : CvmSimpleGroup, IVM_ComplexityElement, IVM_SimpleItem, IVM_SimpleItem_View, IVM_SimpleItem_Commands, IVM_ComplexityElement_View, IVM_BoldSupport, IVM_ComplexityElement_Commands
 	{
+		protected CVM_Group()
+		{
+			Modified = new Modify();
+		}
+
+		protected CVM_Group(Guid id, IVM_SimpleGroup parent)
+			: base(id, parent)
+		{
+			Modified = new Modify();
+		}
+
 		#region Accessors
 
 		
@@ -83,6 +88,14 @@ namespace Codificator13.ViewModel
             set;
 		}
 		
+		/// <summary>
+		/// The codes from the root row down to this one, separated by " / ".
+		/// </summary>
+		public string CodePath
+		{
+			get { return Parent is IVM_ComplexityElement parent && parent.Type > EnumItemType.itYear ? parent.CodePath + " / " + Code : Code; }
+		}
+
 		public string CodeFormatted
 		{
             get;

@@ -4,9 +4,8 @@
  * validation. It also keeps a Modified mark that only this class can assign. The private handlers
  * each set that mark to Modify.Insert whatever value they receive, and ResetModified returns it to
  * Modify.NotModified. IsBold gives a boolean view over Font for binding, and TypeSystem exposes
- * the inherited UsageSystem as an int.
+ * the model's TypeSystem.
  */
-using DaNetAros;
 using System.Drawing;
 using System;
 
@@ -18,6 +17,11 @@ namespace Codificator13.ViewModel
     /// </summary>
     public class CVM_Item : CVM_SimpleItem, IVM_Item
     {
+        public CVM_Item(Guid id, IVM_SimpleGroup parent)
+            : base(id, parent)
+        {
+        }
+
         /// <summary>
         /// Обозначение
         /// </summary>
@@ -56,9 +60,9 @@ namespace Codificator13.ViewModel
         /// </summary>
         public int TypeSystem
         {
-            // Casts the inherited UsageSystem on every read, so this number always follows
-            // UsageSystem and cannot be set separately.
-            get { return (int)UsageSystem; }
+            // Reads the model's TypeSystem on every read, so this number always follows the model
+            // and cannot be set separately.
+            get { return Model.TypeSystem; }
         }
 
         /// <summary>
@@ -257,7 +261,7 @@ namespace Codificator13.ViewModel
                 Font = value ? FontStyle.Bold : FontStyle.Regular;
                 // Font is assigned before the notification, so code reacting to it already reads
                 // the new state.
-                OnPropertyChanged("Bold");
+                OnPropertyChanged(nameof(IsBold));
             }
         }
     }

@@ -5,7 +5,6 @@
  * used. DragArrayCreated subscribers are notified only when OnDragArrayCreated is called.
  */
 using EvtaVo.Rb.Public;
-using EvtaVo.So.Public;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,17 +21,44 @@ using ZalviRix;
 
 
 using xArosLib.Db;
-using ZalviRix.DirectoryServices;
 using ArosCommon;
+using ArosCommon.Commands;
+using Codificator13.Services;
+using Codificator13.ViewModel.Commands;
+using Codificator13.ViewModel.Commands.Logic;
 
 namespace Codificator13.ViewModel
 {
     public class CVM_Root : CvmSimpleGroup, IVM_Root
     {
+        /// <summary>
+        /// The root of the form's tree: its children are the regions, and it has its own registry
+        /// and manager. The commands act on SelectedItem.
+        /// </summary>
+        public CVM_Root(IxCaltabexUndoRedoControl owner)
+        {
+            Owner = owner;
+            Root = this;
+            Type = EnumItemType.itRootHeader;
+            AllItems = new AllItems();
+            Manager = new DataManager();
+            DeleteItem = new DelegateCommand(() => SelectedItem.Delete(Owner), () => SelectedItem != null && SelectedItem.Type > EnumItemType.itRootHeader);
+            EditItem = new EditCodificatorItem();
+            Up = new UpCommand();
+            Import = new ImportCodificatorCommand();
+            Export = new ExportCodificatorCommand();
+            Undo = new UndoCodificatorCommand(this);
+            AddCodificatorGroup = new DelegateCommand(() => (SelectedItem.Type == EnumItemType.itYear ? (Commands.Logic.AddCodificatorItem)new AddHeader((IVM_ComplexityElement)SelectedItem) : new AddOne((IVM_ComplexityElement)SelectedItem)).Add(),
+                                                      () => SelectedItem is IVM_Codificator && SelectedItem.Type >= EnumItemType.itYear);
+            AddCodificatorItem = new DelegateCommand(() => new AddItem((IVM_ComplexityElement)SelectedItem).Add(), () => SelectedItem is IVM_Codificator && SelectedItem.Type >= EnumItemType.itHeader);
+        }
+
         protected override void OnDisposing()
         {
             #region DraggedItem is RbJsonSimple
             #endregion
+            base.OnDisposing();
+            AllItems.Dispose();
         }
 
         #region IVM_Root
@@ -41,16 +67,16 @@ namespace Codificator13.ViewModel
         /// </summary>
         public IConnection_Executing_Background Connection
         {
-            get { return Owner.Connection; }
+            get { return ((IVmCodificatorReference)Owner).Connection; }
         }
 
         /// <summary>
-        /// Returns the inherited Items as is; the ReadOnlyCollection type blocks adding or removing
-        /// items through this property.
+        /// Wraps the inherited Items in a ReadOnlyCollection, which blocks adding or removing items
+        /// through this property.
         /// </summary>
         public ReadOnlyCollection<IVM_SimpleItem> FirstGeneration
         {
-            get { return Items; }
+            get { return new ReadOnlyCollection<IVM_SimpleItem>(Items); }
         }
 
         #region IRbRootInitiate

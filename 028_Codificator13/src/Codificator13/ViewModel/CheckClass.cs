@@ -18,25 +18,28 @@ namespace Codificator13.ViewModel
 
         public override bool Equals(Object obj)
         {
-            return true;
+            return obj is CheckClass && Equals((CheckClass)obj);
         }
 
         protected bool Equals(CheckClass other)
         {
-            return true;
+            return WhatToShow == other.WhatToShow;
         }
 
         public override int GetHashCode()
         {
-            return 0;
+            return (int)WhatToShow;
         }
         #endregion
 
         public WhatShow WhatToShow { get; set; }
+        /// <summary>
+        /// True stands for showing the major entries only.
+        /// </summary>
         public static bool operator ==(CheckClass a, bool b)
-        { return true; }
+        { return (!ReferenceEquals(a, null) && a.WhatToShow == WhatShow.Major) == b; }
         public static bool operator !=(CheckClass a, bool b)
-        { return true; }
+        { return !(a == b); }
         public void Execute(object parameter) { }
         /// <summary>
         /// Always true, so a bound control is never disabled by this command.

@@ -8,7 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using CommonTypes.Environment.Enums;
+using static CommonTypes.Environment.Enums;
 using DaNetAros;
 namespace Codificator13.ViewModel
 {
@@ -75,7 +75,7 @@ namespace Codificator13.ViewModel
             else
             {
                 Init();
-                _result = dbConnection.Execute(_query).ToString();
+                _result = dbConnection.Execute(_query).RecordsAffected.ToString();
             }
             return _result;
         }

@@ -5,8 +5,6 @@
  */
 using System;
 using Codificator13.Annotations;
-using MahApps.Metro.Controls.Dialogs;
-using ArosCommon.ViewModels;
 
 namespace Codificator13.ViewModel
 {
@@ -28,5 +26,20 @@ namespace Codificator13.ViewModel
         public bool ModifiedData { get { return modifiedData; } set { modifiedData = value; } }
         public bool ModifiedNames { get { return modifiedNames; } set { modifiedNames = value; } }
         public bool ModifiedTitle { get; set; }
+
+        /// <summary>
+        /// The marks CVM_Item assigns: a fresh one of an inserted entry, or of an untouched one.
+        /// </summary>
+        public static Modify Insert => new Modify { Modified = true };
+        public static Modify NotModified => new Modify();
+
+        /// <summary>
+        /// The single fields CVM_Group's Set methods mark.
+        /// </summary>
+        public bool Name { get; set; }
+        public bool Code { get; set; }
+        public bool Version { get; set; }
+        public bool FullName { get; set; }
+        public bool Font { get; set; }
     }
 }

@@ -3,21 +3,20 @@
  * takes part in find and undo/redo as an MDI child control.
  */
 using System.Windows;
-using xArosLib.Misc.Clone;
-using DaNetAros;
 using System.Windows.Controls;
 using ArosCommon.DaAux.Aux;
-using xZalviRix;
 using System.Windows.Forms;
-using ElneBex;
 using ZalviRix;
 using xArosLib.Serialization;
-using xArosLib.Wpf.Env;
 using xArosLib.Wpf.Vm;
 using System;
+using System.Collections.Generic;
 using Codificator13.Annotations;
-using ArosCommon.ViewModels.Aros;
-using ArosCommon.ViewModels;
+using Codificator13.Services;
+using Codificator13.ViewModel.Commands.Logic;
+using FenroTro.DaData;
+using xArosLib.Db;
+using static CommonTypes.Environment.Enums;
 
 namespace Codificator13.ViewModel
 {
@@ -28,9 +27,46 @@ namespace Codificator13.ViewModel
         /// </summary>
         static readonly Random rnd = new Random();
         private ISerializer m_Serializer = null;
+        private IVM_Root data;
 
+        /// <summary>
+        /// The undo records of the form's changes, the latest on top.
+        /// </summary>
+        public Stack<object> UndoStack { get; } = new Stack<object>();
+
+        /// <summary>
+        /// The connection to the codificator's tables; Init takes the one the connection manager
+        /// gives for C_PATH_LIST when none is set.
+        /// </summary>
+        public IConnectionCover Cover { get; set; }
+
+        public IConnection_Executing_Background Connection { get; set; }
+
+        /// <summary>
+        /// Builds the tree's root over the form's connection.
+        /// </summary>
         public void Init()
         {
+            if (Cover == null)
+                Cover = ArosManager.Default.ConnectionManager.GetConnectionCover(Tables.C_PATH_LIST);
+            if (Connection == null)
+                Connection = new Connection_Executing_Background(Cover);
+            UndoRedoID = rnd.Next();
+            data = new CVM_Root(this);
+        }
+
+        public void AddUndo(object _undo)
+        {
+            UndoStack.Push(_undo);
+        }
+
+        /// <summary>
+        /// Takes back the latest change.
+        /// </summary>
+        public void Undo()
+        {
+            if (UndoStack.Count > 0)
+                (UndoStack.Pop() as DeleteCodificator)?.Undo(Cover);
         }
 
         /// <summary>
@@ -39,13 +75,24 @@ namespace Codificator13.ViewModel
         protected override void OnDisposing()
         {
             base.OnDisposing();
+            IsControlDisposed = true;
+            Disposing?.Invoke(this, EventArgs.Empty);
+            (data as IDisposable)?.Dispose();
         }
         private void find_start_position(Pair<Guid, string> startPosition) {}
         private void find_start_position(Guid codificator, Guid item) {}
         private void DO(Pair<Guid, string> startPosition) {}
         private void DO(Guid item) { }
-        public IVM_Root Data { get { return null; } }
-        public void find_position([NotNull] Pair<Guid, object> pair) {}
+        public IVM_Root Data { get { return data; } }
+        /// <summary>
+        /// Selects the loaded item whose id is the pair's first value.
+        /// </summary>
+        public void find_position([NotNull] Pair<Guid, object> pair)
+        {
+            IVM_SimpleItem item = data?.AllItems.GetById(pair.First);
+            if (item != null)
+                HierarchyHelper.SetSelectedItem(item);
+        }
         /// <summary>
         /// Private setter, so only this class can assign the undo/redo identifier.
         /// </summary>

@@ -2,7 +2,7 @@
 // its row as its undo/redo data.
 using System.Collections.Generic;
 using System.Linq;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Delete
 {

@@ -1,5 +1,5 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: a record to remove from a table.
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Delete
 {

@@ -1,6 +1,6 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: a record to insert into a table.
 using System;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Insert
 {

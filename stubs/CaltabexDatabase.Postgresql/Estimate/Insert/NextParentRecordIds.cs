@@ -1,7 +1,7 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: the ids that place a record: its own, its
 // parent's (ParentId column, Guid.Empty when none) and its predecessor's (PreviousId column).
 using System;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Insert
 {

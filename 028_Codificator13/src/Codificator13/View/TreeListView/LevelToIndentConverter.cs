@@ -1,6 +1,5 @@
 /*
- * Supplies the indent for tree rows; every row gets the same 20-unit left margin, whatever value
- * or parameter is passed in.
+ * Supplies the indent for tree rows: 20 units of left margin for each level above the row.
  */
 using System;
 using System.Globalization;
@@ -13,7 +12,7 @@ namespace Codificator13.View.TreeListView
     {
         public object Convert(object o, Type type, object parameter, CultureInfo culture)
         {
-            return new Thickness( 20, 0,0,0); 
+            return new Thickness( 20 * (o is int ? (int)o : 0), 0,0,0); 
         }
 
         public object ConvertBack(object o, Type type, object parameter, CultureInfo culture)

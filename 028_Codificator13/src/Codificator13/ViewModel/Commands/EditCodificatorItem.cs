@@ -1,6 +1,6 @@
 /*
- * WPF command that calls Edit on an EditOne built with a null form and a null item, ignoring its
- * parameter; CanExecute is always true.
+ * WPF command that edits the item given as its parameter through an EditOne with the item's form;
+ * CanExecute is always true.
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -12,7 +12,7 @@ namespace Codificator13.ViewModel.Commands
     public class EditCodificatorItem : ICommand
     {
         public void Execute(object parameter)
-        { new EditOne(null, (IVM_SimpleItem)null).Edit(); }
+        { new EditOne(((IVM_SimpleItem)parameter)?.Owner, (IVM_SimpleItem)parameter).Edit(); }
 
         public bool CanExecute(object parameter)
         { return true; }

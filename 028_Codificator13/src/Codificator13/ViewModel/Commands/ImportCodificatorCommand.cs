@@ -7,7 +7,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Input;
-using ArosCommon.Communications;
 using Codificator13.ViewModel;
 using Codificator13.ViewModel.Commands.Logic;
 using LanlaVioCaltabexZero.Exchange;

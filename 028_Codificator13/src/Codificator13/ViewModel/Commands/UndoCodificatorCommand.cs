@@ -1,6 +1,6 @@
 /*
- * WPF command that undoes the last classifier change through the active main window. The
- * constructor stores the given root, and CanExecute is always true.
+ * WPF command that undoes the last classifier change through the form that owns the given root.
+ * CanExecute is always true.
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -19,10 +19,9 @@ namespace Codificator13.ViewModel.Commands
 
 
         /// <summary>
-        /// The cast throws InvalidCastException when the active form is another window type, and a
-        /// null active form leads to NullReferenceException on the call.
+        /// Undoes through the form that owns the root.
         /// </summary>
-        public void Execute(object parameter) { ((MainWindow)FormsCommonData.ActiveForm).UndoCodificatorItem();  }
+        public void Execute(object parameter) { ((IVmCodificatorReference)root.Owner).Undo();  }
 
         public bool CanExecute(object parameter)
         { return true; }

@@ -1,5 +1,5 @@
 /*
- * WPF command whose Execute does nothing and whose CanExecute is always true. Each
+ * WPF command that goes up from the item given to its group; CanExecute is always true. Each
  * CanExecuteChanged handler is wrapped in a new EventHandler before it is added to or removed from
  * CommandManager.RequerySuggested.
  */
@@ -12,7 +12,15 @@ namespace Codificator13.ViewModel.Commands
 {
     public class UpCommand : ICommand
     {
-        public void Execute(object parameter) { }
+        /// <summary>
+        /// Selects the group above the item given.
+        /// </summary>
+        public void Execute(object parameter)
+        {
+            IVM_SimpleItem item = parameter as IVM_SimpleItem;
+            if (item?.Parent != null)
+                Services.HierarchyHelper.SetSelectedItem(item.Parent);
+        }
 
 
         public bool CanExecute(object parameter)

@@ -18,5 +18,7 @@ namespace EvtaVo.Estimate.Depository
         void SaveEstimateAsync(Object form);
 
         void SaveEstimateAsyncByActLink(ZalviRix.IzCaltabexEstimateMirror form);
+
+        IEstimateFileSecundomer EstimateFileSecundomer { get; }
     }
 }

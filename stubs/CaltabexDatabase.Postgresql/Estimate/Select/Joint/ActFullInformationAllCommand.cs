@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Select.Act;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Select.Joint

@@ -2,7 +2,7 @@
 // sub-components, as undo data: the ids of the records and the recipes it is asked for.
 using System.Collections.Generic;
 using System.Linq;
-using CaltabexCore.Interfaces.Records;
+using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Estimate.Select.Act;
 
 namespace CaltabexDatabase.Postgresql.Estimate.Select.Joint

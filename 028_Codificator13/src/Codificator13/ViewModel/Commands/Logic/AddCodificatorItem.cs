@@ -4,15 +4,11 @@
  * from it.
  */
 using System;
-using VellaTix;
-using Codificator13.Localization;
 using Codificator13.ViewModel.Commands.Logic.Windows;
-using FenroTro.DaData;
-using LanlaVioCaltabexZero;
 
 namespace Codificator13.ViewModel.Commands.Logic
 {
-    public abstract class AddCodificatorItem
+    public abstract partial class AddCodificatorItem
     {
         protected IVM_ComplexityElement vm;
         protected Guid                  id;

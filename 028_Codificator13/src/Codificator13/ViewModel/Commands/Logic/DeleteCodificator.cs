@@ -209,8 +209,9 @@ namespace Codificator13.ViewModel.Commands.Logic
                 // This selects rows whose КЗ_ID equals the ID and whose ИсточникДанных shares at
                 // least one bit with the CareerCoefType value. For example, with a type value of 6
                 // (binary 110), a source of 4 matches because 4 & 6 = 4, while a source of 1 gives
-                // 0 and is excluded. Rows that have a коды entry with nonzero УЗКg&@Итог are
-                // excluded.
+                // 0 and is excluded. Rows that have a коды entry with nonzero УЗКg&@Итог, the same
+                // CareerCoefType value, are excluded. The ID is bound in its 16-byte form, as in the
+                // other queries.
                 ids.AddRange(Utils.NonQuerySelectItor<Guid>(_conn, @"
 select арсу_сложность.Id 
 
@@ -221,7 +222,7 @@ where УЗСы_1.КЗ_ID=@Id
   and ИсточникДанных&@Годы<>0
   and not exists (select null from коды where коды.Id=АРСУ_сложность.Id and УЗКg&@Итог<>0)", new Dictionary<string, object>
                 {
-                    { "Id", _id }, { "Годы", (long)careerCoefType }
+                    { "Id", _id.ToByteArray() }, { "Годы", (long)careerCoefType }, { "Итог", (long)careerCoefType }
                 }, x => x.GetGuid(0)));
 
 
@@ -354,7 +355,7 @@ where УЗСы_1.КЗ_ID=@Id
   and ИсточникДанных&@Годы<>0
   and not exists (select null from коды where коды.Id=АРСУ_сложность.Id and УЗКg&@Итог<>0)", new Dictionary<string, object>
                     {
-                        { "Id", id }, { "Годы", (long)careerCoefType }
+                        { "Id", id.ToByteArray() }, { "Годы", (long)careerCoefType }, { "Итог", (long)careerCoefType }
                     }, x => x.GetGuid(0)));
 
 

@@ -8,16 +8,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using ArosCommon;
-using VellaTix;
 using ZalviRix;
-using Codificator13.Localization;
-using Codificator13.ViewModel.Commands.Logic.Codes;
-using Codificator13.ViewModel.Commands.Logic.Visitors;
 using Codificator13.ViewModel.Commands.Logic.Windows;
 using FenroTro.DaData;
 using LanlaVioCaltabexZero;
-using LanlaVioCaltabexZero.UnitTables;
-using LocalizationCommon;
 
 namespace Codificator13.ViewModel.Commands.Logic
 {

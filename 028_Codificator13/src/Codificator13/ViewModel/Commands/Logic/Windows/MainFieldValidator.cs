@@ -1,6 +1,5 @@
 /*
- * Validates the name and code text boxes and returns true for any input, so callers always
- * proceed.
+ * Validates the name and code text boxes: both must hold more than blanks.
  */
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
@@ -11,6 +10,12 @@ namespace Codificator13.ViewModel.Commands.Logic.Windows
     public class MainFieldValidator
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool Validate([NotNull] TextBox _name, [NotNull] TextBox _code) { return true; }
+        public static bool Validate([NotNull] TextBox _name, [NotNull] TextBox _code)
+        {
+            // Both must hold more than blanks; the first empty one gets the focus.
+            TextBox empty = string.IsNullOrWhiteSpace(_name.Text) ? _name : string.IsNullOrWhiteSpace(_code.Text) ? _code : null;
+            empty?.Focus();
+            return empty == null;
+        }
     }
 }

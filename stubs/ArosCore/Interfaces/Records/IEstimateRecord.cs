@@ -1,9 +1,9 @@
-// Stands in for the missing CaltabexCore library: a record of an estimate or an act, as the
+// Stands in for the missing ArosCore library: a record of an estimate or an act, as the
 // undo/redo database commands (050) see it. The record's other public properties of simple types
 // are the columns of its row.
 using System;
 
-namespace CaltabexCore.Interfaces.Records
+namespace ArosCore.Interfaces.Records
 {
     public interface IEstimateRecord
     {

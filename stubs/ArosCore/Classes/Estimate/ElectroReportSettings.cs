@@ -1,0 +1,7 @@
+// Stands in for the missing ArosCore library (the estimate model): settings of an estimate (ElectroReportSettings).
+namespace ArosCore.Classes.Estimate
+{
+    public class ElectroReportSettings
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the missing ArosCore library (the estimate model): a field of a record (EndingLineFactors).
+namespace ArosCore.Interfaces.Fields
+{
+    public interface IEndingLineFactors
+    {
+    }
+}
