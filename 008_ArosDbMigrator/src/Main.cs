@@ -11,14 +11,10 @@ using System.Linq;
 
 using Logger;
 
-using FenroTro.Common;
-using FenroTro.Common.Db;
-using EvtaVo.Common;
 using EvtaVo.Data;
 using FenroTro.DaData;
 using FenroTro.DaData.ProtoRenamer.dboBase;
 
-using DatabaseContent_OLD = ArosDbMigrator.ArosDbMigratorOLD.DatabaseContent_OLD;
 using VellaTix_OLD = ArosDbMigrator.ArosDbMigratorOLD.VellaTix_Old;
 
 namespace ArosDbMigrator
@@ -28,9 +24,8 @@ namespace ArosDbMigrator
 		#region Private Members
 
 		/// <summary>
-		/// Holds the same names as tablesOld, except that tablesOld also lists "Kvoinwork" and puts
-		/// CompositeEstimate after ObjectEstimatesImport; from position 17 on, the same index names
-		/// different tables in the two arrays.
+		/// Holds the same names as tablesOld, in the same order, so one index names one table in
+		/// both; tablesOld ends with "Kvoinwork", which the new list does not name.
 		/// </summary>
 		private static readonly string[] tablesNew = {
 											  DbNameConsts.LocalEstimates,
@@ -72,9 +67,9 @@ namespace ArosDbMigrator
                                           DbNameConsts.UserReportTable,
                                           DbNameConsts.UserListReport,
                                           DbNameConsts.UserTextReport,
-                                          "Kvoinwork",
+                                          DbNameConsts.CompositeEstimate,
                                           DbNameConsts.ObjectEstimatesImport,
-                                          DbNameConsts.CompositeEstimate
+                                          "Kvoinwork"
 						};
 
 		#endregion

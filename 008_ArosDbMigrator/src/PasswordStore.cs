@@ -2,8 +2,6 @@
  * Keeps one static password string, initialized empty, and returns it through GetPassword.
  */
 using System.Security.Cryptography;
-using ArosOld;
-using ArosOld.Assistant.DataBase;
 using EvtaVo.Data;
 
 namespace ArosDbMigrator

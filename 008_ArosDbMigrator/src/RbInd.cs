@@ -2,10 +2,12 @@
  * Runs up to three migration phases from an old database set into a new one: shared normatives,
  * index data and codifier databases, each chosen by its own flag and reported through one shared
  * wait dialog. Each phase sets the dialog's timing mode and status text itself before working,
- * because the same dialog passes from phase to phase. The codifier phase first hands every .mdb
- * file in the old connection's NSI folder to RbIndArosCodificator.CrateDatabaseFile with the old
- * codifier table list. It then runs either the slow or the regular loader. GetCodifname maps a
- * codifier file name to a display name through the CodifList table.
+ * because the same dialog passes from phase to phase. The normatives and index phases first clear
+ * their tables in the new base. The codifier phase first makes, for every .mdb file in the old
+ * connection's folder, a file of the same name in the new connection's folder with the old codifier
+ * table list (RbIndArosCodificator.CrateDatabaseFile). It then runs either the slow or the regular
+ * loader. GetCodifname maps a codifier file name to a display name through the old base's CodifList
+ * table.
  */
 using System;
 using System.Collections.Generic;
@@ -15,13 +17,9 @@ using System.IO;
 
 using Logger;
 
-using FenroTro.Common;
-using EvtaVo.Common;
 using EvtaVo.Data;
 using FenroTro.DaData;
-using FenroTro.DaData.ProtoRenamer.dboBase;
 
-using DatabaseContent_OLD = ArosDbMigrator.ArosDbMigratorOLD.DatabaseContent_OLD;
 using VellaTix_OLD = ArosDbMigrator.ArosDbMigratorOLD.VellaTix_Old;
 using ArosCommon;
 
@@ -63,14 +61,14 @@ namespace ArosDbMigrator
         /// flag is true run, so with all flags false nothing happens and the dialog is not touched.
         /// slow matters only when codif is true.
         /// </summary>
-        public static void Convert(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, bool normatives, bool indexes, bool codif, bool slow, IWaitDialog waitDialog)
+        public static void Convert(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, bool normatives, bool indexes, bool codif, bool slow, IWaitDialog waitDialog)
         {
             if (normatives) ConvertAllNormatives(newConnect, oldConnection, waitDialog);
             if (indexes) ConvertAllIndexes(newConnect, oldConnection, waitDialog);
             if (codif) ConvertAllCodif(newConnect, oldConnection, waitDialog, slow);
         }
 
-        private static void ConvertAllNormatives(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void ConvertAllNormatives(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
             waitDialog.DoTiming = true;
             waitDialog.SetMessage("Очистка таблиц в общей БД...");
@@ -115,16 +113,16 @@ namespace ArosDbMigrator
 											  DbNameConsts.NormativeListEx,
 											  DbNameConsts.ResourcesCostListEx
 									};
+            foreach (string table in tablesNew)
+                newConnect.Cover.Execute(Delete(table));
 
             Log.Instance.WriteStartInfo(waitDialog);
 
             waitDialog.SetMessage("Перенос данных в общей БД...");
-            // Only the new connection is passed on here, while the index and codifier loaders also
-            // receive the old one.
-            LoadFromNormatives(newConnect, waitDialog);
+            LoadFromNormatives(newConnect, oldConnection, waitDialog);
         }
 
-        private static void ConvertAllIndexes(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void ConvertAllIndexes(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
             waitDialog.DoTiming = true;
             waitDialog.SetMessage("Очистка таблиц в индексной БД...");
@@ -160,6 +158,8 @@ namespace ArosDbMigrator
 										DbNameConsts.FolderTariff,
 										DbNameConsts.Tariff
                                     };
+            foreach (string table in tablesNew)
+                newConnect.Cover.Execute(Delete(table));
 
             Log.Instance.WriteStartInfo(waitDialog);
 
@@ -167,7 +167,7 @@ namespace ArosDbMigrator
             LoadIndexes(newConnect, oldConnection, waitDialog);
         }
 
-        private static void ConvertAllCodif(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog, bool slow = false)
+        private static void ConvertAllCodif(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog, bool slow = false)
         {
             // Fetched once and reused for every codifier file in the loop below.
             List<IDatabaseStructureTable> tables = VellaTix_OLD.GetCodifTables();
@@ -180,9 +180,9 @@ namespace ArosDbMigrator
             // Files are handled in the order GetFiles returns them. A missing folder makes
             // GetFiles throw DirectoryNotFoundException, which stops the phase before any loader
             // runs.
-            foreach (FileInfo codificatorFileInfo in new DirectoryInfo(oldConnection.PathToNsiFiles).GetFiles("*.mdb"))
+            foreach (FileInfo codificatorFileInfo in new DirectoryInfo(oldConnection.DirectoryForAccess).GetFiles("*.mdb"))
             {
-                RbIndArosCodificator.CrateDatabaseFile(codificatorFileInfo.FullName, tables);
+                RbIndArosCodificator.CrateDatabaseFile(Path.Combine(newConnect.DirectoryForAccess, codificatorFileInfo.Name), tables);
             }
 
             waitDialog.SetMessage("Перенос данных в базах кодификатора...");
@@ -190,12 +190,12 @@ namespace ArosDbMigrator
             if (slow) LoadCodifSlow(newConnect, oldConnection, waitDialog);
             else LoadCodif(newConnect, oldConnection, waitDialog);
         }
-        private static void ConvertRbIndNew(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection)
+        private static void ConvertRbIndNew(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection)
         {
             
         }
 
-        private static void LoadIndexes(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void LoadIndexes(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
             
         }
@@ -207,14 +207,13 @@ namespace ArosDbMigrator
         /// swallowed and fileName itself comes back. For example, "abc.mdb" with no matching row
         /// returns "abc.mdb", and the method passes no exception on.
         /// </summary>
-        private static string GetCodifname(string fileName, IRbIndArosConnectionFull oldConnection)
+        private static string GetCodifname(string fileName, IRbIndCaltabexConnectionFull oldConnection)
         {
             try
             {
-                // The table is read through a connection from SPFactory rather than either of the
-                // connections given to the method.
-                ICaltabexConnection conn = SPFactory.CreateAndOpenArosConnection();
-                IDataReader reader = conn.ExecuteReader(Select(DbNameConsts.CodifList, "*"));
+                IDbCommand command = oldConnection.Mug.CreateCommand();
+                command.CommandText = Select(DbNameConsts.CodifList, "*");
+                using (IDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     if (fileName == (string)reader["Codifname"])
@@ -231,17 +230,17 @@ namespace ArosDbMigrator
             return fileName;
         }
 
-        private static void LoadCodif(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void LoadCodif(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
             
         }
 
-        private static void LoadCodifSlow(IRbIndArosConnectionFull newConnect, IRbIndArosConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void LoadCodifSlow(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
        
         }
 
-        private static void LoadFromNormatives(IRbIndArosConnectionFull newConnect, IWaitDialog waitDialog)
+        private static void LoadFromNormatives(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
            
         }
@@ -259,6 +258,11 @@ namespace ArosDbMigrator
         private static string Select(string table, string fields)
         {
             return String.Format("SELECT {0} FROM {1}", fields, table);
+        }
+
+        private static string Delete(string table)
+        {
+            return String.Format("DELETE FROM {0}", table);
         }
         #endregion Private Operations
     }

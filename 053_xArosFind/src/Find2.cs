@@ -19,8 +19,6 @@ using EvtaVo.Data;
 using FenroTro.DaData;
 using Logger;
 
-using DaNetAros;
-
 namespace xArosFind
 {
     public class Find2

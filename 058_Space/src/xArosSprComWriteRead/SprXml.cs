@@ -193,9 +193,9 @@ namespace xArosSprComWriteRead
             // on false the default name "razdel" is used.
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "razdel", out realTableName) ? "razdel" : realTableName;
             // The leading statement adds one row with the given sid when none exists, and only
-            // then is the table selected. The left join keeps rows without a match, leaving
-            // PROGUID null; only rows with code > 0 are exported, ordered by guid.
-            DataTable dataTable = this.ReadData(connectionCover, " if not exists(select sid from " + realTableName + " where sid = \x00A37\u00A381\u00A382\u00A383) \r\n                                                                     insert into " + realTableName + " (guid, name, sid)\r\n                                                                     values (null, '" + SprXml.GetProjName("\x00A37\u00A381\u00A382\u00A383") + "', \x00A37\u00A381\u00A382\u00A383) \r\n                                                               select " + realTableName + ".guid, " + realTableName + ".name, " + realTableName + ".deletionmark, parent.guid proguid, " + realTableName + ".isfolder, " + realTableName + ".id, " + realTableName + ".code, " + realTableName + ".alias, " + realTableName + ".flag, " + realTableName + ".flagguid, " + realTableName + ".sid from " + realTableName + " left join " + realTableName + " as parent on " + realTableName + ".guid = parent.parentguid where " + realTableName + ".code > 0 order by " + realTableName + ".guid");
+            // then is the table selected. The left join to the parent row keeps rows without one,
+            // leaving PROGUID null; only rows with code > 0 are exported, ordered by guid.
+            DataTable dataTable = this.ReadData(connectionCover, " if not exists(select sid from " + realTableName + " where sid = 7818283) \r\n                                                                     insert into " + realTableName + " (guid, name, sid)\r\n                                                                     values (null, '" + SprXml.GetProjName("7818283") + "', 7818283) \r\n                                                               select " + realTableName + ".guid, " + realTableName + ".name, " + realTableName + ".deletionmark, parent.guid proguid, " + realTableName + ".isfolder, " + realTableName + ".id, " + realTableName + ".code, " + realTableName + ".alias, " + realTableName + ".flag, " + realTableName + ".flagguid, " + realTableName + ".sid from " + realTableName + " left join " + realTableName + " as parent on " + realTableName + ".parentguid = parent.guid where " + realTableName + ".code > 0 order by " + realTableName + ".guid");
             SprXml.ForceUpperColumnCase(dataTable);
             if (dataTable != null)
               this.WriteTable(dataTable, "Razdel", w, connectionCover, realTableName);
@@ -206,7 +206,7 @@ namespace xArosSprComWriteRead
             arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "razdel", out string _);
             // Same column list, join and code > 0 filter as the sections query, applied to the
             // work-types table.
-            DataTable dataTable = this.ReadData(connectionCover, " select " + realTableName + ".guid, " + realTableName + ".name, " + realTableName + ".deletionmark, parent.guid proguid, " + realTableName + ".isfolder, " + realTableName + ".id, " + realTableName + ".code, " + realTableName + ".alias, " + realTableName + ".flag, " + realTableName + ".flagguid, " + realTableName + ".sid from " + realTableName + " left join " + realTableName + " as parent on " + realTableName + ".guid = parent.parentguid where " + realTableName + ".code > 0 order by " + realTableName + ".guid");
+            DataTable dataTable = this.ReadData(connectionCover, " select " + realTableName + ".guid, " + realTableName + ".name, " + realTableName + ".deletionmark, parent.guid proguid, " + realTableName + ".isfolder, " + realTableName + ".id, " + realTableName + ".code, " + realTableName + ".alias, " + realTableName + ".flag, " + realTableName + ".flagguid, " + realTableName + ".sid from " + realTableName + " left join " + realTableName + " as parent on " + realTableName + ".parentguid = parent.guid where " + realTableName + ".code > 0 order by " + realTableName + ".guid");
             SprXml.ForceUpperColumnCase(dataTable);
             if (dataTable != null)
               this.WriteTable(dataTable, "WinWork", w, connectionCover, realTableName);
@@ -225,7 +225,7 @@ namespace xArosSprComWriteRead
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "koefdemontazh", out realTableName) ? "koefdemontazh" : realTableName;
             // The consts column used in the filter is resolved the same way as table names,
             // falling back to "code".
-            string columnName = !arosRefbooks.RefbookWorker.CheckForExistColumn(realTableName, connectionCover, "code", out columnName) ? "code" : columnName;
+            string columnName = !arosRefbooks.RefbookWorker.CheckForExistColumn("consts", connectionCover, "code", out columnName) ? "code" : columnName;
             // Only rows that point to a work type not marked deleted and to a consts row whose
             // resolved column is 0 are kept, ordered by guid.
             DataTable dataTable = this.ReadData(connectionCover, string.Format(" select * from {0} as d where exists (select guid from winwork where winwork.guid = d.workguid and winwork.deletionmark <> 1) and exists (select id from consts where d.demontazh = consts.id and consts." + columnName + " = 0) order by d.guid", realTableName));
@@ -291,8 +291,8 @@ namespace xArosSprComWriteRead
 
       /// <summary>
       /// Builds an update file from the rows stamped between consts.LastUpdate and
-      /// consts.CurrentUpdate, one DataSet table per selected flag. Note the mapping: executor
-      /// selects FirmPodryad, client selects FirmZakaz and contractor selects UserFirm.
+      /// consts.CurrentUpdate, one DataSet table per selected flag: executor selects UserFirm,
+      /// client selects FirmZakaz and contractor selects FirmPodryad.
       /// </summary>
       public static void Import(
         string fileName,
@@ -324,17 +324,17 @@ namespace xArosSprComWriteRead
             if (coefCommon)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "KoefCommon", "select * from " + SprXml.GetTableName(conn1, "koefcommon"));
             // Besides the date range, this keeps the same work-type and consts conditions as the
-            // export; the consts column name is looked up against the koefcommon table and falls
+            // export; the consts column name is looked up against the consts table and falls
             // back to "code".
             if (coefTakedown)
-              SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "KoefDemontazh", "select * from " + SprXml.GetTableName(conn1, "koefdemontazh") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'" + " and exists (select guid from winwork where winwork.guid = added.workguid and winwork.deletionmark <> 1) and exists (select id from consts where added.demontazh = consts.id and consts." + (arosRefbooks.RefbookWorker.CheckForExistColumn(SprXml.GetTableName(conn1, "koefcommon"), (FenroTro.DaData.IConnectionCover) conn1, "code", out realTableName) ? realTableName : "code") + " = 0)");
+              SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "KoefDemontazh", "select * from " + SprXml.GetTableName(conn1, "koefdemontazh") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'" + " and exists (select guid from winwork where winwork.guid = added.workguid and winwork.deletionmark <> 1) and exists (select id from consts where added.demontazh = consts.id and consts." + (arosRefbooks.RefbookWorker.CheckForExistColumn(SprXml.GetTableName(conn1, "consts"), (FenroTro.DaData.IConnectionCover) conn1, "code", out realTableName) ? realTableName : "code") + " = 0)");
             if (ending)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "Ending", "select * from " + SprXml.GetTableName(conn1, "ending") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'");
-            if (executor)
+            if (contractor)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "FirmPodryad", "select * from " + SprXml.GetTableName(conn1, "firmpodryad") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'");
             if (client)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "FirmZakaz", "select * from " + SprXml.GetTableName(conn1, "firmzakaz") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'");
-            if (contractor)
+            if (executor)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "UserFirm", "select * from " + SprXml.GetTableName(conn1, "UserFirm") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'");
             if (regions)
               SprXml.AddTableToDataSet((FenroTro.DaData.IConnectionCover) conn1, dataSet, "Regions", "select * from " + SprXml.GetTableName(conn1, "Regions") + " as added where added.updatestamp between " + "'" + consts.LastUpdate + "'" + " and " + "'" + consts.CurrentUpdate + "'");
@@ -391,8 +391,8 @@ namespace xArosSprComWriteRead
       }
 
       /// <summary>
-      /// Clears the regions table and refills it from table, then normalises parentguid and runs a
-      /// repeated insert of folder rows.
+      /// Clears the regions table and refills it from table, folders and regions alike with their
+      /// parents, then gives the rows without a parent the all-zero guid.
       /// </summary>
       private static void InsertRegions(DataTable table, FenroTro.DaData.IConnectionCover conn1)
       {
@@ -401,36 +401,22 @@ namespace xArosSprComWriteRead
         conn1.Execute(str2);
         foreach (DataRow row in table.Rows)
         {
-          // Only rows whose isfolder text is exactly "0" are inserted; for example "False" or a
-          // DBNull value, whose text is empty, is skipped.
-          if (!(row["isfolder"].ToString() != "0"))
+          str1 += " insert into " + SprXml.GetNameRefbook(conn1, "regions") + " (guid, name, id, deletionmark, parentguid, alias, isfolder) \r\n                               values (" + ArosMsg.DBF(row["guid"].ToString()) + ", " + ArosMsg.DBF(row["name"].ToString()) + ", " + ArosMsg.DBF(row["id"].ToString()) + ", " + ArosMsg.DBF("False") + ", " + ArosMsg.DBF(row["parentguid"].ToString()) + ", " + ArosMsg.DBF(row["alias"].ToString()) + ", " + ArosMsg.DBF(row["isfolder"].ToString()) + ") \r\n                               ";
+          // Statements are concatenated and sent in batches once the text reaches 256000
+          // characters; at about 200 characters per insert that is roughly 1280 rows per
+          // Execute.
+          if (str1.Length >= 256000)
           {
-            str1 += " insert into " + SprXml.GetNameRefbook(conn1, "regions") + " (guid, name, id, deletionmark, alias) \r\n                               values (" + ArosMsg.DBF(row["guid"].ToString()) + ", " + ArosMsg.DBF(row["name"].ToString()) + ", " + ArosMsg.DBF(row["id"].ToString()) + ", " + ArosMsg.DBF("False") + ", " + ArosMsg.DBF(row["alias"].ToString()) + ") \r\n                               ";
-            // Statements are concatenated and sent in batches once the text reaches 256000
-            // characters; at about 200 characters per insert that is roughly 1280 rows per
-            // Execute.
-            if (str1.Length >= 256000)
-            {
-              conn1.Execute(str1);
-              str1 = "";
-            }
+            conn1.Execute(str1);
+            str1 = "";
           }
         }
         // Sends whatever is left after the last full batch.
         if (str1 != "")
           conn1.Execute(str1);
-        // Every row that does not already carry the all-zero guid as its parent gets it.
-        string str4 = " update " + SprXml.GetNameRefbook(conn1, "regions") + " set parentguid = " + ArosMsg.DBF("00000000-0000-0000-0000-000000000000") + "\r\n                                 where parentguid <> " + ArosMsg.DBF("00000000-0000-0000-0000-000000000000");
+        // Every row without a parent gets the all-zero guid as its parent.
+        string str4 = " update " + SprXml.GetNameRefbook(conn1, "regions") + " set parentguid = " + ArosMsg.DBF("00000000-0000-0000-0000-000000000000") + "\r\n                                 where parentguid is null";
         conn1.Execute(str4);
-        string str5 = "";
-        // Repeats the insert until conn1.LastAffectedRows reports zero rows for the last
-        // execution.
-        do
-        {
-          str5 = " insert into " + SprXml.GetNameRefbook(conn1, "regions") + " (guid, name, id, deletionmark, parentguid, alias, isfolder) \r\n                               select child.guid, child.name, child.id, child.deletionmark, child.parentguid, child.alias, child.isfolder \r\n                               from " + SprXml.GetNameRefbook(conn1, "regions") + " as child \r\n                               where child.isfolder = 1 and not exists (select guid from " + SprXml.GetNameRefbook(conn1, "regions") + " as parent where child.parentguid = parent.guid)\r\n                               ";
-          conn1.Execute(str5);
-        }
-        while (conn1.LastAffectedRows != 0);
       }
 
       private void buttonRead_Click(object sender, EventArgs e)
@@ -485,6 +471,7 @@ namespace xArosSprComWriteRead
             this.UseWaitCursor = false;
             return;
           }
+          this.WriteData(result);
         }
         catch (Exception ex)
         {
