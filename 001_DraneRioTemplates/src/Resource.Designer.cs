@@ -3,7 +3,7 @@ namespace DraneRio.Templates {
 
     public abstract class Resource {
         public static global::System.Resources.ResourceManager GetResourceManager() {
-            return DaResource.Api.GetResourceManager(typeof(Resource), System.Reflection.Assembly.GetExecutingAssembly());
+            return FenroTro.DaResource.Api.GetResourceManager(typeof(Resource), System.Reflection.Assembly.GetExecutingAssembly());
         }
     }
 }

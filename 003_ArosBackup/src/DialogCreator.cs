@@ -12,12 +12,12 @@ namespace ArosBackup
 
 		private static Window Create(object vm)
 		{
-			return null;
+			return new DisplayBackupListWindow { DataContext = vm, WindowStartupLocation = WindowStartupLocation.CenterScreen };
 		}
 
 		protected override Window ViewModelToWindow(object vm)
 		{
-			return null;
+			return Create(vm);
 		}
 	}
 }

@@ -1,7 +1,11 @@
+using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
+using EvroNix.Configurator;
 using Npgsql;
+using SolroTro;
 
 namespace ArosBackup
 {
@@ -20,8 +24,63 @@ namespace ArosBackup
 			PortablePort = 9888;
 		}
 
+		/// <summary>
+		/// Разрешает входящие подключения к postgres.exe сервера из папки path (только Windows, только администратор).
+		/// </summary>
 		private static void FireWall(string path)
 		{
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT
+				|| !new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator))
+				return;
+			Run("netsh", "advfirewall firewall add rule name=\"ArosBackup PostgreSQL\" dir=in action=allow program=\""
+				+ Path.Combine(path, "bin", "postgres.exe") + "\"");
+		}
+
+		/// <summary>
+		/// Запускает программу и ждет ее завершения; пароль сервера передается через PGPASSWORD.
+		/// </summary>
+		internal static Process Run(string fileName, string arguments, string password = null)
+		{
+			var info = new ProcessStartInfo(fileName, arguments) { UseShellExecute = false, CreateNoWindow = true };
+			if (password != null)
+				info.EnvironmentVariables["PGPASSWORD"] = password;
+			Process process = Process.Start(info);
+			process.WaitForExit();
+			return process;
+		}
+
+		/// <summary>
+		/// Запускает pg_dump или pg_restore (из поставляемого сервера, если он есть, иначе из PATH)
+		/// с параметрами подключения программы; true - если программа завершилась успешно.
+		/// </summary>
+		internal static bool RunTool(string tool, string arguments)
+		{
+			string bundled = Path.Combine(Config.WorkingDirectoryPath, "bin", tool);
+			if (File.Exists(bundled + ".exe"))
+				tool = bundled + ".exe";
+			else if (File.Exists(bundled))
+				tool = bundled;
+			var settings = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
+			string password = settings.IsPortable.Value ? settings.PortablePassword.Value : settings.ServerPassword.Value;
+			using (Process process = Run(tool, arguments, password))
+				return process.ExitCode == 0;
+		}
+
+		/// <summary>
+		/// Строка подключения Npgsql к базе database сервера программы.
+		/// </summary>
+		internal static string ProgramConnectionString(string database)
+		{
+			var s = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
+			bool portable = s.IsPortable.Value;
+			return new NpgsqlConnectionStringBuilder
+			{
+				Host = portable ? s.PortableIpAdress.Value : s.ServerIpAdress.Value,
+				Port = portable ? s.PortablePort.Value : s.ServerPort.Value,
+				Username = portable ? s.PortableUserName.Value : s.ServerUserName.Value,
+				Password = portable ? s.PortablePassword.Value : s.ServerPassword.Value,
+				Database = database ?? (portable ? s.PortableDataBaseName.Value : s.ServerDataBaseName.Value)
+			}.ToString();
 		}
 
 		/// <param name="path">Путь к <see cref = "Assembly"/> ArosBackup.exe</param>
@@ -30,12 +89,17 @@ namespace ArosBackup
 		/// <returns> Процесс работы postgress.</returns>
 		public static Process StartPostgresql(string path, string dataFolder = null)
 		{
-			return null;
+			string server = dataFolder ?? Path.GetFullPath(path + Config.DatabaseFolder);
+			FireWall(server);
+			return Run(Path.Combine(server, Config.PgCtlPath), "start -w -D \"" + Path.Combine(server, Config.DataFolder)
+				+ "\" -o \"-p " + PortablePort + "\"");
 		}
 
 		public static Process StopPostgresql(string path, string dataFolder = null)
 		{
-			return null;
+			string server = dataFolder ?? Path.GetFullPath(path + Config.DatabaseFolder);
+			return Run(Path.Combine(server, Config.PgCtlPath), "stop -w -m fast -t " + Config.StopTimeout + " -D \""
+				+ Path.Combine(server, Config.DataFolder) + "\"");
 		}
 
 		/// <returns>Строка для подключения к серверу</returns>
@@ -43,7 +107,10 @@ namespace ArosBackup
 		{
 			get
 			{
-			    return null;
+				return new NpgsqlConnectionStringBuilder
+				{
+					Host = "127.0.0.1", Port = PortablePort, Database = DatabaseName, Username = "postgres"
+				}.ToString();
 			}
 		}
 	}

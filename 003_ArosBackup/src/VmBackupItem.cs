@@ -5,14 +5,19 @@ using System.Security.Principal;
 using System.Windows;
 using System.Windows.Input;
 using ArosCommon;
+using ArosCommon.Commands;
 using ArosCommon.ModeCreateBackup;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 using TalbeTro;
 using DaNet25f.Data;
-using LeaderSettings;
+using EvroNix.Configurator;
+using FenroTro.DaData;
+using FenroTro.DaData.Engine.Enums;
+using GarviTix;
 using Microsoft.Win32;
 using Npgsql;
+using SolroTro;
 using Environment = System.Environment;
 
 namespace ArosBackup
@@ -33,78 +38,151 @@ namespace ArosBackup
 
 		public VmBackupItem()
 		{
+			_showBackup = new DelegateAsyncCommandWithOutParametr(ShowBackupCommand);
+			_deleteBackup = new DelegateCommand(ExecuteDeleteCommand);
+			_restoreAllFromBackupCommand = new DelegateAsyncCommandWithOutParametr(ExecuteRestoreAllFromBackupCommand);
 		}
 
 		public string Name
 		{
 			get
 			{
-			    return null;
+			    return _name;
 			}
-			set { }
+			set { _name = value; }
 		}
 
 		public DirectoryInfo Path
 		{
 			get
 			{
-			    return null;
+			    return _path;
 			}
-			set { }
+			set { _path = value; }
 		}
 
 		public VmBackupList BackupList
 		{
 			get
 			{
-			    return null;
+			    return _list;
 			}
-			set { }
+			set { _list = value; }
 		}
 
 		public ICommand ShowBackup
 		{
 			get
 			{
-			    return null;
+			    return _showBackup;
 			}
-			private set { }
+			private set { _showBackup = value; }
 		}
 
 		public ICommand DeleteBackup
 		{
 			get
 			{
-			    return null;
+			    return _deleteBackup;
 			}
-			private set { }
+			private set { _deleteBackup = value; }
 		}
 
 		public ICommand RestoreAllFromBackupCommand
 		{
 			get
 			{
-			    return null;
+			    return _restoreAllFromBackupCommand;
 			}
-			private set { }
+			private set { _restoreAllFromBackupCommand = value; }
 		}
 
+		string BackupFile
+		{
+			get { return System.IO.Path.Combine(_path.FullName, VmBackupList.BackupFileName); }
+		}
 
 		private void ExecuteRestoreAllFromBackupCommand(IWaitDialog waitDialog)
 		{
-			return;
+			if (!MessageDialog.ShowYesNoQuestion("Восстановить базу из резервной копии " + Name + "? Текущие данные будут заменены.", waitDialog))
+				return;
+			if (waitDialog != null)
+				waitDialog.SetMessage("Восстановление базы из резервной копии...");
+			if (!RestoreAll())
+				MessageDialog.ShowInformation("Не удалось восстановить базу из резервной копии.", waitDialog);
 		}
 
 		/// <summary>
-		/// Показать резервную копию.
+		/// Пересоздает базу программы и загружает в нее резервную копию (pg_restore).
+		/// </summary>
+		internal bool RestoreAll()
+		{
+			string database = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ProgramConnectionString(null)).Database;
+			CreateDatabase(PostgresqlBackupServer.ProgramConnectionString("postgres"), database);
+			return PostgresqlBackupServer.RunTool("pg_restore",
+				ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile));
+		}
+
+		/// <summary>
+		/// Удаляет базу database (если есть) и создает ее пустой; server - подключение к служебной базе сервера.
+		/// </summary>
+		static void CreateDatabase(string server, string database)
+		{
+			string name = "\"" + database.Replace("\"", "\"\"") + "\"";
+			NpgsqlConnection.ClearAllPools();
+			using (var connection = new NpgsqlConnection(server))
+			{
+				connection.Open();
+				using (var command = new NpgsqlCommand("DROP DATABASE IF EXISTS " + name, connection))
+					command.ExecuteNonQuery();
+				using (var command = new NpgsqlCommand("CREATE DATABASE " + name, connection))
+					command.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// Показать резервную копию: копия поставляемого сервера во временной папке запускается на
+		/// PortablePort, резервная копия загружается в его базу DatabaseName и показывается списком смет.
 		/// </summary>
 		private void ShowBackupCommand(IWaitDialog waitDialog)
 		{
+			string tempFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ArosBackup" + Guid.NewGuid().ToString("N"));
+			string serverFolderInTemp = System.IO.Path.Combine(tempFolder, "server");
+			try
+			{
+				if (waitDialog != null)
+					waitDialog.SetMessage("Загрузка резервной копии...");
+				CopyFolder(new DirectoryInfo(Config.WorkingDirectoryPath), serverFolderInTemp);
+				PostgresqlBackupServer.StartPostgresql(Config.StartupPath, serverFolderInTemp).Dispose();
+				var server = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ConnectionDbString) { Database = "postgres" };
+				CreateDatabase(server.ToString(), PostgresqlBackupServer.DatabaseName);
+				PostgresqlBackupServer.RunTool("pg_restore", string.Format("--host {0} --port {1} --username {2} --dbname {3} --no-password --no-owner \"{4}\"",
+					server.Host, server.Port, server.Username, PostgresqlBackupServer.DatabaseName, BackupFile));
+				using (var connection = ConnectionCover.Open(DatabaseType.PostgreSql, PostgresqlBackupServer.ConnectionDbString))
+					Application.Current.Dispatcher.Invoke((Action)(() =>
+						DialogCreator.Instance.ShowDialog(new VmDisplayBackupList(BackupFile, connection))));
+			}
+			finally
+			{
+				ShowBackupCommandClean(serverFolderInTemp, tempFolder);
+			}
+		}
+
+		static void CopyFolder(DirectoryInfo source, string target)
+		{
+			Directory.CreateDirectory(target);
+			foreach (FileInfo file in source.GetFiles())
+				file.CopyTo(System.IO.Path.Combine(target, file.Name));
+			foreach (DirectoryInfo folder in source.GetDirectories())
+				CopyFolder(folder, System.IO.Path.Combine(target, folder.Name));
 		}
 
 		private void ShowBackupCommandClean(string serverFolderInTemp, string tempFolder)
 		{
-			return;
+			if (Directory.Exists(serverFolderInTemp))
+				PostgresqlBackupServer.StopPostgresql(Config.StartupPath, serverFolderInTemp).Dispose();
+			if (Directory.Exists(tempFolder))
+				Directory.Delete(tempFolder, true);
 		}
 
 		/// <summary>
@@ -112,7 +190,10 @@ namespace ArosBackup
 		/// </summary>
 		private void ExecuteDeleteCommand()
 		{
-			return;
+			if (!MessageDialog.ShowYesNoQuestion("Удалить резервную копию " + Name + "?"))
+				return;
+			Directory.Delete(_path.FullName, true);
+			_list.FindBackups();
 		}
 	}
 }

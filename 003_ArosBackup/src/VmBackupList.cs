@@ -1,17 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
 using ArosCommon;
+using ArosCommon.Commands;
 using ArosCommon.ModeCreateBackup;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 using ZalviRix;
+using ZalviRix.Backup;
 using TalbeTro;
 using DaNet25f.Data;
-using LeaderSettings;
+using EvroNix;
+using EvroNix.Configurator;
+using GarviTix;
 using Microsoft.Win32;
 using Npgsql;
 
@@ -29,9 +35,23 @@ namespace ArosBackup
 		private ICommand _setBackupsPathCommand;
 		private ICommand _createBackupOnExitCommand;
 
+		/// <summary>
+		/// Имя файла выгрузки базы в папке резервной копии.
+		/// </summary>
+		internal const string BackupFileName = "backup.aros";
+
 		public VmBackupList()
 		{
-
+			_comparer = new BackupItemComparer();
+			var options = ArosSettingsList.AllSettings.BackupListOptions;
+			BackupsPath = options.BackupPath.Value;
+			LastCreateBuckupTime = options.LastCreatedBackupDate.Value;
+			IpAdress = options.IpAdress.Value;
+			Port = options.Port.Value;
+			_createBackupCommand = new DelegateAsyncCommandWithOutParametr(ExecuteCreateBackupCommand);
+			_setBackupsPathCommand = new DelegateCommand(ExecuteSetBackupsPathCommand);
+			CreateBackupOnExitCommand = new DelegateAsyncCommandWithOutParametr(ExecuteCreateBackupOnExitCommand);
+			FindBackups();
 		}
 
 		/// <summary>
@@ -41,15 +61,39 @@ namespace ArosBackup
 		/// <param name="fileName">имя исходного файла</param>
 		private static void WriteResourceToFile(string resourceName, string fileName)
 		{
+			using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
+			using (Stream file = File.Create(fileName))
+				resource.CopyTo(file);
 		}
 
+		/// <summary>
+		/// Выгружает базу программы (pg_dump) в новую папку "Backup (yyyy_MM_dd_HH_mm_ss)" по пути BackupsPath,
+		/// затем удаляет лишние старые копии.
+		/// </summary>
 		public bool CreateBackup(IWaitDialog waitDialog)
 		{
+			if (waitDialog != null)
+				waitDialog.SetMessage("Создание резервной копии...");
+			string folder = Path.Combine(BackupsPath, "Backup (" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + ")");
+			Directory.CreateDirectory(folder);
+			string arguments = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings
+				.PgpDumpConnectionString(Path.Combine(folder, BackupFileName));
+			if (!PostgresqlBackupServer.RunTool("pg_dump", arguments))
+			{
+				DeleteFolder(folder);
+				return false;
+			}
+			LastCreateBuckupTime = DateTime.Now;
+			ArosSettingsList.AllSettings.BackupListOptions.LastCreatedBackupDate.Value = LastCreateBuckupTime;
+			ArosSettingsList.AllSettings.Save();
+			DeleteOldBackups();
+			FindBackups();
 			return true;
 		}
 		public void ExecuteCreateBackupCommand(IWaitDialog waitDialog)
 		{
-			return;
+			if (!CreateBackup(waitDialog))
+				MessageDialog.ShowInformation("Не удалось создать резервную копию.", waitDialog);
 		}
 
 		/// <summary>
@@ -58,11 +102,23 @@ namespace ArosBackup
 		/// <param name="folder"></param>
 		static void DeleteFolder(string folder)
 		{
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
 		}
 
+		/// <summary>
+		/// Оставляет только последние копии: CountOfStoredBackups хранит CountOfStoredBackupCopies (0 - все, n - последние n*10).
+		/// </summary>
 		private void DeleteOldBackups()
 		{
-			return;
+			var copies = (CountOfStoredBackupCopies)ArosSettingsList.AllSettings.BackupListOptions.CountOfStoredBackups.Value;
+			if (copies == CountOfStoredBackupCopies.All)
+				return;
+			int count = (int)copies * 10;
+			FindBackups();
+			List<VmBackupItem> backups = Backups.ToList();
+			for (int i = 0; i < backups.Count - count; i++)
+				DeleteFolder(backups[i].Path.FullName);
 		}
 
 		/// <summary>
@@ -71,7 +127,7 @@ namespace ArosBackup
 		public IEnumerable<VmBackupItem> Backups
 		{
 			get { 
-                return null; }
+                return DirectoriesWithBuckupBases.Values.Select(SelectBackupItems).OrderBy(i => i, _comparer).ToList(); }
 		}
 		/// <summary>
 		/// Текущий путь, по которому ведется поиск резервных копий
@@ -82,32 +138,43 @@ namespace ArosBackup
 		/// </summary>
 		private Dictionary<string, DirectoryInfo> DirectoriesWithBuckupBases
 		{
-			get;
-			set;
+			get { return _directoriesWithBuckupBases; }
+			set { _directoriesWithBuckupBases = value; }
 		}
 		/// <summary>
 		/// Поиск резервных копий.
 		/// </summary>
 		public void FindBackups()
 		{
-			return;
+			var directory = new DirectoryInfo(BackupsPath);
+			DirectoriesWithBuckupBases = directory.Exists
+				? directory.GetDirectories("*(*)").Where(i => File.Exists(Path.Combine(i.FullName, BackupFileName))).ToDictionary(i => i.Name)
+				: new Dictionary<string, DirectoryInfo>();
+			OnPropertyChanged("Backups");
 		}
 		public ICommand CreateBackupCommand
 		{
 			get { 
-                return null; }
-			private set { }
+                return _createBackupCommand; }
+			private set { _createBackupCommand = value; }
 		}
 		public ICommand SetBackupsPathCommand
 		{
 			get { 
-                return null; }
-			private set {  }
+                return _setBackupsPathCommand; }
+			private set { _setBackupsPathCommand = value; }
 		}
 
 		void ExecuteSetBackupsPathCommand()
 		{
-			return;
+			var dialog = new SaveFileDialog { Title = "Папка резервных копий", FileName = BackupFileName, InitialDirectory = BackupsPath };
+			if (dialog.ShowDialog() != true)
+				return;
+			BackupsPath = Path.GetDirectoryName(dialog.FileName);
+			ArosSettingsList.AllSettings.BackupListOptions.BackupPath.Value = BackupsPath;
+			ArosSettingsList.AllSettings.Save();
+			OnPropertyChanged("BackupsPath");
+			FindBackups();
 		}
 
 		public IEnumerable<StoreBackupSettings> AllBackupStoreSettingses
@@ -153,16 +220,26 @@ namespace ArosBackup
 			get;
 			private set;
 		}
+		/// <summary>
+		/// Пора ли предложить резервную копию при выходе (AutoCreateBackupMode: всегда, раз в день, раз в неделю).
+		/// </summary>
 		public bool? NeedCreateBackupOnExit
 		{
 			get
 			{
-			    return null;
+				switch ((AutoCreateBackupModes)ArosSettingsList.AllSettings.BackupListOptions.AutoCreateBackupMode.Value)
+				{
+					case AutoCreateBackupModes.AlwaysAskWhenClosing: return true;
+					case AutoCreateBackupModes.EveryDayAskWhenClosing: return LastCreateBuckupTime.Date < DateTime.Today;
+					case AutoCreateBackupModes.EveryWeekAskWhenClosing: return LastCreateBuckupTime.Date <= DateTime.Today.AddDays(-7);
+				}
+				return null;
 			}
 		}
 		private void ExecuteCreateBackupOnExitCommand(IWaitDialog waitDialog)
 		{
-			return;
+			if (NeedCreateBackupOnExit == true && MessageDialog.ShowYesNoQuestion("Создать резервную копию базы перед выходом?", waitDialog))
+				ExecuteCreateBackupCommand(waitDialog);
 		}
 
 		/// <summary>
@@ -173,7 +250,7 @@ namespace ArosBackup
 
 		private VmBackupItem SelectBackupItems(DirectoryInfo i)
 		{
-			return null;
+			return new VmBackupItem { Name = i.Name, Path = i, BackupList = this };
 		}
 	}
 }

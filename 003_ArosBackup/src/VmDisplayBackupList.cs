@@ -11,10 +11,10 @@ using TalbeTro;
 using VelreZo;
 using FenroTro.DaData;
 using DaNet25f.Data;
+using IConnectionCover = FenroTro.DaData.IConnectionCover;
 using List_Table;
 using List_Table.interfaces;
-using Configurator;
-using LeaderSettings;
+using GarviTix;
 using Npgsql;
 
 namespace ArosBackup
@@ -38,8 +38,19 @@ namespace ArosBackup
 			#endregion
 		}
 
+		private Guid _estimateId;
+		private string _estimateName;
+		private string _mainTableName;
+		private string _estimateTableName;
+
+		/// <summary>
+		/// Список смет резервной копии показывает дерево смет (048, TreeFormLocalControlNew) в Content;
+		/// выбранную смету оно сообщает через Estimate_Call.
+		/// </summary>
 		private void Init()
 		{
+			Content = new WindowsFormsHost();
+			RestoreEstimateCommand = new DelegateAsyncCommandWithOutParametr(ExecuteRestoreEstimateCommand, CanExecuteRestoreEstimateCommand);
 		}
 
 		private string BackUpBaseName
@@ -56,7 +67,7 @@ namespace ArosBackup
 
 		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
 		{
-			return;
+			CommandManager.InvalidateRequerySuggested();
 		}
 		#region Properties
 
@@ -64,15 +75,15 @@ namespace ArosBackup
 		{
 			get
 			{
-			    return null;
+			    return "Резервная копия " + System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(BackUpBaseName));
 			}
 		}
 
 		public WindowsFormsHost Content
 		{
 			get { 
-                return null; }
-			protected set { }
+                return _content; }
+			protected set { _content = value; }
 		}
 
 		#endregion Properties
@@ -88,7 +99,7 @@ namespace ArosBackup
 
 		private void ExecuteRestoreEstimateCommand(IWaitDialog waitDialog)
 		{
-			return;
+			Restore(waitDialog);
 		}
 
 
@@ -96,14 +107,20 @@ namespace ArosBackup
 
 		#region Helpers
 
+		/// <summary>
+		/// Запоминает выбранную смету: ее запись в таблице дерева im и таблицу сметы whatEstimate.
+		/// </summary>
 		void Estimate_Call.Open_Estimate(int mode, Guid Id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
 		{
-			return;
+			_estimateId = Id;
+			_estimateName = nam;
+			_mainTableName = im.TableName;
+			_estimateTableName = whatEstimate;
 		}
 
 		void Estimate_Call.Open_Estimate(int mode, Guid Id, bool isTurbo, Guid currentParent, string nam, Table_Template im, string whatEstimate)
 		{
-			return;
+			((Estimate_Call)this).Open_Estimate(mode, Id, currentParent, nam, im, whatEstimate);
 		}
 
 		public void OpenAct(int mode, bool isTurbo, Guid idAct, Guid id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
@@ -111,32 +128,49 @@ namespace ArosBackup
 			return;
 		}
 
+		/// <summary>
+		/// Восстанавливает выбранную смету из резервной копии в базу программы под новым идентификатором.
+		/// </summary>
 		private void Restore(IWaitDialog dialog = null)
 		{
-			return;
+			if (_estimateId == Guid.Empty)
+				return;
+			if (dialog != null)
+				dialog.SetMessage("Восстановление сметы " + _estimateName + "...");
+			estimate_connections_RESTORE(_mainTableName, _estimateId, Guid.NewGuid(), _estimateTableName);
 		}
 
+		/// <summary>
+		/// Копирует запись сметы в таблице дерева (в ту же папку) и саму смету под новым идентификатором.
+		/// </summary>
 		private void estimate_connections_RESTORE(
 				string mainTableName,
 				Guid idCurrentEst,
 				Guid newEstimateGuid, string estimateTableName)
 		{
-			return;
+			parametrs_sql(mainTableName, idCurrentEst, "id", newEstimateGuid, "parent_id", Connection);
+			if (estimateTableName != mainTableName)
+				parametrs_sql(estimateTableName, idCurrentEst, "id", newEstimateGuid, null, Connection);
 		}
 
+		/// <summary>
+		/// Копирует строку tableName с idFieldName = id из резервной копии (source) в базу программы
+		/// (DGSqlPClientStatic.ConnectionString) с новым идентификатором idS; возвращает прежнего родителя.
+		/// </summary>
 		static Guid parametrs_sql(string tableName, Guid id, string idFieldName, Guid idS, string parentIdFieldName,
-			IDataReader q)
+			IConnectionCover source)
 		{
 			Guid parentId = Guid.Empty;
 			{
 				string str = "SELECT * FROM " + tableName + " WHERE " + idFieldName + " = '" + id + "'";
 
-				DGSqlPClientStatic.KillCommand(0);
+				IDataReader q = null;
 				bool mod_IM = false;
 
 				try
 				{
-					mod_IM = DGSqlPClientStatic.ExecuteReader(0, str, q);
+					q = source.Query(str).CreateDataReader();
+					mod_IM = true;
 				}
 				catch (Exception eee)
 				{
@@ -150,35 +184,36 @@ namespace ArosBackup
 						try
 						{
 							var p = new NpgsqlCommand("INSERT INTO " + tableName +
-								" (" + idFieldName + ", ", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
+								" (", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
 							string p_v = string.Empty;
 							for (int i = 0; i < q.FieldCount; i++)
 							{
 								if (q.GetName(i) == idFieldName)
 								{
-									p_v = p_v + "'" + idS + "',";
+									p.Parameters.AddWithValue("p" + i, idS);
 								}
 								else
 								{
 									if (q.GetName(i) == parentIdFieldName)
 									{
-										p_v = p_v + "'" + idS + "',";
 										parentId = new Guid(q.GetValue(i).ToString());
 									}
-									else
-									{
-										p_v = p_v + "'" + q.GetValue(i).ToString().Replace("'", "''") + "',";
-									}
+									p.Parameters.AddWithValue("p" + i, q.GetValue(i));
 								}
+								p_v = p_v + "@p" + i + ",";
+								p.CommandText = p.CommandText + q.GetName(i) + ",";
 								if (i == q.FieldCount - 1)
 								{
 									p_v = p_v.Substring(0, p_v.Length - 1);
+									p.CommandText = p.CommandText.Substring(0, p.CommandText.Length - 1);
 								}
 							}
-							p.CommandText = p.CommandText + q.GetName(q.FieldCount - 1) + ") VALUES( " + p_v + ")";
-							DGSqlPClientStatic.KillCommand(0);
-							DGSqlPClientStatic.ExecuteGeneric(0, p.CommandText.ToString(),
-								p.Connection);
+							p.CommandText = p.CommandText + ") VALUES( " + p_v + ")";
+							using (p.Connection)
+							{
+								p.Connection.Open();
+								p.ExecuteNonQuery();
+							}
 						}
 						catch (Exception r)
 						{
@@ -191,18 +226,22 @@ namespace ArosBackup
 
 		}
 
+		/// <summary>
+		/// То же для резервной копии на MS SQL Server (source).
+		/// </summary>
 		static Guid parametrs_sql_for_SQLSERVER(string tableName, Guid id, string idFieldName, Guid idS, string parentIdFieldName,
-			IDataReader q, string newName)
+			IConnectionCover source, string newName)
 		{
 			Guid parentId = Guid.Empty;
 			string str = "SELECT * FROM [" + tableName + "] WHERE " + idFieldName + " = '" + id + "'";
 
-			DGSqlMsClientStatic.KillCommand(0);
+			IDataReader q = null;
 			bool mod_IM = false;
 
 			try
 			{
-				mod_IM = DGSqlMsClientStatic.ExecuteReaderMs(0, str, q);
+				q = source.Query(str).CreateDataReader();
+				mod_IM = true;
 			}
 			catch (Exception eee)
 			{
@@ -215,42 +254,36 @@ namespace ArosBackup
 					try
 					{
 						var p = new NpgsqlCommand("INSERT INTO " + tableName +
-							" (" + idFieldName + ", ", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
+							" (", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
 						string p_v = string.Empty;
 						for (int i = 0; i < q.FieldCount; i++)
 						{
 							if (q.GetName(i) == idFieldName)
 							{
-								p_v = p_v + "'" + (newName ?? string.Empty).Replace("'", "''") + "',";
+								p.Parameters.AddWithValue("p" + i, idS);
 							}
 							else
 							{
 								if (q.GetName(i) == parentIdFieldName)
 								{
-									p_v = p_v + "'" + idS + "',";
 									parentId = new Guid(q.GetValue(i).ToString());
 								}
-								else
-								{
-									if (q[i].GetType() == typeof(string))
-									{
-										p_v = p_v + "'" + q.GetValue(i).ToString().Replace("'", "''") + "',";
-									}
-									else
-									{
-										p_v = p_v + "" + q.GetValue(i) + ",";
-									}
-								}
+								p.Parameters.AddWithValue("p" + i, q.GetValue(i));
 							}
+							p_v = p_v + "@p" + i + ",";
+							p.CommandText = p.CommandText + q.GetName(i) + ",";
 							if (i == q.FieldCount - 1)
 							{
 								p_v = p_v.Substring(0, p_v.Length - 1);
+								p.CommandText = p.CommandText.Substring(0, p.CommandText.Length - 1);
 							}
 						}
-						p.CommandText = p.CommandText + q.GetName(0) + ") VALUES( " + p_v + ")";
-						DGSqlPClientStatic.KillCommand(0);
-						DGSqlPClientStatic.ExecuteGeneric(0, p.CommandText.ToString(),
-							p.Connection);
+						p.CommandText = p.CommandText + ") VALUES( " + p_v + ")";
+						using (p.Connection)
+						{
+							p.Connection.Open();
+							p.ExecuteNonQuery();
+						}
 					}
 					catch (Exception r)
 					{

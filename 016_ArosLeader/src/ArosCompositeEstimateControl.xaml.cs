@@ -3,7 +3,6 @@
  * elements, so it starts empty.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using Xceed.Wpf.AvalonDock;
 
 namespace ArosLeader

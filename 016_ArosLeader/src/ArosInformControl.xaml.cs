@@ -2,7 +2,6 @@
  * WPF user control for information display; the XAML it loads declares no child elements.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using Xceed.Wpf.AvalonDock;
 
 namespace ArosLeader

@@ -3,7 +3,6 @@
  * its own.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using Xceed.Wpf.AvalonDock;
 
 namespace ArosLeader

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using ZalviRix;
 using Xceed.Wpf.AvalonDock;
 

@@ -3,7 +3,6 @@
  * has no child elements.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using ZalviRix;
 using Xceed.Wpf.AvalonDock;
 

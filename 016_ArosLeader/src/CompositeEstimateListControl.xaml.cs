@@ -3,7 +3,6 @@
  * no child elements, so the control starts empty.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using ZalviRix;
 using EvroNix;
 using Xceed.Wpf.AvalonDock;

@@ -3,7 +3,6 @@
  * no child elements.
  */
 using System.Windows.Controls;
-using ArosCommon.Utils;
 using Xceed.Wpf.AvalonDock;
 
 namespace ArosLeader

@@ -1,7 +1,7 @@
 /*
  * Wraps any view model in a dialog window owned by the main window, using one lazily created
- * shared instance. Before wrapping, a normative-base picker's current selection is copied into
- * IncomingResults.
+ * shared instance. When a normative-base picker's window closes, the base the user picked is
+ * copied into IncomingResults.
  */
 using System.Windows;
 using CaltabexCommonWpf;
@@ -47,10 +47,10 @@ namespace ArosLeader
             // Специальная обработка для некоторых VM
             switch (vm)
             {
-                // Only the selection present when the window is built is copied here.
                 case VmNormativeBasesList vm_nb:
-                    IncomingResults = vm_nb.SelectedBase;
-                    break;
+                    var nbDialog = Create(vm);
+                    nbDialog.Closed += (s, e) => IncomingResults = vm_nb.SelectedBase;
+                    return nbDialog;
             }
 
             // Во всех остальных случаях

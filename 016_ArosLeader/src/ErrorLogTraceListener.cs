@@ -13,7 +13,7 @@ namespace ArosLeader
     /// </summary>
     public class ErrorLogTraceListener : TraceListener
     {
-        private StringBuilder _buffer;
+        private StringBuilder _buffer = new StringBuilder();
         private int index;
 
         public override void Write(string message)

@@ -2,9 +2,12 @@
  * The main window's docking host as the rest of the program sees it: the open documents of the
  * window's DockingManager, the estimate view model that each one shows (its ToolTip, null when
  * it shows no estimate), the selected document, and whether any estimate holds unsaved changes.
+ * Making it hands the docking host to AppManager's window dispatcher and starts the licence timer.
  */
 using System.Collections.Generic;
 using System.Linq;
+using ArosLeader.ServicesManager;
+using ArosLeader.ViewModel;
 using ElneRa;
 using Xceed.Wpf.AvalonDock;
 using Xceed.Wpf.AvalonDock.Layout;
@@ -14,10 +17,14 @@ namespace ArosLeader
     public class MainDockWindow
     {
         private static DockingManager _dockingManager;
+        private static LicenceTimer _licenceTimer;
 
         public MainDockWindow(DockingManager dockingManager)
         {
             _dockingManager = dockingManager;
+            AppManager.WindowsDispatcher = new WindowsDispatcher(dockingManager);
+            _licenceTimer = new LicenceTimer(this);
+            _licenceTimer.Start();
         }
 
         private static IEnumerable<LayoutDocument> Documents
@@ -50,6 +57,7 @@ namespace ArosLeader
 
         public static void Stop()
         {
+            _licenceTimer?.Stop();
             _dockingManager = null;
         }
     }

@@ -13,16 +13,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ArosCore;
 using ZalviRix;
-using ArosSprResLibrary;
-using ArosXmlTransformation;
 using CommonTypes;
-using DaNetAros;
-using ManagSprResLibrary;
-using SprSchema;
-using xArosKaObjects;
-using xArosSpr;
-using xArosSprComWriteRead;
-using xArosSprWriteRead;
 
 namespace ArosLeader
 {

@@ -1,7 +1,7 @@
 /*
  * View model for a dialog listing the local normative bases the user can switch to. Construction
  * fills Bases once; nothing refreshes it later. The SelectedBase value is what DialogCreator
- * copies into its results when the window is built.
+ * copies into its results when the window closes.
  */
 using System;
 using System.Collections.ObjectModel;
@@ -15,6 +15,7 @@ namespace ArosLeader
 {
     public class VmNormativeBasesList : SimpleVM
     {
+        static readonly Models.Leader _instance = Models.Leader.Instance;
         NormativeBaseInfo _selectedBase;
 
         #region Properties

@@ -3,7 +3,7 @@
  * prices, transport cost, mass and price index onto estimate materials, machines and main
  * resources. CreateById and CreateByCode each open a short-lived connection and fetch one record,
  * by id directly or by code through a single cache slot per typeSystem, then turn it into a
- * DbCodificatorItem. A record that is not found yields the default struct, and the ApplayDbItem
+ * DbCodificatorItem. A missing record yields an empty struct (with any code asked), and the ApplayDbItem
  * methods treat its Guid.Empty Id as the not-found case. The Applay overloads push the item onto
  * an estimate line and keep the line's price-index flag only when it was already set. IsMaterial
  * and IsEquipment classify an item from the leading characters of its code alone.
@@ -11,7 +11,7 @@
 using EvtaVo.Rb;
 using ArosCore.Interfaces.Records.Resources;
 using ArosCore.Interfaces.Records;
-using EvtaVo.Data;
+using ICaltabexConnection = CaltabexDatabase.ReferenceConnection;
 using ZalviRix;
 using CaltabexDatabase;
 using System;
@@ -39,10 +39,11 @@ namespace GarteDex
             if (connection == null) connection = new ICaltabexConnection(Saucer, ICaltabexConnection.CachingTime.SessionTime);
 
             // The cache keeps one record per typeSystem under the codificator key, not one per
-            // code. On a miss the record is fetched by codificatorId, code and typeSystem. It is
-            // stored only when found, so a failed lookup leaves the slot empty and the next call
-            // queries again.
-            if (connection.CurrentCache.NotExist(UserCache.CacheCodificators, typeSystem))
+            // code. On a miss (an empty slot or a slot holding another code) the record is fetched
+            // by codificatorId, code and typeSystem. It is stored only when found, so a failed
+            // lookup leaves the slot as it was and the next call queries again.
+            if (connection.CurrentCache.NotExist(UserCache.CacheCodificators, typeSystem)
+                || ((ICodificatorFindedItem)connection.CurrentCache.Get(UserCache.CacheCodificators, typeSystem)).Code != code)
             {
                 var cached = connection.Codificator_Full_FindByCode(codificatorId, code, typeSystem);
 
@@ -54,8 +55,7 @@ namespace GarteDex
             else
             {
                 // On a hit the stored record is returned only when its Code equals the requested
-                // code. A slot holding another code gives null without a query, e.g. slot "A",
-                // request "B" → null.
+                // code.
                 var exists = (ICodificatorFindedItem)connection.CurrentCache.Get(UserCache.CacheCodificators, typeSystem);
 
                 if (exists == null || exists.Code == code)
@@ -160,7 +160,7 @@ namespace GarteDex
             // before the prices. The double arguments must stay in step with that order, because
             // swapping two of them would still compile.
             return new DbCodificatorItem(record.Id, record.Name, record.FullName, record.Code, record.Unit,
-                record.PriceBasic, record.PriceCurrent, record.PriceOptBasic, record.PriceOptCurrent, record.TransportCurrent, record.GrossMass, record.Index);
+                record.Price, record.Price_CURRENT, record.Price_OPT, record.Price_OPT_CURRENT, record.Transport, record.Massa, record.Index);
         }
 
         /// <summary>
@@ -194,9 +194,8 @@ namespace GarteDex
                 // A non-null connection is passed, so GetCodiferByCode uses this one and never
                 // opens its own.
                 var record = GetCodiferByCode(codificatorId, code, typeSystem, connection);
-                // Not found, including a cache slot that holds another code, gives the empty
-                // struct.
-                return record != null ? record.CreateWrapper() : new DbCodificatorItem();
+                // Not found gives an empty struct that keeps the requested code.
+                return record != null ? record.CreateWrapper() : new DbCodificatorItem { Code = code };
             }
         }
 
@@ -227,8 +226,8 @@ namespace GarteDex
             double grossMass;
 
             /// <summary>
-            /// Loaded as the line's price index only when the line was already indexed. A value of
-            /// 0 also clears the line's index flag.
+            /// Loaded as the line's price index only when the line was already indexed and the value
+            /// is not 0. A value of 0 clears the line's index flag and index 1 is loaded.
             /// </summary>
             double index;
 
@@ -373,11 +372,12 @@ namespace GarteDex
             material.CostIndecesLoaded = indeksed && item.Index != 0;
 
             // Загружаем индекс
-            material.LoadPriceIndex(estimate, indeksed ? item.Index : 1);
+            material.LoadPriceIndex(estimate, material.CostIndecesLoaded ? item.Index : 1);
 
             // The same instance is returned for chaining. Index trace: flag true on entry with
             // Index 1.2 → flag stays true and index 1.2 is loaded. Flag true with Index 0 → flag
-            // cleared. Flag false on entry → flag false and index 1, whatever item.Index holds.
+            // cleared and index 1. Flag false on entry → flag false and index 1, whatever
+            // item.Index holds.
             return material;
         }
 
@@ -427,7 +427,7 @@ namespace GarteDex
             machine.CostIndecesLoaded = indeksed && item.Index != 0;
 
             // Загружаем индекс
-            machine.LoadPriceIndex(estimate, indeksed ? item.Index : 1);
+            machine.LoadPriceIndex(estimate, machine.CostIndecesLoaded ? item.Index : 1);
 
             // Index handling traces as for materials: a flag that is false on entry loads index 1
             // and stays false.
@@ -469,7 +469,7 @@ namespace GarteDex
             material.CostIndecesLoaded = indeksed && item.Index != 0;
 
             // Загружаем индекс
-            material.LoadPriceIndex(estimate, indeksed ? item.Index : 1);
+            material.LoadPriceIndex(estimate, material.CostIndecesLoaded ? item.Index : 1);
 
             // Returns the same instance, with the index flag kept only if it was set on entry and
             // item.Index is non-zero.
@@ -506,7 +506,7 @@ namespace GarteDex
             machine.CostIndecesLoaded = indeksed && item.Index != 0;
 
             // Загружаем индекс
-            machine.LoadPriceIndex(estimate, indeksed ? item.Index : 1);
+            machine.LoadPriceIndex(estimate, machine.CostIndecesLoaded ? item.Index : 1);
 
             return machine;
         }

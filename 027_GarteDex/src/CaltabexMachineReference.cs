@@ -10,7 +10,8 @@
 using EvtaVo.Rb.Public.X_PATH;
 using ArosCore.Interfaces.Records.Resources;
 using ArosCore.Interfaces.Records;
-using EvtaVo.Data;
+using CaltabexDatabase;
+using ICaltabexConnection = CaltabexDatabase.ReferenceConnection;
 using ZalviRix;
 using System;
 using EvtaVo.Rb;
@@ -107,18 +108,18 @@ namespace GarteDex
 
             // Получаем запись
 
-            if (connection.CurrentCache.NotExist(UserCache.CacheMachines, typeSystem))
+            if (connection.CurrentCache.NotExist(UserCache.CacheMachines, typeSystem)
+                || ((Item)connection.CurrentCache.Get(UserCache.CacheMachines, typeSystem)).Code != code)
             {
                 // A single slot per typeSystem under CacheMachines, and only found records are
-                // stored in it.
+                // stored in it; another code is looked up and takes the slot.
                 var item = connection.X_PATH_Find_Code(code);
                 if (item != null) connection.CurrentCache.Store(UserCache.CacheMachines, typeSystem, item);
                 return item;
             }
             else
             {
-                // A stored record is returned only for the same code. Any other code gives null
-                // without a query.
+                // A stored record is returned only for the same code.
                 var exists = (Item)connection.CurrentCache.Get(UserCache.CacheMachines, typeSystem);
                 if (exists == null || exists.Code == code)
                     return exists;
@@ -141,10 +142,10 @@ namespace GarteDex
         /// <summary>
         /// Создание ссылки на машину по известному коду
         /// </summary>
-        public static IEstimateMachine LoadMachineByCode(string code, int typeSystem, ICaltabexConnection connection)
+        public static IEstimateMachine LoadMachineByCode(string code, int typeSystem, ICaltabexConnection connection, IEstimateLocal estimate)
         {
             // Uses the caller's connection, so its cache slot carries over between calls.
-            return LoadMachine(GetMachineByCode(code, typeSystem, connection), estimate: null, getCostFromCodificator: false);
+            return LoadMachine(GetMachineByCode(code, typeSystem, connection), estimate, getCostFromCodificator: false);
         }
 
         /// <summary>

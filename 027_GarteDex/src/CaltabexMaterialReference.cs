@@ -9,7 +9,8 @@
  */
 using ArosCore.Interfaces.Records.Resources;
 using ArosCore.Interfaces.Records;
-using EvtaVo.Data;
+using CaltabexDatabase;
+using ICaltabexConnection = CaltabexDatabase.ReferenceConnection;
 using EvtaVo.Rb;
 using EvtaVo.Rb.Public.M_PATH;
 using EvtaVo.Rb.Public.M_PATH.Cached;
@@ -45,9 +46,9 @@ namespace GarteDex
 
             var material = estimate.NewEmptyMaterial();
 
-            // Rental is set when the code is longer than five characters and its third character
-            // is '1', e.g. "101234" → rental and "10123" → not.
-            if (record.Code.Length > 5 && record.Code[2] == '1') material.RentalFlag = true;
+            // Rental comes from the record's Rental flag, which a lookup by code sets from the
+            // requested code's fourth character.
+            if (record.Rental) material.RentalFlag = true;
 
             material.Code = new CostCode(codeSystem: CostCode.enumType.Unit_Material, code: record.Code);
 
@@ -140,9 +141,10 @@ namespace GarteDex
             // Задаём соединение с БД сауцера
             if (connection == null) connection = new ICaltabexConnection(Saucer, ICaltabexConnection.CachingTime.SessionTime);
 
-            // On a miss the code is rewritten exactly as in the uncached overload before the
-            // query.
-            if (connection.CurrentCache.NotExist(UserCache.CacheMaterials, typeSystem))
+            // On a miss (an empty slot or a slot holding another code) the code is rewritten
+            // exactly as in the uncached overload before the query.
+            if (connection.CurrentCache.NotExist(UserCache.CacheMaterials, typeSystem)
+                || ((Item)connection.CurrentCache.Get(UserCache.CacheMaterials, typeSystem)).Code != code)
             {
                 var flag = code[3] == '2';
                 code = code.Remove(3, 1);
@@ -161,8 +163,7 @@ namespace GarteDex
             }
             else
             {
-                // A hit compares the stored Code with the code as passed, with no rewriting. A
-                // different code returns null without a query.
+                // A hit is a stored Code equal to the code as passed, with no rewriting.
                 var exists = (Item)connection.CurrentCache.Get(UserCache.CacheMaterials, typeSystem);
                 if (exists == null || exists.Code == code)
                     return exists;
@@ -207,10 +208,10 @@ namespace GarteDex
         /// <summary>
         /// Создание ссылки на материал по известному коду
         /// </summary>
-        public static IEstimateMaterial LoadMaterialByCode(string code, int typeSystem, ICaltabexConnection connection, int? customZone = null)
+        public static IEstimateMaterial LoadMaterialByCode(string code, int typeSystem, ICaltabexConnection connection, IEstimateLocal estimate, int? customZone = null)
         {
             // Возможно это материал с арматурой, а не просто арматура
-            return LoadMaterial(GetMaterialByCode(code, typeSystem, connection), estimate: null, customZone, getCostFromCodificator: false);
+            return LoadMaterial(GetMaterialByCode(code, typeSystem, connection), estimate, customZone, getCostFromCodificator: false);
         }
 
         /// <summary>

@@ -8,33 +8,16 @@
  * LoadPriceLineIndexes fills a price's line indexes through the reference connection.
  */
 using ArosCore.Interfaces.Records.Resources;
-using ArosCore.Jobs;
-using ArosCore.Jobs.Base;
-using ArosCore.Jobs.Complex;
-using ArosCore.Jobs.Simple;
-using ArosCore.Lines;
-using ArosCore.Lines.Base;
-using ArosCore.Lines.Base.LineCompositionCalulations;
-using ArosCore.Lines.Base.LineComposition;
-using ArosCore.Records;
 using ZalviRix;
 using BrisaZo.Contract.TypeWork;
 using BrisaZo.TypeWork;
-using EvtaVo.Data;
+using CaltabexDatabase;
+using ICaltabexConnection = CaltabexDatabase.ReferenceConnection;
+using IRbRegulationConnection = CaltabexDatabase.ReferenceConnection;
 using EvtaVo.Rb;
-using EvtaVo.Rb.Li;
 using EvtaVo.Rb.Public.R_PATH;
-using EvtaVo.Rb.Public.R_PATH.All.ErrorHistory;
-using EvtaVo.Rb.Public.R_PATH.All.L_I;
-using EvtaVo.Rb.Public.R_PATH.All.M_PATH;
-using EvtaVo.Rb.Public.R_PATH.All.X_PATH;
-using EvtaVo.Rb.Public.R_PATH.Cached;
 using ArosCore.Interfaces.Records;
-using ArosCore.Interfaces.Records.LineCompositionCalulations;
 using ArosCore.Interfaces.Fields;
-using EvtaVo.Rb.Public.R_PATH.Cached.B_PATH;
-using EvtaVo.Rb.Public.R_PATH.Cached.DEV_Classification_PATH;
-using EvtaVo.Rb.Public.R_PATH.Cached.M_PATH;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -58,10 +41,11 @@ namespace GarteDex
             if (connection == null) connection = new ICaltabexConnection(Saucer, ICaltabexConnection.CachingTime.SessionTime);
 
             // Получаем запись
-            if (connection.CurrentCache.NotExist(UserCache.CachePrices, typeSystem))
+            if (connection.CurrentCache.NotExist(UserCache.CachePrices, typeSystem)
+                || ((Item)connection.CurrentCache.Get(UserCache.CachePrices, typeSystem)).Code != code)
             {
                 // Same single slot per typeSystem as the other reference classes, here under
-                // CachePrices. Only found records are stored.
+                // CachePrices. Only found records are stored; another code takes the slot.
                 var item = connection.R_PATH_Find_Code(code);
 
                 if (item != null)
@@ -73,7 +57,6 @@ namespace GarteDex
             {
                 var exists = (Item)connection.CurrentCache.Get(UserCache.CachePrices, typeSystem);
 
-                // A stored record with another code gives null without a query.
                 if (exists == null || exists.Code == code)
                     return exists;
                 else
@@ -480,7 +463,7 @@ namespace GarteDex
         /// <summary>
         /// Получить первую часть окончания ссылки на ресурс
         /// </summary>
-        private static string GetFirstName(ILiEnding ending)
+        private static string GetFirstName(LiEnding ending)
         {
             // A null LineComponentLink falls back to "node".
             return ending.Expand.LineComponentLink ?? "node";
@@ -489,7 +472,7 @@ namespace GarteDex
         /// <summary>
         /// Получить вторую часть окончания ссылки на ресурс
         /// </summary>
-        private static string GetSecondName(ILiEnding ending)
+        private static string GetSecondName(LiEnding ending)
         {
             // The sub-link name is normalised first, and null falls back to "Node".
             return ending.Expand.SubComponentsLinkName?.Normalize(iA_Data.Common.EmptyString.NotNull) ?? "Node";

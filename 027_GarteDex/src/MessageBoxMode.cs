@@ -6,15 +6,12 @@ using CommonTypes;
 using BriveTix;
 using ArosCore;
 using System.Windows.Forms;
-using RecordGenerators;
 using SolroTro;
 using System.Data.SqlClient;
 using CaltabexDatabase;
 using ArosCommon;
 using BrisaZo;
 using LanreMex;
-using DraneRioEngine;
-using BriveTix.Validations;
 
 namespace GarteDex
 {

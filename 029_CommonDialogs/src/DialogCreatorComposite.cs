@@ -12,7 +12,6 @@ using ZalviRix.CaltabexModal.Enums;
 using ArosSVOD_Dialog;
 using CommonDialogsInterfaces.Composite;
 using Composite_Estimate_Dialog;
-using EstimateStringReCalc.Interface;
 
 namespace CommonDialogs
 {
@@ -21,21 +20,21 @@ namespace CommonDialogs
         public IEditCompositeEstimateDialog CreateEditCompositeEstimateDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, bool isReadonly)
         {
-            // The edit and add builders differ only in the ModalMode they pass: edit here, create
+            // The edit and add builders differ only in the ModalMode they pass: Edit here, Insert
             // in the add method. Because of as, a dialog type that lacked the interface would give
             // null instead of throwing.
             var composite_EstimateDialog = new Composite_EstimateDialog(estimateMirror, idSmeta, idParent,
-                ModalMode.edit, isReadonly);
+                ModalMode.Edit, isReadonly);
             return composite_EstimateDialog as IEditCompositeEstimateDialog;
         }
 
         public IEditCompositeEstimateDialog CreateAddCompositeEstimateDialog(IzCaltabexEstimateMirror estimateMirror,
             Guid idSmeta, Guid idParent, bool isReadonly)
         {
-            // This uses the same constructor as the edit method with ModalMode.create, and
+            // This uses the same constructor as the edit method with ModalMode.Insert, and
             // forwards idSmeta and idParent unchanged.
             var composite_EstimateDialog = new Composite_EstimateDialog(estimateMirror, idSmeta, idParent,
-                ModalMode.create, isReadonly);
+                ModalMode.Insert, isReadonly);
             return composite_EstimateDialog as IEditCompositeEstimateDialog;
         }
 

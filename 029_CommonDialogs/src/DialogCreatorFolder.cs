@@ -5,7 +5,7 @@
 using System;
 using System.Data;
 using CommonDialogsInterfaces.Folder;
-using CommonTypes.Environment.Enums;
+using static CommonTypes.Environment.Enums;
 using ArosFIND_Folder;
 
 namespace CommonDialogs

@@ -13,7 +13,7 @@ using CommonDialogsInterfaces.Inform;
 using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.TableTemplate;
 using ArosInform_Document_UsersFolder;
-using CommonTypes.Environment.Enums;
+using static CommonTypes.Environment.Enums;
 using System.Data;
 using ArosCommon;
 using ArosFIND_Folder_UsersFolder;
@@ -21,7 +21,7 @@ using ArosFIND_Folder;
 using System.Windows.Forms;
 using FenroTro.DaData;
 using CommonDialogsInterfaces.Find;
-using xArosFind.Types;
+using static xArosFind.Types;
 using ArosCommon.FindFilter;
 using ZalviRix;
 
@@ -99,9 +99,8 @@ namespace CommonDialogs
         /// </summary>        
         public ITableTemplate UpdatesInformGrid(ITalbeTrosManager messages, Guid parentRefreshId, Control par, IConnectionCover cover)
         {
-            // The grid is keyed by the enum member's name, since ToString on an enum returns its
-            // identifier.
-            MyTableTemplate T = new MyTableTemplate(CommonTypes.Environment.Enums.Tables.dir_type_system.ToString(),messages);
+            // The grid is keyed by the table's name (Tables has no member for dir_type_system).
+            MyTableTemplate T = new MyTableTemplate("dir_type_system",messages);
             T.BorderStyle = BorderStyle.FixedSingle;
             T.SetCountButtons(2);
             // The handler ignores sender and e, so a click on either of the two buttons opens the

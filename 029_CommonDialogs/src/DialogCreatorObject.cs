@@ -11,7 +11,6 @@ using ZalviRix.CaltabexModal.Enums;
 using ArosObject_Calc_String_Dialog;
 using ArosObjectDialog;
 using ArosObjectEstimateLocalDialog;
-using ArosObjectEstimateLocalDialog.Interface;
 using CommonDialogsInterfaces.Object;
 
 namespace CommonDialogs

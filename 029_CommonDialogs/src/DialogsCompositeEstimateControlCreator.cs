@@ -23,7 +23,7 @@ namespace CommonDialogs
             if(DialogCreator == null)
                 DialogCreator = new DialogCreatorComposite();
 
-            MyEstimateControl control = new MyEstimateControl(idEst, idParent, ModalMode.edit, null, null, false,
+            MyEstimateControl control = new MyEstimateControl(idEst, idParent, ModalMode.Edit, null, null, Readonly,
                 DialogCreator, null);
 
             return control;

@@ -22,7 +22,7 @@ namespace CommonDialogs
             if(DialogCreator == null)
                 DialogCreator = new DialogCreatorObject();
 
-            MyEstimateControl control = new MyEstimateControl(idEst, idParent, ModalMode.edit, null, null, false,
+            MyEstimateControl control = new MyEstimateControl(idEst, idParent, ModalMode.Edit, null, null, Readonly,
                 DialogCreator, null);
 
             return control;

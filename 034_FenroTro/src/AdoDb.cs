@@ -2,8 +2,8 @@
  * Declares static helpers for ADO recordsets, grouped in nested abstract classes: Field reads a
  * column by name or index as a number, text or date, and Recordset opens a read-only result and
  * checks for a first row. A native factory in daxdock.dll is declared, along with a shared static
- * field of the interface type it fills. As written, every reader returns a fixed value whatever
- * its arguments.
+ * field of the interface type it fills. A field missing by name, or DBNull, reads as the type's
+ * default (0, null, DateTime.MinValue).
  */
 using System;
 
@@ -34,76 +34,98 @@ namespace FenroTro
             public abstract class Field
             {
                 /// <summary>
-                /// Returns 0 for any name, so every lookup resolves to the first column index.
+                /// The index of the field with that name (any case), or -1 when there is none.
                 /// </summary>
                 static int FindField(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return 0;
+                    for (int i = 0; i < r.Fields.Count; i++)
+                        if (string.Equals(r.Fields[i].Name, name, StringComparison.OrdinalIgnoreCase)) return i;
+                    return -1;
+                }
+                static object Value(DaNetZinh.MsAdoDb._Recordset r, int index)
+                {
+                    if (index < 0) return null;
+                    object value = r.Fields[index].Value;
+                    return value is DBNull ? null : value;
                 }
                 public static int AsInteger(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return 0;
+                    return AsInteger(r, FindField(r, name));
                 }
 
                 public static int AsInteger(DaNetZinh.MsAdoDb._Recordset r, int index)
                 {
-                    return 0;
+                    return Convert.ToInt32(Value(r, index));
                 }
                 public static double AsDouble(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return 0;
+                    return AsDouble(r, FindField(r, name));
                 }
                 public static double AsDouble(DaNetZinh.MsAdoDb._Recordset r, int index)
                 {
-                    return 0;
+                    return Convert.ToDouble(Value(r, index));
                 }
                 public static float AsFloat(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return 0;
+                    return AsFloat(r, FindField(r, name));
                 }
                 public static float AsFloat(DaNetZinh.MsAdoDb._Recordset r, int index)
                 {
-                    return 0;
+                    return Convert.ToSingle(Value(r, index));
                 }
 
                 public static string AsString(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return null;
+                    return AsString(r, FindField(r, name));
                 }
                 public static string AsString(DaNetZinh.MsAdoDb._Recordset r, int index)
                 {
-                    return null;
+                    object value = Value(r, index);
+                    return value == null ? null : Convert.ToString(value);
                 }
                 /// <summary>
-                /// Returns default(DateTime), which equals DateTime.MinValue, for any recordset and
-                /// name.
+                /// A missing or empty field gives default(DateTime), which equals DateTime.MinValue.
                 /// </summary>
                 public static DateTime AsDateTime(DaNetZinh.MsAdoDb._Recordset r, string name)
                 {
-                    return default(DateTime);
+                    return AsDateTime(r, FindField(r, name));
                 }
                 public static DateTime AsDateTime(DaNetZinh.MsAdoDb._Recordset r, int index)
                 {
-                    return default(DateTime);
+                    object value = Value(r, index);
+                    return value == null ? default(DateTime) : Convert.ToDateTime(value);
                 }
             }
             public abstract class Recordset
             {
                 /// <summary>
-                /// Returns null for any connection and query, so callers must check the result
-                /// before using it.
+                /// Opens the query forward-only and read-only on the connection through a recordset
+                /// of the daxdock factory; null when the factory (or daxdock.dll itself) can't be had.
                 /// </summary>
                 public static DaNetZinh.MsAdoDb._Recordset OpenReadOnly(object connection, string sql)
                 {
-                    return null;
+                    try
+                    {
+                        if (glbDaxAdoDb == null && !DaxDockCreateInstance("IDaAdoDb4", out glbDaxAdoDb))
+                            return null;
+                    }
+                    catch (DllNotFoundException)
+                    {
+                        return null;
+                    }
+                    DaNetZinh.MsAdoDb._Recordset r = glbDaxAdoDb.CreateRecordset();
+                    r.Open(sql, connection, adOpenForwardOnly, adLockReadOnly, adCmdText);
+                    return r;
                 }
+                const int adOpenForwardOnly = 0;
+                const int adLockReadOnly = 1;
+                const int adCmdText = 1;
                 /// <summary>
-                /// Returns true for any argument, including null, so true does not show that a row
-                /// can be read.
+                /// True when the recordset stands on a row, so the first one can be read.
                 /// </summary>
                 public static bool FirsRecordExists(DaNetZinh.MsAdoDb._Recordset r)
                 {
-                    return true;
+                    return r != null && !r.EOF;
                 }
 
             }

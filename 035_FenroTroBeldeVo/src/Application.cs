@@ -7,7 +7,9 @@
  * add their own cleanup.
  */
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using FenroTro.DaSystem;
 
 namespace FenroTro.BeldeVo
 {
@@ -53,9 +55,34 @@ namespace FenroTro.BeldeVo
         protected UInt32 VersionHigh;
         private bool blnDisposed;
 
+        /// <summary>
+        /// The automation object made from the ProgId (null when it could not be made), the ProgId
+        /// itself, and the Id under which the wrapper is known to the other engines.
+        /// </summary>
+        public object Engine { get; protected set; }
+        protected string DefaultServer { get; private set; }
+        public Guid Id { get; protected set; }
+        private int locks;
+        private static readonly Dictionary<Guid, Application> uniques = new Dictionary<Guid, Application>();
+
+        /// <summary>
+        /// Makes the automation object late-bound from ProgId; when that fails (no such server, as
+        /// everywhere off Windows) CreateOleObjectUnsuccessful gets the reason and Engine stays null.
+        /// </summary>
         protected Application(string ProgId)
         {
-
+            DefaultServer = ProgId;
+            Property = new PropertyCollection(this);
+            try
+            {
+                Engine = Activator.CreateInstance(Type.GetTypeFromProgID(ProgId, true));
+                AssignVersionHigh();
+            }
+            catch (Exception E)
+            {
+                Engine = null;
+                CreateOleObjectUnsuccessful(E);
+            }
         }
 
         protected virtual void CreateOleObjectUnsuccessful(Exception E)
@@ -63,23 +90,51 @@ namespace FenroTro.BeldeVo
 
         }
 
-       
+        /// <summary>
+        /// The one engine registered under id, this wrapper when there is none yet.
+        /// </summary>
+        protected Application engine_oleunique(Guid id)
+        {
+            lock (uniques)
+            {
+                Application found;
+                if (!uniques.TryGetValue(id, out found)) uniques[id] = found = this;
+                return found;
+            }
+        }
 
+        /// <summary>
+        /// A locked engine is shared: Dispose leaves its automation object alone.
+        /// </summary>
+        public void Lock()
+        {
+            locks++;
+        }
+
+        /// <summary>
+        /// Lets go of the automation object.
+        /// </summary>
         protected virtual void Release()
         {
-            
+            if (Engine != null && Marshal.IsComObject(Engine)) Marshal.ReleaseComObject(Engine);
+            Engine = null;
         }
 
         public bool IsValid
         {
             get
             {
-                return true;
+                return Engine != null && IsVersionSupported();
             }
         }
 
+        /// <summary>
+        /// The major number of Version ("16.0" gives 16).
+        /// </summary>
         protected virtual void AssignVersionHigh()
-        {}
+        {
+            UInt32.TryParse((Version ?? "").Split('.')[0], out VersionHigh);
+        }
 
         protected virtual bool IsVersionSupported()
         {
@@ -93,7 +148,7 @@ namespace FenroTro.BeldeVo
         /// </summary>
         protected object InvokeMethod(string name, object property, object[] args)
         {
-           return null;
+           return property == null ? null : property.GetType().InvokeMember(name, Daruma.BindClassMethod, null, property, args);
         }    
 
         #region Properties
@@ -102,11 +157,11 @@ namespace FenroTro.BeldeVo
         {
                 get
                 {
-                    return true;
+                    return Convert.ToBoolean(Property[property_Visible]);
                 }
                 set
                 {
-                    
+                    Property[property_Visible] = value;
                 }
         }
 
@@ -114,11 +169,11 @@ namespace FenroTro.BeldeVo
         {
                 get
                 {
-                    return null;
+                    return (string)Property[property_Version];
                 }
                 set
                 {
-                    
+                    Property[property_Version] = value;
                 }
         }
 
@@ -126,11 +181,11 @@ namespace FenroTro.BeldeVo
         {
             get
             {
-                return 0;
+                return Convert.ToInt32(Property[property_WindowState]);
             }
             set
             {
-
+                Property[property_WindowState] = value;
             }
         }
 
@@ -140,12 +195,12 @@ namespace FenroTro.BeldeVo
 
         public virtual void Quit()
         {
-           
+            InvokeMethod(method_Quit, Engine, null);
         }
 
         public void Activate()
         {
-           
+            InvokeMethod(method_Activate, Engine, null);
         }
 
        
@@ -156,12 +211,12 @@ namespace FenroTro.BeldeVo
         /// </summary>
         protected static int xlFormatInt(UInt32 value)
         {
-            return 0;
+            return unchecked((int)value);
         }
 
         protected static int wdFormatInt(UInt32 value)
         {
-            return 0;
+            return unchecked((int)value);
         }
 
         #endregion
@@ -181,7 +236,9 @@ namespace FenroTro.BeldeVo
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-           
+            if (blnDisposed) return;
+            if (locks == 0) Release();
+            blnDisposed = true;
         }
        
         /// <summary>
@@ -194,14 +251,17 @@ namespace FenroTro.BeldeVo
 
             internal PropertyCollection(Application app)
             {
-              
+                Application = app;
             }
 
+            /// <summary>
+            /// Without an engine every read gives null and every write is dropped.
+            /// </summary>
             bool IsValid
             {
                 get
                 {
-                    return true;
+                    return Application.Engine != null;
                 }
             }
 
@@ -209,11 +269,12 @@ namespace FenroTro.BeldeVo
             {
                 get
                 {
-                    return null;
+                    return this[name, Application.Engine];
                   
                 }
                 set
                 {                  
+                    this[name, Application.Engine] = value;
                 }
             }
 
@@ -221,11 +282,13 @@ namespace FenroTro.BeldeVo
             {
                 get
                 {
-                    return null;
+                    return this[name, (object[])null, obj];
 
                 }
                 set
                 {
+                    if (IsValid && obj != null)
+                        obj.GetType().InvokeMember(name, Daruma.BindClassPropertySet, null, obj, new object[] { value });
                 }           
             }
 
@@ -233,7 +296,7 @@ namespace FenroTro.BeldeVo
             {
                 get
                 {
-                    return null;
+                    return this[name, new object[] { arg }, obj];
                 }
 
             }
@@ -242,7 +305,7 @@ namespace FenroTro.BeldeVo
             {
                 get
                 {
-                    return null;
+                    return IsValid && obj != null ? obj.GetType().InvokeMember(name, Daruma.BindClassPropertyGet, null, obj, args) : null;
 
                 }
 

@@ -15,10 +15,8 @@ namespace FenroTro.BeldeVo
     using System.Windows.Forms;
     using FenroTro.DaSystem;
     using FenroTro.DaData;
-    using FenroTro.DaSystem.API_Dll;
     using Microsoft.Win32;
     using System;
-    using FenroTro.DaDefine;
     using ComTypes = System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
@@ -28,6 +26,14 @@ namespace FenroTro.BeldeVo
     /// </summary>
     public class Excel : Application
     {
+        /// <summary>
+        /// Starts the spreadsheet application ("Excel.Application") with its settings locker.
+        /// </summary>
+        public Excel() : base("Excel.Application")
+        {
+            Locker = new WorkbookLocker(this);
+        }
+
         #region Locker
         /// <summary>
         /// Keeps two flags. _locked marks that a wrapper call has claimed the application.
@@ -449,6 +455,7 @@ namespace FenroTro.BeldeVo
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #region Workbooks
@@ -485,9 +492,9 @@ namespace FenroTro.BeldeVo
                 }
                 else
                 {
-                    book = new _Workbook(_excel, _excel.Engine.GetType().InvokeMember("Workbooks",
-                        Daruma.BindClassMethod | Daruma.BindClassPropertyGet, null, _excel.Engine,
-                        new object[] { file, true }));
+                    // Without an engine the base's late binding answers null: the workbook wraps nothing.
+                    book = new _Workbook(_excel, _excel.InvokeMethod(method_Open, _excel.Property["Workbooks"],
+                        new object[] { file, Type.Missing, _readonly }));
                 }
                 _excel.Locker.AddWorkbook(book);
                 return book;
@@ -512,15 +519,16 @@ namespace FenroTro.BeldeVo
             }
 
             /// <summary>
-            /// Claims the locker, makes this workbook the application's ActiveWorkbook, and then
-            /// calls Close on it with no arguments.
+            /// Claims the locker, activates this workbook (ActiveWorkbook itself is read-only), calls
+            /// Close on it with no arguments and drops it from the locker.
             /// </summary>
             public void Close()
             {
                 _excel.Locker.Lock();
-                _excel.Engine.GetType().InvokeMember("ActiveWorkbook",
-                   Daruma.BindClassPropertySet, null, _excel.Engine, new object[] { this.Engine });
+                _excel.Engine.GetType().InvokeMember("Activate",
+                   Daruma.BindClassMethod, null, this.Engine, null);
                 _excel.Engine.GetType().InvokeMember("Close", Daruma.BindClassMethod | Daruma.BindClassPropertyGet, null, this.Engine, null);
+                _excel.Locker.RemoveWorkbook(this);
 
             }
             /// <summary>
@@ -845,13 +853,14 @@ namespace FenroTro.BeldeVo
         #region Quit
         public override void Quit()
         {
+            base.Quit();
         }
         #endregion Quit
 
         #region Open
         public _Workbook Open(string file)
         {
-            return null;
+            return Open(file, false);
         }
         /// <summary>
         /// Delegates to the cached Workbooks wrapper, so the file opens through _Workbooks.Open and
@@ -890,8 +899,8 @@ namespace FenroTro.BeldeVo
         {
             static xlWindowState()
             {
-                xlMinimized = xlFormatInt(0xFFFFEFD7);
-                xlMaximized = xlFormatInt(0xFFFFEFD4);
+                xlMinimized = xlFormatInt(0xFFFFEFD4);
+                xlMaximized = xlFormatInt(0xFFFFEFD7);
                 xlNormal = xlFormatInt(0xFFFFEFD1);
             }
             /// <summary>
@@ -1028,6 +1037,7 @@ namespace FenroTro.BeldeVo
         #region Release
         protected override void Release()
         {
+            base.Release();
         }
         #endregion Release
         #endregion Function
@@ -1136,15 +1146,11 @@ namespace FenroTro.BeldeVo
         }
         #endregion ApplicationInternational
 
-        /// <summary>
-        /// Always returns null in this class, so callers cannot reach _International through this
-        /// property.
-        /// </summary>
         public _International International
         {
             get
             {
-                return null;
+                return new _International(this);
             }
         }
     }

@@ -9,8 +9,6 @@
  */
 using System;
 using System.Runtime.CompilerServices;
-using RenbeDor;
-using RenbeDor.Office;
 
 namespace FenroTro.BeldeVo
 {
@@ -20,6 +18,10 @@ namespace FenroTro.BeldeVo
 	/// </summary>
 	public class Excel1 : Application
 	{
+		public Excel1() : base("Excel.Application")
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Release()
 		{
@@ -453,8 +455,8 @@ namespace FenroTro.BeldeVo
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			static xlWindowState()
 			{
-				xlMinimized = xlFormatInt(4294963159u);
-				xlMaximized = xlFormatInt(4294963156u);
+				xlMinimized = xlFormatInt(4294963156u);
+				xlMaximized = xlFormatInt(4294963159u);
 				xlNormal = xlFormatInt(4294963153u);
 			}
 

@@ -7,7 +7,6 @@ namespace FenroTro.BeldeVo
 {
     using System;
     using FenroTro.DaSystem;
-    using FenroTro.DaSystem.API_Dll;
     using FenroTro.DaData;
     using FenroTro.DaData.DaAccess;
 
@@ -16,6 +15,13 @@ namespace FenroTro.BeldeVo
     public class JetEngine : Application
     {
         Library tempServer;
+
+        /// <summary>
+        /// The Jet replication engine ("JRO.JetEngine"), which compacts Access databases.
+        /// </summary>
+        public JetEngine() : base("JRO.JetEngine")
+        {
+        }
 
         #region Unique
         protected override void CreateOleObjectUnsuccessful(Exception E)
@@ -33,14 +39,29 @@ namespace FenroTro.BeldeVo
         #region Release
         protected override void Release()
         {
+            base.Release();
         }
         #endregion Release
 
+        const string Provider = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
+
+        /// <summary>
+        /// Both sides are connection strings (Provider=...;Data Source=...).
+        /// </summary>
         public void CompactDatabase(string src, string dst)
         {
+            InvokeMethod("CompactDatabase", Engine, new object[] { src, dst });
         }
+        /// <summary>
+        /// Compacts the file into a temporary one (keeping its password) and puts that in its place.
+        /// </summary>
         public void CompactDatabaseTypical(string srcFile, string srcPassword)
         {
+            string password = string.IsNullOrEmpty(srcPassword) ? "" : ";Jet OLEDB:Database Password=" + srcPassword;
+            string temp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
+            CompactDatabase(Provider + srcFile + password, Provider + temp + password);
+            System.IO.File.Copy(temp, srcFile, true);
+            System.IO.File.Delete(temp);
         }
     }
 

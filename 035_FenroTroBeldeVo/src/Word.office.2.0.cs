@@ -13,7 +13,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Reflection;
-using RenbeDor;
 using FenroTro.BeldeVo;
 
 namespace FenroTro.BeldeVo
@@ -97,38 +96,48 @@ namespace FenroTro.BeldeVo
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
         protected override void Release()
         {
+            base.Release();
         }
         public _Document Open(string file)
         {
-            return null;
+            return Open(file, false);
         }
+        /// <summary>
+        /// Documents.Open takes the read-only flag third, after ConfirmConversions.
+        /// </summary>
         public _Document Open(string file, bool _readonly)
         {
-            return null;
+            return new _Document(this, M(_Docs.Engine, "Open", file, Missing.Value, _readonly));
         }
+        /// <summary>
+        /// Searches the text from the selection on; true when it was found.
+        /// </summary>
         public bool Find(string text)
         {
-            return true;
+            _Find find = Selection.Find;
+            find.Text = text;
+            return find.Execute();
         }
         public override bool Visible
         {
-            get { return true; }
-            set { }
+            get { return (bool)Get(Engine, "Visible"); }
+            set { Set(Engine, "Visible", value); }
         }
         public bool ScreenUpdating
         {
-            get { return true; }
-            set { }
+            get { return (bool)Get(Engine, "ScreenUpdating"); }
+            set { Set(Engine, "ScreenUpdating", value); }
         }
         /// <summary>
         /// Entry point for GoTo, MoveDown, HomeKey, EndKey and the selection's Find.
         /// </summary>
         public _Selection Selection
         {
-            get { return null; }
+            get { return new _Selection(this, Get(Engine, "Selection")); }
         }
 
         /// <summary>
@@ -306,8 +315,8 @@ namespace FenroTro.BeldeVo
             public void Delete()
             {
                 // Goes through DaInvokeMethod with "Item" and the raw item, not through M like the
-                // other calls here.
-                bool flag = (bool)_word.DaInvokeMethod("Item", "Delete", null, Engine, null);
+                // other calls here; Delete returns nothing.
+                _word.DaInvokeMethod("Item", "Delete", null, Engine, null);
             }
         }
 

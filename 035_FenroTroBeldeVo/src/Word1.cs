@@ -12,6 +12,12 @@ namespace FenroTro.BeldeVo
     public class Word1 : Application
     {
         object _Documents;
+
+        public Word1() : base("Word.Application")
+        {
+            _Documents = Property["Documents"];
+        }
+
         public object Open(string FileName)
         {
             return InvokeMethod(method_Open, _Documents, new object[] { FileName });
@@ -40,7 +46,8 @@ namespace FenroTro.BeldeVo
 
         public void Close(object Document)
         {
-            InvokeMethod(method_Close, Document, new object[] { 2 });
+            // 0 is wdDoNotSaveChanges.
+            InvokeMethod(method_Close, Document, new object[] { 0 });
         }
 
         /// <summary>

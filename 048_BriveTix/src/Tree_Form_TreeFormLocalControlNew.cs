@@ -9,7 +9,7 @@
 using System;
 using System.Windows.Forms;
 using ZalviRix;
-using ZalviRix.Enums;
+using static ZalviRix.Enums;
 using ZalviRix.TableTemplate;
 using ArosLocalEstimateOperations;
 using CommonDialogsInterfaces.Folder;
@@ -80,8 +80,24 @@ namespace BriveTix
         /// </summary>
         protected override ICommonTreeFormOptionContainer OptionContainer { get; }
 
+        public TreeFormLocalControlNew(ICommonTreeFormOptionContainer optionContainer, IDialogCreatorFind dialogCreatorFind,
+            IDialogCreatorFolder creatorFolder)
+        {
+            OptionContainer = optionContainer;
+            DialogCreatorFind = dialogCreatorFind;
+            CreatorFolder = creatorFolder;
+        }
+
+        /// <summary>
+        /// Builds the form, its info panel and sub-form, and starts with the buttons of the row
+        /// that leads back up.
+        /// </summary>
         public void InitTreeForm()
         {
+            BuildForm();
+            MakeInfoPanel();
+            BuildSubForm();
+            UpdateButton(FileSystemItems.Back);
         }
 
         private void rec_bin_select_event_deleg2()
@@ -135,10 +151,18 @@ namespace BriveTix
 
         /// <summary>
         /// Overrides the base hook that receives the FileSystemItems type, the input on which the
-        /// Can* flags depend.
+        /// Can* flags depend: an estimate (plain or turbo) can be opened, printed, doubled, copied,
+        /// saved and exported; a group can be entered, edited and deleted; the row back up can
+        /// only be entered. New items, groups and pastes go into the folder shown, whatever row.
         /// </summary>
         protected override void UpdateButton(FileSystemItems type)
         {
+            bool estimate = type == FileSystemItems.Smeta || type == FileSystemItems.TurboEstimate;
+            bool group = type == FileSystemItems.Group;
+            CanEnter = group || type == FileSystemItems.Base || type == FileSystemItems.Back;
+            CanDelete = CanEdit = estimate || group;
+            CanDouble = CanPrintItem = CanViewItem = CanCopy = CanSave = CanExport = estimate;
+            CanCreateGroup = CanCreateItem = CanPaste = CanUnMarkAll = true;
         }
 
         public override void Execute(string command)
@@ -147,12 +171,14 @@ namespace BriveTix
 
         public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
         {
+            Open_Estimate(mode, id, false, currentParent, nam, im, whatEstimate);
         }
         /// <summary>
         /// Differs from the previous overload only by the explicit isTurbo argument.
         /// </summary>
         public void Open_Estimate(int mode, Guid id, bool isTurbo, Guid currentParent, String nam, Table_Template im, string whatEstimate)
         {
+            OnOpenDocument(id, EstimateSubType.Default, currentParent, mode, isTurbo, null);
         }
 
         /// <summary>
@@ -160,6 +186,7 @@ namespace BriveTix
         /// </summary>
         public void OpenAct(int mode, bool isTurbo, Guid idAct, Guid id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
         {
+            OnOpenDocument(id, EstimateSubType.Default, currentParent, mode, isTurbo, idAct);
         }
 
         /// <summary>
@@ -173,6 +200,7 @@ namespace BriveTix
         /// </summary>
         private void OnOpenDocument(Guid id, EstimateSubType subType, Guid folderId, int mode, bool isTurbo, Guid? idAct)
         {
+            OpenDocument?.Invoke(this, new LocalEstimateOpenEventArgs(id, subType, folderId, mode, isTurbo, idAct));
         }
     }
     /// <summary>
@@ -184,6 +212,13 @@ namespace BriveTix
         private CommonDialogsInterfaces.Composite.ICompositeEstimateControlCreator CompositeEstimateControlCreator { get; set; }
 
         protected override ICommonTreeFormOptionContainer OptionContainer { get; }
+
+        public TreeFormCompositeControl(ICommonTreeFormOptionContainer optionContainer,
+            CommonDialogsInterfaces.Composite.ICompositeEstimateControlCreator compositeEstimateControlCreator)
+        {
+            OptionContainer = optionContainer;
+            CompositeEstimateControlCreator = compositeEstimateControlCreator;
+        }
         protected override void Undo_Redo_Enabled_Event(object sender, Table_Row_EventArgs e)
         {
         }
@@ -225,19 +260,36 @@ namespace BriveTix
         public bool CanViewItem { get; private set; }
         public bool CanUnMarkAll { get; private set; }
 
+        /// <summary>
+        /// As the local control: the estimate rows carry the item commands, groups only edit and
+        /// delete.
+        /// </summary>
         protected override void UpdateButton(FileSystemItems type)
         {
+            bool estimate = type == FileSystemItems.Smeta || type == FileSystemItems.TurboEstimate;
+            CanDelete = CanEdit = estimate || type == FileSystemItems.Group;
+            CanDouble = CanPrintItem = CanViewItem = estimate;
+            CanCreateGroup = CanCreateItem = CanUnMarkAll = true;
         }
 
+        /// <summary>
+        /// The estimate opens as the control its creator builds (not read-only); when the creator
+        /// finds no way to open it, nothing is raised.
+        /// </summary>
         public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
         {
+            bool noWay;
+            Control control = CompositeEstimateControlCreator.CreateCompositeEstimateControl(id, currentParent, false, out noWay);
+            if (!noWay) OnOpenDocument(control);
         }
         public void Open_Estimate(int mode, Guid id, bool isTurbo, Guid currentParent, String nam, Table_Template im, string whatEstimate)
         {
+            Open_Estimate(mode, id, currentParent, nam, im, whatEstimate);
         }
 
         public void OpenAct(int mode, bool isTurbo, Guid idAct, Guid id, Guid currentParent, string nam, Table_Template im, string whatEstimate)
         {
+            Open_Estimate(mode, id, currentParent, nam, im, whatEstimate);
         }
 
         /// <summary>
@@ -247,6 +299,7 @@ namespace BriveTix
         public event EventHandler<ControlOpenEventArgs> OpenDocument;
         private void OnOpenDocument(Control control)
         {
+            OpenDocument?.Invoke(this, new ControlOpenEventArgs(control));
         }
     }
 }

@@ -13,5 +13,8 @@ namespace CaltabexCommonWpf
         protected static TextLoader TextLoader { get; } = new TextLoader();
 
         protected abstract Window ViewModelToWindow(object vm);
+
+        /// <summary>Shows the view model's window modally; what the window's ShowDialog returns.</summary>
+        public bool? ShowDialog(object vm) => ViewModelToWindow(vm).ShowDialog();
     }
 }

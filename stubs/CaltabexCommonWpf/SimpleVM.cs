@@ -11,5 +11,8 @@ namespace CaltabexCommonWpf.BaseViewModel
 
         /// <summary>Raises this view model's PropertyChanged: NotificationManager.OnPropertyChanged("").</summary>
         protected NotificationManager NotificationManager { get; }
+
+        /// <summary>Whether the view model's dialog has been answered.</summary>
+        public bool DialogReturned { get; set; }
     }
 }

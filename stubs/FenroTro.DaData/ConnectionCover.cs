@@ -54,7 +54,8 @@ namespace FenroTro.DaData
             return cmd;
         }
 
-        public IReaderCover GetReader(string sql) => new ReaderCover(Query(sql));
+        /// <summary>The rows of the SQL; a bare table name reads the whole table, as an ADO recordset opens one.</summary>
+        public IReaderCover GetReader(string sql) => new ReaderCover(Query(sql.Trim().IndexOf(' ') < 0 ? "SELECT * FROM " + sql : sql));
 
         public DataTable Query(string sql)
         {
@@ -114,6 +115,7 @@ namespace FenroTro.DaData
             try
             {
                 _rows = Query("SELECT " + field + " FROM " + table);
+                _rows.TableName = table;
                 return true;
             }
             catch (DbException)
@@ -124,10 +126,22 @@ namespace FenroTro.DaData
 
         public void BindViewTable(DataView view) => view.Table = _rows;
 
-        /// <summary>Estimate folders and records are 024's engine; their tables are not known here.</summary>
-        public int? TryGetFolder(Guid id) => throw new NotSupportedException();
+        /// <summary>
+        /// The number of the estimate folder with that id (table ESTIMATE_FOLDER: ID, FOLDER); null when there is none.
+        /// The program's own folder and record tables are not in the repository.
+        /// </summary>
+        public int? TryGetFolder(Guid id) => SimpleSelect("SELECT FOLDER FROM ESTIMATE_FOLDER WHERE ID = @id",
+            new Dictionary<string, object> { { "id", id } }, r => r.Read() && !r.IsDBNull(0) ? Convert.ToInt32(r[0]) : (int?)null);
 
-        public void InsertEstimateRecord(int? folder, string type, Dictionary<string, object> values) => throw new NotSupportedException();
+        /// <summary>Writes an estimate record into the table named by its type: the folder (column FOLDER) and the values by name.</summary>
+        public void InsertEstimateRecord(int? folder, string type, Dictionary<string, object> values)
+        {
+            var row = new Dictionary<string, object>(values) { ["FOLDER"] = folder }.ToList();
+            string sql = "INSERT INTO " + SqlDialect.Name(Type, type) + " (" + string.Join(", ", row.Select(v => SqlDialect.Name(Type, v.Key)))
+                + ") VALUES (" + string.Join(", ", row.Select((v, i) => "@v" + i)) + ")";
+            using (var cmd = Command(sql, row.Select((v, i) => new { v.Value, i }).ToDictionary(v => "v" + v.i, v => v.Value)))
+                LastAffectedRows = cmd.ExecuteNonQuery();
+        }
 
         /// <summary>
         /// Makes in the database what the description holds and it lacks: schemas, tables with their

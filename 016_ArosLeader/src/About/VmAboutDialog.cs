@@ -2,10 +2,9 @@ using System;
 using System.Windows.Input;
 using ArosProgram.Core;
 using SettingsInterfaces.Configurator;
-using SystemCommonLibrary.Logger;
 using CaltabexCommonWpf.BaseViewModel;
 using System.Diagnostics;
-using SprResLibrary.UI_Resources.WindowTitles;
+using ArosCommon.Commands;
 
 namespace ArosLeader.About
 {
@@ -18,6 +17,8 @@ namespace ArosLeader.About
         public VmAboutDialog(IConfiguratorSettingsList configuratorSettings)
         {
             _configuratorSettings = configuratorSettings;
+            GoToSiteCommand = new DelegateCommand(ExecuteGoToSiteCommandCommand);
+            GoToLicenseCommand = new DelegateCommand(ExecuteGoToLicenseCommand);
         }
 
         private IConfiguratorSettingsList ConfiguratorSettings
@@ -83,7 +84,7 @@ namespace ArosLeader.About
         {
             get
             {
-                return true;
+                return _configuratorSettings.DataBaseConnectionSettings.IsPortable.Value;
             }
         }
         public string UserName { get { return GlobalOptions.SystemProfile.UserName; } }
@@ -129,11 +130,11 @@ namespace ArosLeader.About
         {
             try
             {
-                Process.Start("");
+                Process.Start(Properties.Settings.Default.SiteAddress);
             }
             catch (Exception exception)
             {
-                Logger.WriteEx(exception);
+                Logger.ExceptionLogger.Write(exception);
             }
         }
 
@@ -147,11 +148,11 @@ namespace ArosLeader.About
         {
             try
             {
-                Process.Start("");
+                Process.Start(Properties.Settings.Default.LicenseAddress);
             }
             catch (Exception exception)
             {
-                Logger.WriteEx(exception);
+                Logger.ExceptionLogger.Write(exception);
             }
         }
     }

@@ -4,9 +4,7 @@
  * All four are internal to this assembly.
  */
 using System.Runtime.CompilerServices;
-using ArosLeader.Annotations;
 using ArosLeader.Properties;
-using xArosDialogs;
 
 namespace ArosLeader.Settings
 {

@@ -4,9 +4,9 @@
  * each summarising a group of report columns. Every column setter in a group stores its value and
  * then calls a private recompute method. That method reads the current column values and writes
  * the header's backing field: all true gives true, all false gives false, and any mix gives null.
- * It then raises a change notification for the header. Assigning a header also ends in that
- * recompute, so the header follows its columns, and ExecuteOkCommand runs the confirmation checks
- * in a fixed order, stopping at the first empty group.
+ * It then raises a change notification for the header. Assigning a header true or false sets its
+ * columns to that value and ends in the same recompute, so the header follows its columns, and
+ * ExecuteOkCommand runs the confirmation checks in a fixed order, stopping at the first empty group.
  */
 namespace ArosLeader.Settings
 {
@@ -90,16 +90,12 @@ namespace ArosLeader.Settings
         private bool _basicAndIndexesAverageDischargeWorkers = true;
 
         /// <summary>
-        /// Header initial values are set directly, not derived: the three BasicAndIndexes headers
-        /// start false and the resource header starts null, although all their columns start true.
-        /// They keep these values until a column or header setter runs a recompute; after any
-        /// BasicAndIndexes cost column is set, for example, BasicAndIndexesCostUnitAllTitle becomes
-        /// whatever the eight columns give.
+        /// Header initial values are set directly; like all their columns they start true.
         /// </summary>
-        private bool? _basicAndIndexesCostUnitAllTitle = false;
-        private bool? _basicAndIndexesEffotsWorkerTitle = false;
-        private bool? _basicAndIndexesEffotsMachinistTitle = false;
-        private bool? _resourceCostTitle = null;
+        private bool? _basicAndIndexesCostUnitAllTitle = true;
+        private bool? _basicAndIndexesEffotsWorkerTitle = true;
+        private bool? _basicAndIndexesEffotsMachinistTitle = true;
+        private bool? _resourceCostTitle = true;
 
         /// <summary>
         /// First of the six resource columns that SetResourceCostTitle reads; like the rest it
@@ -116,9 +112,9 @@ namespace ArosLeader.Settings
         private bool _resourceNote = true;
 
         /// <summary>
-        /// The Sua header, like the resource header, starts null until a recompute replaces it.
+        /// The Sua header, like the resource header, starts true as its columns do.
         /// </summary>
-        private bool? _suaEffotsWorkerTitle = null;
+        private bool? _suaEffotsWorkerTitle = true;
         private bool _suaVolumeByOne = true;
 
         private bool _suaCostUnit = true;
@@ -128,10 +124,10 @@ namespace ArosLeader.Settings
         private bool _suaExecutor = true;
         private bool _suaNote = true;
         /// <summary>
-        /// Act headers start null; ActTitle covers seven Act columns and ResteTitle three of them.
+        /// Act headers start true; ActTitle covers seven Act columns and ResteTitle three of them.
         /// </summary>
-        private bool? _actTitle = null;
-        private bool? _resteTitle = null;
+        private bool? _actTitle = true;
+        private bool? _resteTitle = true;
 
         private bool _actEstimateCostUnit = true;
         private bool _actPercent = true;
@@ -300,24 +296,42 @@ namespace ArosLeader.Settings
         public bool UseClassicToggleSwitch { get; set; }
         #region Выбор таблицы расходов
         /// <summary>
-        /// Assigning the header does not push the value down to the columns: the setter stores it
-        /// and then recomputes from the eight cost columns, which overwrites it. For example, with
-        /// all eight columns true, assigning false leaves the header true again and raises the
-        /// notification, so a bound checkbox is told to show true.
+        /// Assigning true or false sets the eight cost columns to it (their setters also refresh the
+        /// effort headers) and tells the view that every value may have changed; the recompute
+        /// then derives the header from the columns, so assigning null changes nothing.
         /// </summary>
         public bool? BasicAndIndexesCostUnitAllTitle
         {
             get { return this._basicAndIndexesCostUnitAllTitle; }//Цену за ед. из всех расходов
-            set { this._basicAndIndexesCostUnitAllTitle = value; this.SetBasicAndIndexesCostUnitAllTitle(); } 
+            set
+            {
+                this._basicAndIndexesCostUnitAllTitle = value;
+                if (value.HasValue)
+                {
+                    BasicAndIndexesCostUnitSalaryWorker = BasicAndIndexesCostUnitMachine = BasicAndIndexesCostUnitSalaryMachinist = BasicAndIndexesCostUnitMaterial =
+                        BasicAndIndexesCostUnitEffotsWorker = BasicAndIndexesCostAllEffotsWorker = BasicAndIndexesCostUnitEffotsMachinist = BasicAndIndexesCostAllEffotsMachinist = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetBasicAndIndexesCostUnitAllTitle();
+            }
         }
 
         /// <summary>
-        /// Same store-then-recompute behaviour, over the two worker effort columns.
+        /// Same push-down and recompute, over the two worker effort columns.
         /// </summary>
         public bool? BasicAndIndexesEffotsWorkerTitle//Затраты труда рабочих
         {
             get { return this._basicAndIndexesEffotsWorkerTitle; }
-            set { this._basicAndIndexesEffotsWorkerTitle = value; this.SetBasicAndIndexesEffotsWorkerTitle(); }
+            set
+            {
+                this._basicAndIndexesEffotsWorkerTitle = value;
+                if (value.HasValue)
+                {
+                    BasicAndIndexesCostUnitEffotsWorker = BasicAndIndexesCostAllEffotsWorker = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetBasicAndIndexesEffotsWorkerTitle();
+            }
         }
 
         /// <summary>
@@ -326,7 +340,16 @@ namespace ArosLeader.Settings
         public bool? BasicAndIndexesEffotsMachinistTitle//Затраты труда машинистов 
         {
             get { return this._basicAndIndexesEffotsMachinistTitle; }
-            set { this._basicAndIndexesEffotsMachinistTitle = value; this.SetBasicAndIndexesEffotsMachinistTitle(); }
+            set
+            {
+                this._basicAndIndexesEffotsMachinistTitle = value;
+                if (value.HasValue)
+                {
+                    BasicAndIndexesCostUnitEffotsMachinist = BasicAndIndexesCostAllEffotsMachinist = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetBasicAndIndexesEffotsMachinistTitle();
+            }
         }
 
         /// <summary>
@@ -509,9 +532,8 @@ namespace ArosLeader.Settings
         #region Выбор таблицы РĮĮ
         /// <summary>
         /// Derives the resource header from six columns, including ResourceExecutor and
-        /// ResourceNote. Only the setters for volume, average discharge and the two basic cost
-        /// columns call this method, so changes to Executor or Note show in the header at the next
-        /// recompute. Example: all six true except ResourceNote false gives null.
+        /// ResourceNote; every one of their setters calls it. Example: all six true except
+        /// ResourceNote false gives null.
         /// </summary>
         private void SetResourceCostTitle()//вверху Цену за единицу из всех расходов
         {
@@ -546,13 +568,22 @@ namespace ArosLeader.Settings
         }
         
         /// <summary>
-        /// As with the other headers, the assigned value is replaced by the one derived from the
-        /// columns.
+        /// As with the other headers, true or false is pushed down to the six columns before the
+        /// header is derived from them again.
         /// </summary>
         public bool? ResourceCostTitle//вверху Цену за единицу из всех расходов
         {
             get { return this._resourceCostTitle; }
-            set { this._resourceCostTitle = value; this.SetResourceCostTitle(); }
+            set
+            {
+                this._resourceCostTitle = value;
+                if (value.HasValue)
+                {
+                    ResourceVolumeByOne = ResourceAverageDischargeWorkers = ResourceBasicCostUnit = ResourceBasicCostAll = ResourceExecutor = ResourceNote = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetResourceCostTitle();
+            }
         }
 
         public bool ResourceVolumeByOne//Объем на 1
@@ -581,19 +612,19 @@ namespace ArosLeader.Settings
         }
 
         /// <summary>
-        /// This setter does not call SetResourceCostTitle, although that method reads this column.
+        /// SetResourceCostTitle reads this column, so its setter recomputes the header too.
         /// </summary>
         public bool ResourceExecutor
         {
             get { return this._resourceExecutor; }
-            set { this._resourceExecutor = value; }
+            set { this._resourceExecutor = value; SetResourceCostTitle(); }
         }
 
 
         public bool ResourceNote
         {
             get { return this._resourceNote; }
-            set { this._resourceNote = value; }
+            set { this._resourceNote = value; SetResourceCostTitle(); }
         }
 
         #endregion
@@ -601,8 +632,8 @@ namespace ArosLeader.Settings
         #region Выбор таблицы СУѰ
         /// <summary>
         /// Derives the Sua header from six columns, including SuaExecutor and SuaNote, with the
-        /// same all-false, all-true, otherwise-null rule. As in the resource table, only the first
-        /// four column setters call it. Example: SuaCostUnit true and the rest false gives null.
+        /// same all-false, all-true, otherwise-null rule. As in the resource table, all six column
+        /// setters call it. Example: SuaCostUnit true and the rest false gives null.
         /// </summary>
         private void SetSuaEffotsWorkerTitle()//вверху Цену за единицу из всех расходов
         {
@@ -637,12 +668,21 @@ namespace ArosLeader.Settings
         }
         
         /// <summary>
-        /// An assigned value is replaced by the one derived from the six Sua columns.
+        /// True or false is pushed down to the six Sua columns, then the header is derived again.
         /// </summary>
         public bool? SuaEffotsWorkerTitle//вверху Цену за единицу из всех расходов
         {
             get { return this._suaEffotsWorkerTitle; }
-            set { this._suaEffotsWorkerTitle = value; this.SetSuaEffotsWorkerTitle(); }
+            set
+            {
+                this._suaEffotsWorkerTitle = value;
+                if (value.HasValue)
+                {
+                    SuaVolumeByOne = SuaCostUnit = SuaCostUnitEffotsWorker = SuaCostAllEffotsWorker = SuaExecutor = SuaNote = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetSuaEffotsWorkerTitle();
+            }
         }
 
         public bool SuaVolumeByOne//Объем на 1
@@ -669,19 +709,19 @@ namespace ArosLeader.Settings
         }
 
         /// <summary>
-        /// Not wired to the header recompute, though SetSuaEffotsWorkerTitle reads it.
+        /// SetSuaEffotsWorkerTitle reads it, so its setter recomputes the header.
         /// </summary>
         public bool SuaExecutor
         {
             get { return this._suaExecutor; }
-            set { this._suaExecutor = value; }
+            set { this._suaExecutor = value; SetSuaEffotsWorkerTitle(); }
         }
 
 
         public bool SuaNote
         {
             get { return this._suaNote; }
-            set { this._suaNote = value; }
+            set { this._suaNote = value; SetSuaEffotsWorkerTitle(); }
         }
 
         #endregion
@@ -756,17 +796,36 @@ namespace ArosLeader.Settings
         }
 
         /// <summary>
-        /// Both Act header setters drop the assigned value in favour of the derived one.
+        /// Both Act header setters push true or false down to their columns (whose setters refresh
+        /// both headers), then derive their own value again.
         /// </summary>
         public bool? ActTitle//вверху Цену за единицу из всех расходов
         {
             get { return this._actTitle; }
-            set { this._actTitle = value; this.SetActTitle(); }
+            set
+            {
+                this._actTitle = value;
+                if (value.HasValue)
+                {
+                    ActCostUnit = ActResteVolume = ActResteCost = ActCostUnitEffotsWorker = ActCostUnitEffotsMachinist = ActExecutor = ActNote = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetActTitle();
+            }
         }
         public bool? ResteTitle//вверху Цену за единицу из всех расходов
         {
             get { return this._resteTitle; }
-            set { this._resteTitle = value; this.SetResteTitle(); }
+            set
+            {
+                this._resteTitle = value;
+                if (value.HasValue)
+                {
+                    ActCostUnit = ActResteVolume = ActResteCost = value.Value;
+                    OnPropertyChanged(string.Empty);
+                }
+                this.SetResteTitle();
+            }
         }
 
         /// <summary>
@@ -815,19 +874,18 @@ namespace ArosLeader.Settings
         }
 
         /// <summary>
-        /// Like the other Executor and Note setters, this one runs no recompute even though
-        /// SetActTitle reads it.
+        /// SetActTitle reads it (ResteTitle does not), so its setter recomputes ActTitle.
         /// </summary>
         public bool ActExecutor
         {
             get { return this._actExecutor; }
-            set { this._actExecutor = value; }
+            set { this._actExecutor = value; SetActTitle(); }
         }
 
         public bool ActNote
         {
             get { return this._actNote; }
-            set { this._actNote = value; }
+            set { this._actNote = value; SetActTitle(); }
         }
 
         #endregion

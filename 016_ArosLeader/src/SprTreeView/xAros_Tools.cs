@@ -1,21 +1,17 @@
 /*
  * Reloads a directory shown as a tree beside a grid and tries to keep the tree selection.
- * DoUpdateData remembers the Guid in the selected node's Tag and calls Refresh, which queries
- * through the connection, rebinds the view and rebuilds the tree with FillTree. If Find locates
- * the remembered Guid afterwards, FillTree runs again.
+ * DoUpdateData remembers the Guid in the selected node's Tag (or the changed record's, when it is
+ * one of that node's children) and calls Refresh, which queries through the connection, rebinds
+ * the view and rebuilds the tree with FillTree. If Find locates and selects the remembered Guid
+ * afterwards, FillTree runs again.
  */
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using ArosLeader.SprView;
-using FenroTro.ArosLeader;
-using FenroTro.Configurator;
 using FenroTro.DaData;
-using FenroTro.DaLogger;
 using ArosLeader.Properties;
-using ArosLeader.SprView.Dialogs;
-using Garlevan.Utils;
 
 namespace ArosLeader.SprTreeView
 {
@@ -36,11 +32,13 @@ namespace ArosLeader.SprTreeView
             {
                 nodeId = ( Guid ) selectedNode.Tag;
 
+                // When the node the user is on holds the changed record, that record is the one
+                // selected again after the reload.
                 for ( int i = 0 ; i < selectedNode.Nodes.Count ; i++ )
                 {
                     if ( ( Guid ) selectedNode.Nodes[ i ].Tag == id )
                     {
-                        selectedNode = selectedNode.Nodes[ i ];
+                        nodeId = id;
                         break;
                     }
                 }

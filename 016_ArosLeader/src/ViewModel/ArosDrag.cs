@@ -1,8 +1,9 @@
 /*
- * Holds the state of one drag or copy operation: a list of drag objects, an integer id, and an
+ * Holds the state of one drag or copy operation: a list of drag objects, a drag handle, and an
  * ArrayList of copied items with a type string. The getters return the live collections, so
  * anything a caller adds or clears is seen by every other holder of this instance.
  */
+using System;
 using System.Collections.Generic;
 using System.Collections;
 using ArosCommon;
@@ -17,7 +18,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Stays 0 until SetDragGuid is called.
         /// </summary>
-        private int _id = 0;
+        private IntPtr _id = IntPtr.Zero;
         private string _xAros_CopyArrayType;
 
         #region ICaltabexDragable Members
@@ -37,26 +38,36 @@ namespace ArosLeader.ViewModel
             _dragArray.Clear();
         }
 
-        public void SetDragGuid(int id)
+        public void SetDragGuid(IntPtr id)
         {
             _id = id;
         }
 
-        public int xAros_GetDragGuid()
+        public IntPtr xCaltabex_GetDragGuid()
         {
             return _id;
         }
 
-        public string xAros_CopyArrayType
+        public string xCaltabex_CopyArrayType
         {
             get { return _xAros_CopyArrayType; }
             set { _xAros_CopyArrayType = value; }
         }
 
-        public ArrayList xAros_CopyArray
+        public ArrayList xCaltabex_CopyArray
         {
             get { return _copyArray; }
         }
+
+        /// <summary>
+        /// The buffer has no settings panel of its own: unchecked, and the height it is given.
+        /// </summary>
+        public System.Windows.Forms.CheckState CheckState
+        {
+            get { return System.Windows.Forms.CheckState.Unchecked; }
+        }
+
+        public int CurrentHeight { get; set; }
         #endregion
 
 

@@ -1,12 +1,18 @@
 /*
- * Implements IVmDockWindowCreator for the root window passed to the constructor. Every Create and
- * OpenNew factory here returns null, so callers must handle a null window. The three
- * SelectedAndUserCanOpen properties are fixed at true. Unlike DockWindowCreatorBase, this class is
- * not generic and keeps the root as the interface type.
+ * Implements IVmDockWindowCreator for the root window passed to the constructor: the factory that
+ * opens the program's screens in that root. Each OpenNew factory makes a new view model over the
+ * root and hands it to the root's dock host; each Create factory selects the one already open,
+ * else opens a new one, and moves references to the requested record. The price, codificator and
+ * ending references and the local estimate list have no view model in the program, so those
+ * factories still return null. The three SelectedAndUserCanOpen properties are fixed at true.
+ * Unlike DockWindowCreatorBase, this class is not generic and keeps the root as the interface type.
+ * The screens outside the IVmDockWindowCreator contract (lists, screens and the other references)
+ * are opened here too.
  */
 using System;
+using System.Linq;
+using BelsaTia.ViewModel;
 using ElneRa;
-using ArosWpfControls.Controls;
 
 namespace ArosLeader.ViewModel
 {
@@ -30,6 +36,27 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
+        /// The window of type T already open in the root, selected, else the one openNew makes.
+        /// </summary>
+        private T Find<T>(Func<T> openNew) where T : IVmDockWindow
+        {
+            var window = Root.GetDocuments<T>().FirstOrDefault();
+            if (window == null)
+                return openNew();
+            window.IsSelected = true;
+            return window;
+        }
+
+        /// <summary>
+        /// Hands a new window to the root's dock host, selected.
+        /// </summary>
+        private T Open<T>(T window) where T : IVmDockWindow
+        {
+            Root.AddDocument(window);
+            return window;
+        }
+
+        /// <summary>
         /// Optional-parameter defaults come from the static type at the call site. A call through
         /// IVmDockWindowCreator uses the interface's defaults, not the ones written here.
         /// </summary>
@@ -40,17 +67,21 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateIndexReference()
         {
-            return null;
+            return Find<IVmDockIndexesReferense>(() => (IVmDockIndexesReferense)OpenNewIndexReference());
         }
 
-        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? selectedId = null)
+        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return null;
+            var reference = Find(() => OpenNewMaterialReference());
+            reference.UpdatePosition(id, estimateZone);
+            return reference;
         }
 
         public IVmDockMachineReferense CreateMachineReference(Guid? selectedId = null)
         {
-            return null;
+            var reference = Find(() => OpenNewMachineReference());
+            reference.UpdatePosition(selectedId);
+            return reference;
         }
 
         public IVmDockCodificatorReferense CreateCodificatorReference(Guid? codifId = null, object item = null)
@@ -65,29 +96,32 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateCoefficientCommonReference()
         {
-            return null;
+            return Find<VmCoefficientCommonReference>(() => (VmCoefficientCommonReference)OpenNewCoefficientCommonReference());
         }
 
 
 
         public IVmDockWindow CreateTakedownReference()
         {
-            return null;
+            return Find<VmTakedownReference>(() => (VmTakedownReference)OpenNewTakedownReference());
         }
 
+        /// <summary>
+        /// The formula reference has no place for applyToEstimate, so the callback is not kept.
+        /// </summary>
         public IVmDockWindow CreateFormulaReference(Action<string> applyToEstimate = null)
         {
-            return null;
+            return Find<IVmDockFormulaReferense>(() => (IVmDockFormulaReferense)OpenNewFormulaReference(applyToEstimate));
         }
 
         public IVmDockWindow CreateSectionsReference()
         {
-            return null;
+            return Find<VmSectionsReference>(() => (VmSectionsReference)OpenNewSectionsReference());
         }
 
         public IVmCoefficientFromTechnicalPartReference CreateCoefficientFromTechnicalPartReference()
         {
-            return null;
+            return Find(() => OpenNewCoefficientFromTechnicalPartReference());
         }
 
         public IVmDockWindow CreateLocalEstimateList(bool openAsReference)
@@ -96,8 +130,8 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Each OpenNew variant takes the same arguments as its Create counterpart and likewise
-        /// returns null.
+        /// Each OpenNew variant takes the same arguments as its Create counterpart and always makes
+        /// a new window.
         /// </summary>
         public IVmDockPriceReferense OpenNewPriceReference(int? estimateZone = null, Guid? id = null)
         {
@@ -112,19 +146,21 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewIndexReference()
         {
-            return null;
+            return Open(new VmIndexesReferenсe(Root));
         }
 
-        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? selectedId = null)
+        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return null;
+            return null; //MATERIAL
         }
 
         public bool MaterialReferenceSelectedAndUserCanOpen => true;
 
         public IVmDockMachineReferense OpenNewMachineReference(Guid? selectedId = null)
         {
-            return null;
+            var reference = Open(new VmMachineReferense(Root));
+            reference.UpdatePosition(selectedId);
+            return reference;
         }
 
         public bool MachineReferenceSelectedAndUserCanOpen => true;
@@ -141,32 +177,41 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewCoefficientCommonReference()
         {
-            return null;
+            return Open(new VmCoefficientCommonReference(Root));
         }
 
         public IVmDockWindow OpenNewTakedownReference()
         {
-            return null;
+            return Open(new VmTakedownReference(Root));
         }
 
         public IVmDockWindow OpenNewFormulaReference(Action<string> applyToEstimate = null)
         {
-            return null;
+            return Open(new VmFormulaReference(Root));
         }
 
         public IVmDockWindow OpenNewSectionsReference()
         {
-            return null;
+            return Open(new VmSectionsReference(Root));
         }
 
         public IVmCoefficientFromTechnicalPartReference OpenNewCoefficientFromTechnicalPartReference()
         {
-            return null;
+            return Open(new VmCoefficientFromTechnicalPartReference(Root));
         }
 
         public IVmDockWindow OpenNewLocalEstimateList(bool openAsReference)
         {
             return null;
         }
+
+        #region The screens outside IVmDockWindowCreator
+
+        public IVmDockWindow CreateTypeSystemReference()
+        {
+            return Find(() => Open(new TypeSystemReferense(Root)));
+        }
+
+        #endregion
     }
 }

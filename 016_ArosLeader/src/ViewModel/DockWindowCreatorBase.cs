@@ -1,12 +1,14 @@
 /*
  * Abstract base for IVmDockWindowCreator implementations bound to a concrete root type T. Derived
- * classes supply every Create and OpenNew factory except CreateIndexReference, which is fixed here
- * and returns null. They get Root typed as T without casting. The three SelectedAndUserCanOpen
- * properties are non-virtual and always true.
+ * classes supply every Create and OpenNew factory except CreateIndexReference, which is fixed here:
+ * it selects the index reference already open in the root, else opens a new one through
+ * OpenNewIndexReference. They get Root typed as T without casting. The three
+ * SelectedAndUserCanOpen properties are non-virtual and always true.
  */
 using System;
+using System.Linq;
+using BelsaTia.ViewModel;
 using ElneRa;
-using ArosWpfControls.Controls;
 
 namespace ArosLeader.ViewModel
 {
@@ -18,12 +20,16 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateIndexReference()
         {
-            return null;
+            var reference = Root.GetDocuments<IVmDockIndexesReferense>().FirstOrDefault();
+            if (reference == null)
+                return OpenNewIndexReference();
+            reference.IsSelected = true;
+            return reference;
         }
 
         /// <summary>
-        /// The parameter here is named id, so a named argument through this base type must use id.
-        /// DockWindowCreator names the same parameter selectedId.
+        /// The parameter here is named id, as in IVmDockWindowCreator and DockWindowCreator, so a
+        /// named argument works through any of them.
         /// </summary>
         public abstract IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null);
 

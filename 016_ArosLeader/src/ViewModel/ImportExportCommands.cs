@@ -2,26 +2,15 @@
  * Groups the import and export commands that a local estimate exposes for common references,
  * indexes, codificators, NrAndSp, Inform, formulas and technical-part charges. Each command is an
  * ICommand property with a private setter, and most have a private CanExecute and Execute pair.
- * The constructor assigns nothing, so every command property stays null unless code inside this
- * class sets it. Every CanExecute method returns true, and every Execute method has an empty body,
- * so running a handler changes no state.
+ * The constructor keeps the root and makes every command. Every CanExecute method returns true,
+ * and every Execute method has an empty body, so running a handler changes no state.
  */
 using System.Windows;
 using System.Windows.Input;
 using CaltabexCommonWpf.BaseViewModel;
-using ArosData.Model.User;
-using ArosData.Model.User.Enums;
-using DanetCodificator;
-using DatabaseContent;
+using CaltabexCommonWpf.Commands;
 using BrisaZo;
-using DefaultVedomostControls.CustomDocuments.Forms.StimulCoefficients;
-using VisibilityEstate;
-using XArosTemplateGenerator;
-using BrisaZo.TrafficMarks;
-using ArosLeader.ViewModel.TrafficMarks;
 using ElneRa;
-using CreatingReports.Forms;
-using XArosTemplateGenerator.ArosLeaderAssemblyTemplateConstructor;
 
 namespace ArosLeader.ViewModel
 {
@@ -36,6 +25,15 @@ namespace ArosLeader.ViewModel
         /// </summary>
         public ImportExportCommands(IVmDockRootWindow root)
         {
+            Root = root;
+            ImportIndexesCommand = new BaseCommand(ExecuteImportIndexesCommand, CanExecuteImportIndexesCommand);
+            ImportCodificatorCommand = new BaseCommand(ExecuteImportCodificatorCommand, CanExecuteImportCodificatorCommand);
+            ImportNrAndSpCommand = new BaseCommand(ExecuteImportNrAndSpCommand, () => true);
+            ImportInformCommand = new BaseCommand(ExecuteImportInformCommand, () => true);
+            ImportCommonReferencesCommand = new BaseCommand(ExecuteImportCommonReferencesCommand, CanExecuteImportCommonReferencesCommand);
+            ImportFormulaReferenceCommand = new BaseCommand(ExecuteImportFormulaReferenceCommand, CanExecuteImportFormulaReferenceCommand);
+            ImportTehPartCharges = new BaseCommand(ExecuteImportTehPartCharges, CanExecuteImportTehPartCharges);
+            ExportCommonReferencesCommand = new BaseCommand(ExecuteExportCommonReferencesCommand, CanExecuteExportCommonReferencesCommand);
         }
         #endregion
         #region properties
@@ -48,7 +46,7 @@ namespace ArosLeader.ViewModel
         {
             get
             {
-                return default;
+                return _root;
             }
             set
             {

@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using ArosCommon;
+using BelsaTia.ViewModel;
 using ElneRa;
 
 namespace ArosLeader.ViewModel

@@ -1,14 +1,14 @@
 /*
- * Groups a DispatcherTimer field, a connection field and a tick handler behind Start and Stop
- * entry points. The constructor, Start, Stop and TimerOnTick do nothing, and BeOrNotToBe always
- * returns true.
+ * Checks the licence once a minute while the main docking host lives. The check passes only when
+ * the program is not a demo (ArosProgramRight, which stays a demo while no key is found); at the
+ * first failed check the timer stops and the user is told that the program runs as a demo.
  */
 using System;
 using System.Windows.Threading;
-using ArosCommon.Data;
 using ElneRa;
-using MahApps.Metro.Controls.Dialogs;
+using System.Windows;
 using Xceed.Wpf.AvalonDock.Layout;
+using ZalviRix;
 
 namespace ArosLeader.ViewModel
 {
@@ -19,23 +19,31 @@ namespace ArosLeader.ViewModel
 
         public LicenceTimer(MainDockWindow mainDockWindow)
         {
+            _timer = new DispatcherTimer { Interval = TimeSpan.FromMinutes(1) };
+            _timer.Tick += TimerOnTick;
         }
 
         public void Start()
         {
+            _timer.Start();
         }
 
         public void Stop()
         {
+            _timer.Stop();
         }
 
         private void TimerOnTick(object sender, EventArgs eventArgs)
         {
+            if (BeOrNotToBe())
+                return;
+            Stop();
+            MessageBox.Show(@"Ключ защиты не найден. Программа работает в демонстрационном режиме.", @"Лицензия");
         }
         
         private bool BeOrNotToBe()
         {
-            return true;
+            return !ArosProgramRight.GetArosRight().IsDemo;
         }
     }
 }

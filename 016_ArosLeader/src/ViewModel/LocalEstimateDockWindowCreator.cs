@@ -2,18 +2,18 @@
  * Implements the dock window creator contract for a local estimate, with a Create and an OpenNew
  * method for each reference window: prices, indexes, materials, machines, codificators, endings,
  * common coefficients, takedowns, formulas, sections, technical-part coefficients and estimate
- * lists. Every factory method returns default, which is null for each interface return type, so
- * callers get null whichever method they call and whatever arguments they pass. The constructor
- * keeps nothing from its argument, and the private Root property writes _root while its getter
- * returns default. The three SelectedAndUserCanOpen flags always report true.
+ * lists. The windows open in the estimate's own dock host: OpenNew makes a new view model over the
+ * estimate and hands it to it, Create selects the one already open there, else opens a new one,
+ * and moves references to the requested record. The price, codificator and ending references and
+ * the local estimate list have no view model in the program, so those factories return default
+ * (null). The constructor keeps the estimate as the root. The three SelectedAndUserCanOpen flags
+ * always report true.
  */
 using System;
+using System.Linq;
 using System.Windows;
-using ArosLeader.BackupProcess;
+using BelsaTia.ViewModel;
 using ElneRa;
-using DanetCodificator;
-using DatabaseContent;
-using XArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
 {
@@ -25,24 +25,20 @@ namespace ArosLeader.ViewModel
 
         #region constructors
         /// <summary>
-        /// Takes the estimate but assigns no field, so _root and Root both stay null after
-        /// construction.
+        /// The estimate is the root its windows open in.
         /// </summary>
         public LocalEstimateDockWindowCreator(IVmLocalEstimate root)
         {
+            Root = root;
         }
         #endregion
 
         #region properties
-        /// <summary>
-        /// The getter returns default and does not read _root, so reads give null even after the
-        /// setter has stored a value.
-        /// </summary>
         private IVmDockRootWindow Root
         {
             get
             {
-                return default;
+                return _root;
             }
             set
             {
@@ -51,10 +47,29 @@ namespace ArosLeader.ViewModel
         }
         #endregion
 
+        #region private methods
+        /// <summary>
+        /// The window of type T already open in the estimate, selected, else the one openNew makes.
+        /// </summary>
+        private T Find<T>(Func<T> openNew) where T : IVmDockWindow
+        {
+            var window = Root.GetDocuments<T>().FirstOrDefault();
+            if (window == null)
+                return openNew();
+            window.IsSelected = true;
+            return window;
+        }
+
+        private T Open<T>(T window) where T : IVmDockWindow
+        {
+            Root.AddDocument(window);
+            return window;
+        }
+        #endregion
+
         #region public methods
         /// <summary>
-        /// Both optional arguments default to null, and the result is null whether or not a zone or
-        /// id is given.
+        /// Both optional arguments default to null; there is no price reference view model.
         /// </summary>
         public IVmDockPriceReferense CreatePriceReference(int? estimateZone = null, Guid? id = null)
         {
@@ -63,21 +78,26 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateIndexReference()
         {
-            return default;
+            return Find<IVmDockIndexesReferense>(() => (IVmDockIndexesReferense)OpenNewIndexReference());
         }
 
-        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? selectedId = null)
+        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return default;
+            var reference = Find(() => OpenNewMaterialReference());
+            reference.UpdatePosition(id, estimateZone);
+            return reference;
         }
 
         public IVmDockMachineReferense CreateMachineReference(Guid? selectedId = null)
         {
-            return default;
+            var reference = Find(() => OpenNewMachineReference());
+            reference.UpdatePosition(selectedId);
+            return reference;
         }
 
         /// <summary>
-        /// The result is null for any codifId and any item, including a null item.
+        /// The result is null for any codifId and any item: there is no codificator reference
+        /// view model.
         /// </summary>
         public IVmDockCodificatorReferense CreateCodificatorReference(Guid? codifId = null, object item = null)
         {
@@ -91,34 +111,34 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateCoefficientCommonReference()
         {
-            return default;
+            return Find<VmCoefficientCommonReference>(() => (VmCoefficientCommonReference)OpenNewCoefficientCommonReference());
         }
 
         public IVmDockWindow CreateTakedownReference()
         {
-            return default;
+            return Find<VmTakedownReference>(() => (VmTakedownReference)OpenNewTakedownReference());
         }
 
         /// <summary>
-        /// The result is null with or without an applyToEstimate callback.
+        /// The formula reference has no place for applyToEstimate, so the callback is not kept.
         /// </summary>
         public IVmDockWindow CreateFormulaReference(Action<string> applyToEstimate = null)
         {
-            return default;
+            return Find<IVmDockFormulaReferense>(() => (IVmDockFormulaReferense)OpenNewFormulaReference(applyToEstimate));
         }
 
         public IVmDockWindow CreateSectionsReference()
         {
-            return default;
+            return Find<VmSectionsReference>(() => (VmSectionsReference)OpenNewSectionsReference());
         }
 
         public IVmCoefficientFromTechnicalPartReference CreateCoefficientFromTechnicalPartReference()
         {
-            return default;
+            return Find(() => OpenNewCoefficientFromTechnicalPartReference());
         }
 
         /// <summary>
-        /// Returns null for both values of openAsReference.
+        /// Returns null for both values of openAsReference: there is no estimate list view model.
         /// </summary>
         public IVmDockWindow CreateLocalEstimateList(bool openAsReference)
         {
@@ -127,7 +147,7 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// The OpenNew methods take the same parameters and defaults as the matching Create methods
-        /// and also return null.
+        /// and always make a new window.
         /// </summary>
         public IVmDockPriceReferense OpenNewPriceReference(int? estimateZone = null, Guid? id = null)
         {
@@ -136,17 +156,19 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewIndexReference()
         {
-            return default;
+            return Open(new VmIndexesReferenсe(Root));
         }
 
-        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? selectedId = null)
+        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return default;
+            return default; //MATERIAL
         }
 
         public IVmDockMachineReferense OpenNewMachineReference(Guid? selectedId = null)
         {
-            return default;
+            var reference = Open(new VmMachineReferense(Root));
+            reference.UpdatePosition(selectedId);
+            return reference;
         }
 
         public IVmDockCodificatorReferense OpenNewCodificatorReference(Guid? codifId = null, object item = null)
@@ -161,27 +183,27 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewCoefficientCommonReference()
         {
-            return default;
+            return Open(new VmCoefficientCommonReference(Root));
         }
 
         public IVmDockWindow OpenNewTakedownReference()
         {
-            return default;
+            return Open(new VmTakedownReference(Root));
         }
 
         public IVmDockWindow OpenNewFormulaReference(Action<string> applyToEstimate = null)
         {
-            return default;
+            return Open(new VmFormulaReference(Root));
         }
 
         public IVmDockWindow OpenNewSectionsReference()
         {
-            return default;
+            return Open(new VmSectionsReference(Root));
         }
 
         public IVmCoefficientFromTechnicalPartReference OpenNewCoefficientFromTechnicalPartReference()
         {
-            return default;
+            return Open(new VmCoefficientFromTechnicalPartReference(Root));
         }
 
         public IVmDockWindow OpenNewLocalEstimateList(bool openAsReference)

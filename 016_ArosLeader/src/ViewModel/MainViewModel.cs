@@ -1,28 +1,197 @@
 /*
- * The main window's view model: it sets up the docking host over the window's DockingManager and,
- * when disposed, closes the documents still open in it.
+ * The main window's view model and the program's dock root (IVmDockRootWindow): it sets up the
+ * docking host over the window's DockingManager, keeps the docked screens in its
+ * DockManagerViewModel and shows each one as a document of the DockingManager (its ToolTip holds
+ * the screen, which MainDockWindow reads), holds the drag buffer that every reference shares, and
+ * opens the screens through its dock window creator; the Open commands are the main window's way
+ * in. When disposed, it closes the screens and the documents still open in the DockingManager.
  */
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
+using ArosCommon;
+using ArosCommon.Commands;
+using ArosCore.Interfaces.Records;
+using BelsaTia.ViewModel;
+using ElneRa;
+using ElneRa.Interfaces;
 using Xceed.Wpf.AvalonDock;
 using Xceed.Wpf.AvalonDock.Layout;
+using ZalviRix;
 
 namespace ArosLeader.ViewModel
 {
-    public class MainViewModel : IDisposable
+    public class MainViewModel : IVmDockRootWindow, IDisposable
     {
         private readonly DockingManager _dockingManager;
+        private readonly DockManagerViewModel _dockManagerViewModel;
+        private readonly DockWindowCreator _dockWindowCreator;
+        private readonly ArosDrag _dragBuffer = new ArosDrag();
 
         public MainViewModel(DockingManager dockingManager)
         {
             _dockingManager = dockingManager;
             DockWindow = new MainDockWindow(dockingManager);
+            _dockManagerViewModel = new DockManagerViewModel(dockingManager);
+            _dockWindowCreator = new DockWindowCreator(this);
+            ImportExportCommands = new ImportExportCommands(this);
+
+            OpenIndexReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateIndexReference());
+            OpenMaterialReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateMaterialReference());
+            OpenMachineReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateMachineReference());
+            OpenCoefficientCommonReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateCoefficientCommonReference());
+            OpenCoefficientFromTechnicalPartReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateCoefficientFromTechnicalPartReference());
+            OpenTakedownReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateTakedownReference());
+            OpenFormulaReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateFormulaReference());
+            OpenSectionsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateSectionsReference());
+            OpenTypeSystemReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateTypeSystemReference());
         }
 
         public MainDockWindow DockWindow { get; private set; }
 
+        /// <summary>
+        /// The import and export commands of the common references.
+        /// </summary>
+        public ImportExportCommands ImportExportCommands { get; private set; }
+
+        #region Open commands
+
+        public ICommand OpenIndexReferenceCommand { get; private set; }
+        public ICommand OpenMaterialReferenceCommand { get; private set; }
+        public ICommand OpenMachineReferenceCommand { get; private set; }
+        public ICommand OpenCoefficientCommonReferenceCommand { get; private set; }
+        public ICommand OpenCoefficientFromTechnicalPartReferenceCommand { get; private set; }
+        public ICommand OpenTakedownReferenceCommand { get; private set; }
+        public ICommand OpenFormulaReferenceCommand { get; private set; }
+        public ICommand OpenSectionsReferenceCommand { get; private set; }
+        public ICommand OpenTypeSystemReferenceCommand { get; private set; }
+
+        #endregion
+
+        #region IVmDockRootWindow
+
+        /// <summary>
+        /// The main window is the top root.
+        /// </summary>
+        public IVmDockRootWindow Parent
+        {
+            get { return null; }
+        }
+
+        public ICaltabexDragable DragBuffer
+        {
+            get { return _dragBuffer; }
+        }
+
+        /// <summary>
+        /// Lists the screen and shows it as a document; when the screen closes, so does its
+        /// document.
+        /// </summary>
+        public void AddDocument(IVmDockWindow dockWindow, bool isSelected = true)
+        {
+            _dockManagerViewModel.AddDocument(dockWindow, isSelected);
+
+            var document = new LayoutDocument { Title = dockWindow.Title, Content = dockWindow, ToolTip = dockWindow, IsSelected = isSelected };
+            dockWindow.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "IsClosed" && dockWindow.IsClosed)
+                    document.Close();
+            };
+            _dockingManager.Layout.Add(document);
+        }
+
+        public IEnumerable<IVmDockWindow> Documents
+        {
+            get { return _dockManagerViewModel.Documents; }
+        }
+
+        public DockManagerViewModel DockManagerViewModel
+        {
+            get { return _dockManagerViewModel; }
+        }
+
+        public IVmDockWindowCreator DockWindowCreator
+        {
+            get { return _dockWindowCreator; }
+        }
+
+        public bool CanUserSplitHorizontal
+        {
+            get { return true; }
+        }
+
+        public bool CanUserSplitVertical
+        {
+            get { return true; }
+        }
+
+        public bool CanUserFloatCommand
+        {
+            get { return true; }
+        }
+
+        public bool PriceReferenceSelectedAndUserCanOpen
+        {
+            get { return _dockWindowCreator.PriceReferenceSelectedAndUserCanOpen; }
+        }
+
+        public bool MachineReferenceSelectedAndUserCanOpen
+        {
+            get { return _dockWindowCreator.MachineReferenceSelectedAndUserCanOpen; }
+        }
+
+        public bool MaterialReferenceSelectedAndUserCanOpen
+        {
+            get { return _dockWindowCreator.MaterialReferenceSelectedAndUserCanOpen; }
+        }
+
+        public IEnumerable<T> GetDocuments<T>()
+        {
+            return _dockManagerViewModel.GetDocuments<T>();
+        }
+
+        public IEnumerable<T> GetDocuments<T>(Func<T, bool> filter)
+        {
+            return _dockManagerViewModel.GetDocuments(filter);
+        }
+
+        public ILastOpenedEstimatesInfo LastOpenedEstimates
+        {
+            get { return LastOpenedEstimatesInfo.Instance; }
+        }
+
+        /// <summary>
+        /// Selects the estimate's screen when it is open. The local estimate screen itself is not
+        /// in the repository, so an estimate that is not open cannot be opened.
+        /// </summary>
+        public void OpenEstimate(Guid id, Guid? folderId, bool isReadOnly, bool isTurbo, Guid? idAct, IWaitDialog dialog)
+        {
+            var estimate = FindByEstimateId(id);
+            if (estimate == null)
+                throw new NotSupportedException("Окно локальной сметы в программу не входит: смета " + id + " не открыта.");
+            estimate.IsSelected = true;
+            LastOpenedEstimates.UsedSmetaAdd(id);
+        }
+
+        public IVmLocalEstimate FindByEstimateId(Guid id)
+        {
+            return GetDocuments<IVmLocalEstimate>(estimate => estimate.Layer != null && estimate.Layer.Estimate != null && estimate.Layer.Estimate.Id == id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The estimate layer's view model is not in the repository.
+        /// </summary>
+        public IVM_Layer CreateLayer(IEstimateLocal estimate)
+        {
+            throw new NotSupportedException("Слой локальной сметы в программу не входит.");
+        }
+
+        #endregion
+
         public void Dispose()
         {
+            _dockManagerViewModel.Dispose();
             foreach (var document in _dockingManager.Layout.Descendents().OfType<LayoutDocument>().ToList())
                 document.Close();
         }

@@ -9,12 +9,7 @@
 using System;
 using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
-using LanreMex;
-using Configurator;
 using BriveTix;
-using xArosDialogs;
-using CoObjectErrorEventArgs = DaNet25f.CoObjectErrorEventArgs;
-using CoValidateDataEventArgs = DaNet25f.CoValidateDataEventArgs;
 
 namespace ArosLeader.ViewModel
 {

@@ -5,7 +5,7 @@
  * drag-array or update-buttons events. The mark commands share one flow: rebuild DictForCommon,
  * change its entry under key 1100, then push the whole dictionary through
  * ArosMarkableViewConnector.ApplyMarks. Drag insertion is enabled only while the control's
- * DragBuffer holds a table, and the icon and the shopping button both depend on Type.
+ * DragBuffer holds dragged objects, and the icon and the shopping button both depend on Type.
  */
 using System;
 using System.Windows;
@@ -13,8 +13,19 @@ using System.Windows.Media;
 using CaltabexCommonWpf.Parent;
 namespace ArosLeader.ViewModel
 {
-	public class VmCoefficientCommonReference : VmArosMarkableViewConnector, ElneRa.IInsertableReference
+	public partial class VmCoefficientCommonReference : VmArosMarkableViewConnector, ElneRa.IInsertableReference
 	{
+		/// <summary>
+		/// Made by the dock window creator; InitCommands makes the commands and the first
+		/// UpdateAllButtons sets the toolbar.
+		/// </summary>
+		public VmCoefficientCommonReference(ElneRa.IVmDockRootWindow root)
+			: base(root)
+		{
+			InitCommands();
+			UpdateAllButtons();
+		}
+
 		/// <summary>
 		/// Any Type other than WithLines or WithoutLines yields null, so a bound image element
 		/// shows nothing.
@@ -427,9 +438,9 @@ namespace ArosLeader.ViewModel
 				ShoppingVisible = this.Type == CoefficientReferenceType.WithoutLines ? Visibility.Visible : Visibility.Collapsed;
 			}
 			// Runs after either branch, so drag insertion never depends on the control's flags. A
-			// null Control gives a null DragBuffer and therefore false, as does a buffer whose
-			// DTable is null.
-			InsertRecordFromDragArrayCommand.IsEnabled = DragBuffer != null && DragBuffer.DTable != null;
+			// null Control gives a null DragBuffer and therefore false, as does a buffer that holds
+			// no dragged object.
+			InsertRecordFromDragArrayCommand.IsEnabled = DragBuffer != null && DragBuffer.GetDragArray().Count > 0;
 		}
 
 		/// <summary>

@@ -7,20 +7,29 @@
  */
 using System.Windows;
 using System.Windows.Forms.Integration;
-using List_Table;
 using System;
 using System.ComponentModel;
 using System.Windows.Media;
-using LanreMex;
-using TechnicalPartReference;
 using System.Windows.Threading;
-using Aros.Tools;
+using BelsaTia.ViewModel;
+using CaltabexCommonWpf.Commands;
 using CaltabexCommonWpf.Parent;
 using ElneRa;
 namespace ArosLeader.ViewModel
 {
 	internal class VmCoefficientFromTechnicalPartReference : DockWindowViewModel, IVmCoefficientFromTechnicalPartReference, IVmDockWindow, INotifyPropertyChanged
 	{
+		/// <summary>
+		/// Made by the dock window creator, with its commands; the caller fills in the price.
+		/// </summary>
+		public VmCoefficientFromTechnicalPartReference(IVmDockRootWindow root)
+			: base(root)
+		{
+			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
+			ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
+			MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());
+		}
+
 		public ImageSource Icon
 		{
 			get
@@ -66,6 +75,11 @@ namespace ArosLeader.ViewModel
 		{
 			SaveLayoutSheme();
 			base.OnClose();
+		}
+
+		private void SaveLayoutSheme()
+		{
+			UiLayoutDispatcher.LayoutDispatcher.LaloutSheme.SaveSheme("CoefficientsPriceSheme");
 		}
 		public override bool IsSelected
 		{

@@ -16,8 +16,6 @@ using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
 using ZalviRix;
 using ElneRa;
-using ElneRa.ViewContainerManaging;
-using ArosViews;
 
 namespace ArosLeader.ViewModel
 {
@@ -29,6 +27,15 @@ namespace ArosLeader.ViewModel
         /// constructor of this class.
         /// </summary>
         public ImageSource Icon { get; }
+
+        /// <summary>
+        /// Made by the dock window creator.
+        /// </summary>
+        public VmFormulaReference(IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+        }
 
         #region Private Methods
         private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)

@@ -12,19 +12,24 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
 using ZalviRix;
-using ZalviRix.IEstimateOperations;
 using ElneRa;
-using ArosViews;
-using DbCore;
-using DbCore.Tools;
-using DialogsCore.Command;
-using DialogsCore.ViewModel;
 
 namespace ArosLeader.ViewModel
 {
     public class VmIndexesReferenсe : VmArosMarkableViewConnector, IVmDockIndexesReferense, IInsertableReference
     {
         public ImageSource Icon { get; }
+
+        /// <summary>
+        /// Made by the dock window creator: the drag buffer is the root's, shared by every
+        /// reference.
+        /// </summary>
+        public VmIndexesReferenсe(IVmDockRootWindow root)
+            : base(root)
+        {
+            DragBuffer = root.DragBuffer;
+            InitCommands();
+        }
 
         #region Events
 
@@ -75,6 +80,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteInsertRecordFromDragArrayCommand()
         {
+            OnInsertByDragArray();
         }
 
         #region Mark

@@ -1,20 +1,26 @@
 /*
  * View model for the reference-type list, built on VmArosViewConnector. It exposes its commands as
  * AbstractCommand properties, keeps a private CanExecute and Execute pair for each command, and
- * overrides the base hooks for cell selection, disposal and button refresh. InitCommands assigns
- * no property, so every command property stays null until some caller sets it.
+ * overrides the base hooks for cell selection, disposal and button refresh. InitCommands, run by
+ * the constructor, makes every command.
  */
 using System;
 using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
-using Configurator;
-using xArosDialogs;  
-using CoObjectErrorEventArgs = DaNet25f.CoObjectErrorEventArgs;
 
 namespace ArosLeader.ViewModel
 {
     public class TypeSystemReferense : VmArosViewConnector
     {
+        /// <summary>
+        /// Made by the dock window creator.
+        /// </summary>
+        public TypeSystemReferense(ElneRa.IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+        }
+
         #region Events
         /// <summary>
         /// Matches the EventHandler signature, so it can subscribe to an update-buttons event; it
@@ -46,7 +52,13 @@ namespace ArosLeader.ViewModel
 
         private void InitCommands()
         {
-
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+            RefreshCommand = new AbstractCommand("RefreshCommand", o => ExecuteRefreshCommand(), o => CanExecuteRefreshCommand());
+            FindCommand = new AbstractCommand("FindCommand", o => ExecuteFindCommand(), o => CanExecuteFindCommand());
         }
 
         /// <summary>
@@ -123,8 +135,8 @@ namespace ArosLeader.ViewModel
         #region Related Cells
 
         /// <summary>
-        /// Like AddGroupCommand, these are auto-properties with public setters, and each is null
-        /// until assigned.
+        /// Like AddGroupCommand, these are auto-properties with public setters, filled by
+        /// InitCommands.
         /// </summary>
         public AbstractCommand EditCommand { get; set; }
 

@@ -12,32 +12,37 @@ using ArosBackup;
 using ArosCommon;
 using CaltabexCommonWpf.Commands;
 using BrisaZo;
-using BrisaZo.Data;
-using BrisaZo.Data.Cursor;
-using BrisaZo.General;
-using MellaTix.Data;
-using MellaTix.Interface;
 using EvroNix;
-using ArosLocalEstimateOperations2;
 using ElneRa;
 using BrisaZo;
-using BrisaZo.Data.Cursor;
-using BrisaZo.General;
-using DraraLix.Data;
-using MellaTix.Data;
-using MellaTix.Interface;
 using ZalviRix;
 using EvroNix;
-using ArosLocalEstimateOperations2;
 using ElneRa;
-using xArosDialogs;
 using xArosTemplateGenerator;
-using DraraLix.ViewModel;
 using System.Windows;
 namespace ArosLeader.ViewModel
 {
 	public class VmSectionsReference : VmArosMarkableViewConnector, IInsertableReference
 	{
+		/// <summary>
+		/// Made by the dock window creator: the drag buffer is the root's, shared by every
+		/// reference, and each command pairs its Execute with its CanExecute.
+		/// </summary>
+		public VmSectionsReference(IVmDockRootWindow root)
+			: base(root)
+		{
+			DragBuffer = root.DragBuffer;
+			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
+			AddCommand = new AbstractCommand("AddCommand", o => ExecuteAddCommand(), o => CanExecuteAddCommand());
+			DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+			EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+			DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+			RefreshCommand = new AbstractCommand("RefreshCommand", o => ExecuteRefreshCommand(), o => CanExecuteRefreshCommand());
+			UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+			RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+			ImportCommand = new AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
+			ExportCommand = new AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
+		}
 		/// <summary>
 		/// Get-only auto-property, so it can be assigned only in a constructor or initializer;
 		/// otherwise it reads as null.
@@ -49,8 +54,7 @@ namespace ArosLeader.ViewModel
 			set;
 		}
 		/// <summary>
-		/// Auto-properties default to null, so a binding to any of these commands has nothing to
-		/// invoke until an instance is assigned.
+		/// Auto-properties that the constructor fills; a caller may replace them.
 		/// </summary>
 		public AbstractCommand AddCommand { get; set; }
 		public AbstractCommand DoubleCommand { get; set; }
@@ -88,6 +92,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteInsertRecordFromDragArrayCommand()
 		{
+			OnInsertByDragArray();
 		}
 		private bool CanExecuteExportCommand()
 		{
@@ -177,13 +182,14 @@ namespace ArosLeader.ViewModel
 		#region IInsertableReference
 
 		/// <summary>
-		/// Get-only, so the drag buffer cannot be replaced once construction finishes; it is null
-		/// unless a constructor sets it.
+		/// Get-only, so the drag buffer cannot be replaced once construction finishes; the
+		/// constructor takes the root's.
 		/// </summary>
 		public ICaltabexDragable DragBuffer { get; }
 		public event EventHandler InsertByDragArray;
 		protected void OnInsertByDragArray()
 		{
+			InsertByDragArray?.Invoke(this, EventArgs.Empty);
 		}
 		#endregion
 

@@ -13,17 +13,9 @@ using System.Windows.Media;
 using ArosCommon;
 using CaltabexCommonWpf.Commands;
 using BrisaZo;
-using BrisaZo.Data;
-using BrisaZo.Data.Cursor;
-using BrisaZo.General;
-using DraraLix.ViewModel;
-using MellaTix.Data;
-using MellaTix.Interface;
 using ZalviRix;
 using EvroNix;
-using ArosLocalEstimateOperations2;
 using ElneRa;
-using xArosDialogs;
 using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
@@ -31,6 +23,16 @@ namespace ArosLeader.ViewModel
 	public class VmTakedownReference : VmArosMarkableViewConnector, IInsertableReference
 
 	{
+		/// <summary>
+		/// Made by the dock window creator: the drag buffer is the root's, shared by every
+		/// reference.
+		/// </summary>
+		public VmTakedownReference(IVmDockRootWindow root)
+			: base(root)
+		{
+			DragBuffer = root.DragBuffer;
+			InitCommands();
+		}
 		public AbstractCommand InsertRecordFromDragArrayCommand
 		{
 			get;
@@ -41,8 +43,7 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		public ImageSource Icon { get; }
 		/// <summary>
-		/// Each command property starts as null, and a bound control has nothing to execute until
-		/// an AbstractCommand is assigned to it.
+		/// Each command property is filled by InitCommands, which the constructor runs.
 		/// </summary>
 		public AbstractCommand HideShowTreeCommand { get; set; }
 		public AbstractCommand AddGroupCommand { get; set; }
@@ -81,6 +82,21 @@ namespace ArosLeader.ViewModel
 		}
 		private void InitCommands()
 		{
+			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
+			HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
+			AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+			AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+			EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+			DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+			DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+			ImportCommand = new AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
+			ExportCommand = new AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
+			UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+			RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+			ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
+			MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());
+			CopyCommand = new AbstractCommand("CopyCommand", o => ExecuteCopyCommand());
+			PasteCommand = new AbstractCommand("PasteCommand", o => ExecutePasteCommand());
 		}
 		/// <summary>
 		/// Always true, so insertion from the drag buffer never greys out on account of DragBuffer
@@ -92,6 +108,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteInsertRecordFromDragArrayCommand()
 		{
+			OnInsertByDragArray();
 		}
 		/// <summary>
 		/// Unlike the other commands, paste and copy have no CanExecute predicate in this class.
@@ -207,8 +224,8 @@ namespace ArosLeader.ViewModel
 		#region IInsertableReference
 
 		/// <summary>
-		/// Fixed after construction because the property has no setter; null unless a constructor
-		/// assigns it.
+		/// Fixed after construction because the property has no setter; the constructor takes the
+		/// root's.
 		/// </summary>
 		public ICaltabexDragable DragBuffer { get; }
 		public event EventHandler InsertByDragArray;

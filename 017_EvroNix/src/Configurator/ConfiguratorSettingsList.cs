@@ -37,6 +37,10 @@ namespace EvroNix.Configurator
 		public IDataBaseConnectionOptionContainer DataBaseConnectionSettings { get; private set; }
 		[DataMember(Order = 1)]
 		public IDataBaseRbOptionContainer DataBaseRbSettings { get; private set; }
+		/// <summary>
+		/// Not a data member: read from the running program each time.
+		/// </summary>
+		public IProductSettings ProductSettings { get { return new ProductSettings(); } }
 
 		/// <summary>
 		/// Not a data member, and deserialization skips constructors and field initializers, so

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using LanreMex.ConverterFromCaltabexW;
+using DaNetCaltabex;
 using FenroTro.DaGauge;
 using DaNetZinh.Aw2kLib;
 using DaNetZinh.AwxEnum;

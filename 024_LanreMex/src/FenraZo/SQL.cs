@@ -5,6 +5,7 @@
  */
 using System.Runtime.CompilerServices;
 using LanreMex.ConverterFromCaltabexW;
+using DaNetCaltabex;
 using EvtaVo.Estimate.Depository;
 using DaNetZinh.MsAdoDb;
 

@@ -15,7 +15,6 @@ using ElneRa.Filter;
 using ElneRa.Refreshable;
 using DorvoTix.Columns;
 using ElneRa.Regions;
-using CaltabexCommonWpf.Interfaces;
 
 namespace DorvoTix
 {

@@ -24,6 +24,7 @@ namespace ElneRa
         public DockManagerViewModel(DockingManager manager)
         {
             Documents = new ObservableCollection<IVmDockWindow>();
+            Anchorables = new ObservableCollection<object>();
             Manager = manager;
 
             CloseAllCommand = new DelegateCommand(ExecuteCloseAllCommand);

@@ -1,15 +1,16 @@
 /*
  * Base for a dockable tab's view model, holding its title, selection, activity, lock and check
  * state plus the root window it belongs to. Closing goes through Close, which asks the overridable
- * BeforeUserCloseTab gate and then calls the OnClose hook. Closed subscribers are kept in a
- * FastSmartWeakEvent and reached through OnCloseEvent. Virtual capability properties let
- * subclasses forbid repositioning, floating or splitting, all of which are allowed by default.
+ * BeforeUserCloseTab gate, calls the OnClose hook, sets IsClosed and raises Closed. Closed
+ * subscribers are kept in a FastSmartWeakEvent and reached through OnCloseEvent. Virtual capability
+ * properties let subclasses forbid repositioning, floating or splitting, all of which are allowed
+ * by default.
  */
 using System;
 using System.ComponentModel;
+using System.Linq;
 using ArosCommon.Commands;
 using ArosCommon;
-using ArosCommon.Utility;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.BaseViewModel;
 
@@ -50,6 +51,10 @@ namespace ElneRa
 
         private void InitCommands()
         {
+            CloseCommand = new DelegateCommand(Close);
+            CloseAllButThisCommand = new DelegateCommand(ExecuteCloseAllButThisCommand);
+            FloatCommand = new DelegateCommand(ExecuteFloatCommand, CanExecuteFloatCommand);
+            DockAsDocumentCommand = new DelegateCommand(ExecuteDockAsDocumentCommand, CanExecuteDockAsDocumentCommand);
         }
 
 
@@ -74,6 +79,9 @@ namespace ElneRa
 
         private void ExecuteCloseAllButThisCommand()
         {
+            foreach (IVmDockWindow document in Root.Documents.ToList())
+                if (document != this)
+                    document.Close();
         }
 
 
@@ -117,7 +125,7 @@ namespace ElneRa
         public Guid ContentId
         {
             get { return _contentId; }
-            set { _contentId = value; }
+            set { _contentId = value; OnPropertyChanged("ContentId"); }
         }
         public System.Windows.Input.ICommand CloseCommand { get; private set; }
 
@@ -142,9 +150,8 @@ namespace ElneRa
         private readonly FastSmartWeakEvent<EventHandler> _closeEvent = new FastSmartWeakEvent<EventHandler>();
 
         /// <summary>
-        /// The setter raises no PropertyChanged, while DockManagerViewModel removes a document only
-        /// on a PropertyChanged named IsClosed with IsClosed true, so an override that raises it is
-        /// what lets such a document leave the manager's list.
+        /// DockManagerViewModel removes a document on the PropertyChanged named IsClosed that this
+        /// setter raises, once IsClosed is true.
         /// </summary>
         public virtual bool IsClosed
         {
@@ -152,19 +159,20 @@ namespace ElneRa
             set
             {
                 _isClosed = value;
+                OnPropertyChanged("IsClosed");
             }
         }
 
         public bool CanClose
         {
             get { return _canClose; }
-            set { _canClose = value; }
+            set { _canClose = value; OnPropertyChanged("CanClose"); }
         }
 
         public string Title
         {
             get { return _title; }
-            set { _title = value; }
+            set { _title = value; OnPropertyChanged("Title"); }
         }
 
         public virtual bool IsActive
@@ -173,12 +181,12 @@ namespace ElneRa
             set
             {
                 _isActive = value;
+                OnPropertyChanged("IsActive");
             }
         }
 
         /// <summary>
-        /// DockManagerViewModel.AddDocument writes this right after listing the document; the base
-        /// setter only stores the value and notifies nothing.
+        /// DockManagerViewModel.AddDocument writes this right after listing the document.
         /// </summary>
         public virtual bool IsSelected
         {
@@ -189,23 +197,28 @@ namespace ElneRa
             set
             {
                 _isSelected = value;
+                OnPropertyChanged("IsSelected");
             }
         }
 
         public bool IsChecked
         {
             get { return _isChecked; }
-            set { _isChecked = value; }
+            set { _isChecked = value; OnPropertyChanged("IsChecked"); }
         }
 
         /// <summary>
-        /// A false result from BeforeUserCloseTab skips OnClose entirely; Close itself neither sets
-        /// IsClosed nor raises Closed.
+        /// A false result from BeforeUserCloseTab leaves the tab open; otherwise OnClose runs, IsClosed
+        /// is set and Closed is raised.
         /// </summary>
         public void Close()
         {
             if (BeforeUserCloseTab())
+            {
                 OnClose();
+                IsClosed = true;
+                OnCloseEvent();
+            }
         }
 
         /// <summary>
@@ -242,7 +255,7 @@ namespace ElneRa
             set
             {
                 _isLocked = value;
-
+                OnPropertyChanged("IsLocked");
             }
         }
 
@@ -296,6 +309,7 @@ namespace ElneRa
             set
             {
                 _canFloatInternal = value;
+                OnPropertyChanged("CanFloatInternal");
             }
         }
 

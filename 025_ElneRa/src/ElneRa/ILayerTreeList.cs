@@ -9,7 +9,6 @@ using ArosCommon;
 using ArosCore.Interfaces.Records;
 using ElneRa.Interfaces;
 using ArosCommon.Interfaces;
-using CaltabexCommonWpf.Interfaces;
 using MellaTix.DataProvider;
 using MellaTix.Columns;
 using ElneRa.Filter;

@@ -13,7 +13,6 @@ using ArosCore.Interfaces.Records;
 using ElneRa.Interfaces;
 using System.ComponentModel;
 using ArosCommon.Interfaces;
-using CaltabexCommonWpf.Interfaces;
 using System.Windows.Media;
 using System.Windows.Input;
 using MellaTix.DataProvider;

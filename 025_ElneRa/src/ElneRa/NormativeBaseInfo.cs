@@ -1,5 +1,5 @@
 /*
- * Describes a normative base by Id and Name, with an Empty value whose Name is the localized
+ * Describes a normative base by Id, Name and kind, with an Empty value whose Name is the localized
  * noString resource.
  */
 using System;
@@ -11,6 +11,7 @@ namespace ElneRa
     {
         private Guid _id;
         private string _name;
+        private Guid _kindNormativeBase;
 
         public Guid Id
         {
@@ -22,6 +23,15 @@ namespace ElneRa
         {
             get { return _name; }
             set { _name = value; }
+        }
+
+        /// <summary>
+        /// The kind of the base, one of the KindNormativeBase values.
+        /// </summary>
+        public Guid KindNormativeBase
+        {
+            get { return _kindNormativeBase; }
+            set { _kindNormativeBase = value; }
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using ArosCommon.FindFilter;
 using ZalviRix;
 using ZalviRix.Find;
-using xArosFind.Types;
+using static xArosFind.Types;
 
 namespace CommonDialogsInterfaces.Find
 {

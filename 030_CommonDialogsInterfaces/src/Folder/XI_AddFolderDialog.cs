@@ -6,7 +6,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CommonTypes.Environment.Enums;
+using static CommonTypes.Environment.Enums;
 
 namespace CommonDialogsInterfaces.Folder
 {

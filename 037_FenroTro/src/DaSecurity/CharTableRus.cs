@@ -33,21 +33,25 @@ namespace FenroTro.DaSecurity
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Encode(ref string src)
 		{
+			src = Encode(src);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Decode(ref string dst)
 		{
+			dst = Decode(dst);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EncodeLossless(ref string src)
 		{
+			src = EncodeLossless(src);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DecodeLossless(ref string dst)
 		{
+			dst = DecodeLossless(dst);
 		}
 
 		/// <summary>
@@ -57,49 +61,96 @@ namespace FenroTro.DaSecurity
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EncodeTie(Guid guid, out string result)
 		{
-			result = null;
+			result = guid.ToString("N").ToUpperInvariant();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void DecodeTie(string result, out Guid guid)
 		{
-			guid = Guid.Empty;
+			guid = string.IsNullOrEmpty(result) ? Guid.Empty : new Guid(result);
 		}
 
+		/// <summary>
+		/// The text in the Russian code page, one char per byte; what the page lacks becomes '?'.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string Encode(string src)
 		{
-			return null;
+			if (src == null) return null;
+			Initialization.InitializeTables();
+			var bytes = Initialization.Encoder.GetBytes(src);
+			var chars = new char[bytes.Length];
+			for (int i = 0; i < bytes.Length; i++) chars[i] = (char)bytes[i];
+			return new string(chars);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string Decode(string dst)
 		{
-			return null;
+			if (dst == null) return null;
+			Initialization.InitializeTables();
+			var bytes = new byte[dst.Length];
+			for (int i = 0; i < dst.Length; i++) bytes[i] = (byte)dst[i];
+			return Initialization.Encoder.GetString(bytes);
 		}
 
+		/// <summary>
+		/// As Encode, but a char the code page lacks (and the escape '\' itself) is kept as \xxxx.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string EncodeLossless(string src)
 		{
-			return null;
+			if (src == null) return null;
+			Initialization.InitializeTables();
+			var result = new global::System.Text.StringBuilder();
+			foreach (char c in src)
+			{
+				string one = c.ToString();
+				if (c != '\\' && Decode(Encode(one)) == one) result.Append(Encode(one));
+				else result.Append('\\').Append(((int)c).ToString("x4"));
+			}
+			return result.ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string DecodeLossless(string dst)
 		{
-			return null;
+			if (dst == null) return null;
+			var result = new global::System.Text.StringBuilder();
+			for (int i = 0; i < dst.Length; i++)
+			{
+				if (dst[i] == '\\') { result.Append((char)Convert.ToInt32(dst.Substring(i + 1, 4), 16)); i += 4; }
+				else result.Append(Decode(dst[i].ToString()));
+			}
+			return result.ToString();
 		}
 
+		/// <summary>
+		/// Upper case in Russian, Ё as Е, and the LIKE wildcards taken literally.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string EncodeForFind(string src)
 		{
-			return null;
+			if (src == null) return null;
+			var result = new global::System.Text.StringBuilder();
+			foreach (char c in src.ToUpperInvariant()) result.Append(EscapeForFind(c));
+			return result.ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string EscapeForFind(char value)
 		{
-			return null;
+			switch (value)
+			{
+				case '%':
+				case '_':
+				case '[':
+					return "[" + value + "]";
+				case 'Ё':
+					return "Е";
+				default:
+					return value.ToString();
+			}
 		}
 
 		/// <summary>
@@ -127,6 +178,10 @@ namespace FenroTro.DaSecurity
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void InitializeTables()
 			{
+				if (Done) return;
+				Culture = new global::System.Globalization.CultureInfo("ru-RU");
+				Encoder = global::System.Text.Encoding.GetEncoding(1251);
+				Done = true;
 			}
 
 			internal static byte[] _dst;

@@ -24,23 +24,28 @@ namespace FenroTro.DaSecurity
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Stream Encode(System.Data.DataTable dt, byte[] key)
 		{
-			return null;
+			// The table travels as XML with its schema, packed and encrypted by Extended.
+			var xml = new MemoryStream();
+			dt.WriteXml(xml, XmlWriteMode.WriteSchema);
+			return Extended.EncodeStream(xml, key, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Stream Encode(System.Data.DataTable dt)
 		{
-			return null;
+			return Encode(dt, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Decode(MemoryStream ms, System.Data.DataTable dt, byte[] key)
 		{
+			dt.ReadXml(Extended.DecodeStream(ms, key, true));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Decode(MemoryStream ms, System.Data.DataTable dt)
 		{
+			Decode(ms, dt, null);
 		}
 	}
 }

@@ -1,5 +1,6 @@
  /*
-  * Second top-level list, holding database connection and Rb settings under one Save.
+  * Second top-level list, holding database connection and Rb settings under one Save, and the
+  * description of the product.
   */
  namespace SettingsInterfaces.Configurator
 {
@@ -10,5 +11,7 @@
         IDataBaseConnectionOptionContainer DataBaseConnectionSettings { get; }
 
         IDataBaseRbOptionContainer DataBaseRbSettings { get; }
+
+        IProductSettings ProductSettings { get; }
     }
 }

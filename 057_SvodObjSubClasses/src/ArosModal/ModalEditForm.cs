@@ -10,8 +10,7 @@ using ZalviRix;
 using ZalviRix.CaltabexModal.Interfaces;
 using ZalviRix.CaltabexModal.Enums;
 using System.Windows.Forms;
-using ArosBlManager;
-using ZalviRix.Enums;
+using static ZalviRix.Enums;
 using System.Data;
 using System.Runtime.CompilerServices;
 
@@ -29,8 +28,7 @@ namespace ArosModal
         internal const int DoAll = 0;
         public const int DoUpdate = 2147483647;
         /// <summary>
-        /// These private fields are stored apart from the IDSmeta, Id and isAct auto-properties
-        /// below, so assigning a property leaves them unchanged.
+        /// The storage of the IDSmeta, Id and isAct properties below.
         /// </summary>
         private Guid _idSmeta;
         private Guid _id;
@@ -40,8 +38,7 @@ namespace ArosModal
         #region Члены IModalEdit
 
         /// <summary>
-        /// Reads m_EstimateMirror, which is stored apart from the EstimateMirror auto-property, so
-        /// each returns only what was written to its own storage.
+        /// Reads m_EstimateMirror, the storage of EstimateMirror.
         /// </summary>
         public IzCaltabexEstimateMirror TryGetEstimateMirror
         {
@@ -49,11 +46,11 @@ namespace ArosModal
             get { return m_EstimateMirror; }
         }
 
-        public Guid IDSmeta { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public Guid IDSmeta { [MethodImpl(MethodImplOptions.NoInlining)] get { return _idSmeta; } [MethodImpl(MethodImplOptions.NoInlining)] set { _idSmeta = value; } }
 
-        public Guid Id {[MethodImpl(MethodImplOptions.NoInlining)]  get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public Guid Id {[MethodImpl(MethodImplOptions.NoInlining)]  get { return _id; } [MethodImpl(MethodImplOptions.NoInlining)] set { _id = value; } }
 
-        public bool isAct {[MethodImpl(MethodImplOptions.NoInlining)]  get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public bool isAct {[MethodImpl(MethodImplOptions.NoInlining)]  get { return _isAct; } [MethodImpl(MethodImplOptions.NoInlining)] set { _isAct = value; } }
 
         #endregion
         #region Виртуальные методы
@@ -87,17 +84,22 @@ namespace ArosModal
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
         {
+            Dialog = dialog;
+            IDSmeta = idSmeta;
+            Id = id;
+            EstimateMirror = mirror;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : this(dialog, idSmeta, idParent, id, mode, what, mirror)
         {
         }
 
         #endregion
 
         #region Свойства
-        public IzCaltabexEstimateMirror EstimateMirror { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public IzCaltabexEstimateMirror EstimateMirror { [MethodImpl(MethodImplOptions.NoInlining)] get { return m_EstimateMirror; } [MethodImpl(MethodImplOptions.NoInlining)] private set { m_EstimateMirror = value; } }
 
         #endregion
         readonly IModalEditEngine _objDaNetAros;
@@ -108,18 +110,22 @@ namespace ArosModal
 
         #endregion
         #region Properties
-        public Form Dialog { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+        public Form Dialog { [MethodImpl(MethodImplOptions.NoInlining)] get { return m_dialog; } [MethodImpl(MethodImplOptions.NoInlining)] private set { m_dialog = value; } }
 
         #endregion
         #region Конструкторы
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, ModalMode mode, ModalWhat what, int fields, object[] parameters, IzCaltabexEstimateMirror mirror)
+            : this(dialog, idSmeta, idParent, id, mode, what, mirror)
         {
+            PrivateFields = parameters;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal ModalEditForm(Form dialog, Guid idSmeta, Guid idParent, Guid id, Guid idBefore, ModalMode mode, ModalWhat what, int fields, object[] parameters, bool fromAct, DataRow row, IzCaltabexEstimateMirror mirror)
+            : this(dialog, idSmeta, idParent, id, mode, what, fields, parameters, mirror)
         {
+            isAct = fromAct;
         }
         #endregion
     }

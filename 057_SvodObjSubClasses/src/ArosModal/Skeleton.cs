@@ -12,6 +12,7 @@ namespace ArosModal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void DelegateInitialize(ModalInitDelegate procModalInit)
 		{
+			ModalInit = procModalInit;
 		}
 	}
 }

@@ -7,7 +7,7 @@
  */
 using System.Collections.Generic;
 using ArosModal;
-using ZalviRix.Enums;
+using static ZalviRix.Enums;
 using ZalviRix;
 using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.CaltabexModal.Interfaces;
@@ -18,6 +18,9 @@ namespace Svod_Obj_SubClasses
 {
     public class CalcString : ModalEditForm
     {
+        public CalcString(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Others
         public string Label;
         public string Namy;

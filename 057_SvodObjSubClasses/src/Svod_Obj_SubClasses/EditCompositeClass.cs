@@ -16,6 +16,9 @@ namespace Svod_Obj_SubClasses
 {
     public class EditCompositeClass : ModalEditForm
     {
+        public EditCompositeClass(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Объектные разделы
         public string CurrentPricesDate;
         #endregion

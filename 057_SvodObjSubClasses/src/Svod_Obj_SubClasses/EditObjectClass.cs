@@ -19,6 +19,9 @@ namespace Svod_Obj_SubClasses
     /// </summary>
     public class EditObjectClass : ModalEditForm
     {
+        public EditObjectClass(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Объектные разделы
         public string CurrentPricesDate;
         #endregion

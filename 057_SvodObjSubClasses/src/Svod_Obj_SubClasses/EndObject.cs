@@ -15,6 +15,8 @@ namespace Svod_Obj_SubClasses
 {
 	public class EndObject : ModalEditForm
     {
+        public EndObject(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ZalviRix.CaltabexModal.Enums.ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
 
         #region Fields
         public string Label;

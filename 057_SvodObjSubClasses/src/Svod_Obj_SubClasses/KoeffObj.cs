@@ -9,12 +9,15 @@ using ArosModal;
 using ZalviRix;
 using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.CaltabexModal.Interfaces;
-using ZalviRix.Enums;
+using static ZalviRix.Enums;
 
 namespace Svod_Obj_SubClasses
 {
     public class KoeffObj : ModalEditForm
     {
+        public KoeffObj(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Fields
         public string Label;
         public string NameKoef;

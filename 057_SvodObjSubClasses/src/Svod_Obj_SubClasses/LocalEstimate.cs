@@ -13,6 +13,9 @@ namespace Svod_Obj_SubClasses
 {
     public class LocalEstimate : ModalEditForm
     {
+        public LocalEstimate(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Sections
         public List<Section> Sections;        
         #endregion 

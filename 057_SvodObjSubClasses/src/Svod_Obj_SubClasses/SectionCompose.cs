@@ -12,6 +12,9 @@ namespace Svod_Obj_SubClasses
 {
     public class SectionCompose : ModalEditForm
     {
+        public SectionCompose(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         public List<Section> Sections;
     }
 }

@@ -12,6 +12,9 @@ namespace Svod_Obj_SubClasses
 {
     public class SectionObject : ModalEditForm
     {
+        public SectionObject(System.Windows.Forms.Form dialog, System.Guid idSmeta, System.Guid idParent, System.Guid id, ModalMode mode, ModalWhat what, IzCaltabexEstimateMirror mirror)
+            : base(dialog, idSmeta, idParent, id, mode, what, mirror) { }
+
         #region Fields
         public string Name;
         public string KolichRaschetnEd;

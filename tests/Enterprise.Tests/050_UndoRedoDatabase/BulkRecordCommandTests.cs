@@ -23,6 +23,7 @@ namespace Enterprise.Tests
             public Guid VolumeTableId { get; set; }
             public Guid? PreviousId { get; set; }
             public string Name { get; set; }
+            public System.Collections.Generic.IList<IEstimateRecord> ArticleList { get { return null; } }
         }
 
         static readonly Guid Volume = Guid.NewGuid();

@@ -8,6 +8,7 @@ using System;
 using System.Windows.Media;
 
 using CaltabexCommonWpf.Commands;
+using ElneRa;
 
 namespace BelsaTia.ViewModel
 {
@@ -18,6 +19,15 @@ namespace BelsaTia.ViewModel
 		/// Icon always returns null.
 		/// </summary>
 		public ImageSource Icon { get { return null; } }
+
+		/// <summary>
+		/// Made by the dock window creator; InitCommands makes the commands.
+		/// </summary>
+		public ObjectEstimateListWindow(IVmDockRootWindow root)
+			: base(root)
+		{
+			InitCommands();
+		}
 
 		private void OpenObjectEstimate(object sender, BriveTix.ControlOpenEventArgs controlOpenEventArgs)
 		{
@@ -44,6 +54,22 @@ namespace BelsaTia.ViewModel
 
 		private void InitCommands()
 		{
+			HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand());
+			SelectCommand = new AbstractCommand("SelectCommand", o => ExecuteSelectCommand(), o => CanExecuteSelectCommand());
+			OpenReadOnlyCommand = new AbstractCommand("OpenReadOnlyCommand", o => ExecuteOpenReadOnlyCommand(), o => CanExecuteOpenReadOnlyCommand());
+			AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+			AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+			EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+			DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+			DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+			PrintCommand = new AbstractCommand("PrintCommand", o => ExecutePrintCommand(), o => CanExecutePrintCommand());
+			ExportCommand = new AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
+			ImportCommand = new AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
+			FindCommand = new AbstractCommand("FindCommand", o => ExecuteFindCommand(), o => CanExecuteFindCommand());
+			UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+			RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+			RefreshCommand = new AbstractCommand("RefreshCommand", o => ExecuteRefreshCommand(), o => CanExecuteRefreshCommand());
+			WordWrapCommand = new AbstractCommand("WordWrapCommand", o => ExecuteWordWrapCommand(), o => CanExecuteWordWrapCommand());
 		}
 
 		#region CommandsExecute

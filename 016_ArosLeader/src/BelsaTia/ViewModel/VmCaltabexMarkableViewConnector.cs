@@ -4,6 +4,7 @@
  * also has an execute step that every concrete subclass must supply.
  */
 using CaltabexCommonWpf.Commands;
+using ElneRa;
 
 
 
@@ -12,6 +13,27 @@ namespace BelsaTia.ViewModel
 	public abstract class VmCaltabexMarkableViewConnector :
 		VmCaltabexViewConnector
 	{
+		/// <summary>
+		/// Makes the three mark commands; each runs its execute step and asks its check.
+		/// </summary>
+		protected VmCaltabexMarkableViewConnector(IVmDockRootWindow root)
+			: base(root)
+		{
+			MarkOneCommand = new AbstractCommand("MarkOneCommand", o => ExecuteMarkOneCommand(), o => CanExecuteMarkOneCommand());
+			MarkAllCommand = new AbstractCommand("MarkAllCommand", o => ExecuteMarkAllCommand(), o => CanExecuteMarkAllCommand());
+			UnMarkAllCommand = new AbstractCommand("UnMarkAllCommand", o => ExecuteUnMarkAllCommand(), o => CanExecuteUnMarkAllCommand());
+		}
+
+		/// <summary>
+		/// The view's state that the button rules read: enabled, and whether it picks a value
+		/// (select mode) and may.
+		/// </summary>
+		public bool IsEnable { get; set; } = true;
+
+		public bool IsSelectMode { get; set; }
+
+		public bool IsSelectModeEnabled { get; set; }
+
 		#region CommandsCanExecute
 
 		/// <summary>

@@ -16,6 +16,11 @@ namespace BelsaTia.ViewModel
 	public abstract class VmCaltabexViewConnector :
 		DockWindowViewModel
 	{
+		protected VmCaltabexViewConnector(IVmDockRootWindow root)
+			: base(root)
+		{
+		}
+
 		public WindowsFormsHost Content { get; protected set; }
 
 		private WinFormsContextMenuConnector Connector { get; set; }
@@ -23,12 +28,12 @@ namespace BelsaTia.ViewModel
 		public bool InitInProcess { get; set; } = true;
 
 		/// <summary>
-		/// Focuses the hosted child only when InitInProcess is false; while it keeps its initial
-		/// true, loading does nothing.
+		/// Focuses the hosted child on the first load only, while InitInProcess keeps its initial
+		/// true, and clears the flag.
 		/// </summary>
 		private void ContentOnLoaded(object sender, RoutedEventArgs routedEventArgs)
 		{
-			if (InitInProcess)
+			if (!InitInProcess)
 				return;
 			InitInProcess = false;
 			Content.Child.Focus();
@@ -69,7 +74,7 @@ namespace BelsaTia.ViewModel
 			if (control == null)
 				return;
 
-			control.UpdateAllButtons += CaltabexViewDispose;
+			control.UpdateAllButtons += UpdateAllButtons;
 
 		}
 	}

@@ -10,27 +10,14 @@
  */
 using System;
 using System.Windows;
-using CaltabexBdBase;
-using CaltabexBdGlobalConstants;
-using CaltabexClient;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.Commands;
-using CaltabexConstants;
 using VelraTro;
 using BrisaZo;
-using BrisaZo.DataSets;
-using BrisaZo.BdResult.Db;
-using CaltabexExtensions;
-using ZalviRix.Views;
 using ZalviRix;
 using ElneRa;
-using BelsaTia.ViewModel.ColumnsBehaviour;
-using CaltabexLog;
-using CaltabexTableConfigModel.Table;
-using CaltabexTechinalPart.Part;
 using GarviTix;
 using MessageBox = System.Windows.MessageBox;
-using QueryExecutor = BrisaZo.QueryExecutor;
 using System.Windows.Media;
 
 namespace BelsaTia.ViewModel
@@ -46,6 +33,17 @@ namespace BelsaTia.ViewModel
         /// Иконка для вьюмодели.
         /// </summary>
         public ImageSource Icon { get; }
+
+        /// <summary>
+        /// Made by the dock window creator: the drag buffer is the root's, shared by every
+        /// reference, and InitCommands makes the commands.
+        /// </summary>
+        public VmMachineReferense(IVmDockRootWindow root)
+            : base(root)
+        {
+            DragBuffer = root.DragBuffer;
+            InitCommands();
+        }
 
         /// <summary>
         /// Техническая част открылась.
@@ -119,6 +117,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected void OnInsertByDragArray()
         {
+            InsertByDragArray?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -127,6 +126,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void OnClose()
         {
+            base.OnClose();
         }
 
         /// <summary>
@@ -148,6 +148,26 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void InitCommands()
         {
+            InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
+            OtherInfoCommand = new AbstractCommand("OtherInfoCommand", o => ExecuteOtherInfoCommand(), o => CanExecuteOtherInfoCommand());
+            ImportArosw2000Command = new AbstractCommand("ImportArosw2000Command", o => ExecuteImportArosw2000Command(), o => CanExecuteImportArosw2000Command());
+            HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
+            TechnicalPartCommand = new AbstractCommand("TechnicalPartCommand", o => ExecuteTechnicalPartCommand(), o => CanExecuteTechnicalPartCommand());
+            CreateCodificatorRootCommand = new AbstractCommand("CreateCodificatorRootCommand", o => ExecuteCreateCodificatorRootCommand(), o => CanExecuteCreateCodificatorRootCommand());
+            CopyNameToFullNameRootCommand = new AbstractCommand("CopyNameToFullNameRootCommand", o => ExecuteCopyNameToFullNameRootCommand(), o => CanExecuteCopyNameToFullNameRootCommand());
+            PrefixRootCommand = new AbstractCommand("PrefixRootCommand", o => ExecutePrefixRootCommand(), o => CanExecutePrefixRootCommand());
+            FindCommand = new AbstractCommand("FindCommand", o => ExecuteFindCommand());
+            FullNameCommand = new AbstractCommand("FullNameCommand", o => ExecuteFullNameCommand());
+            ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
+            MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());
+            DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            UpCommand = new AbstractCommand("UpCommand", o => ExecuteUpCommand(), o => CanExecuteUpCommand());
         }
 
         /// <summary>
@@ -166,6 +186,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteInsertRecordFromDragArrayCommand()
         {
+            OnInsertByDragArray();
         }
 
         /// <summary>
@@ -464,8 +485,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         public AbstractCommand InsertRecordFromDragArrayCommand
         {
-            // Returns whatever was last assigned, which is null until something sets it; a binding
-            // to a null command leaves the button without an action.
+            // Returns whatever was last assigned: InitCommands' command unless a caller replaces it.
             get { return _insertRecordFromDragArrayCommand; }
             set { _insertRecordFromDragArrayCommand = value; }
         }
@@ -1003,9 +1023,10 @@ namespace BelsaTia.ViewModel
             OnPropertyChanged("AddItemButtonVisibility");
             OnPropertyChanged("DeleteButtonVisibility");
             OnPropertyChanged("DoubleButtonVisibility");
-            // Six names are raised in a fixed order; the visibility getters read no shared mutable
+            // Seven names are raised in a fixed order; the visibility getters read no shared mutable
             // state of their own, so the order does not change the results.
             OnPropertyChanged("ImportArosw2000ButtonVisibility");
+            OnPropertyChanged("InsertRecordFromDragArrayVisibility");
         }
 
         /// <summary>

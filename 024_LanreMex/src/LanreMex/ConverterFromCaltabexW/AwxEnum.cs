@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using ArosCommon.Progress;
+using DaNetCaltabex;
 using EvtaVo.Estimate.Depository;
 using FenroTro.DaData;
 using FenroTro.DaGauge;

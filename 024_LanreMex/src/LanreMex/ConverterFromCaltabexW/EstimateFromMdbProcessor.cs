@@ -5,7 +5,7 @@
  * the target Guid into a folder number with TryGetFolder, and ConvertAll passes that number along
  * with each estimate. A failing estimate is logged and reported to the progress dialog, and the
  * loop moves on to the next row. Helper methods read child rows, folder rows and line endings
- * through a second connection field. The class also answers staff and line-ending lookups as the
+ * through the same connection. The class also answers staff and line-ending lookups as the
  * ICaltabex2000Connector that each Estimate receives.
  */
 #region using
@@ -20,12 +20,11 @@ using LanreMex.Common;
 using FenraZo.TreeViewModel;
 using AweSpace.Inline;
 using AweSpace.Smeta;
-using AweSpace.Views.Document;
 using FenroTro.DaData;
 using Logger;
 using DaNetCaltabex;
-using EstimateLocalDataGridInterfaces.DataGrid;
-using BloodSweat;
+using FenraZo.DataGridControl;
+using static AweSpace.Inline.TresorPositions;
 
 #endregion
 
@@ -54,8 +53,8 @@ namespace LanreMex.ConverterFromCaltabexW {
         private List<Guid> _loadGuids;
         private string _fileName;
         /// <summary>
-        /// Connection for the child, folder, staff and line-ending queries, separate from _turbo,
-        /// which reads the estimate table and receives inserted records.
+        /// Connection for the child, folder, staff and line-ending queries: the one given to the
+        /// constructor, which as _turbo also reads the estimate table and receives inserted records.
         /// </summary>
         private IConnectionCover _cover;
         private readonly IConnectionCover _turbo;
@@ -72,6 +71,7 @@ namespace LanreMex.ConverterFromCaltabexW {
 	    /// </summary>
 	    public EstimateFromMdbProcessor(IConnectionCover connection, string fileName, Guid parentFolder) {
 		    this._turbo = connection;
+		    this._cover = connection;
 		    this.FileName = fileName;
 		    Folder = parentFolder;
 		    this._loadGuids = new List<Guid>();
@@ -147,9 +147,9 @@ namespace LanreMex.ConverterFromCaltabexW {
                         continue;
                     }
                     pr.NotifyProgress();
-                    // Leaves the loop once Progress reports 100, even if the reader still has
-                    // rows, and logs that conversion stopped.
-                    if(pr.Value == 100) {
+                    // Leaves the loop once Progress reports more than 100 (more rows than the
+                    // count it was sized by), and logs that conversion stopped.
+                    if(pr.Value > 100) {
                         AweLogger.Info( "Процесс конвертирования оценки больше 100%. Конвертирование прервалось." );
                         break;
                     }
@@ -255,8 +255,7 @@ namespace LanreMex.ConverterFromCaltabexW {
 					props.Add( "Kau", record.GetValue<float>( TransportTableFields.KoefTier_field ) );
 					props.Add( "PricePLZ", record.GetValue<float>( jetGesn.gesn.NomenclatureTableFields.PricePL_field ) );
 					props.Add( "PriceGUI", record.GetValue<float>( TransportTableFields.TransportCosts_field ) );
-					// PricePLZ and PricePLI are filled from the same field.
-					props.Add( "PricePLI", record.GetValue<float>( jetGesn.gesn.NomenclatureTableFields.PricePL_field ) );
+					props.Add( "PricePLI", record.GetValue<float>( TransportTableFields.LaborCosts_field ) );
 					props.Add( "PriceGUZ", record.GetValue<float>( jetGesn.gesn.NomenclatureTableFields.PriceGU_field ) );
 					props.Add( "RidCity", record.AsInteger( TransportTableFields.City_field ) );
 					props.Add( "EdnLPer", record.AsInteger( TransportTableFields.EdnLPer_field ) );
@@ -283,9 +282,9 @@ namespace LanreMex.ConverterFromCaltabexW {
 						props.Add( "BType", avs2.BinaryType );
 					}
 
-					// Sets ParentId again from the same field read above; the indexer is used
-					// because Add would throw on the existing key.
-					props["ParentId"] = record.GetValue<Guid>( EstimateTableFields.Parent_field );
+					// The parent and the type under the keys ProcessRecord reads.
+					props["IdMother"] = record.GetValue<Guid>( EstimateTableFields.Parent_field );
+					props["type"] = record.GetValue<short>( GeneralTableFields.Type_field );
 
 					//Невиданная надстройка для оборудования.
 					int prp, tp;
@@ -403,9 +402,9 @@ namespace LanreMex.ConverterFromCaltabexW {
 			using(IReaderCover reader = this._cover.GetReader( sql )) {
 				while(reader.Next()) {
 					yield return new LineEndingRecord( reader.AsInteger( NatryadTable.Fln_field ),
-													   reader.AsInteger( NatryadTable.Per_field ),
+													   reader.AsInteger( NatryadTable.Num2_field ),
+													   reader.AsFloat( NatryadTable.Per_field ),
 													   reader.AsFloat( NatryadTable.Num1_field ),
-													   reader.AsFloat( NatryadTable.Num2_field ),
 													   reader.AsString( NatryadTable.Type2_field ) );
 				}
 			}

@@ -5,6 +5,7 @@
  */
 #region using
 
+using DaNetCaltabex;
 
 #endregion
 
@@ -27,8 +28,8 @@ namespace LanreMex.ConverterFromCaltabexW {
 
 
 		/// <summary>
-		/// Both connectors pass the Fln, Per, Num1, Num2 and Type2 fields in this order, so Per
-		/// lands in EndingType and Num1 in Percent.
+		/// Both connectors pass the Fln, Num2, Per, Num1 and Type2 fields in this order: name,
+		/// ending type, percent, coefficient and type text.
 		/// </summary>
 		public LineEndingRecord( int name, int endType, float per, float koeff, string type2 ) {
 			this._name = name;

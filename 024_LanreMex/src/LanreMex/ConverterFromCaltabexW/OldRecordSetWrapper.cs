@@ -10,9 +10,7 @@ using System;
 using System.Collections.Generic;
 using FenroTro.DaData;
 using ArosCommon;
-using ArosCommon.Constants;
 using ArosCommon.Progress;
-using ArosCommon.Query.QueryObjects.Sender;
 using DaNetCaltabex;
 
 namespace LanreMex.ConverterFromCaltabexW {
@@ -134,9 +132,9 @@ namespace LanreMex.ConverterFromCaltabexW {
 				OldRecordSetWrapper row = new OldRecordSetWrapper( tb );
 				yield return new LineEndingRecord(
 					row.AsInteger( NatryadTable.Fln_field ),
-					row.AsInteger( NatryadTable.Per_field ),
+					row.AsInteger( NatryadTable.Num2_field ),
+					row.AsFloat( NatryadTable.Per_field ),
 					row.AsFloat( NatryadTable.Num1_field ),
-					row.AsFloat( NatryadTable.Num2_field ),
 					row.AsString( NatryadTable.Type2_field ) );
 			}
 		}

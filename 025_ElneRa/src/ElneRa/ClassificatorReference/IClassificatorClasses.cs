@@ -13,6 +13,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using ElneRa.Classificators;
 using MellaTix.DataProvider;
+using DorvoTix;
 using DorvoTix.Columns;
 using ElneRa.Regions;
 using ElneRa.Filter;

@@ -30,6 +30,8 @@ namespace ElneRa.Interfaces
 
         IEstimateLocal Estimate { get; }
 
+        IVmBaseData VmBaseData { get; }
+
         IVM_LayerColumns ColumnsProvider { get; set; }
 
         IMarkedCollection MarkedCollection { get; }

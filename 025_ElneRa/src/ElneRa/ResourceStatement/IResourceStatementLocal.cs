@@ -7,7 +7,6 @@
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Transport;
 using ElneRa.Classificators;
-using ElneRa.ResourceStatement.FilterProvider;
 using ElneRa.Interfaces;
 using ArosCore.Classes.Acts.Interfaces;
 using ArosCommon.Interfaces;

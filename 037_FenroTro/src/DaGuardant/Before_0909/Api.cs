@@ -31,29 +31,52 @@ namespace FenroTro.DaGuardant.Before_0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DaGuardantFinalize(Conceal eConceal)
         {
+            global::FenroTro.DaGuardant._0909.Api.DaGuardantFinalize();
+            Initialized = false;
+            Initialized_Net = false;
+            Logon_Net = false;
         }
 
+        /// <summary>
+        /// The older key API goes through the same native library as the 0909 one: local setup
+        /// searches the key locally, network setup over the network.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DaGuardantInitialize()
         {
+            global::FenroTro.DaGuardant._0909.Api.SetLocalMode();
+            Initialized = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DaGuardantInitialize_Net()
         {
+            global::FenroTro.DaGuardant._0909.Api.SetRemoteMode();
+            Initialized_Net = true;
         }
 
+        /// <summary>
+        /// Tries a local key first, then a network one; the read code serves as both access codes.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool GetKeyID(uint codeRead, out uint id)
         {
-            id = 0u;
-            return true;
+            var code = new global::FenroTro.DaGuardant._0909.Api.Conceal(codeRead);
+            if (!Logon_Net)
+            {
+                DaGuardantInitialize();
+                if (global::FenroTro.DaGuardant._0909.Api.GetKeyID(code, code, out id)) return true;
+            }
+            DaGuardantInitialize_Net();
+            Logon_Net = global::FenroTro.DaGuardant._0909.Api.GetKeyID(code, code, out id);
+            return Logon_Net;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ConcealToCode(Conceal eConceal, out uint code)
         {
-            code = 0u;
+            code = eConceal.String == null ? 0u
+                : global::System.Convert.ToUInt32(eConceal.String, 16) ^ global::System.BitConverter.ToUInt32(eConceal.Guid.ToByteArray(), 0);
         }
 
         /// <summary>
@@ -63,8 +86,9 @@ namespace FenroTro.DaGuardant.Before_0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetKeyID(Conceal eConceal, out uint id)
         {
-            id = 0u;
-            return true;
+            uint codeRead;
+            ConcealToCode(eConceal, out codeRead);
+            return GetKeyID(codeRead, out id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,15 +101,14 @@ namespace FenroTro.DaGuardant.Before_0909
         {
             // The resource manager is built from a type looked up by metadata handle together with
             // this assembly.
-            _ResourceManager = global::FenroTro.DaResource.Api.GetResourceManager(global::System.Type.GetTypeFromHandle(global::Metadata.MetadataHandles.GetTypeHandle(33554455)), Assembly.GetExecutingAssembly());
+            _ResourceManager = global::FenroTro.DaResource.Api.GetResourceManager(global::System.Type.GetTypeFromHandle(typeof(Api).TypeHandle), Assembly.GetExecutingAssembly());
             Initialized = false;
             Initialized_Net = false;
             Logon_Net = false;
         }
 
         /// <summary>
-        /// Carries both a Guid and a string. The constructor chains to this(), so both fields start
-        /// at their defaults (Guid.Empty and null) whatever code is given.
+        /// Carries both a Guid and a string: the code xor-ed with the new Guid, as hex text.
         /// </summary>
         internal struct Conceal
         {
@@ -96,6 +119,8 @@ namespace FenroTro.DaGuardant.Before_0909
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Conceal(uint code) : this()
             {
+                Guid = global::System.Guid.NewGuid();
+                String = (code ^ global::System.BitConverter.ToUInt32(Guid.ToByteArray(), 0)).ToString("X8");
             }
         }
     }

@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using FenroTro.DaDateTime;
-using FenroTro.DaNoValue;
 using FenroTro.DaResource;
 
 namespace FenroTro.DaGuardant._0909
@@ -109,13 +108,23 @@ namespace FenroTro.DaGuardant._0909
         private static extern int GrdGetTime(IntPtr hGrd, ref TGrdSystemTime pGrdSystemTime, IntPtr pReserved);
 
         /// <summary>
+        /// Codes of the Guardant API (grdapi.h): success, login to no particular module, and the
+        /// info item of the key ID (its value to be checked against the SDK). A missing or
+        /// refusing library finds no key.
+        /// </summary>
+        private const int GrdE_OK = 0;
+        private const uint GrdLM_AnyModule = uint.MaxValue;
+        private const uint GrdGIK_dwID = 0x1Cu;
+        private static readonly TimeSpan CacheLifetime = TimeSpan.FromMinutes(1);
+
+        /// <summary>
         /// Resets the session and cache state when the type first loads and builds the resource
         /// manager from this assembly.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static Api()
         {
-            _ResourceManager = global::FenroTro.DaResource.Api.GetResourceManager(Type.GetTypeFromHandle(global::Metadata.MetadataHandles.GetTypeHandle(33554457)), Assembly.GetExecutingAssembly());
+            _ResourceManager = global::FenroTro.DaResource.Api.GetResourceManager(Type.GetTypeFromHandle(typeof(Api).TypeHandle), Assembly.GetExecutingAssembly());
             Handle = IntPtr.Zero;
             Startuped = false;
             _check = false;
@@ -135,11 +144,27 @@ namespace FenroTro.DaGuardant._0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DaGuardantFinalize()
         {
+            if (Handle != IntPtr.Zero)
+            {
+                GrdLogout(Handle, 0u);
+                GrdCloseHandle(Handle);
+                Handle = IntPtr.Zero;
+            }
+            if (Startuped)
+            {
+                GrdCleanup();
+                Startuped = false;
+            }
+            CacheTime = global::FenroTro.DaDateTime.Api.MinGregorian;
         }
 
+        /// <summary>
+        /// With check on, every lookup asks the key again instead of reusing the cached answer.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DaGuardantCheckSwitch(bool check)
         {
+            _check = check;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -150,21 +175,72 @@ namespace FenroTro.DaGuardant._0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DaGuardantInitialize(uint codePublic, uint codeRead)
         {
+            if (!Startuped)
+            {
+                if (GrdStartup((uint)CurrentMode) != GrdE_OK) return;
+                Startuped = true;
+            }
+            if (Handle == IntPtr.Zero)
+                Handle = GrdCreateHandle(IntPtr.Zero, 0u, IntPtr.Zero);
+            if (Handle == IntPtr.Zero) return;
+            GrdSetAccessCodes(Handle, codePublic, codeRead, 0u, 0u);
         }
 
+        /// <summary>
+        /// Searches the key in one place (local or network) and logs in to it.
+        /// </summary>
+        private static bool Login(enumRemoteMode where)
+        {
+            return (CurrentMode & where) != 0
+                && GrdSetFindMode(Handle, (uint)where, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u) == GrdE_OK
+                && GrdLogin(Handle, GrdLM_AnyModule, 0u) == GrdE_OK;
+        }
+
+        /// <summary>
+        /// Finds the key (a local one first, then over the network, as the mode allows) and logs in;
+        /// only then are its ID and its clock read. The answer is kept for a minute (unless the
+        /// check switch is on). Without the native library no key is found.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool GetKeyID(uint codePublic, uint codeRead, out uint id, out bool isLAN, out bool isRTC)
         {
-            id = 0u;
-            isLAN = false;
-            isRTC = false;
-            return true;
+            if (_check || DateTime.Now - CacheTime > CacheLifetime)
+            {
+                CahceResult = false;
+                CacheID = 0u;
+                CacheLAN = false;
+                CacheRTC = false;
+                try
+                {
+                    DaGuardantInitialize(codePublic, codeRead);
+                    if (Handle != IntPtr.Zero)
+                    {
+                        bool found = Login(enumRemoteMode.Local);
+                        if (!found && Login(enumRemoteMode.Remote)) found = CacheLAN = true;
+                        var time = new TGrdSystemTime();
+                        CahceResult = found && GrdGetInfo(Handle, GrdGIK_dwID, out CacheID, 4u) == GrdE_OK;
+                        CacheRTC = CahceResult && GrdGetTime(Handle, ref time, IntPtr.Zero) == GrdE_OK;
+                    }
+                }
+                catch (DllNotFoundException) { }
+                catch (EntryPointNotFoundException) { }
+                if (!CahceResult) CacheID = 0u;
+                CacheTime = DateTime.Now;
+            }
+            id = CacheID;
+            isLAN = CacheLAN;
+            isRTC = CacheRTC;
+            return CahceResult;
         }
 
+        /// <summary>
+        /// Conceal keeps the code xor-ed with its own Guid; this undoes that.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ConcealToCode(Conceal eConceal, out uint code)
         {
-            code = 0u;
+            code = eConceal.String == null ? 0u
+                : Convert.ToUInt32(eConceal.String, 16) ^ BitConverter.ToUInt32(eConceal.Guid.ToByteArray(), 0);
         }
 
         /// <summary>
@@ -175,8 +251,8 @@ namespace FenroTro.DaGuardant._0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetKeyID(Conceal eConceal0, Conceal eConceal1, out uint id)
         {
-            id = 0u;
-            return true;
+            bool isLAN, isRTC;
+            return GetKeyID(eConceal0, eConceal1, out id, out isLAN, out isRTC);
         }
 
         /// <summary>
@@ -186,10 +262,10 @@ namespace FenroTro.DaGuardant._0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetKeyID(Conceal eConceal0, Conceal eConceal1, out uint id, out bool isLAN, out bool isRTC)
         {
-            id = 0u;
-            isLAN = false;
-            isRTC = false;
-            return true;
+            uint codePublic, codeRead;
+            ConcealToCode(eConceal0, out codePublic);
+            ConcealToCode(eConceal1, out codeRead);
+            return GetKeyID(codePublic, codeRead, out id, out isLAN, out isRTC);
         }
 
         /// <summary>
@@ -199,23 +275,36 @@ namespace FenroTro.DaGuardant._0909
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetRTC()
         {
-            return default(DateTime);
+            var time = new TGrdSystemTime();
+            if (!CahceResult || !CacheRTC || GrdGetTime(Handle, ref time, IntPtr.Zero) != GrdE_OK)
+                return global::FenroTro.DaDateTime.Api.MinGregorian;
+            return new DateTime(time.wYear, time.wMonth, time.wDay, time.wHour, time.wMinute, time.wSecond, time.wMilliseconds);
         }
 
+        /// <summary>
+        /// True only when the last lookup found a key, and found it over the network.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsPhysicalRemote()
         {
-            return true;
+            return CahceResult && CacheLAN;
         }
 
+        /// <summary>
+        /// A new mode closes the session, so the next lookup searches the key again.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetLocalMode()
         {
+            DaGuardantFinalize();
+            CurrentMode = enumRemoteMode.Local;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetRemoteMode()
         {
+            DaGuardantFinalize();
+            CurrentMode = enumRemoteMode.Remote;
         }
 
         private static enumRemoteMode CurrentMode
@@ -228,6 +317,7 @@ namespace FenroTro.DaGuardant._0909
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                k = value;
             }
         }
 
@@ -236,7 +326,12 @@ namespace FenroTro.DaGuardant._0909
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                switch (CurrentMode)
+                {
+                    case enumRemoteMode.Local: return "Поиск локального ключа";
+                    case enumRemoteMode.Remote: return "Поиск сетевого ключа";
+                    default: return "Поиск локального и сетевого ключа";
+                }
             }
         }
 
@@ -265,8 +360,8 @@ namespace FenroTro.DaGuardant._0909
         }
 
         /// <summary>
-        /// Has the same shape as the Conceal in the Before_0909 API: both fields start at their
-        /// defaults through this(), whatever code is given.
+        /// Has the same shape as the Conceal in the Before_0909 API: the code is kept xor-ed with a
+        /// new Guid, as hex text.
         /// </summary>
         internal struct Conceal
         {
@@ -277,6 +372,8 @@ namespace FenroTro.DaGuardant._0909
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Conceal(uint code) : this()
             {
+                Guid = global::System.Guid.NewGuid();
+                String = (code ^ BitConverter.ToUInt32(Guid.ToByteArray(), 0)).ToString("X8");
             }
         }
 

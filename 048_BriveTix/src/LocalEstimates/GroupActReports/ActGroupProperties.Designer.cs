@@ -3,6 +3,11 @@ namespace BriveTix.LocalEstimates.GroupActReports
 	partial class ActGroupProperties
 	{
 		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>

@@ -2,6 +2,7 @@
 // undo/redo database commands (050) see it. The record's other public properties of simple types
 // are the columns of its row.
 using System;
+using System.Collections.Generic;
 
 namespace ArosCore.Interfaces.Records
 {
@@ -12,5 +13,8 @@ namespace ArosCore.Interfaces.Records
         string TableName { get; }
 
         Guid VolumeTableId { get; }
+
+        /// <summary>The records this one holds, in order (013's ModelInfo reads the last one's id).</summary>
+        IList<IEstimateRecord> ArticleList { get; }
     }
 }

@@ -4,7 +4,8 @@
  * DataContext must already be a VmEditItemDialog. Each view model setter ignores an equal value;
  * otherwise it stores the new value and raises RaiseOn with the property name. IsEdit is fixed at
  * construction and picks the captions. The address fields are linked: CurrentAdress copies into
- * ValidCurrentAdress, and IsCurrentAdressSame copies the registered address across.
+ * ValidCurrentAdress, and IsCurrentAdressSame puts the registered address (on) or the user's own
+ * actual address (off) into ValidCurrentAdress.
  */
 using System;
 using System.Windows;
@@ -330,16 +331,14 @@ namespace ArosLeader.SprTreeView.Dialogs.Text
                 _isCurrentAdressSame = value;
                 // Example: with RegisteredAdress "A" and CurrentAdress "B", turning the flag on
                 // sets ValidCurrentAdress to "A" and leaves CurrentAdress as "B". Turning it off
-                // then overwrites CurrentAdress with "A", discarding "B", and its setter also sets
-                // ValidCurrentAdress to "A". The copy happens only when the flag changes, so later
-                // edits to RegisteredAdress are not carried over.
+                // brings back "B" as ValidCurrentAdress. The copy happens only when the flag
+                // changes, so later edits to RegisteredAdress are not carried over.
                 if ( _isCurrentAdressSame )
                 {
                     ValidCurrentAdress = RegisteredAdress;
                 }
                 else
                 {
-                    CurrentAdress = RegisteredAdress;
                     ValidCurrentAdress = CurrentAdress;
                 }
                 // The flag's own notification comes after the address notifications it triggered.

@@ -1,0 +1,12 @@
+/*
+ * The docked price-index reference window, as the dock window creator hands it out (ElneRa's
+ * dock contracts lack it; only the program uses it).
+ */
+using System.ComponentModel;
+
+namespace ElneRa
+{
+    public interface IVmDockIndexesReferense : IVmDockWindow, INotifyPropertyChanged
+    {
+    }
+}

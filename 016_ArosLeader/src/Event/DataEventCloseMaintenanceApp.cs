@@ -1,0 +1,9 @@
+/*
+ * What EventCloseMaintenanceApp carries: nothing beyond the request itself.
+ */
+namespace ArosLeader.Event
+{
+    public class DataEventCloseMaintenanceApp
+    {
+    }
+}

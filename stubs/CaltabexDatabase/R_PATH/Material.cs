@@ -1,0 +1,7 @@
+// Stands in for the missing CaltabexDatabase library: a material of the normative base (027's generators take them; nothing is read from it).
+namespace EvtaVo.Rb.Public.R_PATH
+{
+    public class Material
+    {
+    }
+}

@@ -1,0 +1,67 @@
+// 016: the rules beneath the leader's windows that need no WPF: the organisation and group edit
+// dialogs' view models and the in-memory trace listener.
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
+using ArosLeader;
+using ArosLeader.SprTreeView.Dialogs.Group;
+using ArosLeader.SprTreeView.Dialogs.Text;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class ArosLeaderDialogTests
+    {
+        [Fact]
+        public void SameAddressOffKeepsTheUsersActualAddress()
+        {
+            var vm = new VmEditItemDialog(false) { RegisteredAdress = "Юр. адрес", CurrentAdress = "Факт. адрес" };
+
+            vm.IsCurrentAdressSame = true;
+            Assert.Equal("Юр. адрес", vm.ValidCurrentAdress);
+
+            vm.IsCurrentAdressSame = false;
+            Assert.Equal("Факт. адрес", vm.CurrentAdress);
+            Assert.Equal("Факт. адрес", vm.ValidCurrentAdress);
+        }
+
+        [Fact]
+        public void ANewActualAddressIsAlsoTheValidOneAndEachChangeIsAnnounced()
+        {
+            var vm = new VmEditItemDialog(true);
+            var changed = new List<string>();
+            vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+            vm.CurrentAdress = "Москва";
+            vm.CurrentAdress = "Москва";
+
+            Assert.Equal("Москва", vm.ValidCurrentAdress);
+            Assert.Equal(new[] { "ValidCurrentAdress", "CurrentAdress" }, changed);
+            Assert.Equal("Изменение организации...", vm.Title);
+        }
+
+        [Fact]
+        public void GroupDialogCaptionsFollowTheModeAndOkIsAlwaysAllowed()
+        {
+            var add = new VmEditGroupDialog(false) { Name = "Группа" };
+            var edit = new VmEditGroupDialog(true);
+
+            Assert.Equal("Добавить", add.OkTitle);
+            Assert.Equal("Сохранить изменения", edit.OkTitle);
+            Assert.True(add.OkCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void TraceListenerKeepsWhatIsWrittenInOrder()
+        {
+            var listener = new ErrorLogTraceListener();
+
+            listener.Write("a");
+            listener.WriteLine("b");
+
+            var buffer = (StringBuilder)typeof(ErrorLogTraceListener)
+                .GetField("_buffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(listener);
+            Assert.Equal("ab" + System.Environment.NewLine, buffer.ToString());
+        }
+    }
+}

@@ -1,0 +1,141 @@
+// 027: estimate lines built from the reference database (PostgreSQL, tables made here) and lines mapped back to record ids.
+using System;
+using System.Linq;
+using ArosCore.Classes;
+using ArosCore.Classes.Resources;
+using ArosCore.Interfaces.Fields;
+using ArosCore.Interfaces.Records.Resources;
+using CaltabexDatabase;
+using GarteDex;
+using Npgsql;
+using Xunit;
+using ZalviRix.CommonEnums.LineCompositionCalulations;
+using static GarteDex.CaltabexCodiferReference;
+
+namespace Enterprise.Tests
+{
+    public class GarteDexReferenceTests
+    {
+        static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
+            ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
+
+        static void Tables(string sql)
+        {
+            using (var connection = new NpgsqlConnection(Pg))
+            {
+                connection.Open();
+                new NpgsqlCommand("DROP SCHEMA IF EXISTS t027 CASCADE; CREATE SCHEMA t027; SET search_path TO t027; " + sql, connection).ExecuteNonQuery();
+            }
+            ReferenceConnection.ConnectionString = Pg + ";Search Path=t027";
+        }
+
+        [Fact]
+        public void MaterialTakesTheProjectsPriceEntryAndRentalFromTheRequestedCode()
+        {
+            var id = Guid.NewGuid();
+            Tables($@"CREATE TABLE m_path (id uuid, code text, name text, fullname text, id_unit text);
+                CREATE TABLE m_path_price (id_path uuid, project int, zone int, name text, id_unit text, price_base float8, price_current float8);
+                INSERT INTO m_path VALUES ('{id}', '1021345', 'Бетон', 'Бетон тяжёлый', 'м3');
+                INSERT INTO m_path_price VALUES ('{id}', 7, NULL, 'Бетон В15', ' м3 ', 500, 4000)");
+
+            using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
+            {
+                // A '2' in the fourth place asks for the rental variant of record 1021345.
+                var material = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1022345", 1, connection, new EstimateLocal { Project_Index = 7 });
+                Assert.True(material.RentalFlag);
+                Assert.Equal("1021345", material.Code.Code);
+                Assert.Equal(("Бетон В15", "м3", 4000.0), (material.NameSaved, material.Unit, material.PriceCurrent));
+            }
+
+            // No entry for the project: the full name and the estimate's not-found price.
+            var other = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(id, new EstimateLocal { Project_Index = 9, PriceNotFound = 13 }, false);
+            Assert.Equal(("Бетон тяжёлый", 13.0, false), (other.NameSaved, other.PriceBasic, other.RentalFlag));
+        }
+
+        [Fact]
+        public void SecondMachineCodeOfATypeSystemIsLookedUpOnTheSameConnection()
+        {
+            Tables($@"CREATE TABLE x_path (id uuid, code text, name text, id_unit text);
+                CREATE TABLE x_path_price (id_path uuid, project int, zone int, name text, price_base float8, price_current float8);
+                INSERT INTO x_path VALUES ('{Guid.NewGuid()}', '1237001', 'Кран', 'маш.-ч'), ('{Guid.NewGuid()}', '1230002', 'Самосвал', 'маш.-ч')");
+
+            using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
+            {
+                var crane = CaltabexMachineReference.LoadMachineByCode("1237001", 1, connection, new EstimateLocal());
+                var truck = CaltabexMachineReference.LoadMachineByCode("1230002", 1, connection, new EstimateLocal());
+                Assert.True(crane.RentalFlag);
+                Assert.Equal(("Самосвал", false), (truck.NameSaved, truck.RentalFlag));
+            }
+        }
+
+        [Fact]
+        public void PriceCopiesTheRateAndPicksTheCalculatorFromTheCellParameter()
+        {
+            Tables($@"CREATE TABLE r_path (id uuid, code text, name text, cell_param text, kz float8, priceorigb float8, priceorig float8, amount float8);
+                INSERT INTO r_path VALUES ('{Guid.NewGuid()}', '01-01-001', 'Разработка грунта', 'МОСТ', 1.15, 100, 900, 3)");
+            var estimate = new EstimateLocal();
+
+            var price = (EstimatePrice)CaltabexPriceReference.LoadPriceByCode("01-01-001", estimate, false);
+            Assert.Equal(("Разработка грунта", "01-01-001", 1.15, 900.0), (price.DescriptionSaved, price.OriginalResourcesCode, price.LaborCostsCoefficient, price.PriceCurrent));
+            Assert.Equal(type_RowCalculator.CustomByLabour, price.LineCompositionType);
+
+            var prices = CaltabexPriceReference.LoadPriceByCode(new[] { "01-01-001", "нет" }, true, estimate, false).ToArray();
+            Assert.Equal(3, prices[0].Amount);
+            Assert.Equal(Guid.Empty, ((EstimatePrice)prices[1]).ReferenceId);
+        }
+
+        [Fact]
+        public void CodificatorMissKeepsTheRequestedCodeAndIndexZeroLoadsOne()
+        {
+            var root = Guid.NewGuid();
+            Tables($@"CREATE TABLE codificator (id uuid, id_root uuid, code text, type_system int, name text, unit text, price float8, price_current float8, ""index"" float8);
+                INSERT INTO codificator VALUES ('{Guid.NewGuid()}', '{root}', '1100', 1, 'Цемент', 'т', 10, 80, 0)");
+            var estimate = new EstimateLocal();
+
+            var missing = new EstimateMaterial { NameSaved = "Цемент М400" };
+            CreateByCode(root, "1199", 1).ApplayDbItem(missing, estimate);
+            Assert.Equal(("1199", "Материал не определён: Цемент М400"), (missing.Code.Code, missing.NameSaved));
+
+            var indexed = new EstimateMaterial { CostIndecesLoaded = true };
+            CreateByCode(root, "1100", 1).ApplayDbItem(indexed, estimate);
+            Assert.Equal((80.0, false, 1.0), (indexed.PriceCurrent, indexed.CostIndecesLoaded, indexed.PriceIndex));
+        }
+
+        [Fact]
+        public void CodeClassifiesMaterialAndEquipment()
+        {
+            Assert.True(new DbCodificatorItem { Code = "1101" }.IsMaterial());
+            Assert.False(new DbCodificatorItem { Code = "3201" }.IsMaterial());
+            Assert.Null(new DbCodificatorItem { Code = "3301" }.IsMaterial());
+            Assert.True(new DbCodificatorItem { Code = "8301" }.IsEquipment());
+            Assert.False(new DbCodificatorItem { Code = "83" }.IsEquipment());
+        }
+
+        [Fact]
+        public void FindMaterialTakesTheFirstRateOfTheMeasureAndTheRentalOwnership()
+        {
+            Guid own = Guid.NewGuid(), rented = Guid.NewGuid();
+            Tables($@"CREATE TABLE m_path (id uuid, code text, code_type int, ownership text);
+                CREATE TABLE m_path_price (id_path uuid);
+                CREATE TABLE m_path_inf (patch1 text, patch2 text, patch3 text, rate text, code text);
+                INSERT INTO m_path VALUES ('{Guid.NewGuid()}', '01', 1, NULL), ('{own}', '0102030', 1, 'в соб'), ('{rented}', '0102030', 1, 'в поль');
+                INSERT INTO m_path_inf VALUES ('01', '02', '03', 'кг', '0102099'), ('01', '02', '03', 'т', '0102030')");
+
+            var material = new EstimateMaterial { Code = new CostCode(CostCode.enumType.Unit_Material, "01-02-03-т") { Rental = true } };
+            Assert.Equal(rented, CaltabexMaterialReference.FindMaterial(material));
+        }
+
+        [Fact]
+        public void LineIndexesLoadFoundLocalLinksAndWaitForTheOthers()
+        {
+            Tables("CREATE TABLE li_index (name text, code text, project int, form text); INSERT INTO li_index VALUES ('КР', 'node', 2, NULL)");
+            var price = new EstimatePrice();
+            price.InfoComplete.Expanding.Add(new ExpandingLine { Ending = new LiEnding { Expand = { LineComponentLink = "КР", SubComponentsLinkName = " node ", LocalReference = true } } });
+            price.InfoComplete.Expanding.Add(new ExpandingLine { Ending = new LiEnding() });
+
+            CaltabexPriceReference.LoadPriceLineIndexes(price, new EstimateLocal { Project_Index = 2 });
+            Assert.Equal("КР", price.LineIndexes.Single().Name);
+            Assert.Same(_Li_Index.Empty, price.WaitedLineIndexes.Single());
+        }
+    }
+}
