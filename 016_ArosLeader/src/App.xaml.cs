@@ -7,8 +7,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows;
+using ArosBackup;
 using ArosCommon;
 using EvroNix;
+using EvroNix.Configurator;
 using Logger;
 using ZalviRix;
 
@@ -36,11 +38,20 @@ namespace ArosLeader
         private void App_OnStartup(object sender, StartupEventArgs e)
         {
             SetTracing();
+            ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
+            ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
+            BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
             Log.Info("ArosLeader: старт");
         }
+
+        /// <summary>
+        /// The backups of the program's database: the settings dialog shows them, and the main
+        /// window offers one when it closes.
+        /// </summary>
+        public static VmBackupList BackupList { get; private set; }
 
         public static void SetTracing()
         {

@@ -180,6 +180,7 @@ namespace ArosLeader
 
         private void MainWindow_OnClosed(object sender, EventArgs e)
         {
+            App.BackupList?.CreateBackupOnExitCommand.Execute(null);
             _mainViewModel.Dispose();
             MainDockWindow.Stop();
             DaDogovorRtf.DaDogovor.DaRtfDogovorService.RtfDogovorService.Stop2();
@@ -205,6 +206,7 @@ namespace ArosLeader
             {
                 AutoShow = true;
                 WindowState = WindowState.Normal;
+                RenvoNor.DialogCreator.Instance.ShowNewsWindow();
             }
         }
 
