@@ -44,6 +44,7 @@ namespace ArosLeader
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
+            LoggerHelpMethods.EnvironmentInfo = new EnvironmentInfo();
             Log.Info("ArosLeader: старт");
         }
 

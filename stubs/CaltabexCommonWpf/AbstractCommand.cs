@@ -1,7 +1,8 @@
 // Stands in for the missing CaltabexCommonWpf library: the command of a toolbar button or menu
-// item. It runs its execute delegate (or CommandAction) and asks its can-execute delegate and
-// IsEnabled; the other members describe the button.
+// item. It runs its execute delegate (or CommandAction), keeping the parameter it was run with, and
+// asks its can-execute delegate and IsEnabled; the other members describe the button.
 using System;
+using System.Collections.Generic;
 using System.Windows.Input;
 using CaltabexCommonWpf.BaseViewModel;
 
@@ -66,8 +67,18 @@ namespace CaltabexCommonWpf.Commands
 
         public virtual bool CanExecute(object parameter) => IsEnabled && (_canExecute == null || _canExecute(parameter));
 
+        /// <summary>The caption of the command as a menu item.</summary>
+        public string Caption { get; set; }
+
+        /// <summary>The items of the command's drop-down menu.</summary>
+        public List<VmMenuItem> VmMenuItems { get; } = new List<VmMenuItem>();
+
+        /// <summary>The parameter the command was last run with.</summary>
+        public object CommandParameter { get; set; }
+
         public virtual void Execute(object parameter)
         {
+            CommandParameter = parameter;
             if (_execute != null) _execute(parameter);
             else CommandAction?.Invoke();
         }

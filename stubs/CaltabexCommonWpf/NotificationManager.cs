@@ -1,5 +1,6 @@
 // Stands in for the missing CaltabexCommonWpf library: the property-change notifier a SimpleVM
-// hands out; OnPropertyChanged raises the view model's PropertyChanged.
+// hands out; OnPropertyChanged raises the view model's PropertyChanged, NotifySetAllProperties raises
+// it for every property at once.
 using System;
 
 namespace CaltabexCommonWpf.BaseViewModel
@@ -14,5 +15,7 @@ namespace CaltabexCommonWpf.BaseViewModel
         }
 
         public void OnPropertyChanged(string propertyName) => _raise(propertyName);
+
+        public void NotifySetAllProperties() => _raise(string.Empty);
     }
 }

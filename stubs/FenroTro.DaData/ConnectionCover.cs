@@ -74,6 +74,12 @@ namespace FenroTro.DaData
                 LastAffectedRows = cmd.ExecuteNonQuery();
         }
 
+        /// <summary>The kinds of data (bits) the base holds; set by whoever opens the cover for a base.</summary>
+        public CareerCoefType CareerCoefType { get; set; }
+
+        /// <summary>What the server gave for the base in use; null when it gave nothing.</summary>
+        public object CurrentValueFromServer { get; set; }
+
         /// <summary>Whether the table is there: in the schema it names, else in the connection's current schema.</summary>
         public bool HasTable(string table)
         {

@@ -46,5 +46,27 @@ namespace ArosLeader.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   The object estimate's icon and the Excel and printer icons of its print menu. The image
+        ///   files are not in the repository, so each is a blank 16x16 placeholder.
+        /// </summary>
+        internal static System.Drawing.Bitmap object_estimates_16 {
+            get {
+                return new System.Drawing.Bitmap(16, 16);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Excel_16x16 {
+            get {
+                return new System.Drawing.Bitmap(16, 16);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Printer_16x16 {
+            get {
+                return new System.Drawing.Bitmap(16, 16);
+            }
+        }
     }
 }

@@ -12,40 +12,19 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aros.Tools;
-using ArosCommon.SprStructures;
 using CaltabexCommonWpf;
 using CaltabexCommonWpf.Commands;
-using BrisaZo.DAO.UiFiller.GridFillers.ExportManagers;
 using MellaTix;
-using MellaTix.Enums;
 using ArosLeader.Models.ControlActions.ContextMenu;
 using ArosLeader.Models.ControlActions.DataGridLocal.Commands;
-using ArosLeader.Models.Tabses.FormPanel.ActionField.MenuAction.Delete;
 using ArosLeader.ViewModel.Import.Components;
 using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
-using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate.Import;
-using EvroNix.ViewModels;
-using EvroNix.ViewModels.Codificator;
-using EvroNix.ViewModels.Codificator.FormPanels.Grids.CompositeEstimate;
-using EvroNix.ViewModels.Import;
-using EvroNix.ViewModels.Listener;
 using ElneRa;
-using DatabaseContentInterface.Enum;
 using DaNet25f.Data;
 using DefVedControls;
-using Initializer;
 using Logger;
-using SettingSettingsTabs.DataBaseContentClassesManager.Recognisers;
-using SprResLibrary;
 using BriveTix;
-using xArosKaObjects.BuisnessProccess.Grids.SprApplied.TreeAllSpr;
-using xArosTemplateGenerator.TemplateGene.Models.Components.ActionForm.FormPanels.DataGridUserControl.ExportManager;
-using xArosWeb.Update.Query.Components;
-using CanExecuteRoutedEventArgs = CaltabexCommonWpf.Commands.CanExecuteRoutedEventArgs;
 using EditElements = ArosLeader.ViewModel.Tabs.EditElements;
-using ExecutedRoutedEventArgs = CaltabexCommonWpf.Commands.ExecutedRoutedEventArgs;
-using HelposRecognisers = VelraTro.Helpos.Recognisers;
 
 namespace ArosLeader.ViewModel
 {
@@ -62,14 +41,14 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// Opens the estimate whose code arrives in the event args in an EditElements tab attached
-		/// to the parent view's tab control; unlike the read-only command, it passes no third
-		/// argument to EstimateOpen.
+		/// Opens the control's current composite estimate (the event args carry only the opened
+		/// control) in an EditElements tab attached to the parent view's tab control; unlike the
+		/// read-only command, it passes no third argument to EstimateOpen.
 		/// </summary>
 		private void OpenCompositeEstimate(object sender, ControlOpenEventArgs controlOpenEventArgs)
 		{
 			var vm = new EditElements((new CompositeEstimateBuilder()
-				.EstimateOpen(ViewState.ViewControl, (int) controlOpenEventArgs.Code)).Build());
+				.EstimateOpen(ViewState.ViewControl, ViewState.ViewControl.GetCurrentCompositeEstimateCode)).Build());
 
 			vm.AttachParent(((VmArosViewConnector) ViewState.ViewDataContext).ViewState.TabControl);
 
@@ -278,10 +257,15 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// HideShowTree has no separate CanExecute gate beyond the lambda; the control's
+		/// HideShowTree's CanExecute always allows it; the control's
 		/// IsAllowExecuteHideShowCommand both guards execution here and sets IsEnabled in
 		/// UpdateAllButtons.
 		/// </summary>
+		private bool CanExecuteHideShowTreeCommand()
+		{
+			return true;
+		}
+
 		private void ExecuteHideShowTreeCommand()
 		{
             if (ViewState.ViewControl == null || !ViewState.ViewControl.IsAllowExecuteHideShowCommand())
@@ -442,12 +426,12 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// The command parameter is turned into a bool by its string form: a Boolean true gives
-        /// "True" and switches word wrap on, while any other value, false included, switches it
-        /// off.
+        /// "True" and switches word wrap on, while any other value, false and null included,
+        /// switches it off.
         /// </summary>
         private void ExecuteWordWrapCommand()
         {
-            ViewState.ViewControl?.ExecuteWordWrapCommand(WordWrapCommand.CommandParameter.ToString()  == "True");
+            ViewState.ViewControl?.ExecuteWordWrapCommand(WordWrapCommand.CommandParameter?.ToString()  == "True");
         }
 
         #endregion
@@ -656,113 +640,113 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Each command property reads its command from UiFunctionHolder's shared function list by
-        /// a predicate. The setter passes the entry that predicate matches, by reference, to
-        /// NotifyPropertyChanged with the new value, so the list stays the single owner of the
-        /// commands.
+        /// a predicate. The setter puts the new command into the list under the property's
+        /// function, in place of the one held there, and raises PropertyChanged, so the list stays
+        /// the single owner of the commands.
         /// </summary>
         public AbstractCommand HideShowTreeCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsHideShowTreeViewCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsHideShowTreeViewCommand()), value); }
+			set { UiFunctionHolder.SetFunction("HideShowTreeCommand", value); OnPropertyChanged("HideShowTreeCommand"); }
 		}
 
 		public AbstractCommand SelectCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsSelectCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsSelectCommand()), value); }
+			set { UiFunctionHolder.SetFunction("SelectCommand", value); OnPropertyChanged("SelectCommand"); }
 		}
 
 		public AbstractCommand OpenReadOnlyCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsOpenReadOnlyCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsOpenReadOnlyCommand()), value); }
+			set { UiFunctionHolder.SetFunction("OpenReadOnlyCommand", value); OnPropertyChanged("OpenReadOnlyCommand"); }
 		}
 
 		public AbstractCommand AddGroupCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsAddGroupCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsAddGroupCommand()), value); }
+			set { UiFunctionHolder.SetFunction("AddGroupCommand", value); OnPropertyChanged("AddGroupCommand"); }
 		}
 
 		public AbstractCommand AddItemCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsAddItemCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsAddItemCommand()), value); }
+			set { UiFunctionHolder.SetFunction("AddItemCommand", value); OnPropertyChanged("AddItemCommand"); }
 		}
 
 		public AbstractCommand EditCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsEditCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsEditCommand()), value); }
+			set { UiFunctionHolder.SetFunction("EditCommand", value); OnPropertyChanged("EditCommand"); }
 		}
 
 		public AbstractCommand DeleteCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsDeleteCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsDeleteCommand()), value); }
+			set { UiFunctionHolder.SetFunction("DeleteCommand", value); OnPropertyChanged("DeleteCommand"); }
 		}
 
 		public AbstractCommand DoubleCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsDoubleCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsDoubleCommand()), value); }
+			set { UiFunctionHolder.SetFunction("DoubleCommand", value); OnPropertyChanged("DoubleCommand"); }
 		}
 
 		public AbstractCommand PrintCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsPrintCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsPrintCommand()), value); }
+			set { UiFunctionHolder.SetFunction("PrintCommand", value); OnPropertyChanged("PrintCommand"); }
 		}
 
 		public AbstractCommand ExportCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsExportCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsExportCommand()), value); }
+			set { UiFunctionHolder.SetFunction("ExportCommand", value); OnPropertyChanged("ExportCommand"); }
 		}
 
 		public AbstractCommand ImportCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsImportCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsImportCommand()), value); }
+			set { UiFunctionHolder.SetFunction("ImportCommand", value); OnPropertyChanged("ImportCommand"); }
 		}
 
 		public AbstractCommand FindCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsFindCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsFindCommand()), value); }
+			set { UiFunctionHolder.SetFunction("FindCommand", value); OnPropertyChanged("FindCommand"); }
 		}
 
 		public AbstractCommand UndoCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsUndoCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsUndoCommand()), value); }
+			set { UiFunctionHolder.SetFunction("UndoCommand", value); OnPropertyChanged("UndoCommand"); }
 		}
 
 		public AbstractCommand RedoCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsRedoCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsRedoCommand()), value); }
+			set { UiFunctionHolder.SetFunction("RedoCommand", value); OnPropertyChanged("RedoCommand"); }
 		}
 
 		public AbstractCommand RefreshCommand
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsRefreshCommand()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsRefreshCommand()), value); }
+			set { UiFunctionHolder.SetFunction("RefreshCommand", value); OnPropertyChanged("RefreshCommand"); }
 		}
 
 		/// <summary>
@@ -772,7 +756,7 @@ namespace ArosLeader.ViewModel
 		{
 			get { return UiFunctionHolder.GetFunctionList().Find(o => o.IsFormatting()); }
 
-			set { NotifyPropertyChanged(ref UiFunctionHolder.GetFunctionList().Find(o => o.IsFormatting()), value); }
+			set { UiFunctionHolder.SetFunction("WordWrapCommand", value); OnPropertyChanged("WordWrapCommand"); }
 		}
 
         #endregion
@@ -857,6 +841,15 @@ namespace ArosLeader.ViewModel
 
         static CompositeEstimateListWindow()
         {
+        }
+
+        /// <summary>
+        /// Made by the dock window creator; InitCommands puts the commands into the function list.
+        /// </summary>
+        public CompositeEstimateListWindow(IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
         }
 
         #endregion

@@ -212,6 +212,39 @@ namespace ArosLeader.ViewModel
             return Find(() => Open(new TypeSystemReferense(Root)));
         }
 
+        public IVmDockWindow CreateDogovorsWindow()
+        {
+            return Find(() => Open(new VmArosDogovorsWindow(Root)));
+        }
+
+        public IVmDockWindow CreateExecutorsReference()
+        {
+            return Find(() => Open(new ExecutorsReference(Root)));
+        }
+
+        public IVmDockWindow CreateCompositeEstimateList()
+        {
+            return Find(() => Open(new CompositeEstimateListWindow(Root)));
+        }
+
+        public IVmDockWindow CreateObjectEstimateList()
+        {
+            return Find(() => Open(new ObjectEstimateListWindow(Root)));
+        }
+
+        /// <summary>
+        /// Each composite or object estimate opens in a screen of its own.
+        /// </summary>
+        public IVmDockWindow OpenNewCompositeEstimate()
+        {
+            return Open(new VmArosCompositeEstimate(Root));
+        }
+
+        public IVmDockWindow OpenNewObjectEstimate()
+        {
+            return Open(new VmArosObjectEstimate(Root));
+        }
+
         #endregion
     }
 }

@@ -8,31 +8,17 @@
 using System;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Aros.Tools;
 using VelraTro;
-using BrisaZo.DAO.UiFiller.GridFillers.ExportManagers;
+using ArosLeader.Models.ControlActions.DataGridLocal.Commands;
 using MellaTix;
-using MellaTix.Instances;
 using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
 using ArosLeader.ViewModel.LeaderViewModel.Interfaces.TreeAllSpr;
 using ArosLeader.ViewModel.LeaderViewModel.Interfaces.TreeAllSpr.User_Control;
-using EvroNix.ViewModels;
-using EvroNix.ViewModels.Codificator;
-using EvroNix.ViewModels.Listener;
 using ElneRa;
-using DatabaseContentInterface.Enum;
 using DaNet25f.Data;
 using DefVedControls;
-using Initializer;
 using Logger;
-using SettingsInterfaces.Controls;
-using SprResLibrary;
 using BriveTix;
-using xArosKaObjects.BuisnessProccess.Grids.SprApplied.TreeAllSpr;
-using xArosWeb.Update.Query.Components;
-using ArosViewModelSettings = ArosLeader.ViewModel.LeaderViewModel.ViewModelSettings;
-using CanExecuteRoutedEventArgs = CaltabexCommonWpf.Commands.CanExecuteRoutedEventArgs;
-using ExecutedRoutedEventArgs = CaltabexCommonWpf.Commands.ExecutedRoutedEventArgs;
 
 namespace ArosLeader.ViewModel
 {
@@ -49,6 +35,11 @@ namespace ArosLeader.ViewModel
 		}
 
 		private void ViewOnOnClickExecuted(object sender, EventArgs eventArgs)
+		{
+			UpdateAllButtons();
+		}
+
+		private void OnSelectTabSelectionChanged(object sender, SelectionChangedEventArgs eventArgs)
 		{
 			UpdateAllButtons();
 		}
@@ -314,6 +305,23 @@ namespace ArosLeader.ViewModel
 
 		static ExecutorsReference()
 		{
+		}
+
+		/// <summary>
+		/// Made by the dock window creator; each command pairs its Execute with its CanExecute.
+		/// </summary>
+		public ExecutorsReference(IVmDockRootWindow root)
+			: base(root)
+		{
+			AddCommand = new CaltabexCommonWpf.Commands.AbstractCommand("AddCommand", o => ExecuteAddCommand(), o => CanExecuteAddCommand());
+			DoubleCommand = new CaltabexCommonWpf.Commands.AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+			EditCommand = new CaltabexCommonWpf.Commands.AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+			DeleteCommand = new CaltabexCommonWpf.Commands.AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+			RefreshCommand = new CaltabexCommonWpf.Commands.AbstractCommand("RefreshCommand", o => ExecuteRefreshCommand(), o => CanExecuteRefreshCommand());
+			UndoCommand = new CaltabexCommonWpf.Commands.AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+			RedoCommand = new CaltabexCommonWpf.Commands.AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+			ImportCommand = new CaltabexCommonWpf.Commands.AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
+			ExportCommand = new CaltabexCommonWpf.Commands.AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
 		}
 
 		#endregion

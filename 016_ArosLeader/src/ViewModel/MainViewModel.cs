@@ -46,6 +46,12 @@ namespace ArosLeader.ViewModel
             OpenFormulaReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateFormulaReference());
             OpenSectionsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateSectionsReference());
             OpenTypeSystemReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateTypeSystemReference());
+            OpenDogovorsWindowCommand = new DelegateCommand(() => _dockWindowCreator.CreateDogovorsWindow());
+            OpenCompositeEstimateListCommand = new DelegateCommand(() => _dockWindowCreator.CreateCompositeEstimateList());
+            OpenObjectEstimateListCommand = new DelegateCommand(() => _dockWindowCreator.CreateObjectEstimateList());
+            OpenExecutorsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateExecutorsReference());
+            OpenCompositeEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewCompositeEstimate());
+            OpenObjectEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewObjectEstimate());
         }
 
         public MainDockWindow DockWindow { get; private set; }
@@ -66,6 +72,12 @@ namespace ArosLeader.ViewModel
         public ICommand OpenFormulaReferenceCommand { get; private set; }
         public ICommand OpenSectionsReferenceCommand { get; private set; }
         public ICommand OpenTypeSystemReferenceCommand { get; private set; }
+        public ICommand OpenDogovorsWindowCommand { get; private set; }
+        public ICommand OpenCompositeEstimateListCommand { get; private set; }
+        public ICommand OpenObjectEstimateListCommand { get; private set; }
+        public ICommand OpenExecutorsReferenceCommand { get; private set; }
+        public ICommand OpenCompositeEstimateCommand { get; private set; }
+        public ICommand OpenObjectEstimateCommand { get; private set; }
 
         #endregion
 

@@ -20,19 +20,23 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using ArosCommon;
 using CaltabexCommonWpf.Commands;
-using CaltabexCommonWpf.Help;
 using ArosCore;
-using BrisaZo.ArosLeaderMs;
-using LanreMex;
 using ElneRa;
-using SprResLibrary;
 using xArosSprComWriteRead;
 using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
 {
-    public class VmArosCompositeEstimate:VmArosViewConnector
+    public partial class VmArosCompositeEstimate:VmArosViewConnector
     {
+        /// <summary>
+        /// Made by the dock window creator; CreateCommands makes the commands before any refresh.
+        /// </summary>
+        public VmArosCompositeEstimate(IVmDockRootWindow root)
+            : base(root)
+        {
+            CreateCommands();
+        }
 
         /// <summary>
         /// Builds a new ArosWpfImager from the relative resource path on every read, so each
@@ -259,10 +263,10 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteAddEstimateLocalCommand()
         {
             if (ArosObjecctEstimate == null) return false;
-            // Reads the selected index of whichever list is active: the upper list when
-            // EstimateListUp is true, the lower one otherwise. An index below zero, such as -1
-            // when nothing is selected, disables the command.
-            var nn = EstimateListUp ? SelectedIndexUp : SelectedIndexDown;
+            // Reads the selected index of whichever list is active: the upper list when the
+            // estimate's EstimateListUp is true, the lower one otherwise. An index below zero, such
+            // as -1 when nothing is selected, disables the command.
+            var nn = ArosObjecctEstimate.EstimateListUp ? SelectedIndexUp : SelectedIndexDown;
             if (nn < 0) return false;
             return true;
         }

@@ -3,8 +3,7 @@
  * the usual view connector. It publishes twelve AbstractCommand properties, each with a private
  * CanExecute and Execute pair, and overrides the marking, disposal, cell-selection and
  * button-refresh hooks. Every CanExecute here returns true, so command availability never depends
- * on view state. InitCommands assigns no property, so the commands stay null until they are set
- * from outside.
+ * on view state. InitCommands, run by the constructor, makes every command.
  */
 using System;
 using System.Windows.Media;
@@ -19,6 +18,15 @@ namespace ArosLeader.ViewModel
     /// </summary>
     public class VmArosDogovorsWindow : VmArosMarkableViewConnector
     {
+        /// <summary>
+        /// Made by the dock window creator.
+        /// </summary>
+        public VmArosDogovorsWindow(ElneRa.IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+        }
+
         #region Events
         /// <summary>
         /// Has the shape of a handler for an event that carries ControlOpenEventArgs; it reads
@@ -98,6 +106,18 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void InitCommands()
         {
+            SelectCommand = new AbstractCommand("SelectCommand", o => ExecuteSelectCommand(), o => CanExecuteSelectCommand());
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+            PrintCommand = new AbstractCommand("PrintCommand", o => ExecutePrintCommand(), o => CanExecutePrintCommand());
+            FindCommand = new AbstractCommand("FindCommand", o => ExecuteFindCommand(), o => CanExecuteFindCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+            RefreshCommand = new AbstractCommand("RefreshCommand", o => ExecuteRefreshCommand(), o => CanExecuteRefreshCommand());
+            WordWrapCommand = new AbstractCommand("WordWrapCommand", o => ExecuteWordWrapCommand(), o => CanExecuteWordWrapCommand());
         }
         #endregion
 

@@ -18,7 +18,6 @@ namespace ArosLeader.ViewModel
 	using System.Windows.Input;
 	using System.Windows.Media;
 
-	using Aros.EF;
 	using Aros.Tools;
 
 	using ArosCommon;
@@ -29,22 +28,27 @@ namespace ArosLeader.ViewModel
 	using ArosLeader.Dialogs;
 	using ArosLeader.View;
 
-	using ArosToolKitWpf;
 
-	using Configurator;
 
-	using HiddenFormulaLoader;
 
 	using xArosTemplateGenerator;
 
-	using xElneRa;
 
 	using ComboBox = System.Windows.Controls.ComboBox;
 	using MessageBox = System.Windows.MessageBox;
 	using MessageBoxButton = System.Windows.MessageBoxButton;
 
-	public class VmArosObjectEstimate : VmArosViewConnector
+	public partial class VmArosObjectEstimate : VmArosViewConnector
 	{
+		/// <summary>
+		/// Made by the dock window creator; CreateCommands makes the commands.
+		/// </summary>
+		public VmArosObjectEstimate(ElneRa.IVmDockRootWindow root)
+			: base(root)
+		{
+			CreateCommands();
+		}
+
 		#region Properties
 
 		public ImageSource Icon => Properties.Resources.object_estimates_16.ToImageSource();
@@ -107,8 +111,8 @@ namespace ArosLeader.ViewModel
 		#region Commands
 
 		/// <summary>
-		/// Each command pairs an Execute method with its CanExecute test. `DefaultPrintCommand` is
-		/// not created here.
+		/// Each command pairs an Execute method with its CanExecute test. `DefaultPrintCommand` runs
+		/// its print inside a wait dialog.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CreateCommands()
@@ -130,17 +134,18 @@ namespace ArosLeader.ViewModel
 			HideEstimateListCommand = new ProxyCommand(param => ExecuteHideEstimateListCommand(), param => ViewId !=8);
 			// Has no CanExecute test, so export is always available.
 			ExportCommand = new ProxyCommand(param => ExecuteExportCommand()) { Caption = "Export in Excel" };
+			DefaultPrintCommand = new ProxyCommand(param => DispatcherDispose.ShowWaitDialog("Печать...", "объектной сметы", i => ExecuteDefaultPrintCommand(i)), param => CanExecuteDefaultPrintCommand());
 		}
 
 		/// <summary>
-		/// The file name is `LocalFormula`, an underscore, then a time stamp. `hh` is the 12-hour
-		/// clock, so an export at 14:05 ends in `_0205`. The empty first argument goes to
-		/// `ai.ExportExcel` unchanged.
+		/// The file name is `LocalFormula`, an underscore, then a time stamp on the 24-hour clock,
+		/// so an export at 14:05 ends in `_1405`. The empty first argument goes to `ai.ExportExcel`
+		/// unchanged.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteExportCommand()
 		{
-			ai.ExportExcel("", ParentView.LocalFormula + "_" + DateTime.Now.ToString("yyyyMMdd_hhmm"));
+			ai.ExportExcel("", ParentView.LocalFormula + "_" + DateTime.Now.ToString("yyyyMMdd_HHmm"));
 		}
 
 		/// <summary>
@@ -257,17 +262,13 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// When a TextBox has focus, returns that box's current wrap state. With any other focus,
-		/// returns true.
+		/// Always true, so a focused TextBox's wrapping can be switched on as well as off; with any
+		/// other focus the command does nothing.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool CanExecuteWordWrapCommand()
 		{
-			var fe = ((ParentView.ArosView as UserControlObjectEstimate)).FocusedUIElement;
-
-			return fe is TextBox
-				       ? ((TextBox)fe).TextWrapping == TextWrapping.Wrap
-				       : true;
+			return true;
 		}
 
 		/// <summary>

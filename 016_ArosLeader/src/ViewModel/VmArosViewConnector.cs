@@ -1,7 +1,9 @@
 /*
  * Base of the program's docked screens (the Aros twin of BelsaTia's VmCaltabexViewConnector): a
  * dock window of the main root whose subclasses select the current cell, release their view when
- * the tab closes, and refresh their buttons.
+ * the tab closes, and refresh their buttons. It keeps the state of the screen's view (the hosted
+ * grid control, the tab control its tabs open in, the view's data context), the screen's own state
+ * and its caption.
  */
 using ElneRa;
 
@@ -13,6 +15,12 @@ namespace ArosLeader.ViewModel
             : base(root)
         {
         }
+
+        public ViewState ViewState { get; } = new ViewState();
+
+        public ViewModelState ViewModelState { get; } = new ViewModelState();
+
+        public string ViewModelCaption { get; set; }
 
         protected virtual void ArosViewSelectCurrentCell()
         {

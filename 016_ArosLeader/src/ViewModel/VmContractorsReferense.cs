@@ -17,53 +17,20 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using ArosCommon.Logging;
-using ArosCommon.Undo;
-using CaltabexCommonWpf.Blochs;
-using CaltabexCommonWpf.Blochs.Implementation;
 using CaltabexCommonWpf.Commands;
-using CaltabexCommonWpf.Themes;
 using BrisaZo;
 using ArosLeader.LeaderSettings;
-using ArosLeader.RichTooltip;
 using TalbeTro;
 using ElneRa;
 using CommonTypes;
-using DaNet25f.Data.Internal;
-using DaNet25f.Data.Internal.New;
-using DatabaseContent.Core.DbAbstraction;
-using DatabaseContent.Core.ReferenceProviders;
-using DatabaseContent.Core.Tables;
-using DatabaseContent.Core.ViewAbstraction;
-using DataForms;
-using DataForms.ContractorsReferense;
-using DataForms.CustomersReferense;
-using DataForms.Template;
-using DaNet25f.Controls.DataGrouping;
 using Logger;
-using MahApps.Metro.Controls.Dialogs;
 using Microsoft.Win32;
-using SprFormula;
 using BriveTix;
 using Xceed.Wpf.AvalonDock;
-using Xceed.Wpf.AvalonDock.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
-using Template.Form11.Columns.Columns5;
-using Template.Form11.Columns.Columns5.Columns6;
-using Template.Form11.Enums;
-using Template.Form11.Core;
-using Template.Form11.Columns.Columns5.Columns6.TreeForm.Columns7;
-using Template.Form11.Columns.Columns5.Columns6.TreeForm.Columns7.Columns8;
-using ArosSettings.SettingsNodes;
-using Template.Form11;
 using DaNet25f.Data;
-using VelraTro.AvalonDockControl;
-using DatabaseContent.Core.Tables.EstimateFirstLevel;
 using GarviTix;
-using ArosLocalEstimateOperations.Core.Utils;
 
-using DaNet25f.Data.Internal.New.Entities;
-using DaNet25f.Core.EntityControls;
 
 
 
@@ -81,6 +48,24 @@ namespace ArosLeader.ViewModel
     public class VmContractorsReferense : VmArosMarkableViewConnector
     {
         #region Public
+
+        /// <summary>
+        /// Made by the dock window creator: InitCommands makes the toolbar's own commands and the
+        /// group, and each of the other commands pairs its Execute with its CanExecute.
+        /// </summary>
+        public VmContractorsReferense(IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+            HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+        }
 
         /// <summary>
         /// Gets the icon.

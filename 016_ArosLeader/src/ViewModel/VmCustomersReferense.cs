@@ -16,57 +16,22 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using CaltabexCommonWpf.Blochs;
-using CaltabexCommonWpf.Blochs.Implementation;
 using CaltabexCommonWpf.Commands;
-using CaltabexCommonWpf.Themes;
 using BrisaZo;
-using ArosLeader.RichTooltip;
-using ArosLeader.ErrorMessages;
-using EvroNix.Core;
 using ArosLocalEstimateOperations;
 using ElneRa;
 using CommonTypes;
-using DatabaseContent.Core.Tables;
-using DatabaseContent.Core.ViewAbstraction;
-using DataForms;
-using DataForms.ContractorsReferense;
-using DataForms.CustomersReferense;
 using Logger;
 using BriveTix;
-using DataForms.Template;
-using ArosCommon.Logging;
 using System.Windows.Controls;
-using FormulaDepot.Core;
-using FormulaDepot;
-using SprFormula;
-using ArosCommon.Undo;
-using DatabaseContent.Core.DbAbstraction;
 using ArosLeader.LeaderSettings;
-using VelraTro.AvalonDockControl;
-using DatabaseContent.Core.Tables.EstimateFirstLevel;
-using MahApps.Metro.Controls.Dialogs;
-using Template.Form11.Columns.Columns5.Columns6.TreeForm.Columns7.Columns8;
 using Microsoft.Win32;
-using Template.Form11.Core;
-using Template.Form11.Enums;
-using Template.Form11.Columns.Columns5.Columns6;
-using Template.Form11.Columns.Columns5;
-using DatabaseContent.Core.ReferenceProviders;
-using Template.Form11;
 using GarviTix;
-using ArosLocalEstimateOperations.Core.Utils;
-using Template.Form11.Columns.Columns5.Columns6.TreeForm.Columns7;
 
 using DaNet25f.Data;
-using DaNet25f.Data.Internal;
-using DaNet25f.Data.Internal.New;
 
 
-using ArosSettings.SettingsNodes;
 
-using DaNet25f.Data.Internal.New.Entities;
-using DaNet25f.Core.EntityControls;
 
 
 
@@ -83,6 +48,24 @@ namespace ArosLeader.ViewModel
     public class VmCustomersReferense : VmArosMarkableViewConnector
     {
         #region Public
+
+        /// <summary>
+        /// Made by the dock window creator: InitCommands makes the toolbar's own commands and the
+        /// group, and each of the other commands pairs its Execute with its CanExecute.
+        /// </summary>
+        public VmCustomersReferense(IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+            HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+        }
 
         /// <summary>
         /// Gets the icon.

@@ -59,6 +59,19 @@ namespace Codificator13.Model
         /// The key Cash13 keeps the record under; the loader sets it to Id.
         /// </summary>
         public Guid CodeLink { get; set; }
+        /// <summary>
+        /// The links and texts that copying, pasting and templates fill (AssignService): the class,
+        /// the location and the export with their codes, the division and the estimate, and the
+        /// medium price.
+        /// </summary>
+        public Guid ClassLink { get; set; }
+        public Guid LocationLink { get; set; }
+        public string Location { get; set; }
+        public Guid ExportLink { get; set; }
+        public string Export { get; set; }
+        public string Division { get; set; }
+        public string Estimate { get; set; }
+        public decimal Medium { get; set; }
 
         public string Name { get { return name; } set { name = value; } }
         public string FullName { get { return fullName; } set { fullName = value; } }

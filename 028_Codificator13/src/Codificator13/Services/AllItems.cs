@@ -46,6 +46,36 @@ namespace Codificator13.Services
                 allDict.Add(Vms);
         }
 
+        /// <summary>
+        /// A copy kept out of the shared list, over the same base: a deletion works on the items as
+        /// they were when it began.
+        /// </summary>
+        public AllItems Clone()
+        {
+            return new AllItems(new Dictionary<Guid, IVM_SimpleItem>(Vms)) { BaseAll = BaseAll };
+        }
+
+        private AllItems(Dictionary<Guid, IVM_SimpleItem> _vms)
+        {
+            Vms = _vms;
+        }
+
+        /// <summary>
+        /// The form whose base the items are read from.
+        /// </summary>
+        public IVmCodificatorReference BaseAll { get; set; }
+
+        /// <summary>
+        /// The ids of the headers held here, in each of the five databases.
+        /// </summary>
+        public IEnumerable<Guid> RegionHeaders_IDs => RegionHeaders.Select(x => x.ID_Int());
+        public IEnumerable<Guid> RegionHeaders_IDs_Med => RegionHeaders.Select(x => x.ID_Med());
+        public IEnumerable<Guid> RegionHeaders_IDs_Pens => RegionHeaders.Select(x => x.ID_Pens());
+        public IEnumerable<Guid> RegionHeaders_IDs_DD_1 => RegionHeaders.Select(x => x.ID_DD_1());
+        public IEnumerable<Guid> RegionHeaders_IDs_DD_2 => RegionHeaders.Select(x => x.ID_DD_2());
+
+        private IEnumerable<IVM_Codificator> RegionHeaders => Vms.Values.OfType<IVM_Codificator>().Where(x => x.Type == EnumItemType.itHeader);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(IVM_SimpleItem _vm)
         {

@@ -2,7 +2,7 @@
  * Fills Record objects by reflection when catalogue items are copied, pasted, added, edited into
  * place or built from templates. FillRecord first copies every property from the source record in
  * arg[0]. Then, by DataManager.WhatLoad kind, it turns link-type fields into plain CodeLink Guids,
- * sets Path and ParentLink, and takes location, export, Division and Estimate from the target
+ * sets IdRoot and IdParent, and takes location, export, Division and Estimate from the target
  * view-model in arg[1]. AssignGoup copies the same item fields between two view-model elements.
  * Property lists are looked up once and kept in static fields.
  */
@@ -18,7 +18,6 @@ using Codificator13.ViewModel;
 using CommonTypes;
 using DaNet25f.Base;
 using Microsoft.CSharp.RuntimeBinder;
-using xZalviRix;
 using xArosLib;
 using xArosLib.UserService;
 using xArosLib.ViewModel;
@@ -137,24 +136,23 @@ namespace Codificator13.Services
                         else
                             property.SetValue(record, null , null);
                     }
-                    record.Path = Guid.Empty;
-                    record.ParentLink= Guid.Empty;
+                    record.IdRoot = Guid.Empty;
+                    record.IdParent= Guid.Empty;
                 }
-                // Copy then restores the source's Path and ParentLink, so a copy sits beside its
-                // source while a template keeps Guid.Empty; the Guid casts throw, ending the
-                // block, if either value is null.
+                // Copy then restores the source's IdRoot and IdParent, so a copy sits beside its
+                // source while a template keeps Guid.Empty.
                 if (load==DataManager.WhatLoad.Copy)
                 {
-                    record.Path = (Guid) (arg[0] as Record).Path;
-                    record.ParentLink = (Guid) (arg[0] as Record).ParentLink;
+                    record.IdRoot = (Guid) (arg[0] as Record).IdRoot;
+                    record.IdParent = (Guid) (arg[0] as Record).IdParent;
                 }
                 // Paste keeps the source's position and field mapping. It then takes the location
                 // or export from the paste target when that target's UUID is a VM_Location or a
                 // VM_Export.
                 if (load == DataManager.WhatLoad.Paste)
                 {
-                    record.Path = (arg[0] as Record).Path;
-                    record.ParentLink = (arg[0] as Record).ParentLink;
+                    record.IdRoot = (arg[0] as Record).IdRoot;
+                    record.IdParent = (arg[0] as Record).IdParent;
                     foreach (PropertyInfo property in itemProp)
                     {
                         if (!(property.Name == RecordDbStruct._COL_EXP_ID | property.Name == RecordDbStruct._COL_LOC_ID))
@@ -162,7 +160,7 @@ namespace Codificator13.Services
                         else
                             property.SetValue(record, null , null);
                     }
-                    var x = arg[1] as VM_SimpleItem;
+                    var x = arg[1] as CVM_SimpleItem;
                     if (x != null)
                     {
                         var loc = x.UUID as VM_Location;
@@ -204,21 +202,21 @@ namespace Codificator13.Services
                 // Add places the record beside its source.
                 if (load == DataManager.WhatLoad.Add)
                 {
-                    record.Path = (arg[0] as Record).Path;
-                    record.ParentLink = (arg[0] as Record).ParentLink;
+                    record.IdRoot = (arg[0] as Record).IdRoot;
+                    record.IdParent = (arg[0] as Record).IdParent;
                 }
                 
-                // TemplateTo and EditTo put the record under the source. Path comes from the URI
-                // path of the target's root model, and ParentLink is the source's CodeLink. arg[1]
-                // must be a VM_SimpleItem whose Root is a VM_ModelSpecific, or the step throws and
+                // TemplateTo and EditTo put the record under the source. IdRoot comes from the URI
+                // path of the target's root model, and IdParent is the source's CodeLink. arg[1]
+                // must be a CVM_SimpleItem whose Root is a VM_ModelSpecific, or the step throws and
                 // is swallowed below.
                 if ((load == DataManager.WhatLoad.TemplateTo) || (load == DataManager.WhatLoad.EditTo))
                 {
-                    var x = arg[1] as VM_SimpleItem;
+                    var x = arg[1] as CVM_SimpleItem;
                     var uriPath = ((VM_ModelSpecific)x.Root).URI_PATH;
-                    record.Path = 
+                    record.IdRoot = 
                         RecentFiles.GetPathOnDataBase(uriPath, BaseStructAros.URI, Guid.Empty);
-                    record.ParentLink = (arg[0] as Record).CodeLink;
+                    record.IdParent = (arg[0] as Record).CodeLink;
                 }
             }
             catch (Exception)
@@ -232,7 +230,7 @@ namespace Codificator13.Services
             record.Estimate = (arg[1] as IVM_ComplexityElement).Estimate;
             // A nonzero Medium on a code longer than two characters that starts with ФЕ or КР is
             // divided by 100: Medium 1500 on code ФЕ12 becomes 15.
-            if ((record.Medium != default(decimal)) && ((record.CodeRecord.Length > 2) && ((record.CodeRecord.Substring(0, 2) == "ФЕ")|| ((record.CodeRecord.Substring(0, 2) == "КР")))))
+            if ((record.Medium != default(decimal)) && ((record.Code.Length > 2) && ((record.Code.Substring(0, 2) == "ФЕ")|| ((record.Code.Substring(0, 2) == "КР")))))
             {
                 record.Medium = record.Medium / 100;
             }

@@ -127,6 +127,14 @@ namespace Codificator13.Services
             Years,
             Groups2,
             Items2,
+            // The ways AssignService fills a record: from a template, as a copy, pasted, edited
+            // into place, added beside its source, from a template below it.
+            Template,
+            Copy,
+            Paste,
+            EditTo,
+            Add,
+            TemplateTo,
         }
 
 

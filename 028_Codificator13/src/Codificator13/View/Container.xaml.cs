@@ -7,6 +7,8 @@
  * panel and no owner, and its Loaded leaves the height alone.
  */
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
@@ -30,6 +32,8 @@ namespace Codificator13.View
         private readonly object _serealizer;
 
         private readonly VmCodificatorReference _vmCodificatorReference;
+
+        private ContainerBehavior _behavior;
 
         private bool? needIsCheckedTest;
 
@@ -141,6 +145,22 @@ namespace Codificator13.View
         public Form Owner => _owner;
 
         public object Serealizer => _serealizer;
+
+        /// <summary>
+        /// The root view model of the tree in the data context; the routed commands forward to it.
+        /// </summary>
+        public IVM_Root EventProducer => (DataContext as IVmCodificatorReference)?.Data;
+
+        public IDataGridCore DataGridCore => _behavior?.DataGridCore;
+
+        public System.Windows.Controls.DataGrid DataGrid => grid;
+
+        /// <summary>
+        /// The grid's rows as they are shown, and all of them as view items.
+        /// </summary>
+        public System.Windows.Data.CollectionView ItemsView => grid.Items;
+
+        public List<IVM_SimpleItem_View> ItemsRange => grid.Items.OfType<IVM_SimpleItem_View>().ToList();
         
         public ICaltabexDragable ArosDragable
         {
@@ -208,8 +228,8 @@ namespace Codificator13.View
         /// </summary>
         private void InitBehavior()
         {
-            // The behaviour holds itself through the control's Loaded event.
-            new ContainerBehavior { Container = this };
+            // The behaviour is kept for its grid core, which the routed commands use.
+            _behavior = new ContainerBehavior { Container = this };
         }
 
         private void Expander_Loaded(object sender, RoutedEventArgs e)

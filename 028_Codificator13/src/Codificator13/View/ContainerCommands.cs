@@ -17,18 +17,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Runtime.ConstrainedExecution;
-using DaNet.UTO;
-using aArosProgrammData;
 using System.Windows;
-using Common;
-using OperationNamespace;
-using AItemViews;
 using Codificator13.ViewModel;
-using Codificator13.Data;
-using DocokDataBase;
 using DataGridHandley;
-using Common.Win;
-using ComparerForClipboard;
 using xArosLib.Wpf.Vm;
 using Path = System.IO.Path;
 using TextBlock = System.Windows.Controls.TextBlock;
@@ -192,14 +183,14 @@ namespace Codificator13.View
 
         /// <summary>
         /// Focuses a grid row in this order: the item passed in, else the root view model's
-        /// DataGridSelectedItem, else whatever TestItemOnUnselection(-1) yields. When no item is
-        /// passed, EventProducer must be a VM_RootAros, because the cast result is dereferenced
+        /// SelectedItem, else whatever TestItemOnUnselection(-1) yields. When no item is
+        /// passed, EventProducer must be a CVM_Root, because the cast result is dereferenced
         /// directly.
         /// </summary>
         private void FocusItemInDataGrid(object item = null)
         {
             if (item == null)
-                item = (this.Container.EventProducer as VM_RootAros).DataGridSelectedItem;
+                item = (this.Container.EventProducer as CVM_Root).SelectedItem;
 
             if (item == null)
             {
@@ -295,21 +286,21 @@ namespace Codificator13.View
         }
 
         /// <summary>
-        /// Reads Current from the root view model rather than the grid's SelectedItem, so it
+        /// Reads SelectedItem from the root view model rather than the grid's SelectedItem, so it
         /// follows the view model's idea of the current row. It needs a Container whose
-        /// EventProducer is a VM_RootAros.
+        /// EventProducer is a CVM_Root.
         /// </summary>
         public object DataGridSelectedItem
         {
             get
             {
-                return (this.Container.EventProducer as VM_RootAros).Current;
+                return (this.Container.EventProducer as CVM_Root).SelectedItem;
             }
         }
 
         /// <summary>
         /// The grid's own SelectedItems list; null only when there is no container. The CanExecute
-        /// handlers filter it for IModelItem_View rows.
+        /// handlers filter it for IVM_SimpleItem_View rows.
         /// </summary>
         public IList DataGridSelectedItems
         {
@@ -383,10 +374,10 @@ namespace Codificator13.View
        
         void ToUpExecute(object sender, ExecutedRoutedEventArgs e)
         {
-            // Passes the container itself as the parameter, so the view model's ToUpCommand can
+            // Passes the container itself as the parameter, so the view model's Up command can
             // see which container asked. After the command runs, the grid core's combo box is
             // reset; this step is skipped when the container has no grid core.
-            this.ViewModelCommandExecute(vm1 => vm1.ToUpCommand, base.ContextObject);
+            this.ViewModelCommandExecute(vm1 => vm1.Up, base.ContextObject);
 
             if (this.DataGridCore != null)
                 this.DataGridCore.ResetComboBoxValue();
@@ -418,13 +409,13 @@ namespace Codificator13.View
 
         void OpenFolderCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Always disabled when the context object is a VM_RootAros. Otherwise availability
+            // Always disabled when the context object is a CVM_Root. Otherwise availability
             // comes from the view model's OpenFolder member, which is a different member from the
             // OpenFolderCommand that Execute runs, so the two have to agree. ContextObject is the
             // parameter in both places.
             var parameter = ContextObject;
 
-            if (parameter is VM_RootAros)
+            if (parameter is CVM_Root)
             {
                 e.CanExecute = false;
                 return;
@@ -520,7 +511,7 @@ namespace Codificator13.View
 
         ICommand AddGroupCommand(IVM_Root_Commands vm)
         {
-            return vm.AddGroupCommand;
+            return vm.AddCodificatorGroup;
         }
 
         void AddGroupExecute(object sender, ExecutedRoutedEventArgs e)
@@ -557,7 +548,7 @@ namespace Codificator13.View
 
         ICommand AddItemCommand(IVM_Root_Commands vm)
         {
-            return vm.AddItemCommand;
+            return vm.AddCodificatorItem;
         }
 
         void AddItemExecute(object sender, ExecutedRoutedEventArgs e)
@@ -594,7 +585,7 @@ namespace Codificator13.View
 
         ICommand EditCommand(IVM_Root_Commands vm)
         {
-            return vm.EditCommand;
+            return vm.EditItem;
         }
 
         void EditExecute(object sender, ExecutedRoutedEventArgs e)
@@ -631,7 +622,7 @@ namespace Codificator13.View
 
         ICommand DeleteCommand(IVM_Root_Commands vm)
         {
-            return vm.DeleteCommand;
+            return vm.DeleteItem;
         }
 
 
@@ -644,7 +635,7 @@ namespace Codificator13.View
         object TestItemOnUnselection(int index)
         {
             var container = this.Container;
-            var vm = container.EventProducer as VM_RootAros;
+            var vm = container.EventProducer as CVM_Root;
             var view = container.ItemsView;
 
             var indexes = vm.Selectionindexes;
@@ -672,8 +663,8 @@ namespace Codificator13.View
                     return null;
                 // Only rows still in ItemsRangeForClipBoard count as focus candidates. The cast
                 // throws InvalidCastException if the view holds a row that is not an
-                // IModelItem_View.
-                if (vm.ItemsRangeForClipBoard.Contains((IModelItem_View)item3))
+                // IVM_SimpleItem_View.
+                if (vm.ItemsRangeForClipBoard.Contains((IVM_SimpleItem_View)item3))
                     return item3;
                 else
                 {
@@ -693,7 +684,7 @@ namespace Codificator13.View
         object FindNextItem()
         {
             var container = this.Container;
-            var vm = container.EventProducer as VM_RootAros;
+            var vm = container.EventProducer as CVM_Root;
             return this.TestItemOnUnselection(vm.UndoCommandBefore);
         }
 
@@ -705,26 +696,26 @@ namespace Codificator13.View
             ViewModelCommandExecute(vm => DeleteCommand(vm), DeleteParameter);
 
             var container = this.Container;
-            var vm2 = container.EventProducer as VM_RootAros;
+            var vm2 = container.EventProducer as CVM_Root;
             var view = container.ItemsView;
 
             // UndoCommandBefore is the row to land on. With 5 rows left and UndoCommandBefore 3,
             // row 3 gets focus. With UndoCommandBefore 5 or -1, the last row, index 4, gets it.
-            // With an empty view nothing is focused. A row that is not an IModelItem_View reaches
+            // With an empty view nothing is focused. A row that is not an IVM_SimpleItem_View reaches
             // FocusItemInDataGrid as null, which then falls back to the selected item.
             if (vm2.UndoCommandBefore >=0 && vm2.UndoCommandBefore < view.Count)
-                this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IModelItem_View);
+                this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IVM_SimpleItem_View);
             else if (view.Count > 0)
 
-                this.FocusItemInDataGrid(view.GetItemAt(view.Count-1) as IModelItem_View);
+                this.FocusItemInDataGrid(view.GetItemAt(view.Count-1) as IVM_SimpleItem_View);
         }
 
         void DeleteCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             // Two checks must both pass: the view-model command must allow the action, and at
-            // least one selected row must implement IModelItem_View. A selection made only of
+            // least one selected row must implement IVM_SimpleItem_View. A selection made only of
             // other row types disables Delete.
-            if (!ViewModelCommandCanExecute(vm1 => vm1.DeleteCommand, DeleteParameter))
+            if (!ViewModelCommandCanExecute(vm1 => vm1.DeleteItem, DeleteParameter))
             {
                 e.CanExecute = false;
                 return;
@@ -733,7 +724,7 @@ namespace Codificator13.View
             var items = this.DataGridSelectedItems == null
                       ? Enumerable.Empty<object>()
                       : this.DataGridSelectedItems
-                        .OfType<IModelItem_View>()
+                        .OfType<IVM_SimpleItem_View>()
                         .Cast<object>();
 
             if (!items.Any())
@@ -769,7 +760,7 @@ namespace Codificator13.View
 
         ICommand CopyCommand(IVM_Root_Commands vm)
         {
-            return vm.CopyCommand;
+            return vm.Copy;
         }
 
         void CopyExecute(object sender, ExecutedRoutedEventArgs e)
@@ -780,7 +771,7 @@ namespace Codificator13.View
         void CopyCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             // Uses the same two checks as Delete, asked of CopyCommand with its own parameter.
-            if (!ViewModelCommandCanExecute(vm1 => vm1.CopyCommand, CopyParameter))
+            if (!ViewModelCommandCanExecute(vm1 => vm1.Copy, CopyParameter))
             {
                 e.CanExecute = false;
                 return;
@@ -789,7 +780,7 @@ namespace Codificator13.View
             var items = this.DataGridSelectedItems == null
                       ? Enumerable.Empty<object>()
                       : this.DataGridSelectedItems
-                        .OfType<IModelItem_View>()
+                        .OfType<IVM_SimpleItem_View>()
                         .Cast<object>();
 
             if (!items.Any())
@@ -826,7 +817,7 @@ namespace Codificator13.View
 
         ICommand PasteCommand(IVM_Root_Commands vm)
         {
-            return vm.PasteCommand;
+            return vm.Past;
         }
 
         void PasteExecute(object sender, ExecutedRoutedEventArgs e)
@@ -864,7 +855,7 @@ namespace Codificator13.View
 
         ICommand CloneCommand(IVM_Root_Commands vm)
         {
-            return vm.CopyToClipboardCommand;
+            return vm.Duble;
         }
 
         void CloneExecute(object sender, ExecutedRoutedEventArgs e)
@@ -874,9 +865,9 @@ namespace Codificator13.View
 
         void CloneCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            // Uses the same two checks as Copy, but against CopyToClipboardCommand, which is the
-            // command Clone runs.
-            if (!ViewModelCommandCanExecute(vm1 => vm1.CopyToClipboardCommand, CloneParameter))
+            // Uses the same two checks as Copy, but against Duble, which is the command Clone
+            // runs.
+            if (!ViewModelCommandCanExecute(vm1 => vm1.Duble, CloneParameter))
             {
                 e.CanExecute = false;
                 return;
@@ -885,8 +876,8 @@ namespace Codificator13.View
             var items = this.DataGridSelectedItems == null
                       ? Enumerable.Empty<object>()
                       : this.DataGridSelectedItems
-                        .OfType<IModelItem_View>()
-                        .Cast<object>().Select(it => (IModelItem_View)it);
+                        .OfType<IVM_SimpleItem_View>()
+                        .Cast<object>().Select(it => (IVM_SimpleItem_View)it);
 
             if (!items.Any())
             {
@@ -921,8 +912,8 @@ namespace Codificator13.View
 
         ICommand SaveCommand(IVM_Root_Commands vm)
         {
-            // The routed Save goes to the view model's SaveContainerCommand.
-            return vm.SaveContainerCommand;
+            // The routed Save goes to the view model's Export.
+            return vm.Export;
         }
 
         void SaveExecute(object sender, ExecutedRoutedEventArgs e)
@@ -963,7 +954,7 @@ namespace Codificator13.View
 
         private ICommand LoadCommand(IVM_Root_Commands vm)
         {
-            return vm.LoadContainerCommand;
+            return vm.Import;
         }
 
         void LoadExecute(object sender, ExecutedRoutedEventArgs e)
@@ -1038,8 +1029,8 @@ namespace Codificator13.View
 
         private ICommand FindCommand(IVM_Root_Commands vm)
         {
-            // The routed Find goes to the view model's FindInObjectsListCommand.
-            return vm.FindInObjectsListCommand;
+            // The routed Find goes to the view model's Find.
+            return vm.Find;
         }
 
         void FindExecute(object sender, ExecutedRoutedEventArgs e)
@@ -1083,7 +1074,7 @@ namespace Codificator13.View
         {
             ViewModelCommandExecute(vm => UndoCommand(vm), UndoParameter);
             var container = this.Container;
-            var vm2 = container.EventProducer as VM_RootAros;
+            var vm2 = container.EventProducer as CVM_Root;
             // Compares the view model's before and after indices once the undo has run. Example:
             // before 2 and after 5 give -3, so the last row of DataGrid.Items gets focus; this
             // needs at least one row, or indexing at -1 throws. Before 5 and after 2 give 3, and
@@ -1099,10 +1090,10 @@ namespace Codificator13.View
 
                 var view = container.ItemsView;
                 if (vm2.UndoCommandBefore >= 0 && vm2.UndoCommandBefore < view.Count)
-                    this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IModelItem_View);
+                    this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IVM_SimpleItem_View);
                 else if (view.Count > 0)
 
-                    this.FocusItemInDataGrid(view.GetItemAt(view.Count - 1) as IModelItem_View);
+                    this.FocusItemInDataGrid(view.GetItemAt(view.Count - 1) as IVM_SimpleItem_View);
             }
         }
 
@@ -1143,15 +1134,15 @@ namespace Codificator13.View
             ViewModelCommandExecute(vm => RedoCommand(vm), RedoParameter);
 
             var container = this.Container;
-            var vm2 = container.EventProducer as VM_RootAros;
+            var vm2 = container.EventProducer as CVM_Root;
             var view = container.ItemsView;
             // Redo skips the Difference test and always applies that rule: UndoCommandBefore if it
             // is in range, else the last row, and nothing for an empty view.
             if (vm2.UndoCommandBefore >= 0 && vm2.UndoCommandBefore < view.Count)
-                this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IModelItem_View);
+                this.FocusItemInDataGrid(view.GetItemAt(vm2.UndoCommandBefore) as IVM_SimpleItem_View);
             else if (view.Count > 0)
 
-                this.FocusItemInDataGrid(view.GetItemAt(view.Count - 1) as IModelItem_View);
+                this.FocusItemInDataGrid(view.GetItemAt(view.Count - 1) as IVM_SimpleItem_View);
         }
 
         void RedoCanExecute(object sender, CanExecuteRoutedEventArgs e)
@@ -1264,7 +1255,7 @@ namespace Codificator13.View
             var items = this.DataGridSelectedItems == null
                       ? Enumerable.Empty<object>()
                       : this.DataGridSelectedItems
-                        .OfType<IModelItem_View>()
+                        .OfType<IVM_SimpleItem_View>()
                         .Cast<object>();
 
             if (!items.Any())
@@ -1376,16 +1367,16 @@ namespace Codificator13.View
                 // Если выбраны объекты, то обрабатываем только их, иначе - все объекты
                 var items = this.DataGridSelectedItems == null || this.DataGridSelectedItems.Count < 1
                           ? this.Container.ItemsRange
-                          : this.DataGridSelectedItems.OfType<IModelItem_View>().ToList();
+                          : this.DataGridSelectedItems.OfType<IVM_SimpleItem_View>().ToList();
 
-                // With a selection, only the selected IModelItem_View rows are passed; without
+                // With a selection, only the selected IVM_SimpleItem_View rows are passed; without
                 // one, the container's whole ItemsRange is passed. The root view model branch also
                 // passes its ViewAggregationBox and is guarded by
                 // IsAggregationSupplyerInitialized; the other branch is guarded by IsInitialized.
-                if (DataGridCore is VM_RootAros)
+                if (DataGridCore is CVM_Root)
                 {
                     if (!VM_ColorAssigner.IsAggregationSupplyerInitialized)
-                        b = VM_ColorAssigner.M_RunColorAssignerVQ((this.DataGridCore as VM_RootAros).ViewAggregationBox,
+                        b = VM_ColorAssigner.M_RunColorAssignerVQ((this.DataGridCore as CVM_Root).ViewAggregationBox,
                                 this.Container.ItemsView, items, elem);
                 }
 
@@ -1424,9 +1415,9 @@ namespace Codificator13.View
 
 
             // CanExecute runs on every requery, so this block also does lazy setup. It assigns the
-            // aggregation box only once, and it casts DataGridCore to VM_RootAros to get that box.
+            // aggregation box only once, and it casts DataGridCore to CVM_Root to get that box.
             if (!VM_ColorAssigner.HasViewAggregationSupplyer)
-                VM_ColorAssigner.HasViewAggregationSupplyerAssign((this.DataGridCore as VM_RootAros).ViewAggregationBox);
+                VM_ColorAssigner.HasViewAggregationSupplyerAssign((this.DataGridCore as CVM_Root).ViewAggregationBox);
 
             // A new supplier is created from Factory on every query that reaches this point. It is
             // used only while no supplier has been assigned yet.
@@ -1455,7 +1446,7 @@ namespace Codificator13.View
 
             var items = this.DataGridSelectedItems == null || this.DataGridSelectedItems.Count < 1
             ? this.Container.ItemsRange
-            : this.DataGridSelectedItems.OfType<IModelItem_View>().ToList();
+            : this.DataGridSelectedItems.OfType<IVM_SimpleItem_View>().ToList();
 
             // PreOclick is called on every query that reaches this point, using the same items
             // rule as Execute. Its result does not change availability, which is true from here

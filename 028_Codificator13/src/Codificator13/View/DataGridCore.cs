@@ -131,6 +131,27 @@ namespace Codificator13.View
             m_DataGrid.Focus();
         }
 
+        /// <summary>
+        /// Clears the choice of the combo boxes shown in the grid.
+        /// </summary>
+        public void ResetComboBoxValue()
+        {
+            if (m_DataGrid != null)
+                ResetComboBoxValue(m_DataGrid);
+        }
+
+        private static void ResetComboBoxValue(DependencyObject parent)
+        {
+            for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                DependencyObject child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
+                if (child is ComboBox comboBox)
+                    comboBox.SelectedIndex = -1;
+                else
+                    ResetComboBoxValue(child);
+            }
+        }
+
         private void m_DataGrid_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
         }

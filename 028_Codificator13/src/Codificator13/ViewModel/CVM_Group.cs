@@ -194,6 +194,13 @@ namespace Codificator13.ViewModel
 
         #endregion
 
+        /// <summary>
+        /// The division and the estimate a record filled for this element takes (AssignService).
+        /// </summary>
+        public string Division { get; set; }
+
+        public string Estimate { get; set; }
+
         #region IBoldSupport
 
         /// <summary>

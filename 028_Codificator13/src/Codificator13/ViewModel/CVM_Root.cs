@@ -40,7 +40,7 @@ namespace Codificator13.ViewModel
             Owner = owner;
             Root = this;
             Type = EnumItemType.itRootHeader;
-            AllItems = new AllItems();
+            AllItems = new AllItems { BaseAll = owner as IVmCodificatorReference };
             Manager = new DataManager();
             DeleteItem = new DelegateCommand(() => SelectedItem.Delete(Owner), () => SelectedItem != null && SelectedItem.Type > EnumItemType.itRootHeader);
             EditItem = new EditCodificatorItem();
@@ -194,6 +194,26 @@ namespace Codificator13.ViewModel
         public ICommand Restract { get; set; }
         #endregion
 
+        #region Commands_Container
+        /// <summary>
+        /// The container's routed commands (ContainerCommands) forward to these too: the file
+        /// folder, the technological columns, the Docok import, the regions of the export, the row
+        /// markers and the administrator's prefix and name copy. The codificator has none of them,
+        /// so they stay unset and those routed commands report themselves unavailable.
+        /// </summary>
+        public ICommand OpenFolderCommand { get; private set; }
+        public ICommand OpenFolder { get; private set; }
+        public Func<bool> CapabilityForChangeEnabled { get; private set; }
+        public ICommand ArosTechPartStageDblclck { get; private set; }
+        public ICommand ArosTechPartStageDblclckReset { get; private set; }
+        public ICommand LoadArosW2kCommand { get; private set; }
+        public ICommand ComponentPublishmentAnskCommand { get; private set; }
+        public ICommand SetRegionAutoCommand { get; private set; }
+        public ICommand MarkerChangeCommand { get; private set; }
+        public ICommand SetAdminPrefixCommand { get; private set; }
+        public ICommand SetAdminCopyNameCommand { get; private set; }
+        #endregion
+
         #region Commands_Impliment
         /// <summary>
         /// These are plain auto-properties, so setting them raises no change notification by
@@ -213,6 +233,18 @@ namespace Codificator13.ViewModel
         /// Отличие от Dragged в том, что имеет место мгновенное выделение
         /// </summary>
         public IVM_SimpleItem SelectedItem { get; set; }
+
+        /// <summary>
+        /// The grid's state the routed commands read to put the focus back after a delete, undo or
+        /// redo: the selected rows' positions and a copy of them, the rows the clipboard holds, the
+        /// row position before and after the command, and the box the row markers group by.
+        /// </summary>
+        public List<int> Selectionindexes { get; } = new List<int>();
+        public List<int> CopyOfSelectionindexes { get; } = new List<int>();
+        public List<IVM_SimpleItem_View> ItemsRangeForClipBoard { get; } = new List<IVM_SimpleItem_View>();
+        public int UndoCommandBefore { get; set; }
+        public int UndoCommandAfter { get; set; }
+        public object ViewAggregationBox { get; set; }
         #endregion
 
         #region INF

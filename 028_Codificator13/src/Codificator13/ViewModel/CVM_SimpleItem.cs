@@ -87,6 +87,10 @@ namespace Codificator13.ViewModel
         /// </summary>
         public Guid ID { [MethodImpl(MethodImplOptions.NoInlining)] get; protected set; }
         /// <summary>
+        /// The depth of the item is its type's number: 2 for a region, 3 for a year, 4 for a header.
+        /// </summary>
+        int IVM_SimpleItem.Level => (int)Type;
+        /// <summary>
         /// Delete and Edit take the undo/redo control as an argument, while Insert takes none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,6 +129,11 @@ namespace Codificator13.ViewModel
         /// Unlike ID, the model can be replaced by any caller.
         /// </summary>
         public Record Model { [MethodImpl(MethodImplOptions.NoInlining)] get; set; }
+        /// <summary>
+        /// The data element the item stands for, such as a location or an export (AssignService
+        /// takes their links into a pasted record); none is set for a codificator row.
+        /// </summary>
+        public object UUID { get; set; }
         /// <summary>
         /// paramName names the model field that changed.
         /// </summary>

@@ -35,6 +35,29 @@ namespace Codificator13.ViewModel
         public Stack<object> UndoStack { get; } = new Stack<object>();
 
         /// <summary>
+        /// The changes taken back, the latest on top; the form keeps every change's undo record.
+        /// </summary>
+        public Stack<object> RedoStack { get; } = new Stack<object>();
+
+        public bool CanUndo => true;
+
+        /// <summary>
+        /// Tells the bindings of the undo and redo lists that they changed.
+        /// </summary>
+        public void FillUndoRedo()
+        {
+            OnPropertyChanged(nameof(UndoStack));
+            OnPropertyChanged(nameof(RedoStack));
+        }
+
+        public AllItems AllItems => data?.AllItems;
+
+        /// <summary>
+        /// A transaction on the form's connection whose undo records come to the form.
+        /// </summary>
+        public DataSetTransaction BeginTransaction() => new DataSetTransaction(this);
+
+        /// <summary>
         /// The connection to the codificator's tables; Init takes the one the connection manager
         /// gives for C_PATH_LIST when none is set.
         /// </summary>

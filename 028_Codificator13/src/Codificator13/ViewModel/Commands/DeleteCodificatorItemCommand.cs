@@ -50,12 +50,11 @@ namespace Codificator13.ViewModel.Commands
 
                 // Null when the selection is empty, but the loop below then has no items and never
                 // reaches the null check.
-                IxCaltabexUndoRedoControl form = viewItems.FirstOrDefault()?.ParentForm;
+                IVmCodificatorReference form = viewItems.FirstOrDefault()?.Owner as IVmCodificatorReference;
 
-                // Cast<CvmBase> throws InvalidCastException for an element that is not a CvmBase.
                 // The body runs once per selected item of levels 0–4 and does the same work each
                 // time, so the stacks end up the same after one pass as after many.
-                foreach (CvmBase viewItem in viewItems.Cast<CvmBase>().Where(x => x.Level == 0 || x.Level == 1
+                foreach (IVM_SimpleItem viewItem in viewItems.Cast<IVM_SimpleItem>().Where(x => x.Level == 0 || x.Level == 1
                                                                                || x.Level == 2 || x.Level == 3 ||
                                                                                x.Level == 4))
                 {
@@ -82,24 +81,24 @@ namespace Codificator13.ViewModel.Commands
         private void DeleteRegions(IVM_SimpleItem[] _regions)
         {
             IVM_SimpleItem[ ] viewItems = _regions;
-            IxCaltabexUndoRedoControl form = viewItems.FirstOrDefault()?.ParentForm;
+            IVmCodificatorReference form = viewItems.FirstOrDefault()?.Owner as IVmCodificatorReference;
 
             DeleteHelper.DoWithPackage(
                                () =>
                                {
-                                   // Cast<CvmSimpleRegion> throws InvalidCastException if a level
+                                   // Cast<IVM_Codificator> throws InvalidCastException if a level
                                    // 2 item is of another type. ToArray takes a snapshot of the
                                    // items before any deletion runs.
-                                   foreach (CvmSimpleRegion viewItem in viewItems.Cast<CvmSimpleRegion>().ToArray())
+                                   foreach (IVM_Codificator viewItem in viewItems.Cast<IVM_Codificator>().ToArray())
                                    {
+                                       if (form == null)
+                                           throw new MyException(R.РодительскаяФормаОчиста);
+
                                        new DeleteRegion(viewItem.ID_Int.Invoke(), viewItem.Name, form.AllItems).Delete();
                                        new DeleteRegion(viewItem.ID_Med.Invoke(), viewItem.Name, form.AllItems).Delete();
                                        new DeleteRegion(viewItem.ID_Pens.Invoke(), viewItem.Name, form.AllItems).Delete();
                                        new DeleteRegion(viewItem.ID_DD_1.Invoke(), viewItem.Name, form.AllItems).Delete();
                                        new DeleteRegion(viewItem.ID_DD_2.Invoke(), viewItem.Name, form.AllItems).Delete();
-
-                                       if (form == null)
-                                           throw new MyException(R.РодительскаяФормаОчиста);
 
                                        // The undo kind is the item's Level, plus 800000 when MEOId
                                        // is set. For example, a region at Level 2 gives 800002
@@ -118,18 +117,18 @@ namespace Codificator13.ViewModel.Commands
         private void DeleteYears(IVM_SimpleItem[] _years)
         {
             IVM_SimpleItem[ ] viewItems = _years;
-            IxCaltabexUndoRedoControl form = viewItems.FirstOrDefault()?.ParentForm;
+            IVmCodificatorReference form = viewItems.FirstOrDefault()?.Owner as IVmCodificatorReference;
 
-            foreach (CvmSimpleGroup viewItem in viewItems.Cast<CvmSimpleGroup>().ToArray())
+            foreach (IVM_Codificator viewItem in viewItems.Cast<IVM_Codificator>().ToArray())
             {
-                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Int.Invoke(), viewItem.RegionName, viewItem.Year, form.AllItems).Delete());
-                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Med.Invoke(), viewItem.RegionName, viewItem.Year, form.AllItems).Delete());
-                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Pens.Invoke(), viewItem.RegionName, viewItem.Year, form.AllItems).Delete());
-                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_DD_1.Invoke(), viewItem.RegionName, viewItem.Year, form.AllItems).Delete());
-                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_DD_2.Invoke(), viewItem.RegionName, viewItem.Year, form.AllItems).Delete());
-
                 if (form == null)
                     throw new MyException(R.РодительскаяФормаОчиста);
+
+                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Int.Invoke(), viewItem.Region, viewItem.Year, form.AllItems).Delete());
+                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Med.Invoke(), viewItem.Region, viewItem.Year, form.AllItems).Delete());
+                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_Pens.Invoke(), viewItem.Region, viewItem.Year, form.AllItems).Delete());
+                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_DD_1.Invoke(), viewItem.Region, viewItem.Year, form.AllItems).Delete());
+                DeleteHelper.DoWithPackage(() => new DeleteYear(viewItem.ID_DD_2.Invoke(), viewItem.Region, viewItem.Year, form.AllItems).Delete());
 
                 // Same kind code as for regions, but the undo entry is named by ComplexityClass. A
                 // Level 3 year with an MEOId gives 800003.
@@ -139,20 +138,20 @@ namespace Codificator13.ViewModel.Commands
         }
 
         /// <summary>
-        /// The form null check runs before any deletion here, so an empty-form header throws
-        /// MyException before any ID is deleted. The undo entry is the plain string "warning", not
+        /// As for regions and years, the form null check runs before any deletion, so an
+        /// empty-form header throws MyException before any ID is deleted. The undo entry is the plain string "warning", not
         /// a DeleteCodificator.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteHeader(IVM_SimpleItem[] _headers)
         {
             IVM_SimpleItem[ ] viewItems = _headers;
-            IxCaltabexUndoRedoControl form = viewItems.FirstOrDefault()?.ParentForm;
+            IVmCodificatorReference form = viewItems.FirstOrDefault()?.Owner as IVmCodificatorReference;
 
             DeleteHelper.DoWithPackage(
                                              () =>
                                              {
-                                                 foreach (CvmSimpleUnit viewItem in viewItems.Cast<CvmSimpleUnit>()
+                                                 foreach (IVM_Codificator viewItem in viewItems.Cast<IVM_Codificator>()
                                                                                             .ToArray())
                                                  {
                                                      if (form == null)

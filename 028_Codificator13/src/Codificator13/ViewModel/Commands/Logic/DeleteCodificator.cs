@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using VellaTix;
 using ZalviRix;
 using Codificator13.Annotations;
 using Codificator13.Services;
@@ -242,10 +241,10 @@ where УЗСы_1.КЗ_ID=@Id
         private static Guid[ ] Fill(string region, IConnectionCover conn)
         {
             List<Guid>                                                                  ids = new List<Guid>();
-            (CVM_Root areas, CVM_Group[ ] groups, CVM_Unit[ ] units, List<Tuple<string, string, string>> _) tuple = Helper.GetAllItemsSql(conn);
+            (CVM_Root areas, CVM_Codificator[ ] groups, CVM_Codificator[ ] units, List<Tuple<string, string, string>> _) tuple = Helper.GetAllItemsSql(conn);
 
 
-            (Guid ID_DD_2, Guid ID, Guid ID_DD_1, Guid ID_Pens, Guid ID_Med) = tuple.groups.First(x => x.RegionName == region);
+            (Guid ID_DD_2, Guid ID, Guid ID_DD_1, Guid ID_Pens, Guid ID_Med) = tuple.groups.First(x => x.Region == region);
 
 
             if (conn.HasTable("АРСУ_видкачества"))
@@ -259,7 +258,7 @@ where УЗСы_1.КЗ_ID=@Id
             ids.AddRange(new[] { ID_DD_2, ID, ID_DD_1, ID_Pens, ID_Med });
 
 
-            ids.AddRange(tuple.units.Where(x => x.RegionName == region).Select(x => x.ID));
+            ids.AddRange(tuple.units.Where(x => x.Region == region).Select(x => x.ID));
 
 
             // Uses the shared CacheTableAServer.Instance when CurrentValueFromServer is null, and
@@ -343,9 +342,9 @@ where УЗСы_1.КЗ_ID=@Id
                         { "Id", $"%{Utils.GuidToSqlBlob(id)}%" }
                     }, x => x.GetGuid(0)));
 
-                    // Only CVM_Unit children are taken. For example, children [unit A, group B,
-                    // unit C] add the IDs of A and C.
-                    ids.AddRange(Helper.GetAllItems(_conn).Item2.First(x => x.RegionName == _region && x.Year == _year).Childs.Where(group => group is CVM_Unit).Select(group => group.ID));
+                    // Only the codificator children are taken, not the items. For example,
+                    // children [header A, item B, header C] add the IDs of A and C.
+                    ids.AddRange(Helper.GetAllItems(_conn).Item2.First(x => x.Region == _region && x.Year == _year).Items.Where(group => group is CVM_Codificator).Select(group => group.ID));
 
                     ids.AddRange(Utils.NonQuerySelectItor<Guid>(_conn, @"
 select арсу_сложность.Id  
@@ -377,8 +376,8 @@ where УЗСы_1.КЗ_ID=@Id
         private static Guid[ ] Fill(string region, int year, IConnectionCover conn)
         {
             List<Guid>            ids    = new List<Guid>();
-            CVM_Group[ ]          groups = Helper.GetAllItems(conn).Item2;
-            CVM_Group             group  = groups.FirstOrDefault(x => x.RegionName == region && x.Year == year);
+            CVM_Codificator[ ]    groups = Helper.GetAllItems(conn).Item2;
+            CVM_Codificator       group  = groups.FirstOrDefault(x => x.Region == region && x.Year == year);
 
 
             if (group == null)
@@ -394,7 +393,7 @@ where УЗСы_1.КЗ_ID=@Id
 
             ids.AddRange(new[] { group.ID, group.ID_DD_1, group.ID_DD_2, group.ID_Med, group.ID_Pens });
 
-            ids.AddRange(group.Childs.Select(x => x.ID));
+            ids.AddRange(group.Items.Select(x => x.ID));
 
             ids.AddRange((conn.CurrentValueFromServer == null
                              ? CacheTableAServer.Instance

@@ -1,0 +1,9 @@
+/*
+ * One record of the data a print template prints.
+ */
+namespace ArosLeader.ViewModel
+{
+    public class ArosShetPointingData
+    {
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * The value of a composite estimate's cell: the entity (row) it belongs to.
+ */
+namespace ArosLeader.ViewModel
+{
+    public interface IArosCellValue
+    {
+        object Entity { get; }
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * A composite estimate that can be exported: the path its export is written to.
+ */
+namespace ArosLeader.ViewModel
+{
+    public interface PropertyChangedAction
+    {
+        string PathForExport { get; }
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * The view side of a docked screen: the grid control it hosts, the tab control its tabs open in,
+ * and the view's data context (the screen that owns that tab control).
+ */
+using System.Windows.Controls;
+
+namespace ArosLeader.ViewModel
+{
+    public class ViewState
+    {
+        public IArosViewControl ViewControl { get; set; }
+
+        public TabControl TabControl { get; set; }
+
+        public object ViewDataContext { get; set; }
+    }
+}

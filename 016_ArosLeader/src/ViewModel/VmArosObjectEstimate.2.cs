@@ -1,0 +1,72 @@
+/*
+ * The rest of VmArosObjectEstimate: the grid helper and the view the screen sits in, the view's id,
+ * its edit and read-only modes, the release of the view's events and buttons, the split button's
+ * refresh, and the prints, which go to the template generator. The template generator (the print
+ * server) is not in the repository, so a print is refused.
+ */
+using System;
+using ArosCommon;
+using CaltabexCommonWpf.Commands;
+
+namespace ArosLeader.ViewModel
+{
+	public partial class VmArosObjectEstimate
+	{
+		private IObjectEstimateGrid ai { get; set; }
+
+		public IArosParentView ParentView { get; set; }
+
+		public int ViewId { get; set; }
+
+		public bool ViewEditMode { get; set; }
+
+		public bool IsReadOnlyMode { get; set; }
+
+		private bool IsNotReadOnlyMode()
+		{
+			return !IsReadOnlyMode;
+		}
+
+		/// <summary>
+		/// The view (UserControlObjectEstimate) raises none of the events the handlers take, so no
+		/// handler was subscribed to it.
+		/// </summary>
+		private void UnSubscribeToArosViewEvents()
+		{
+		}
+
+		private void DisposeButtons()
+		{
+			OpenAlgorithmsDialogCommand = null;
+			AddSectionCommand = null;
+			AddNewEstimateCommand = null;
+			AddEstimateCommand = null;
+			AddCoefficientCommand = null;
+			AddEndingCommand = null;
+			EditCommand = null;
+			DoubleCommand = null;
+			DeleteCommand = null;
+			UndoCommand = null;
+			RedoCommand = null;
+			WordWrapCommand = null;
+			HideEstimateListCommand = null;
+			DefaultPrintCommand = null;
+			ExportCommand = null;
+		}
+
+		private void UpdateSplitButton()
+		{
+			((AbstractCommand)HideEstimateListCommand).RaiseCanExecuteChanged();
+		}
+
+		private void GetTemplateGenerator(IWaitDialog dialog, long viewTemplate, object parameter = null)
+		{
+			throw new NotSupportedException("Генератор шаблонов печати не подключён.");
+		}
+
+		private void Execute(string templateCaption, string fullCode)
+		{
+			throw new NotSupportedException("Генератор шаблонов печати не подключён.");
+		}
+	}
+}
