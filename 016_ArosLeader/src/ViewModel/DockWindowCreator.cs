@@ -151,7 +151,9 @@ namespace ArosLeader.ViewModel
 
         public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return null; //MATERIAL
+            var reference = Open(new VmMaterialReferense(Root));
+            reference.UpdatePosition(id, estimateZone);
+            return reference;
         }
 
         public bool MaterialReferenceSelectedAndUserCanOpen => true;
@@ -220,6 +222,16 @@ namespace ArosLeader.ViewModel
         public IVmDockWindow CreateExecutorsReference()
         {
             return Find(() => Open(new ExecutorsReference(Root)));
+        }
+
+        public IVmDockWindow CreateCustomersReference()
+        {
+            return Find(() => Open(new VmCustomersReferense(Root)));
+        }
+
+        public IVmDockWindow CreateContractorsReference()
+        {
+            return Find(() => Open(new VmContractorsReferense(Root)));
         }
 
         public IVmDockWindow CreateCompositeEstimateList()

@@ -1,10 +1,12 @@
 /*
  * Provides one shared ILastOpenedEstimatesInfo instance, created by the static constructor before
- * first use. The protected constructor lets only subclasses create others. The Guid list starts
- * null, the add and registry methods do nothing, and GetItems returns null.
+ * first use. The protected constructor lets only subclasses create others. The Guids of the last
+ * opened estimates, newest first, are read from the user's registry and written back there.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Win32;
 using ArosCommon;
 using BelsaTia.ViewModel;
 using ElneRa;
@@ -26,9 +28,13 @@ namespace ArosLeader.ViewModel
 		{
 			Instance = new LastOpenedEstimatesInfo();
 		}
+		private const string RegistryKey = @"Software\ArosLeader";
+		private const string RegistryValue = "UsedSmeta";
+		private const int MaxCount = 10;
+
 		protected LastOpenedEstimatesInfo()
 		{
-
+			FillFromRegistry();
 		}
 
         private List<Guid> UsedSmetaGuid
@@ -39,19 +45,34 @@ namespace ArosLeader.ViewModel
 
 		private void FillFromRegistry()
 		{
+			using (var key = Registry.CurrentUser.OpenSubKey(RegistryKey))
+			{
+				var values = key?.GetValue(RegistryValue) as string[] ?? new string[0];
+				UsedSmetaGuid = values.Select(value => Guid.TryParse(value, out var guid) ? guid : Guid.Empty)
+					.Where(guid => guid != Guid.Empty).ToList();
+			}
 		}
 
+		/// <summary>
+		/// The estimate goes to the front of the list; the oldest beyond MaxCount are forgotten.
+		/// </summary>
 		public void UsedSmetaAdd(Guid guidSmeta)
 		{
+			UsedSmetaGuid.Remove(guidSmeta);
+			UsedSmetaGuid.Insert(0, guidSmeta);
+			if (UsedSmetaGuid.Count > MaxCount)
+				UsedSmetaGuid.RemoveRange(MaxCount, UsedSmetaGuid.Count - MaxCount);
 		}
 
 		public void UpdateRegistry()
 		{
+			using (var key = Registry.CurrentUser.CreateSubKey(RegistryKey))
+				key.SetValue(RegistryValue, UsedSmetaGuid.Select(guid => guid.ToString()).ToArray(), RegistryValueKind.MultiString);
 		}
 
 		public IEnumerable<RecentLocalEstimateItem> GetItems()
 		{
-			return null;
+			return UsedSmetaGuid.Select(guid => new RecentLocalEstimateItem { Id = guid, Name = guid.ToString() });
 		}
 	}
 }

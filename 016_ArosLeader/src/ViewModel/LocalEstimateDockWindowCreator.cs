@@ -161,7 +161,9 @@ namespace ArosLeader.ViewModel
 
         public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
         {
-            return default; //MATERIAL
+            var reference = Open(new VmMaterialReferense(Root));
+            reference.UpdatePosition(id, estimateZone);
+            return reference;
         }
 
         public IVmDockMachineReferense OpenNewMachineReference(Guid? selectedId = null)

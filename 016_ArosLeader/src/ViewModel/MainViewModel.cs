@@ -50,6 +50,8 @@ namespace ArosLeader.ViewModel
             OpenCompositeEstimateListCommand = new DelegateCommand(() => _dockWindowCreator.CreateCompositeEstimateList());
             OpenObjectEstimateListCommand = new DelegateCommand(() => _dockWindowCreator.CreateObjectEstimateList());
             OpenExecutorsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateExecutorsReference());
+            OpenCustomersReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateCustomersReference());
+            OpenContractorsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateContractorsReference());
             OpenCompositeEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewCompositeEstimate());
             OpenObjectEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewObjectEstimate());
         }
@@ -76,6 +78,8 @@ namespace ArosLeader.ViewModel
         public ICommand OpenCompositeEstimateListCommand { get; private set; }
         public ICommand OpenObjectEstimateListCommand { get; private set; }
         public ICommand OpenExecutorsReferenceCommand { get; private set; }
+        public ICommand OpenCustomersReferenceCommand { get; private set; }
+        public ICommand OpenContractorsReferenceCommand { get; private set; }
         public ICommand OpenCompositeEstimateCommand { get; private set; }
         public ICommand OpenObjectEstimateCommand { get; private set; }
 
@@ -203,6 +207,7 @@ namespace ArosLeader.ViewModel
 
         public void Dispose()
         {
+            LastOpenedEstimates.UpdateRegistry();
             _dockManagerViewModel.Dispose();
             foreach (var document in _dockingManager.Layout.Descendents().OfType<LayoutDocument>().ToList())
                 document.Close();

@@ -93,9 +93,9 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Backing fields for the command properties; in this class only the short-name, copy,
-        /// paste, export and import commands get values, in InitCommands, while the others hold
-        /// whatever a caller assigns through the public setters.
+        /// Backing fields for the command properties; the short-name, copy, paste, export and
+        /// import commands get values in InitCommands, the others in the constructor, and a caller
+        /// may replace any through the public setters.
         /// </summary>
         private CaltabexCommonWpf.Commands.AbstractCommand hideShowTreeCommand;
 

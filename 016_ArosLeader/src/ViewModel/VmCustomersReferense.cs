@@ -94,9 +94,9 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Backing fields for the command properties; only the short-name, copy, paste, export and
-        /// import commands are assigned in this class, in InitCommands, and the rest keep whatever
-        /// a caller sets through the public setters.
+        /// Backing fields for the command properties; the short-name, copy, paste, export and
+        /// import commands are assigned in InitCommands, the rest in the constructor, and a caller
+        /// may replace any through the public setters.
         /// </summary>
         private CaltabexCommonWpf.Commands.AbstractCommand hideShowTreeCommand;
 

@@ -21,14 +21,22 @@ using VelraTro;
 using ZalviRix;
 using ArosLeader.Event;
 using ArosLeader.View.Reference;
-using LanreMex;
 using ElneRa;
 using DefVedControls;
 
 namespace ArosLeader.ViewModel
 {
-    public class VmMaterialReferense : VmArosMarkableViewConnector, IVmDockMaterialReferense, IInsertableReference
+    public partial class VmMaterialReferense : VmArosMarkableViewConnector, IVmDockMaterialReferense, IInsertableReference
     {
+        /// <summary>
+        /// Made by the dock window creator; InitCommands makes the commands.
+        /// </summary>
+        public VmMaterialReferense(IVmDockRootWindow root)
+            : base(root)
+        {
+            InitCommands();
+        }
+
         /// <summary>
         /// Always null, so the dock shows no icon for this view.
         /// </summary>
@@ -76,18 +84,17 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Opens the technical part for a row as a modal window. The close-maintenance event is
-        /// published first. Then the shared ExternalSetting singleton is filled in, and only after
-        /// that is the TechPart view created, because CreateInstance is given
-        /// ExternalSetting.Instance and so sees whatever values are set at that moment.
+        /// Opens the technical part for the row selected in the tree as a modal window. The
+        /// close-maintenance event is published first. Then the shared ExternalSetting singleton is
+        /// filled in, and only after that is the TechPart view created, because CreateInstance is
+        /// given ExternalSetting.Instance and so sees whatever values are set at that moment.
         /// </summary>
         private void ControlOnTechnicalPartOpen(object sender, TechnicalPartOpenEventArgs technicalPartOpenEventArgs)
         {
             EventAggregator.Event<EventCloseMaintenanceApp, DataEventCloseMaintenanceApp>
                 .Publish(new DataEventCloseMaintenanceApp());
-            var id = technicalPartOpenEventArgs.Data;
-            // The event's Guid becomes the estimate id, and its Data value becomes the row id.
-            ExternalSetting.Instance.EstimateId = technicalPartOpenEventArgs.Guid;
+            // The event carries only the technical part's root, so the row id is the selected node's.
+            var id = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             ExternalSetting.Instance.CodeParametrId = 1;
             ExternalSetting.Instance.RowId = id;
 
@@ -160,6 +167,25 @@ namespace ArosLeader.ViewModel
 
         private void InitCommands()
         {
+            InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
+            ImportArosw2000Command = new AbstractCommand("ImportArosw2000Command", o => ExecuteImportArosw2000Command(), o => CanExecuteImportArosw2000Command());
+            HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
+            TechnicalPartCommand = new AbstractCommand("TechnicalPartCommand", o => ExecuteTechnicalPartCommand(), o => CanExecuteTechnicalPartCommand());
+            CreateCodificatorRootCommand = new AbstractCommand("CreateCodificatorRootCommand", o => ExecuteCreateCodificatorRootCommand(), o => CanExecuteCreateCodificatorRootCommand());
+            CopyNameToFullNameRootCommand = new AbstractCommand("CopyNameToFullNameRootCommand", o => ExecuteCopyNameToFullNameRootCommand(), o => CanExecuteCopyNameToFullNameRootCommand());
+            PrefixRootCommand = new AbstractCommand("PrefixRootCommand", o => ExecutePrefixRootCommand(), o => CanExecutePrefixRootCommand());
+            FindCommand = new AbstractCommand("FindCommand", o => ExecuteFindCommand());
+            MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());
+            ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
+            FullNameCommand = new AbstractCommand("FullNameCommand", o => ExecuteFullNameCommand());
+            DoubleCommand = new AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
+            DeleteCommand = new AbstractCommand("DeleteCommand", o => ExecuteDeleteCommand(), o => CanExecuteDeleteCommand());
+            AddItemCommand = new AbstractCommand("AddItemCommand", o => ExecuteAddItemCommand(), o => CanExecuteAddItemCommand());
+            AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
+            RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
+            UndoCommand = new AbstractCommand("UndoCommand", o => ExecuteUndoCommand(), o => CanExecuteUndoCommand());
+            EditCommand = new AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());
+            UpCommand = new AbstractCommand("UpCommand", o => ExecuteUpCommand(), o => CanExecuteUpCommand());
         }
 
         private bool CanExecuteInsertRecordFromDragArrayCommand() => true;
@@ -319,9 +345,8 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Opens the codificator library in clone mode on the third-level root, with LoadFindData
-        /// filling it instead of LoadData. After a confirmed dialog, one info message is shown and
-        /// the tree is reloaded once for each item in OperatingData. Nothing is copied into the
-        /// tree here.
+        /// filling it instead of LoadData. After a confirmed dialog, each item in OperatingData is
+        /// copied under the parent of the tree's selected item, as in AddItem.
         /// </summary>
         private void ExecuteFindCommand()
         {
@@ -342,6 +367,7 @@ namespace ArosLeader.ViewModel
             if (codv.ShowDialog() == true)
                 foreach (var itm in vmCodLibView.OperatingData)
                 {
+                    codeTreeView.Control.SelectedItem.Parent.Copy(itm);
                     (sender: this, "ok").OpenMessageWindow(text: "КОПИРОВАНИЕ ЭЛЕМЕНТОВ ИЗ РЕЗЕРВА", type: MessageType.Info);
                     UpdateTreeView();
                 }
@@ -460,7 +486,7 @@ namespace ArosLeader.ViewModel
 
             var (taskResult, resultDialog) = MessageWindow.OpenMessageWindow(null,
                 MessageSourceType.Vm, type: MessageType.YesNo,
-                text: ColorAttributes.Convert($"Копировать запись'{new int[0].Length}'?"));
+                text: ColorAttributes.Convert($"Копировать запись'{pId}'?"));
 
             // OpenMessageWindow returns either a task result or a dialog. Whichever one is present
             // decides, and any answer other than true, null included, returns without copying.
@@ -612,8 +638,8 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Edits the selected row through the older codificator editor. Changes are applied only
-        /// when the editor returns true, the cell at index 6 of the chosen row has non-empty text
-        /// and the user confirms.
+        /// when the editor returns true, the chosen row's Content cell has non-empty text and the
+        /// user confirms.
         /// </summary>
         private void ExecuteEditCommand()
         {
@@ -625,11 +651,11 @@ namespace ArosLeader.ViewModel
             var res_cod = CodificatorEditor.CodificatorEditorShowDialog_Old("Состав дерева ФОВ"
                 , "Спр_Материалы", "Состав дерева ФОВ. Редактировать:", pId.ToString());
 
-            if (res_cod.result == true && res_cod.Result.SelectedRow.Cells[6].Value.ToString() != "")
+            if (res_cod.result == true && res_cod.Result.SelectedRow.Cells[res_cod.Result.FindIndexColumn("Content")].Value.ToString() != "")
             {
                 var (taskResult, resultDialog) = MessageWindow.OpenMessageWindow(null,
                     MessageSourceType.Vm, type: MessageType.YesNo,
-                    text: ColorAttributes.Convert($"Применить редактирование '{new int[0].Length}'?"));
+                    text: ColorAttributes.Convert($"Применить редактирование '{pId}'?"));
 
                 if (taskResult == null)
                 {
