@@ -45,6 +45,7 @@ namespace ArosLeader
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
             LoggerHelpMethods.EnvironmentInfo = new EnvironmentInfo();
+            xArosSprComWriteRead.App.Iface = new SprView.SprXmlApp();
             Log.Info("ArosLeader: старт");
         }
 

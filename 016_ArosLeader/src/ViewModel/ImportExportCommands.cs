@@ -2,8 +2,9 @@
  * Groups the import and export commands that a local estimate exposes for common references,
  * indexes, codificators, NrAndSp, Inform, formulas and technical-part charges. Each command is an
  * ICommand property with a private setter, and most have a private CanExecute and Execute pair.
- * The constructor keeps the root and makes every command. Every CanExecute method returns true,
- * and every Execute method has an empty body, so running a handler changes no state.
+ * The constructor keeps the root and makes every command. Every CanExecute method returns true;
+ * the common references' import and export open the reference-book XML dialog (058), every other
+ * Execute method has an empty body.
  */
 using System.Windows;
 using System.Windows.Input;
@@ -188,6 +189,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportCommonReferencesCommand()
         {
+            xArosSprComWriteRead.SprXml.Read();
         }
         #endregion
         #region ExportCommonReferencesCommand
@@ -213,11 +215,9 @@ namespace ArosLeader.ViewModel
             return true;
         }
 
-        /// <summary>
-        /// Executing this changes no state and raises no property change notification.
-        /// </summary>
         private void ExecuteExportCommonReferencesCommand()
         {
+            xArosSprComWriteRead.SprXml.Write(xArosSprComWriteRead.SprXml.CrSpr.All);
         }
         #endregion
         #endregion

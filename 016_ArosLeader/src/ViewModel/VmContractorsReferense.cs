@@ -447,8 +447,7 @@ namespace ArosLeader.ViewModel
         }
         private void ExecuteExportCommand()
         {
-            
-            
+            xArosSprComWriteRead.SprXml.Write(xArosSprComWriteRead.SprXml.CrSpr.FirmPodryad);
         }
 
         
@@ -460,7 +459,7 @@ namespace ArosLeader.ViewModel
         }
         private void ExecuteImportCommand()
         {
-            
+            xArosSprComWriteRead.SprXml.Read();
         }
 
         /// <summary>

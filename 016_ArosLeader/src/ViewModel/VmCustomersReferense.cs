@@ -446,8 +446,7 @@ namespace ArosLeader.ViewModel
         }
         private void ExecuteExportCommand()
         {
-            
-            
+            xArosSprComWriteRead.SprXml.Write(xArosSprComWriteRead.SprXml.CrSpr.FirmZakaz);
         }
 
         
@@ -459,7 +458,7 @@ namespace ArosLeader.ViewModel
         }
         private void ExecuteImportCommand()
         {
-            
+            xArosSprComWriteRead.SprXml.Read();
         }
 
         /// <summary>
