@@ -8,6 +8,7 @@
  * the control and must run only after the commands exist, because it reads them without null
  * checks.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
@@ -28,7 +29,7 @@ using EditElements = ArosLeader.ViewModel.Tabs.EditElements;
 
 namespace ArosLeader.ViewModel
 {
-	public class CompositeEstimateListWindow : VmArosMarkableViewConnector
+	public class CompositeEstimateListWindow : VmCaltabexMarkableViewConnector
 	{
 		#region ArosViewInterface
 
@@ -50,7 +51,7 @@ namespace ArosLeader.ViewModel
 			var vm = new EditElements((new CompositeEstimateBuilder()
 				.EstimateOpen(ViewState.ViewControl, ViewState.ViewControl.GetCurrentCompositeEstimateCode)).Build());
 
-			vm.AttachParent(((VmArosViewConnector) ViewState.ViewDataContext).ViewState.TabControl);
+			vm.AttachParent(((VmCaltabexViewConnector) ViewState.ViewDataContext).ViewState.TabControl);
 
 			// Any property change in the opened estimate refreshes this list's buttons, so state
 			// such as unsaved changes reaches the export and delete checks and the enabled flags.
@@ -68,14 +69,14 @@ namespace ArosLeader.ViewModel
 		/// Detaches the two view-control handlers, so the control stops calling back into this view
 		/// model after disposal.
 		/// </summary>
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 			ViewState.ViewControl.OpenEvent -= OpenCompositeEstimate;
 
 			ViewState.ViewControl.UpdateAllButtonsEvent -= ControlOnUpdateAllButtons;
 		}
 
-		protected override void ArosViewSelectCurrentCell()
+		protected override void CaltabexViewSelectCurrentCell()
 		{
 			ViewState.ViewControl.SelectCurrentCell();
 		}
@@ -317,7 +318,7 @@ namespace ArosLeader.ViewModel
 
             var vmView = ViewManager.Instance.GetView(vm);
 
-            vmView.AttachParent(((VmArosViewConnector)ViewState.ViewDataContext).ViewState.TabControl);
+            vmView.AttachParent(((VmCaltabexViewConnector)ViewState.ViewDataContext).ViewState.TabControl);
 
             vmView.Open();
         }
@@ -391,7 +392,7 @@ namespace ArosLeader.ViewModel
             var vm = new EditElements((new CompositeEstimateBuilder()
                 .EstimateOpen(ViewState.ViewControl, code, false)).Build());
 
-            vm.AttachParent(((VmArosViewConnector)ViewState.ViewDataContext).ViewState.TabControl);
+            vm.AttachParent(((VmCaltabexViewConnector)ViewState.ViewDataContext).ViewState.TabControl);
 
             var vmView = vm.Activate(LeaderViewModel.Interfaces.ViewModelInterfaces.Tab.VmSimpleTabEditElements.InterfaceEnum.NONE);
 

@@ -5,6 +5,7 @@
  * undeleted rows into export settings; import only shows an in-progress notice. The mark commands
  * reset the markers state for their action and then change the marks in the control.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -22,7 +23,7 @@ using BriveTix;
 
 namespace ArosLeader.ViewModel
 {
-	public class ExecutorsReference : VmArosMarkableViewConnector
+	public class ExecutorsReference : VmCaltabexMarkableViewConnector
 	{
 		#region ArosViewInterface
 
@@ -53,7 +54,7 @@ namespace ArosLeader.ViewModel
 		/// Detaches the click handler and the tab SelectionChanged handler, so neither calls back
 		/// into this view model after disposal.
 		/// </summary>
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 			ViewState.ViewControl.ClickEvent -= ViewOnOnClickExecuted;
 
@@ -64,7 +65,7 @@ namespace ArosLeader.ViewModel
         /// Only a ColumnIndexControl refreshes its current row; other control types are left as
         /// they are.
         /// </summary>
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
 		{
             if (ViewState.ViewControl is ColumnIndexControl)
                 (ViewState.ViewControl as ColumnIndexControl)?.ExecuteRefreshRow();

@@ -9,6 +9,7 @@
  * builds a menu from Query.GetShetTemplates whose items run Execute. Execute looks the template up
  * again, asks for a region or range where needed and then calls Query.ExportShet.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,7 +28,7 @@ using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
 {
-    public partial class VmArosCompositeEstimate:VmArosViewConnector
+    public partial class VmArosCompositeEstimate:VmCaltabexViewConnector
     {
         /// <summary>
         /// Made by the dock window creator; CreateCommands makes the commands before any refresh.
@@ -77,12 +78,12 @@ namespace ArosLeader.ViewModel
         }
         #endregion
 
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
             
         }
         #region SelectCell
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
             
         }

@@ -1,10 +1,11 @@
 /*
- * View model for the contracts window, built on VmArosMarkableViewConnector, which adds marking to
+ * View model for the contracts window, built on VmCaltabexMarkableViewConnector, which adds marking to
  * the usual view connector. It publishes twelve AbstractCommand properties, each with a private
  * CanExecute and Execute pair, and overrides the marking, disposal, cell-selection and
  * button-refresh hooks. Every CanExecute here returns true, so command availability never depends
  * on view state. InitCommands, run by the constructor, makes every command.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
@@ -16,7 +17,7 @@ namespace ArosLeader.ViewModel
     /// Only unmark-all overrides its CanExecute here; mark-all and mark-one override just the
     /// Execute side, so any enabling check for them comes from the base class.
     /// </summary>
-    public class VmArosDogovorsWindow : VmArosMarkableViewConnector
+    public class VmArosDogovorsWindow : VmCaltabexMarkableViewConnector
     {
         /// <summary>
         /// Made by the dock window creator.
@@ -89,11 +90,11 @@ namespace ArosLeader.ViewModel
         /// Both overrides leave state unchanged, so disposal releases nothing and selecting the
         /// current cell has no effect in this class.
         /// </summary>
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
         }
 
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
         }
         #endregion

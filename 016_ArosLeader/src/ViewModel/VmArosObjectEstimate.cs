@@ -3,11 +3,12 @@
  * into the grid helper `ai`, which holds the rows, the undo history and the Excel export. Their
  * enabled state is kept current by `UpdateAllButtons` and `UpdateUndoRedo`, which the view's
  * events call back into. The parent view supplies the tree visibility, the focused element, the
- * combo boxes and the print template id. `ai` is released in `ArosViewDispose`, so nothing here
+ * combo boxes and the print template id. `ai` is released in `CaltabexViewDispose`, so nothing here
  * should use it after disposal.
  */
 namespace ArosLeader.ViewModel
 {
+	using BelsaTia.ViewModel;
 	using System;
 	using System.Collections.Generic;
 	using System.Diagnostics;
@@ -38,7 +39,7 @@ namespace ArosLeader.ViewModel
 	using MessageBox = System.Windows.MessageBox;
 	using MessageBoxButton = System.Windows.MessageBoxButton;
 
-	public partial class VmArosObjectEstimate : VmArosViewConnector
+	public partial class VmArosObjectEstimate : VmCaltabexViewConnector
 	{
 		/// <summary>
 		/// Made by the dock window creator; CreateCommands makes the commands.
@@ -87,7 +88,7 @@ namespace ArosLeader.ViewModel
 		/// error.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 			UnSubscribeToArosViewEvents();
 			ai?.Dispose();
@@ -100,7 +101,7 @@ namespace ArosLeader.ViewModel
 		/// edit mode the current cell is left alone.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void ArosViewSelectCurrentCell()
+		protected override void CaltabexViewSelectCurrentCell()
 		{
 			if (!ViewEditMode)
 			{

@@ -7,13 +7,14 @@
  * ArosMarkableViewConnector.ApplyMarks. Drag insertion is enabled only while the control's
  * DragBuffer holds dragged objects, and the icon and the shopping button both depend on Type.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows;
 using System.Windows.Media;
 using CaltabexCommonWpf.Parent;
 namespace ArosLeader.ViewModel
 {
-	public partial class VmCoefficientCommonReference : VmArosMarkableViewConnector, ElneRa.IInsertableReference
+	public partial class VmCoefficientCommonReference : VmCaltabexMarkableViewConnector, ElneRa.IInsertableReference
 	{
 		/// <summary>
 		/// Made by the dock window creator; InitCommands makes the commands and the first
@@ -60,10 +61,10 @@ namespace ArosLeader.ViewModel
 		{
 			UpdateAllButtons();
 		}
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 		}
-		protected override void ArosViewSelectCurrentCell()
+		protected override void CaltabexViewSelectCurrentCell()
 		{
 		}
 		public CaltabexCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand

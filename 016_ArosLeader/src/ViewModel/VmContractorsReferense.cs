@@ -6,10 +6,11 @@
  * mode must already be set. Each CanExecute method gates its action on entityControl being in
  * DefaultMode and, for item-level actions, on a current item and the control's permission
  * callbacks. Actions that change marks or rows call UpdateAllButtons afterwards, and
- * ArosViewDispose releases the controls, detaches handlers and clears the shared collections.
+ * CaltabexViewDispose releases the controls, detaches handlers and clears the shared collections.
  */
 #region
 
+using BelsaTia.ViewModel;
 using System;
 using System.Data.Common;
 using System.Linq;
@@ -43,9 +44,9 @@ namespace ArosLeader.ViewModel
     /// <summary>
     /// The class declares no mode or control fields of its own; entityControl, lookupControl,
     /// shortNameMode, AdditionalData, CommandGroup, MarkCommand and DefaultMode are all inherited
-    /// from VmArosMarkableViewConnector, since the class is not partial.
+    /// from VmCaltabexMarkableViewConnector, since the class is not partial.
     /// </summary>
-    public class VmContractorsReferense : VmArosMarkableViewConnector
+    public class VmContractorsReferense : VmCaltabexMarkableViewConnector
     {
         #region Public
 
@@ -87,7 +88,7 @@ namespace ArosLeader.ViewModel
         /// </summary>
         void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
         {
-            // Handler for entityControl.OnUpdateAllButtons, detached in ArosViewDispose; it lets
+            // Handler for entityControl.OnUpdateAllButtons, detached in CaltabexViewDispose; it lets
             // the control trigger a refresh of every button state of this view model.
             UpdateAllButtons();
         }
@@ -263,7 +264,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Dispose
         /// </summary>
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
             // Both disposals are null-guarded, so a view whose controls were never created skips
             // them.
@@ -295,7 +296,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Selects the current cell
         /// </summary>
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
             // No null check: entityControl must be set whenever the base class asks for the
             // current cell.

@@ -5,11 +5,12 @@
  * commands and adds them to CommandGroup; the radio pair takes its initial state from
  * shortNameMode, which therefore must be set first. CanExecute methods require entityControl to be
  * in DefaultMode, and item-level ones also need a current item that passes the control's
- * permission callbacks. Mark changes and deletion end with UpdateAllButtons, and ArosViewDispose
+ * permission callbacks. Mark changes and deletion end with UpdateAllButtons, and CaltabexViewDispose
  * disposes the controls, unhooks handlers and empties the shared collections.
  */
 #region
 
+using BelsaTia.ViewModel;
 using System;
 using System.Data.Common;
 using System.Diagnostics.CodeAnalysis;
@@ -43,9 +44,9 @@ namespace ArosLeader.ViewModel
     /// <summary>
     /// No mode or control fields are declared here; entityControl, lookupControl, shortNameMode,
     /// AdditionalData, CommandGroup, MarkCommand and DefaultMode come from
-    /// VmArosMarkableViewConnector, since the class is not partial.
+    /// VmCaltabexMarkableViewConnector, since the class is not partial.
     /// </summary>
-    public class VmCustomersReferense : VmArosMarkableViewConnector
+    public class VmCustomersReferense : VmCaltabexMarkableViewConnector
     {
         #region Public
 
@@ -88,7 +89,7 @@ namespace ArosLeader.ViewModel
         /// </summary>
         void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
         {
-            // Handler for entityControl.OnUpdateAllButtons, removed in ArosViewDispose; through it
+            // Handler for entityControl.OnUpdateAllButtons, removed in CaltabexViewDispose; through it
             // the control can trigger a refresh of all button states here.
             UpdateAllButtons();
         }
@@ -263,7 +264,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Dispose
         /// </summary>
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
             // Both disposals are null-guarded, so a view whose controls were never created skips
             // them.
@@ -295,7 +296,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Selects the current cell
         /// </summary>
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
             // No null check: entityControl must be set whenever the base class requests the
             // current cell.

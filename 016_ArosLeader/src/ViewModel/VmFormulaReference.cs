@@ -1,12 +1,13 @@
 /*
  * Serves as the view model behind the formula reference panel. It derives from
- * VmArosViewConnector, overriding its dispose, select-current-cell and update-all-buttons hooks,
+ * VmCaltabexViewConnector, overriding its dispose, select-current-cell and update-all-buttons hooks,
  * and exposes AbstractCommand properties for the panel's buttons and menu items to bind to.
  * InitCommands builds every command as a RelayCommand that pairs an execute method with a
  * can-execute predicate, so it has to run before the view reads those properties, or the bindings
  * find null. The five display-mode flags always read true, and the button visibilities and Icon
  * are get-only values the view reads.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
@@ -20,7 +21,7 @@ using ElneRa;
 namespace ArosLeader.ViewModel
 {
     [SuppressMessage("ReSharper", "InconsistentNaming")]
-    public class VmFormulaReference : VmArosViewConnector, IVmDockFormulaReferense
+    public class VmFormulaReference : VmCaltabexViewConnector, IVmDockFormulaReferense
     {
         /// <summary>
         /// Get-only auto-property, so by the rules of the language it can only be assigned in a
@@ -46,11 +47,11 @@ namespace ArosLeader.ViewModel
 
         #region Aros viewing view model
 
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
         }
 
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
         }
         

@@ -1,11 +1,12 @@
 /*
  * Serves as the view model for the price index reference panel. It derives from
- * VmArosMarkableViewConnector, overriding its mark-all, unmark-all and mark-one hooks along with
+ * VmCaltabexMarkableViewConnector, overriding its mark-all, unmark-all and mark-one hooks along with
  * the view lifecycle hooks, and implements IInsertableReference for drag-and-drop insertion.
  * InitCommands creates the insert, import, delete, find and display-mode commands as
  * RelayCommands. The insertable side exposes DragBuffer, the InsertVisible flag and the
  * InsertByDragArray event, which OnInsertByDragArray raises for subscribers.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -16,7 +17,7 @@ using ElneRa;
 
 namespace ArosLeader.ViewModel
 {
-    public class VmIndexesReferenсe : VmArosMarkableViewConnector, IVmDockIndexesReferense, IInsertableReference
+    public class VmIndexesReferenсe : VmCaltabexMarkableViewConnector, IVmDockIndexesReferense, IInsertableReference
     {
         public ImageSource Icon { get; }
 
@@ -40,11 +41,11 @@ namespace ArosLeader.ViewModel
         #endregion Events
         #region Aros viewing view model
 
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
         }
 
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
         }
 

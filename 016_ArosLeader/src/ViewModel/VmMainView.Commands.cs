@@ -1,16 +1,17 @@
 /*
- * View model for the reference-type list, built on VmArosViewConnector. It exposes its commands as
+ * View model for the reference-type list, built on VmCaltabexViewConnector. It exposes its commands as
  * AbstractCommand properties, keeps a private CanExecute and Execute pair for each command, and
  * overrides the base hooks for cell selection, disposal and button refresh. InitCommands, run by
  * the constructor, makes every command.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
 
 namespace ArosLeader.ViewModel
 {
-    public class TypeSystemReferense : VmArosViewConnector
+    public class TypeSystemReferense : VmCaltabexViewConnector
     {
         /// <summary>
         /// Made by the dock window creator.
@@ -155,11 +156,11 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// These overrides of the base class hooks change no state here.
         /// </summary>
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
 
         }
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
         }
         protected override void UpdateAllButtons()

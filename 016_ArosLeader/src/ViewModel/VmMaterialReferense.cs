@@ -7,6 +7,7 @@
  * OperationCanceledException. Tree control events come back in through the ControlOn handlers.
  * Zone selection is kept in EstimateZone and CurrentZone.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +27,7 @@ using DefVedControls;
 
 namespace ArosLeader.ViewModel
 {
-    public partial class VmMaterialReferense : VmArosMarkableViewConnector, IVmDockMaterialReferense, IInsertableReference
+    public partial class VmMaterialReferense : VmCaltabexMarkableViewConnector, IVmDockMaterialReferense, IInsertableReference
     {
         /// <summary>
         /// Made by the dock window creator; InitCommands makes the commands.
@@ -143,11 +144,11 @@ namespace ArosLeader.ViewModel
             InsertByDragArray?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void ArosViewDispose()
+        protected override void CaltabexViewDispose()
         {
         }
 
-        protected override void ArosViewSelectCurrentCell()
+        protected override void CaltabexViewSelectCurrentCell()
         {
         }
 

@@ -4,8 +4,9 @@
  * IInsertableReference. Each operation has a CanExecute predicate and an Execute method, and every
  * predicate shown returns true, so this class never narrows when a command is available. Marking
  * one row, marking all, unmarking all, refreshing buttons, selecting the current cell and
- * disposing are overrides of hooks from VmArosMarkableViewConnector, which decides when they run.
+ * disposing are overrides of hooks from VmCaltabexMarkableViewConnector, which decides when they run.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows.Media;
 using ArosBackup;
@@ -22,7 +23,7 @@ using xArosTemplateGenerator;
 using System.Windows;
 namespace ArosLeader.ViewModel
 {
-	public class VmSectionsReference : VmArosMarkableViewConnector, IInsertableReference
+	public class VmSectionsReference : VmCaltabexMarkableViewConnector, IInsertableReference
 	{
 		/// <summary>
 		/// Made by the dock window creator: the drag buffer is the root's, shared by every
@@ -173,10 +174,10 @@ namespace ArosLeader.ViewModel
 		private void ExecuteAddCommand()
 		{
 		}
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 		}
-		protected override void ArosViewSelectCurrentCell()
+		protected override void CaltabexViewSelectCurrentCell()
 		{
 		}
 		#region IInsertableReference

@@ -3,10 +3,11 @@
  * and items, hide or show a tree, edit, duplicate, delete, import, export, undo, redo, copy, paste
  * and switch between two short-name modes, and every CanExecute predicate shown returns true.
  * ControlOnUpdateAllButtons routes the control's notifications into the UpdateAllButtons override.
- * Marking goes through the hooks inherited from VmArosMarkableViewConnector. For drag-and-drop,
+ * Marking goes through the hooks inherited from VmCaltabexMarkableViewConnector. For drag-and-drop,
  * the class implements IInsertableReference and raises InsertByDragArray through
  * OnInsertByDragArray.
  */
+using BelsaTia.ViewModel;
 using System;
 using System.Windows;
 using System.Windows.Media;
@@ -20,7 +21,7 @@ using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
 {
-	public class VmTakedownReference : VmArosMarkableViewConnector, IInsertableReference
+	public class VmTakedownReference : VmCaltabexMarkableViewConnector, IInsertableReference
 
 	{
 		/// <summary>
@@ -74,10 +75,10 @@ namespace ArosLeader.ViewModel
 		{
 			UpdateAllButtons();
 		}
-		protected override void ArosViewDispose()
+		protected override void CaltabexViewDispose()
 		{
 		}
-		protected override void ArosViewSelectCurrentCell()
+		protected override void CaltabexViewSelectCurrentCell()
 		{
 		}
 		private void InitCommands()

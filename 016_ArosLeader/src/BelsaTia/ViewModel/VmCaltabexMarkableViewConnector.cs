@@ -1,8 +1,13 @@
 /*
- * Adds mark-one, mark-all and unmark-all commands to the Caltabex view connector. Each has a public
+ * Adds mark-one, mark-all and unmark-all commands (and the checkable mark button) to the Caltabex view connector. Each has a public
  * command property and a can-execute check that returns true unless a subclass overrides it. Each
  * also has an execute step that every concrete subclass must supply.
  */
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using ArosLeader.LeaderSettings;
+using ArosLeader.ViewModel;
 using CaltabexCommonWpf.Commands;
 using ElneRa;
 
@@ -22,6 +27,7 @@ namespace BelsaTia.ViewModel
 			MarkOneCommand = new AbstractCommand("MarkOneCommand", o => ExecuteMarkOneCommand(), o => CanExecuteMarkOneCommand());
 			MarkAllCommand = new AbstractCommand("MarkAllCommand", o => ExecuteMarkAllCommand(), o => CanExecuteMarkAllCommand());
 			UnMarkAllCommand = new AbstractCommand("UnMarkAllCommand", o => ExecuteUnMarkAllCommand(), o => CanExecuteUnMarkAllCommand());
+			MarkCommand = new AbstractCommand("MarkCommand", o => ExecuteMarkOneCommand(), o => CanExecuteMarkOneCommand()) { IsChecked = false };
 		}
 
 		/// <summary>
@@ -33,6 +39,61 @@ namespace BelsaTia.ViewModel
 		public bool IsSelectMode { get; set; }
 
 		public bool IsSelectModeEnabled { get; set; }
+
+		/// <summary>
+		/// The checkable mark button, whose state the mark-one step reads.
+		/// </summary>
+		public AbstractCommand MarkCommand { get; set; }
+
+		/// <summary>
+		/// What a reference screen over an entity control shares: the entity and lookup controls,
+		/// the short-name mode and the data shown in each, the toolbar's command group and the
+		/// collections the screen fills.
+		/// </summary>
+        protected IEntityControl entityControl;
+
+        protected IDisposable lookupControl;
+
+        protected ShortNameMode shortNameMode = ShortNameMode.ShortName;
+
+        protected Dictionary<RefbookFields, object> AdditionalData { get; } = new Dictionary<RefbookFields, object>();
+
+        public ObservableCollection<AbstractCommand> CommandGroup { get; } = new ObservableCollection<AbstractCommand>();
+
+        /// <summary>
+        /// The entity control's mode in which the toolbar works.
+        /// </summary>
+        protected EntityInputMode DefaultMode
+        {
+            get { return EntityInputMode.Default; }
+        }
+
+        public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
+
+        public ObservableCollection<object> EnterpriseStructureData { get; } = new ObservableCollection<object>();
+
+        public ObservableCollection<object> RefProviders { get; } = new ObservableCollection<object>();
+
+        /// <summary>
+        /// Whether the lookup control may be used.
+        /// </summary>
+        private bool _lookupControlAvailable;
+
+        protected void ChangeLookupControlAvailability(bool available)
+        {
+            _lookupControlAvailable = available;
+        }
+
+        protected void OnEntityControlSelected(object sender, EventArgs eventArgs)
+        {
+            UpdateAllButtons();
+        }
+
+        protected void OnEntityControlCurrentChanged(object sender, EventArgs eventArgs)
+        {
+            UpdateAllButtons();
+        }
+
 
 		#region CommandsCanExecute
 

@@ -10,6 +10,7 @@ using ArosCommon;
 
 
 using ElneRa;
+using ArosLeader.ViewModel;
 
 namespace BelsaTia.ViewModel
 {
@@ -22,6 +23,16 @@ namespace BelsaTia.ViewModel
 		}
 
 		public WindowsFormsHost Content { get; protected set; }
+
+		/// <summary>
+		/// The state of the screen's view (the hosted grid control, the tab control its tabs open in,
+		/// the view's data context), the screen's own state and its caption.
+		/// </summary>
+		public ViewState ViewState { get; } = new ViewState();
+
+		public ViewModelState ViewModelState { get; } = new ViewModelState();
+
+		public string ViewModelCaption { get; set; }
 
 		private WinFormsContextMenuConnector Connector { get; set; }
 
