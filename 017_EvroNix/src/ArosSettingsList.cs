@@ -489,6 +489,9 @@ namespace EvroNix
             {
                 ClassificatorReferenceOptions = new ClassificatorReferenceOptionContainer();
             }
+            // The groups that save themselves do it through this list.
+            ((ContactAsOptionContainer)ContactAsOptions).Root = this;
+            ((DialogsVisibilityOptionContainer)DialogsVisibilityOptions).Root = this;
         }
 
         #endregion

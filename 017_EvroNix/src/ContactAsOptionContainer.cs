@@ -2,7 +2,7 @@
  * Stores the user's company contact details: company name, city, email, telephone and contact
  * person, each a string option that defaults to empty. The serializer fills Name and the five
  * options by Order. The deserialization hook then gives each option the data lacked a new empty
- * one. Root is not serialized.
+ * one. Root is not serialized: the settings list sets it after loading, and Save writes the list.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -61,6 +61,7 @@ namespace EvroNix
 
         public void Save()
         {
+            Root.Save();
         }
 
         private void InitDefaults()

@@ -44,6 +44,7 @@ namespace EvroNix
 
         public void Save()
         {
+            Root.Save();
         }
 
         [OnDeserialized]

@@ -30,6 +30,7 @@ namespace EvroNix
 
 		public void Save()
 		{
+			Root.Save();
 		}
 
 		void InitDefaults()
@@ -51,6 +52,10 @@ namespace EvroNix
 
             if (this.ShowProgramNeedAdminRightInformation == null)
                 this.ShowProgramNeedAdminRightInformation = new DialogVisibilityOptionContaner(this, "Программа ASD.Leader запущена не с правами администратора");
+
+			// The loaded entries come back without their root, which is not serialized.
+			((DialogVisibilityOptionContaner)this.ShowEstimateNeedConvertedToNewQuestion).Root = this;
+			((DialogVisibilityOptionContaner)this.ShowProgramNeedAdminRightInformation).Root = this;
 		}
 
 		public ICommonSettingsList Root { get; set; }

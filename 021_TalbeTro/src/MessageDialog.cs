@@ -15,8 +15,8 @@ namespace TalbeTro
     public partial class MessageDialog : IMessageDialog
     {
         /// <summary>
-        /// Sets no buttons; the view model carries only the text and the optional don't-show-again
-        /// setting.
+        /// One default OK button that closes the window, with the text and the optional
+        /// don't-show-again setting.
         /// </summary>
         public static void ShowInformation(string message, IWaitDialog waitDialog = null,
             IDialogVisibilityOptionContaner visibilityOption = null)
@@ -27,6 +27,7 @@ namespace TalbeTro
                 CheckBoxValue = false,
                 VisibilityOption = visibilityOption
             };
+            vm.SetDefault(new VmParrotButtonInfo {ButtonType = ButtonType.Ok, Text = "OK"});
             CreateDialog(vm);
         }
 

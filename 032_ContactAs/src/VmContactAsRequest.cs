@@ -110,6 +110,7 @@ namespace ContactAs
         /// </summary>
         protected override bool ExecuteOkCommand()
         {
+            // The receiving form's field names are not in the repository: these are made up.
             var fields = new[]
             {
                 new[] { "CompanyName", CompanyName }, new[] { "Contact", Contact }, new[] { "Telefon", Telefon },

@@ -1,7 +1,9 @@
 /*
  * The program's side of the reference-book XML dialog (058): new connections to the year base
  * (MS SQL Server), whose connection string is the appSettings value "YearBase", and the bounds of
- * the update file: from the start of the server's day up to its present second.
+ * the update file: from the start of the server's day up to its present second. That lower bound
+ * is made up (the date of the last update is kept nowhere in the repository), so the update file
+ * holds only the day's changes.
  */
 using System.Data.SqlClient;
 using FenroTro.DaData.Engine.Enums;

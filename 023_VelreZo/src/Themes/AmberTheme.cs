@@ -47,12 +47,12 @@ namespace VelreZo.Themes
     }
 
     /// <summary>
-    /// Inherited unchanged by every amber subclass; returns null.
+    /// Inherited unchanged by every amber subclass: the key the theme manager makes it from.
     /// </summary>
     public override string Name
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return "Amber"; }
     }
   }
   #endregion

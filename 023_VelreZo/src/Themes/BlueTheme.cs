@@ -52,12 +52,12 @@ namespace VelreZo.Themes
     }
 
     /// <summary>
-    /// Sealed, and the getter returns null for all six subclasses.
+    /// Sealed, so all six subclasses give the key the theme manager makes them from.
     /// </summary>
     public sealed override string Name
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return "Blue"; }
     }
   }
   #endregion

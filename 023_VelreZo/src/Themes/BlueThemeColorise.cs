@@ -56,12 +56,12 @@ namespace VelreZo.Themes
     }
 
     /// <summary>
-    /// No subclass here overrides this, so all six share this getter, which returns null.
+    /// No subclass here overrides this, so all six share this getter and its key.
     /// </summary>
     public override string Name
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return "ColorizedBlue"; }
     }
   }
   #endregion

@@ -43,12 +43,12 @@ namespace VelreZo.Themes
     }
 
     /// <summary>
-    /// Not overridden by any olive subclass; returns null.
+    /// Not overridden by any olive subclass; the theme manager's key.
     /// </summary>
     public override string Name
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return "Olive"; }
     }
   }
   #endregion

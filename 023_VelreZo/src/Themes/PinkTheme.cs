@@ -55,12 +55,12 @@ namespace VelreZo.Themes
     }
 
     /// <summary>
-    /// Shared by all pink subclasses; returns null.
+    /// Shared by all pink subclasses; the theme manager's key.
     /// </summary>
     public override string Name
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      get { return null; }
+      get { return "Pink"; }
     }
   }
   #endregion

@@ -28,7 +28,8 @@ namespace FenroTro.DaSecurity
 
         /// <summary>
         /// The array is passed by ref, so the method can swap in a whole new array for the caller,
-        /// not just write into the existing one.
+        /// not just write into the existing one. The key and the IV below are made up: the
+        /// program's own are not in the repository, so its encrypted data can't be read here.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void GenerateKey(ref byte[] value)

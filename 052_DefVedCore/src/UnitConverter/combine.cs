@@ -66,6 +66,7 @@ namespace UnitConverter
         /// <summary>
         /// Unit texts of the estimates, each optionally led by a count ("100 м3"); the count and
         /// the rule's own factor (1000 for тонна and км) multiply into the unit's Factor.
+        /// Made up: the program's own unit rules are not in the repository.
         /// </summary>
         public static System.Collections.Generic.List<UnitRules> DefaultUnitRuleses
         {

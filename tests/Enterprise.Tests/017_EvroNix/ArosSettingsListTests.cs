@@ -58,6 +58,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ADialogHiddenByTheUserIsSavedByItsOwnSaveAndNoLongerOffered()
+        {
+            ArosSettingsList.Init("settings-" + Guid.NewGuid() + ".xml");
+            try
+            {
+                var dialog = ArosSettingsList.AllSettings.DialogsVisibilityOptions.ShowProgramNeedAdminRightInformation;
+                Assert.True(dialog.Visibility.Value);
+                dialog.UserValue.Value = false;
+                dialog.Save();
+
+                var dialogs = ArosSettingsList.AllSettings.DialogsVisibilityOptions;
+                Assert.False(dialogs.ShowProgramNeedAdminRightInformation.UserValue.Value);
+                Assert.False(dialogs.ShowProgramNeedAdminRightInformation.Visibility.Value);
+                Assert.True(dialogs.ShowEstimateNeedConvertedToNewQuestion.Visibility.Value);
+            }
+            finally
+            {
+                File.Delete(FilePath());
+            }
+        }
+
+        [Fact]
         public void UnreadableFileIsReplacedByDefaults()
         {
             var name = "settings-" + Guid.NewGuid() + ".xml";

@@ -1,25 +1,36 @@
-// Tests for the contact request form of 032_ContactAs: OK posts the form-encoded fields to the
-// address in the contact options (a local stand-in here) and keeps the contacts; a failed send
-// keeps the dialog open.
+// Tests for the contact request form of 032_ContactAs over the program's own contact options
+// (EvroNix's settings list): OK posts the form-encoded fields to the address in the options (a
+// local stand-in here) and writes the contacts to the settings file; a failed send keeps the
+// dialog open and changes nothing.
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using ContactAs;
-using SettingsInterfaces;
+using EvroNix;
 using Xunit;
 
 namespace Enterprise.Tests
 {
     public class ContactAsRequestTests
     {
+        static VmContactAsRequest Request(string url, string companyName = "")
+        {
+            ArosSettingsList.Init("contacts-" + Guid.NewGuid() + ".xml");
+            ArosSettingsList.AllSettings.ContactAsOptions.CompanyName.Value = companyName;
+            var contacts = ArosSettingsList.AllSettings.ContactAsOptions;
+            contacts.Items.First(o => o.Name == "RequestUrl").Value = url;
+            return new VmContactAsRequest(contacts, null);
+        }
+
         [Fact]
-        public void OkPostsTheFieldsAndKeepsTheContacts()
+        public void OkPostsTheFieldsAndSavesTheContacts()
         {
             using (var server = new StandInHttpServer("ok"))
             {
-                var contacts = new Contacts(server.Url);
-                contacts.CompanyName.Value = "ООО Ромашка";
-                var vm = new VmContactAsRequest(contacts, null) { City = "Москва", Message = "Цена & сроки" };
+                var vm = Request(server.Url, "ООО Ромашка");
+                vm.City = "Москва";
+                vm.Message = "Цена & сроки";
 
                 vm.OkCommand.Execute(null);
 
@@ -27,52 +38,24 @@ namespace Enterprise.Tests
                 Assert.Equal("POST", server.Method);
                 Assert.Contains("CompanyName=" + Uri.EscapeDataString("ООО Ромашка") + "&", server.Body);
                 Assert.EndsWith("Message=" + Uri.EscapeDataString("Цена & сроки"), server.Body);
-                Assert.Equal("Москва", contacts.City.Value);
-                Assert.True(contacts.Saved);
+                // Save wrote the settings file, and the list was read back from it.
+                Assert.Equal("Москва", ArosSettingsList.AllSettings.ContactAsOptions.City.Value);
+                Assert.Contains("Москва", File.ReadAllText((string)typeof(ArosSettingsList)
+                    .GetProperty("FullPath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)));
             }
         }
 
         [Fact]
         public void AFailedSendKeepsTheDialogOpen()
         {
-            var contacts = new Contacts("http://localhost:1/");
-            var vm = new VmContactAsRequest(contacts, null) { City = "Москва" };
+            var vm = Request("http://localhost:1/");
+            vm.City = "Тверь";
 
             vm.OkCommand.Execute(null);
 
             Assert.Null(vm.DialogResult);
             Assert.StartsWith("Не удалось отправить заявку", vm.Comment);
-            Assert.Equal("", contacts.City.Value);
-        }
-
-        class Contacts : IContactAsOptionContainer
-        {
-            public Contacts(string url)
-            {
-                Items = new IOption[] { CompanyName, City, Email, Telefon, Contact, new Text("RequestUrl", url) };
-            }
-
-            public bool Saved { get; private set; }
-            public string Name { get; set; }
-            public IEnumerable<IOption> Items { get; }
-            public IOption<string> CompanyName { get; } = new Text("CompanyName", "");
-            public IOption<string> City { get; } = new Text("City", "");
-            public IOption<string> Email { get; } = new Text("Email", "");
-            public IOption<string> Telefon { get; } = new Text("Telefon", "");
-            public IOption<string> Contact { get; } = new Text("Contact", "");
-            public void Save() => Saved = true;
-        }
-
-        class Text : IOption<string>
-        {
-            public Text(string name, string value) { Name = name; Value = value; }
-
-            public string Name { get; set; }
-            public string Value { get; set; }
-            public string DefaultValue { get; set; }
-            object IOption.Value { get => Value; set => Value = (string)value; }
-            object IOption.DefaultValue { get => DefaultValue; set => DefaultValue = (string)value; }
-            public event PropertyChangedEventHandler PropertyChanged;
+            Assert.NotEqual("Тверь", ArosSettingsList.AllSettings.ContactAsOptions.City.Value);
         }
     }
 }

@@ -20,6 +20,8 @@ namespace VelreZo.Themes.RandomColorsTheme
             SetMahAppsMetroTheme();
         }
 
+        public override string Name => "Random";
+
         protected override string BrushesResourcePath => TableBrushesPath(_keyInTable);
 
         public override void SetMahAppsMetroTheme()
