@@ -17,6 +17,7 @@ namespace ArosDbMigrator
         internal const string BlockResource = "BlockResource";
         internal const string BlockResourceInWork = "BlockResourceInWork";
         internal const string BlockWork = "BlockWork";
+        internal const string C_PATH_LIST = "C_PATH_LIST";
         internal const string CSProjectStagesVolume = "CSProjectStagesVolume";
         internal const string CSProject_Object = "CSProject_Object";
         internal const string CalcMethods = "CalcMethods";
@@ -58,6 +59,7 @@ namespace ArosDbMigrator
         internal const string PriceNormative = "PriceNormative";
         internal const string ProjectCalcMethods = "ProjectCalcMethods";
         internal const string ProviderList = "ProviderList";
+        internal const string REF_REGION_LIST = "REF_REGION_LIST";
         internal const string ResourceInActINObject = "ResourceInActINObject";
         internal const string ResourceInLocalEstimate = "ResourceInLocalEstimate";
         internal const string ResourcesCostListEx = "ResourcesCostListEx";

@@ -7,13 +7,17 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 
 using Logger;
 
 using EvtaVo.Data;
 using FenroTro.DaData;
+using FenroTro.DaData.Engine.Enums;
 using FenroTro.DaData.ProtoRenamer.dboBase;
+using ZalviRix;
 
 using VellaTix_OLD = ArosDbMigrator.ArosDbMigratorOLD.VellaTix_Old;
 
@@ -90,7 +94,39 @@ namespace ArosDbMigrator
 
 		public static void Convert(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
+			LoadLocalEstimatesWithActs(newConnect, oldConnection);
+			LoadObjectEstimates(newConnect, oldConnection);
+			LoadCompositeEstimates(newConnect, oldConnection);
+			ConvertFromMdbFiles(newConnect, oldConnection);
+		}
 
+		/// <summary>
+		/// Переносит данные старой базы, если её версия из тех, что берёт перенос; false - база
+		/// другой версии, ничего не перенесено.
+		/// </summary>
+		public static bool ConvertIfOld(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
+		{
+			if (!IsCorrectDbVersion(oldConnection.DatabaseVersion))
+			{
+				Log.Info("Перенос: версия старой базы " + oldConnection.DatabaseVersion + " не переносится");
+				return false;
+			}
+			Convert(newConnect, oldConnection);
+			return true;
+		}
+
+		/// <summary>
+		/// При старте: старая база - файл Access основного соединения (DefaultFile2); если он есть,
+		/// он открывается как соединение основной базы и переносится в неё.
+		/// </summary>
+		public static bool ConvertAtStart(ICaltabexConnectionManager connections)
+		{
+			ICaltabexConnection main = connections == null ? null : connections.MainConnectionCaltabex;
+			if (main == null || !File.Exists(main.DefaultFile2))
+				return false;
+			using (IConnectionCover cover = ConnectionCover.Open(DatabaseType.Access, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
+				+ main.DefaultFile2 + ";Jet OLEDB:Database Password=" + PasswordStore.GetPassword()))
+				return ConvertIfOld(main, connections.OpenMainConnectionForBackup(cover));
 		}
 
 		#endregion Public Operations
@@ -102,19 +138,50 @@ namespace ArosDbMigrator
 	        
 		}
 
+		/// <summary>Локальные сметы, акты и отчёты: таблицы списков до сводных смет.</summary>
 		private static void LoadLocalEstimatesWithActs(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
-		  
+			for (int i = 0; i < Array.IndexOf(tablesNew, DbNameConsts.CompositeEstimate); i++)
+				CopyTable(newConnect.Cover, oldConnection.Cover, tablesOld[i], tablesNew[i], null);
 		}
 
 		private static void LoadObjectEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
-		   
+			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.ObjectEstimatesImport, DbNameConsts.ObjectEstimatesImport, null);
 		}
 
 		private static void LoadCompositeEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
-            
+			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.CompositeEstimate, DbNameConsts.CompositeEstimate, null);
+		}
+
+		/// <summary>
+		/// Копирует строки старой таблицы в новую по общим (по имени, без учёта регистра) столбцам;
+		/// таблица, которой нет в одной из баз, пропускается. Фильтр, если задан, решает по каждой
+		/// строке. Возвращает число перенесённых строк.
+		/// </summary>
+		internal static int CopyTable(IConnectionCover newCover, IConnectionCover oldCover, string oldTable, string newTable, IRowFilter filter)
+		{
+			if (!oldCover.HasTable(oldTable) || !newCover.HasTable(newTable))
+			{
+				Log.Info("Перенос: нет таблицы " + oldTable + " / " + newTable);
+				return 0;
+			}
+			DataTable rows = oldCover.Query(Select(oldTable, "*"));
+			DataColumnCollection newColumns = newCover.Query(Select(newTable, "*") + " WHERE 1 = 0").Columns;
+			List<DataColumn> columns = rows.Columns.Cast<DataColumn>().Where(c => newColumns.Contains(c.ColumnName)).ToList();
+			if (filter != null)
+				filter.SetColumns(rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray());
+			string insert = String.Format("INSERT INTO {0} ({1}) VALUES ({2})", newTable, String.Join(", ", columns.Select(c => c.ColumnName)),
+				String.Join(", ", columns.Select((c, i) => "@p" + i)));
+			int count = 0;
+			foreach (DataRow row in rows.Rows)
+				if (filter == null || filter.IsCorrect(row.ItemArray))
+				{
+					newCover.NonQuerySelect(insert, columns.Select((c, i) => new { c, i }).ToDictionary(p => "p" + p.i, p => row[p.c]), r => 0);
+					count++;
+				}
+			return count;
 		}
 
         private static byte[] ReadAllBytes(string path)

@@ -119,7 +119,7 @@ namespace ArosDbMigrator
             Log.Instance.WriteStartInfo(waitDialog);
 
             waitDialog.SetMessage("Перенос данных в общей БД...");
-            LoadFromNormatives(newConnect, oldConnection, waitDialog);
+            LoadFromNormatives(newConnect, oldConnection, waitDialog, tablesNew);
         }
 
         private static void ConvertAllIndexes(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
@@ -164,7 +164,7 @@ namespace ArosDbMigrator
             Log.Instance.WriteStartInfo(waitDialog);
 
             waitDialog.SetMessage("Перенос данных в индексной БД...");
-            LoadIndexes(newConnect, oldConnection, waitDialog);
+            LoadIndexes(newConnect, oldConnection, waitDialog, tablesNew);
         }
 
         private static void ConvertAllCodif(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog, bool slow = false)
@@ -190,14 +190,22 @@ namespace ArosDbMigrator
             if (slow) LoadCodifSlow(newConnect, oldConnection, waitDialog);
             else LoadCodif(newConnect, oldConnection, waitDialog);
         }
+        /// <summary>Таблицы новых индексов (RbInd_New): очищаются и переносятся.</summary>
         private static void ConvertRbIndNew(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection)
         {
-            
+            foreach (string table in new[] { DbNameConsts.C_PATH_LIST, DbNameConsts.REF_REGION_LIST })
+                if (newConnect.Cover.HasTable(table))
+                {
+                    newConnect.Cover.Execute(Delete(table));
+                    Main.CopyTable(newConnect.Cover, oldConnection.Cover, table, table, null);
+                }
         }
 
-        private static void LoadIndexes(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
+        private static void LoadIndexes(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog, string[] tables)
         {
-            
+            foreach (string table in tables)
+                Main.CopyTable(newConnect.Cover, oldConnection.Cover, table, table, null);
+            ConvertRbIndNew(newConnect, oldConnection);
         }
 
         /// <summary>
@@ -232,17 +240,38 @@ namespace ArosDbMigrator
 
         private static void LoadCodif(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
-            
+            LoadCodifFiles(newConnect, oldConnection, null);
         }
 
+        /// <summary>Тот же перенос, файл за файлом с именем кодификатора в окне ожидания.</summary>
         private static void LoadCodifSlow(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
-       
+            LoadCodifFiles(newConnect, oldConnection, waitDialog);
         }
 
-        private static void LoadFromNormatives(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
+        /// <summary>Таблицы кодификатора из каждого старого файла .mdb в новый файл того же имени.</summary>
+        private static void LoadCodifFiles(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog)
         {
-           
+            foreach (FileInfo file in new DirectoryInfo(oldConnection.DirectoryForAccess).GetFiles("*.mdb"))
+            {
+                if (waitDialog != null)
+                    waitDialog.SetMessage(GetCodifname(file.Name, oldConnection));
+                using (ConnectionCover oldCover = OpenMdb(file.FullName), newCover = OpenMdb(Path.Combine(newConnect.DirectoryForAccess, file.Name)))
+                    foreach (IDatabaseStructureTable table in VellaTix_OLD.GetCodifTables())
+                        Main.CopyTable(newCover, oldCover, table.Name, table.Name, null);
+            }
+        }
+
+        private static ConnectionCover OpenMdb(string path)
+        {
+            return ConnectionCover.Open(FenroTro.DaData.Engine.Enums.DatabaseType.Access,
+                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Jet OLEDB:Database Password=" + PasswordStore.GetPassword());
+        }
+
+        private static void LoadFromNormatives(IRbIndCaltabexConnectionFull newConnect, IRbIndCaltabexConnectionFull oldConnection, IWaitDialog waitDialog, string[] tables)
+        {
+            foreach (string table in tables)
+                Main.CopyTable(newConnect.Cover, oldConnection.Cover, table, table, null);
         }
 
         private static void LoadFromNormative(Guid id, string name, string prefix, string region)

@@ -1,6 +1,8 @@
 /*
  * The resource reference-book windows that DialogCreatorRPath creates (their source is not in the
- * repository: plain forms). Each keeps the row it edits and the mode it was opened in.
+ * repository). Each shows the fields of the row it edits, one text box per column (read-only
+ * columns locked); OK writes the texts back into the row in the columns' types. A text that does
+ * not fit its column keeps the window open and names the field.
  */
 using System;
 using System.Data;
@@ -13,10 +15,44 @@ namespace CommonDialogs
 {
     public class HandBookWindow : Form, IHandBookWindow
     {
+        private readonly TableLayoutPanel fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+        private readonly Label error = new Label { Dock = DockStyle.Bottom, ForeColor = System.Drawing.Color.Red };
+
         public HandBookWindow(DataRow rowTarget, ModalMode modalMode)
         {
             RowTarget = rowTarget;
             Mode = modalMode;
+            Text = modalMode == ModalMode.Insert ? "Добавление" : "Изменение";
+            var ok = new Button { Name = "ok", Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            ok.Click += (s, e) => Save();
+            Controls.AddRange(new Control[] { fields, error, ok });
+            AcceptButton = ok;
+            foreach (DataColumn column in rowTarget.Table.Columns)
+            {
+                fields.Controls.Add(new Label { Text = column.Caption, AutoSize = true });
+                fields.Controls.Add(new TextBox { Name = column.ColumnName, Text = Convert.ToString(rowTarget[column]), ReadOnly = column.ReadOnly, Width = 300 });
+            }
+        }
+
+        private void Save()
+        {
+            foreach (DataColumn column in RowTarget.Table.Columns)
+            {
+                string text = fields.Controls[column.ColumnName].Text;
+                if (column.ReadOnly || text == Convert.ToString(RowTarget[column]))
+                    continue;
+                try
+                {
+                    RowTarget[column] = text.Length == 0 ? DBNull.Value
+                        : column.DataType == typeof(Guid) ? new Guid(text) : Convert.ChangeType(text, column.DataType);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+                {
+                    error.Text = "Неверное значение поля " + column.Caption;
+                    DialogResult = DialogResult.None;
+                    return;
+                }
+            }
         }
 
         public DataRow RowTarget { get; private set; }

@@ -1,7 +1,8 @@
 /*
  * The small reference-book tools that DialogCreatorRPath creates (their source is not in the
- * repository: plain forms that keep what they are given): the work-type changer, the
- * calculation-version changer, the "codifier from resources" dialog and the code-operation dialog.
+ * repository): the work-type changer, the calculation-version changer, the "codifier from
+ * resources" dialog and the code-operation dialog. Each shows its values in text and check boxes
+ * that the user fills and confirms with OK.
  */
 using System.Data;
 using System.Windows.Forms;
@@ -25,27 +26,80 @@ namespace CommonDialogs
         public object SelectedItem { get { return list.SelectedItem; } }
     }
 
-    public class RascVersChanger : Form, IRascVersChanger
+    /// <summary>A tool form: labelled text and check boxes over an OK button.</summary>
+    public class ToolForm : Form
     {
-        public string textBox1 { get; set; }
+        private readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+
+        public ToolForm()
+        {
+            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            Controls.AddRange(new Control[] { panel, ok });
+            AcceptButton = ok;
+        }
+
+        protected TextBox AddText(string caption)
+        {
+            panel.Controls.Add(new Label { Text = caption, AutoSize = true });
+            var box = new TextBox { Width = 300 };
+            panel.Controls.Add(box);
+            return box;
+        }
+
+        protected CheckBox AddCheck(string caption)
+        {
+            var box = new CheckBox { Text = caption, AutoSize = true };
+            panel.Controls.Add(box);
+            return box;
+        }
     }
 
-    public class CreateCodifFromRes : Form, ICreateCodifFromRes
+    public class RascVersChanger : ToolForm, IRascVersChanger
     {
-        public string Mex_spr_name { get; set; }
-        public string Mat_Spr_Name { get; set; }
+        private readonly TextBox version;
+
+        public RascVersChanger() { version = AddText("Версия расчёта"); }
+
+        public string textBox1 { get { return version.Text; } set { version.Text = value; } }
     }
 
-    public class CodeOperationDia : Form, ICodeOperationDialog
+    public class CreateCodifFromRes : ToolForm, ICreateCodifFromRes
     {
-        public string AddPrefix { get; set; }
-        public string DelPrefix { get; set; }
-        public bool Insert_Prices_Codes { get; set; }
-        public bool Code { get; set; }
+        private readonly TextBox machines, materials;
+
+        public CreateCodifFromRes()
+        {
+            machines = AddText("Справочник машин");
+            materials = AddText("Справочник материалов");
+        }
+
+        public string Mex_spr_name { get { return machines.Text; } set { machines.Text = value; } }
+        public string Mat_Spr_Name { get { return materials.Text; } set { materials.Text = value; } }
+    }
+
+    public class CodeOperationDia : ToolForm, ICodeOperationDialog
+    {
+        private readonly TextBox add, del;
+        private readonly CheckBox prices, code, name, fullName;
+
+        public CodeOperationDia()
+        {
+            add = AddText("Добавить префикс");
+            del = AddText("Удалить префикс");
+            prices = AddCheck("Коды цен");
+            code = AddCheck("Код");
+            name = AddCheck("Наименование");
+            fullName = AddCheck("Полное наименование");
+        }
+
+        public string AddPrefix { get { return add.Text; } set { add.Text = value; } }
+        public string DelPrefix { get { return del.Text; } set { del.Text = value; } }
+        public bool Insert_Prices_Codes { get { return prices.Checked; } set { prices.Checked = value; } }
+        public bool Code { get { return code.Checked; } set { code.Checked = value; } }
         /// <summary>
         /// Form has a Name of its own, so this one is reached through the interface.
         /// </summary>
-        bool ICodeOperationDialog.Name { get; set; }
-        public bool FullName { get; set; }
+        bool ICodeOperationDialog.Name { get { return name.Checked; } set { name.Checked = value; } }
+        public bool FullName { get { return fullName.Checked; } set { fullName.Checked = value; } }
     }
 }

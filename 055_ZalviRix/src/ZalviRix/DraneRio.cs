@@ -599,7 +599,9 @@ namespace ZalviRix {
 			private readonly Guid _id;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public FindGoEventArgs(Guid id) { }
+			public FindGoEventArgs(Guid id) { _id = id; }
+
+			public Guid Id { get { return _id; } }
 		}
 	}
 }

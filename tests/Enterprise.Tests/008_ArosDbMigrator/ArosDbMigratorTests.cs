@@ -1,6 +1,6 @@
 // Tests for the old-database migrator: the version check, the row filter for work acts, the table
-// lists and the reference-base phases with their wait dialog (over recording stand-ins of the
-// connections; the old Access files are not to be had here).
+// lists, and the copy of old tables into new ones on PostgreSQL (two schemas of the test database;
+// the old Access files are not to be had here).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,6 +12,7 @@ using ArosCommon;
 using ArosDbMigrator;
 using EvtaVo.Data;
 using FenroTro.DaData;
+using FenroTro.DaData.Engine.Enums;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -49,34 +50,90 @@ namespace Enterprise.Tests
             Assert.Equal(tablesNew, tablesOld.Take(tablesNew.Length));
         }
 
+        /// <summary>An old and a new base as two schemas of the test database; every table the migrator names is made in the new one.</summary>
+        private static (ConnectionCover, ConnectionCover) Bases(string name)
+        {
+            var old = ConnectionCover.Open(DatabaseType.PostgreSql, Fakes.Pg + ";Search Path=" + name + "_old");
+            var @new = ConnectionCover.Open(DatabaseType.PostgreSql, Fakes.Pg + ";Search Path=" + name + "_new");
+            old.Execute($"DROP SCHEMA IF EXISTS {name}_old CASCADE; CREATE SCHEMA {name}_old; DROP SCHEMA IF EXISTS {name}_new CASCADE; CREATE SCHEMA {name}_new");
+            foreach (var table in typeof(DbNameConsts).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                @new.Execute($"CREATE TABLE {table.GetValue(null)} (ID uuid, NAME text)");
+            return (old, @new);
+        }
+
+        private static void Fill(ConnectionCover cover, string table, params string[] names)
+        {
+            cover.Execute($"CREATE TABLE {table} (ID uuid, NAME text, OLD_ONLY int)");
+            foreach (var name in names)
+                cover.NonQuerySelect($"INSERT INTO {table} VALUES (@id, @name, 1)", new Dictionary<string, object> { { "id", Guid.NewGuid() }, { "name", name } }, r => 0);
+        }
+
+        private static string[] Names(ConnectionCover cover, string table) => cover.Query($"SELECT NAME FROM {table} ORDER BY NAME").Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).ToArray();
+
         [Fact]
-        public void PhasesClearTheNewTablesAndMakeCodifierFilesInTheNewFolder()
+        public void EstimatesOfAnOldVersionMoveIntoTheNewBase()
+        {
+            var (old, @new) = Bases("t008_main");
+            using (old)
+            using (@new)
+            {
+                Fill(old, DbNameConsts.LocalEstimates, "Смета 1", "Смета 2", "Смета 3");
+                Fill(old, DbNameConsts.CompositeEstimate, "Сводная");
+                int version = 44;
+                ICaltabexConnection Connection(ConnectionCover cover) => Fakes.Make<ICaltabexConnection>((m, a) => m == "get_Cover" ? cover : (object)version);
+
+                Assert.False(Main.ConvertIfOld(Connection(@new), Connection(old)));
+                Assert.Empty(Names(@new, DbNameConsts.LocalEstimates));
+
+                version = 42;
+                Assert.True(Main.ConvertIfOld(Connection(@new), Connection(old)));
+                Assert.Equal(new[] { "Смета 1", "Смета 2", "Смета 3" }, Names(@new, DbNameConsts.LocalEstimates));
+                Assert.Equal(new[] { "Сводная" }, Names(@new, DbNameConsts.CompositeEstimate));
+            }
+        }
+
+        [Fact]
+        public void PhasesClearTheNewTablesCopyTheOldAndMakeCodifierFilesInTheNewFolder()
         {
             string oldFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             string newFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(oldFolder, "codif.mdb"), "");
-            var log = new List<string>();
-            var cover = Fake<IConnectionCover>((m, a) => { log.Add(m + " " + a[0]); return null; });
-            var dialog = Fake<IWaitDialog>((m, a) => { if (m == "SetMessage") log.Add((string)a[0]); return null; });
-            IRbIndCaltabexConnectionFull Connection(string folder) => Fake<IRbIndCaltabexConnectionFull>((m, a) => m == "get_Cover" ? cover : m == "get_DirectoryForAccess" ? folder : null);
+            var (old, @new) = Bases("t008_rbind");
+            using (old)
+            using (@new)
+            {
+                Fill(old, DbNameConsts.CalcMethods, "Базисный", "Ресурсный");
+                Fill(old, DbNameConsts.Tariff, "Тариф");
+                Fill(old, DbNameConsts.C_PATH_LIST, "Кодификатор");
+                @new.Execute($"INSERT INTO {DbNameConsts.CalcMethods} (NAME) VALUES ('Прежний')");
+                var log = new List<string>();
+                var dialog = Fakes.Make<IWaitDialog>((m, a) => { if (m == "SetMessage") log.Add((string)a[0]); return null; });
+                IRbIndCaltabexConnectionFull Connection(ConnectionCover cover, string folder) => Fakes.Make<IRbIndCaltabexConnectionFull>((m, a) => m == "get_Cover" ? cover : m == "get_DirectoryForAccess" ? folder : null);
 
-            var error = Record.Exception(() => RbInd.Convert(Connection(newFolder), Connection(oldFolder), true, true, true, false, dialog));
+                var error = Record.Exception(() => RbInd.Convert(Connection(@new, newFolder), Connection(old, oldFolder), true, true, true, false, dialog));
 
-            string made = Path.Combine(newFolder, "codif.mdb");
-            Assert.True(File.Exists(made) || error is PlatformNotSupportedException && error.Message.Contains(made), error?.ToString());
-            Assert.Equal(0, new FileInfo(Path.Combine(oldFolder, "codif.mdb")).Length);
-            Assert.Equal("Очистка таблиц в общей БД...", log[0]);
-            Assert.Equal("Execute DELETE FROM CalcMethods", log[1]);
-            Assert.Equal("Перенос данных в общей БД...", log[38]);
-            Assert.Equal("Execute DELETE FROM Tariff", log[64]);
-            Assert.Equal("Очистка таблиц в базах кодификатора...", log[66]);
+                Assert.Equal(new[] { "Базисный", "Ресурсный" }, Names(@new, DbNameConsts.CalcMethods));
+                Assert.Equal(new[] { "Тариф" }, Names(@new, DbNameConsts.Tariff));
+                Assert.Equal(new[] { "Кодификатор" }, Names(@new, DbNameConsts.C_PATH_LIST));
+                string made = Path.Combine(newFolder, "codif.mdb");
+                Assert.True(File.Exists(made) || error is PlatformNotSupportedException && error.Message.Contains(made), error?.ToString());
+                Assert.Equal(0, new FileInfo(Path.Combine(oldFolder, "codif.mdb")).Length);
+                Assert.Equal(new[] { "Очистка таблиц в общей БД...", "Перенос данных в общей БД...", "Очистка таблиц в индексной БД...",
+                    "Перенос данных в индексной БД...", "Очистка таблиц в базах кодификатора..." }, log.Take(5));
+            }
             Directory.Delete(oldFolder, true);
             Directory.Delete(newFolder, true);
         }
+    }
 
-        private static T Fake<T>(Func<string, object[], object> answer) => (T)new Proxy(typeof(T), answer).GetTransparentProxy();
+    /// <summary>Interfaces answered through one delegate (method name, arguments), and the test database.</summary>
+    internal static class Fakes
+    {
+        public static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
+            ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
 
-        /// <summary>Answers every call on an interface through one delegate (method name, arguments).</summary>
+        public static T Make<T>(Func<string, object[], object> answer) => (T)new Proxy(typeof(T), answer).GetTransparentProxy();
+
         private class Proxy : RealProxy
         {
             private readonly Func<string, object[], object> answer;
