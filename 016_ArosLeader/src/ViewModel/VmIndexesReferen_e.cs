@@ -113,8 +113,10 @@ namespace ArosLeader.ViewModel
 
         private bool CanExecuteFindCommand() => true;
 
+        /// <summary>Opens the search over the index items (LI_INDEX_ITEM_2).</summary>
         private void ExecuteFindCommand()
         {
+            new CommonDialogs.DialogCreatorFind().CreateFindDialog("Поиск индексов", xArosFind.Types.Tables.LI_INDEX_ITEM_2).Show();
         }
 
         #endregion Find
