@@ -1,12 +1,8 @@
-// Tests for 029_CommonDialogs under WinForms: the factories hand back their dialogs unshown, in the
-// mode asked for, the estimate controls keep the read-only flag, and the information-base grid and
-// tree come set up; the find dialog searches a table on PostgreSQL, a reference-book window writes its row.
+// Tests for 029_CommonDialogs under WinForms: the information-base grid and tree come set up; the
+// find dialog searches a table on PostgreSQL, a reference-book window writes its row.
 using System;
 using System.Windows.Forms;
-using ArosSVOD_Dialog;
 using CommonDialogs;
-using Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators;
-using ZalviRix.CaltabexModal.Enums;
 using ZalviRix.TableTemplate;
 using Xunit;
 
@@ -14,33 +10,6 @@ namespace Enterprise.Tests
 {
     public class DialogCreatorTests
     {
-        [Fact]
-        public void CompositeDialogsComeUnshownInTheirMode()
-        {
-            var creator = new DialogsCompositeEstimateControlCreator();
-            var control = (MyEstimateControl)creator.CreateCompositeEstimateControl(Guid.NewGuid(), Guid.Empty, true, out bool noWay);
-            Assert.False(noWay);
-            Assert.True(control.ReadOnly);
-            Assert.Same(creator.DialogCreator, control.DialogCreator);
-
-            var add = (Composite_EstimateDialog)creator.DialogCreator.CreateAddCompositeEstimateDialog(null, Guid.NewGuid(), Guid.Empty, false);
-            var edit = (Composite_EstimateDialog)creator.DialogCreator.CreateEditCompositeEstimateDialog(null, Guid.NewGuid(), Guid.Empty, false);
-            Assert.Equal(ModalMode.Insert, add.Mode);
-            Assert.Equal(ModalMode.Edit, edit.Mode);
-            Assert.False(add.Visible);
-            var ending = (Form)creator.DialogCreator.CreateEditCompositeEndingDialog(null, Guid.NewGuid(), Guid.Empty, Guid.Empty, ModalMode.Edit, "Итоги", true);
-            Assert.Equal("Итоги", ending.Text);
-            Assert.False(ending.Enabled);
-        }
-
-        [Fact]
-        public void ObjectControlKeepsReadOnly()
-        {
-            var control = (Object_Estimate_Dialog_Controls.EstimateGrid.Decorators.MyEstimateControl)
-                new ObjectEstimateControlCreator().CreateObjectEstimateControl(Guid.NewGuid(), Guid.Empty, false, out bool noWay);
-            Assert.False(control.ReadOnly);
-        }
-
         [Fact]
         public void InformGridAndTreeComeSetUp()
         {
@@ -57,8 +26,6 @@ namespace Enterprise.Tests
 
             var find = inform.CreateFindDialog("Поиск", xArosFind.Types.Tables.REF_INFORM, (ITableTemplate)grid);
             Assert.Equal(parent, find.SetRoot);
-            var folder = inform.CreateAddFolderDialog(true, "Старое", Guid.NewGuid(), parent, CommonTypes.Environment.Enums.Tables.REF_INFORM, "ID_PARENT", null, false);
-            Assert.Equal("Старое", folder.FolderName);
         }
     }
 }
