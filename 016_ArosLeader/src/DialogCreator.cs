@@ -1,7 +1,7 @@
 /*
  * Wraps any view model in a dialog window owned by the main window, using one lazily created
  * shared instance. When a normative-base picker's window closes, the base the user picked is
- * copied into IncomingResults.
+ * copied into IncomingResults. The settings dialog and the about box have windows of their own.
  */
 using System.Windows;
 using CaltabexCommonWpf;
@@ -47,6 +47,10 @@ namespace ArosLeader
             // Специальная обработка для некоторых VM
             switch (vm)
             {
+                case Settings.VmSettingsDialog _:
+                    return new Settings.SettingsDialog { DataContext = vm, Owner = AppManager.MainWindow };
+                case About.VmAboutDialog _:
+                    return new About.AboutWindow { DataContext = vm, Owner = AppManager.MainWindow };
                 case VmNormativeBasesList vm_nb:
                     var nbDialog = Create(vm);
                     nbDialog.Closed += (s, e) => IncomingResults = vm_nb.SelectedBase;

@@ -1,6 +1,7 @@
 /*
  * The program's settings that the about box opens: the addresses of the product's site and of its
- * licence page (application settings, ArosLeader.exe.config; empty until the config names them).
+ * licence page; and the address of the update list that the update notice reads (application
+ * settings, ArosLeader.exe.config; empty until the config names them).
  */
 namespace ArosLeader.Properties {
     
@@ -19,6 +20,14 @@ namespace ArosLeader.Properties {
         public string LicenseAddress {
             get {
                 return ((string)(this["LicenseAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string UpdateUrl {
+            get {
+                return ((string)(this["UpdateUrl"]));
             }
         }
     }

@@ -28,7 +28,7 @@ namespace ArosLeader.ViewModel
 		{
 			Instance = new LastOpenedEstimatesInfo();
 		}
-		private const string RegistryKey = @"Software\ArosLeader";
+		internal const string RegistryKey = @"Software\ArosLeader";
 		private const string RegistryValue = "UsedSmeta";
 		private const int MaxCount = 10;
 

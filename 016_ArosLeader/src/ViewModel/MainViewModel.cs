@@ -4,7 +4,9 @@
  * DockManagerViewModel and shows each one as a document of the DockingManager (its ToolTip holds
  * the screen, which MainDockWindow reads), holds the drag buffer that every reference shares, and
  * opens the screens through its dock window creator; the Open commands are the main window's way
- * in. When disposed, it closes the screens and the documents still open in the DockingManager.
+ * in, with the settings dialog, the about box, the contact request and the update notice. A
+ * document closed in the dock host closes its screen. When disposed, it closes the screens and the
+ * documents still open in the DockingManager.
  */
 using System;
 using System.Collections.Generic;
@@ -13,9 +15,13 @@ using System.Windows.Input;
 using ArosCommon;
 using ArosCommon.Commands;
 using ArosCore.Interfaces.Records;
+using ArosLeader.About;
+using ArosLeader.Settings;
 using BelsaTia.ViewModel;
 using ElneRa;
 using ElneRa.Interfaces;
+using EvroNix;
+using EvroNix.Configurator;
 using Xceed.Wpf.AvalonDock;
 using Xceed.Wpf.AvalonDock.Layout;
 using ZalviRix;
@@ -54,6 +60,12 @@ namespace ArosLeader.ViewModel
             OpenContractorsReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateContractorsReference());
             OpenCompositeEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewCompositeEstimate());
             OpenObjectEstimateCommand = new DelegateCommand(() => _dockWindowCreator.OpenNewObjectEstimate());
+            OpenLocalEstimateListCommand = new DelegateCommand(() => _dockWindowCreator.CreateLocalEstimateList(false));
+            OpenCodificatorReferenceCommand = new DelegateCommand(() => _dockWindowCreator.CreateCodificatorReference());
+            OpenSettingsCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmSettingsDialog { BackupList = App.BackupList }));
+            OpenAboutCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmAboutDialog(ConfiguratorSettingsList.AllSettings)));
+            OpenContactRequestCommand = new DelegateCommand(() => ContactAs.DialogCreator.Instance.ShowDialog(ArosSettingsList.AllSettings.ContactAsOptions));
+            OpenUpdateNoticeCommand = new DelegateCommand(() => ProgramUpdate.DialogCreator.Instance.ShowNotyfyWindow(Properties.Settings.Default.UpdateUrl, LastOpenedEstimatesInfo.RegistryKey, true));
         }
 
         public MainDockWindow DockWindow { get; private set; }
@@ -82,6 +94,12 @@ namespace ArosLeader.ViewModel
         public ICommand OpenContractorsReferenceCommand { get; private set; }
         public ICommand OpenCompositeEstimateCommand { get; private set; }
         public ICommand OpenObjectEstimateCommand { get; private set; }
+        public ICommand OpenLocalEstimateListCommand { get; private set; }
+        public ICommand OpenCodificatorReferenceCommand { get; private set; }
+        public ICommand OpenSettingsCommand { get; private set; }
+        public ICommand OpenAboutCommand { get; private set; }
+        public ICommand OpenContactRequestCommand { get; private set; }
+        public ICommand OpenUpdateNoticeCommand { get; private set; }
 
         #endregion
 
@@ -101,20 +119,46 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Lists the screen and shows it as a document; when the screen closes, so does its
-        /// document.
+        /// Lists the screen and shows it as a document (its layout element), which follows the
+        /// screen's title and selection; when the screen closes, so does its document, and closing
+        /// the document in the dock host asks the screen to close.
         /// </summary>
         public void AddDocument(IVmDockWindow dockWindow, bool isSelected = true)
         {
             _dockManagerViewModel.AddDocument(dockWindow, isSelected);
+            AddDocument(_dockingManager.Layout, dockWindow);
+        }
 
-            var document = new LayoutDocument { Title = dockWindow.Title, Content = dockWindow, ToolTip = dockWindow, IsSelected = isSelected };
+        internal static LayoutDocument AddDocument(LayoutRoot layout, IVmDockWindow dockWindow)
+        {
+            var document = new LayoutDocument { Title = dockWindow.Title, Content = dockWindow, ToolTip = dockWindow };
+            var window = dockWindow as DockWindowViewModel;
+            if (window != null)
+                window.LayoutElement = document;
             dockWindow.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == "IsClosed" && dockWindow.IsClosed)
                     document.Close();
+                else if (e.PropertyName == "Title")
+                    document.Title = dockWindow.Title;
+                else if (e.PropertyName == "IsSelected" && dockWindow.IsSelected)
+                    document.IsSelected = true;
             };
-            _dockingManager.Layout.Add(document);
+            document.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "IsSelected" && document.IsSelected != dockWindow.IsSelected)
+                    dockWindow.IsSelected = document.IsSelected;
+            };
+            document.Closing += (sender, e) =>
+            {
+                if (dockWindow.IsClosed)
+                    return;
+                e.Cancel = true;
+                dockWindow.Close();
+            };
+            layout.Add(document);
+            document.IsSelected = dockWindow.IsSelected;
+            return document;
         }
 
         public IEnumerable<IVmDockWindow> Documents

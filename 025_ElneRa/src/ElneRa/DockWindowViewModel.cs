@@ -41,11 +41,19 @@ namespace ElneRa
             private set { _root = value; }
         }
 
-        Xceed.Wpf.AvalonDock.Layout.LayoutContent LayoutElement
+        /// <summary>
+        /// The document of the dock host that shows this window; the root sets it when it adds the
+        /// window.
+        /// </summary>
+        public Xceed.Wpf.AvalonDock.Layout.LayoutContent LayoutElement
         {
             get
             {
                 return _layoutElement;
+            }
+            set
+            {
+                _layoutElement = value;
             }
         }
 
@@ -55,26 +63,29 @@ namespace ElneRa
             CloseAllButThisCommand = new DelegateCommand(ExecuteCloseAllButThisCommand);
             FloatCommand = new DelegateCommand(ExecuteFloatCommand, CanExecuteFloatCommand);
             DockAsDocumentCommand = new DelegateCommand(ExecuteDockAsDocumentCommand, CanExecuteDockAsDocumentCommand);
+            SplitVerticalCommand = new DelegateCommand(ExecuteSplitVerticalCommand, CanExecuteSplitVerticalCommand);
+            SplitHorizontalCommand = new DelegateCommand(ExecuteNewHorizontalTabGroupCommand, CanExecuteNewHorizontalTabGroupCommand);
         }
 
 
         private bool CanExecuteDockAsDocumentCommand()
         {
-            return true;
+            return LayoutElement != null && LayoutElement.IsFloating;
         }
 
         private void ExecuteDockAsDocumentCommand()
         {
-
+            LayoutElement.DockAsDocument();
         }
 
         private bool CanExecuteFloatCommand()
         {
-            return true;
+            return LayoutElement != null && !LayoutElement.IsFloating && CanFloat && Root.CanUserFloatCommand && IsInRealRoot();
         }
 
         private void ExecuteFloatCommand()
         {
+            LayoutElement.Float();
         }
 
         private void ExecuteCloseAllButThisCommand()
@@ -91,33 +102,44 @@ namespace ElneRa
 
         public System.Windows.Input.ICommand SplitHorizontalCommand { get; set; }
 
+        /// <summary>
+        /// A new tab group takes this document out of a pane that holds others, into a new pane
+        /// beside it: side by side (vertical) or one above the other (horizontal).
+        /// </summary>
         private bool CanExecuteNewVerticalTabGroupCommand()
         {
-            return true;
+            return CanMoveToNewTabGroup() && CanSplitVertical && Root.CanUserSplitVertical;
         }
 
         private void ExecuteNewVerticalTabGroupCommand()
         {
-
+            LayoutElement.MoveToNewTabGroup(Xceed.Wpf.AvalonDock.Layout.LayoutOrientation.Horizontal);
         }
 
         private bool CanExecuteSplitVerticalCommand()
         {
-            return true;
+            return CanExecuteNewVerticalTabGroupCommand();
         }
 
         private void ExecuteSplitVerticalCommand()
         {
-
+            ExecuteNewVerticalTabGroupCommand();
         }
 
         private bool CanExecuteNewHorizontalTabGroupCommand()
         {
-            return true;
+            return CanMoveToNewTabGroup() && CanSplitHorizontal && Root.CanUserSplitHorizontal;
         }
 
         private void ExecuteNewHorizontalTabGroupCommand()
         {
+            LayoutElement.MoveToNewTabGroup(Xceed.Wpf.AvalonDock.Layout.LayoutOrientation.Vertical);
+        }
+
+        private bool CanMoveToNewTabGroup()
+        {
+            var pane = LayoutElement == null ? null : LayoutElement.Parent as Xceed.Wpf.AvalonDock.Layout.LayoutDocumentPane;
+            return pane != null && pane.Children.Count > 1;
         }
 
         private Guid _contentId;
