@@ -850,6 +850,7 @@ namespace ArosLeader.ViewModel
         public CompositeEstimateListWindow(IVmDockRootWindow root)
             : base(root)
         {
+            ViewModelCaption = Title = "Сводные сметные расчеты";
             InitCommands();
         }
 

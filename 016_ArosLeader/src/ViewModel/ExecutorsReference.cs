@@ -314,6 +314,7 @@ namespace ArosLeader.ViewModel
 		public ExecutorsReference(IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Исполнители";
 			AddCommand = new CaltabexCommonWpf.Commands.AbstractCommand("AddCommand", o => ExecuteAddCommand(), o => CanExecuteAddCommand());
 			DoubleCommand = new CaltabexCommonWpf.Commands.AbstractCommand("DoubleCommand", o => ExecuteDoubleCommand(), o => CanExecuteDoubleCommand());
 			EditCommand = new CaltabexCommonWpf.Commands.AbstractCommand("EditCommand", o => ExecuteEditCommand(), o => CanExecuteEditCommand());

@@ -36,6 +36,7 @@ namespace ArosLeader.ViewModel
         public VmArosCompositeEstimate(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Сводный сметный расчет";
             CreateCommands();
         }
 

@@ -25,6 +25,7 @@ namespace ArosLeader.ViewModel
         public VmArosDogovorsWindow(ElneRa.IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Договоры";
             InitCommands();
         }
 

@@ -47,6 +47,7 @@ namespace ArosLeader.ViewModel
 		public VmArosObjectEstimate(ElneRa.IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Объектная смета";
 			CreateCommands();
 		}
 

@@ -23,6 +23,7 @@ namespace ArosLeader.ViewModel
 		public VmCoefficientCommonReference(ElneRa.IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Общие коэффициенты";
 			InitCommands();
 			UpdateAllButtons();
 		}

@@ -25,6 +25,7 @@ namespace ArosLeader.ViewModel
 		public VmCoefficientFromTechnicalPartReference(IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Коэффициенты технической части";
 			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
 			ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
 			MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());

@@ -57,6 +57,7 @@ namespace ArosLeader.ViewModel
         public VmContractorsReferense(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Подрядчики";
             InitCommands();
             HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
             AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());

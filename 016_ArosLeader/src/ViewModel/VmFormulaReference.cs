@@ -35,6 +35,7 @@ namespace ArosLeader.ViewModel
         public VmFormulaReference(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Формулы";
             InitCommands();
         }
 

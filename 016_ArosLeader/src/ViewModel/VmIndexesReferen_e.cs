@@ -28,6 +28,7 @@ namespace ArosLeader.ViewModel
         public VmIndexesReferenсe(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Индексы";
             DragBuffer = root.DragBuffer;
             InitCommands();
         }

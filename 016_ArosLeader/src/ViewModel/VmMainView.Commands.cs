@@ -19,6 +19,7 @@ namespace ArosLeader.ViewModel
         public TypeSystemReferense(ElneRa.IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Типы систем";
             InitCommands();
         }
 

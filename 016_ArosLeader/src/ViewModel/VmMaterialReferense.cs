@@ -35,6 +35,7 @@ namespace ArosLeader.ViewModel
         public VmMaterialReferense(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Материалы";
             InitCommands();
         }
 

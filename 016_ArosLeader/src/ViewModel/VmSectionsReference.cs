@@ -32,6 +32,7 @@ namespace ArosLeader.ViewModel
 		public VmSectionsReference(IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Разделы";
 			DragBuffer = root.DragBuffer;
 			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
 			AddCommand = new AbstractCommand("AddCommand", o => ExecuteAddCommand(), o => CanExecuteAddCommand());

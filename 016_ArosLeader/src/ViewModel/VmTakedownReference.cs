@@ -31,6 +31,7 @@ namespace ArosLeader.ViewModel
 		public VmTakedownReference(IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Демонтаж";
 			DragBuffer = root.DragBuffer;
 			InitCommands();
 		}

@@ -26,6 +26,7 @@ namespace BelsaTia.ViewModel
 		public ObjectEstimateListWindow(IVmDockRootWindow root)
 			: base(root)
 		{
+			Title = "Объектные сметы";
 			InitCommands();
 		}
 

@@ -1,6 +1,9 @@
 /*
  * Base class for dock-window view models that wrap a Windows Forms control in a WindowsFormsHost.
  * It gives subclasses overridable hooks for cell selection, disposal and button refresh.
+ * HostControl puts a screen's control into Content (the view shows it), hooks the host's first
+ * load and the control's button refresh, and makes the control the view's grid control when it is
+ * one.
  */
 using System.Windows;
 using System.Windows.Forms;
@@ -37,6 +40,16 @@ namespace BelsaTia.ViewModel
 		private WinFormsContextMenuConnector Connector { get; set; }
 
 		public bool InitInProcess { get; set; } = true;
+
+		protected void HostControl(Control control)
+		{
+			Content = new WindowsFormsHost { Child = control };
+			Content.Loaded += ContentOnLoaded;
+			SubscribeControlEvents();
+			var viewControl = control as IArosViewControl;
+			if (viewControl != null)
+				ViewState.ViewControl = viewControl;
+		}
 
 		/// <summary>
 		/// Focuses the hosted child on the first load only, while InitInProcess keeps its initial

@@ -41,6 +41,7 @@ namespace BelsaTia.ViewModel
         public VmMachineReferense(IVmDockRootWindow root)
             : base(root)
         {
+            Title = "Машины и механизмы";
             DragBuffer = root.DragBuffer;
             InitCommands();
         }
