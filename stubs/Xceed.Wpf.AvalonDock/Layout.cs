@@ -246,7 +246,7 @@ namespace Xceed.Wpf.AvalonDock.Layout
             if (pane == null || pane.Parent == null)
                 return;
             var group = pane.Parent as LayoutDocumentPaneGroup;
-            if (group == null)
+            if (group == null || (group.Orientation != orientation && group.Children.Count > 1))
             {
                 var holder = pane.Parent;
                 var index = holder.Children.IndexOf(pane);

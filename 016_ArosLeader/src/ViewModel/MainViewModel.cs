@@ -4,9 +4,8 @@
  * DockManagerViewModel and shows each one as a document of the DockingManager (its ToolTip holds
  * the screen, which MainDockWindow reads), holds the drag buffer that every reference shares, and
  * opens the screens through its dock window creator; the Open commands are the main window's way
- * in, with the settings dialog, the about box, the contact request and the update notice. A
- * document closed in the dock host closes its screen. When disposed, it closes the screens and the
- * documents still open in the DockingManager.
+ * in, with the settings dialog, the about box, the contact request and the update notice. When
+ * disposed, it closes the screens and the documents still open in the DockingManager.
  */
 using System;
 using System.Collections.Generic;
@@ -119,18 +118,14 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Lists the screen and shows it as a document (its layout element), which follows the
-        /// screen's title and selection; when the screen closes, so does its document, and closing
-        /// the document in the dock host asks the screen to close.
+        /// Lists the screen and shows it as a document (its layout element, through which the
+        /// screen closes, floats and splits), which follows the screen's title and selection; when
+        /// the screen closes, so does its document.
         /// </summary>
         public void AddDocument(IVmDockWindow dockWindow, bool isSelected = true)
         {
             _dockManagerViewModel.AddDocument(dockWindow, isSelected);
-            AddDocument(_dockingManager.Layout, dockWindow);
-        }
 
-        internal static LayoutDocument AddDocument(LayoutRoot layout, IVmDockWindow dockWindow)
-        {
             var document = new LayoutDocument { Title = dockWindow.Title, Content = dockWindow, ToolTip = dockWindow };
             var window = dockWindow as DockWindowViewModel;
             if (window != null)
@@ -149,16 +144,8 @@ namespace ArosLeader.ViewModel
                 if (e.PropertyName == "IsSelected" && document.IsSelected != dockWindow.IsSelected)
                     dockWindow.IsSelected = document.IsSelected;
             };
-            document.Closing += (sender, e) =>
-            {
-                if (dockWindow.IsClosed)
-                    return;
-                e.Cancel = true;
-                dockWindow.Close();
-            };
-            layout.Add(document);
-            document.IsSelected = dockWindow.IsSelected;
-            return document;
+            _dockingManager.Layout.Add(document);
+            document.IsSelected = isSelected;
         }
 
         public IEnumerable<IVmDockWindow> Documents

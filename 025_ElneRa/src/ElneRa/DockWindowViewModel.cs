@@ -43,7 +43,7 @@ namespace ElneRa
 
         /// <summary>
         /// The document of the dock host that shows this window; the root sets it when it adds the
-        /// window.
+        /// window. Closing the document (its tab) asks this window to close instead.
         /// </summary>
         public Xceed.Wpf.AvalonDock.Layout.LayoutContent LayoutElement
         {
@@ -54,6 +54,13 @@ namespace ElneRa
             set
             {
                 _layoutElement = value;
+                _layoutElement.Closing += (sender, e) =>
+                {
+                    if (IsClosed)
+                        return;
+                    e.Cancel = true;
+                    Close();
+                };
             }
         }
 
