@@ -846,12 +846,15 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Made by the dock window creator; InitCommands puts the commands into the function list.
+        /// The screen shows 048's tree browser of the composite estimates.
         /// </summary>
         public CompositeEstimateListWindow(IVmDockRootWindow root)
             : base(root)
         {
             ViewModelCaption = Title = "Сводные сметные расчеты";
             InitCommands();
+            HostControl(new TreeFormCompositeControl(EvroNix.ArosSettingsList.AllSettings.CompositeListReference,
+                new CommonDialogs.DialogsCompositeEstimateControlCreator()));
         }
 
         #endregion
