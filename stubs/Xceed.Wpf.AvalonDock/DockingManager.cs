@@ -2,7 +2,9 @@
 // it in its plainest form. Each document pane is a row of tabs (the title and a close button) over
 // the selected document's content, which WPF shows through the DataTemplate of its type; pane
 // groups put their panes side by side or one above the other; each floating window is a window of
-// its own. The close button asks the document to close (LayoutContent.Close, which asks Closing).
+// its own. The close button asks the document to close (LayoutContent.Close, which asks Closing);
+// a tab's (or floating window's) context menu runs its content's close, float, dock and new tab
+// group commands, found by name as the document context menu binds them.
 // Each document's content is made once and moved, never made again, so a hosted WinForms control
 // keeps its state.
 using System.Collections.Generic;
@@ -78,6 +80,7 @@ namespace Xceed.Wpf.AvalonDock
                 {
                     window = new Window { Owner = Window.GetWindow(this), Width = 800, Height = 600, Tag = document };
                     window.Closing += OnWindowClosing;
+                    window.ContextMenu = CommandsMenu(document);
                     _windows.Add(floatingWindow, window);
                     window.Show();
                 }
@@ -127,7 +130,12 @@ namespace Xceed.Wpf.AvalonDock
                 close.Click += (sender, e) => toClose.Close();
                 var tab = new ToggleButton { IsChecked = document == selected, Margin = new Thickness(0, 0, 2, 0) };
                 tab.Content = new StackPanel { Orientation = Orientation.Horizontal, Children = { title, close } };
-                tab.Click += (sender, e) => toClose.IsSelected = true;
+                tab.Click += (sender, e) =>
+                {
+                    toClose.IsSelected = true;
+                    ((ToggleButton)sender).IsChecked = true;
+                };
+                tab.ContextMenu = CommandsMenu(document);
                 tabs.Children.Add(tab);
             }
 
@@ -137,6 +145,24 @@ namespace Xceed.Wpf.AvalonDock
             if (selected != null)
                 panel.Children.Add(PresenterOf(selected));
             return panel;
+        }
+
+        private static ContextMenu CommandsMenu(LayoutContent document)
+        {
+            var menu = new ContextMenu { DataContext = document.Content };
+            var commands = new[,]
+            {
+                { "Закрыть", "CloseCommand" }, { "Закрыть все, кроме этой", "CloseAllButThisCommand" },
+                { "Открепить", "FloatCommand" }, { "Закрепить как документ", "DockAsDocumentCommand" },
+                { "Новая вертикальная группа", "SplitVerticalCommand" }, { "Новая горизонтальная группа", "SplitHorizontalCommand" }
+            };
+            for (int i = 0; i < commands.GetLength(0); i++)
+            {
+                var item = new MenuItem { Header = commands[i, 0] };
+                item.SetBinding(MenuItem.CommandProperty, new Binding(commands[i, 1]));
+                menu.Items.Add(item);
+            }
+            return menu;
         }
 
         /// <summary>The document's content, made once.</summary>
