@@ -42,6 +42,7 @@ namespace ArosLeader
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
+            Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
             LoggerHelpMethods.EnvironmentInfo = new EnvironmentInfo();

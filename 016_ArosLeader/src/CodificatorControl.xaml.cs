@@ -1,11 +1,13 @@
 /*
- * Wraps the Container view from the Codificator13 assembly in a WPF user control; the XAML wires
- * DataContextChanged to the handler below.
+ * Wraps the Container view from the Codificator13 assembly in a WPF user control, the view of the
+ * codificator's dock window (App.xaml's data template); the XAML wires DataContextChanged to the
+ * handler below.
  */
 using System.Windows;
 using System.Windows.Controls;
 using ZalviRix;
 using Xceed.Wpf.AvalonDock;
+using ArosLeader.ViewModel;
 
 namespace ArosLeader
 {
@@ -20,11 +22,14 @@ namespace ArosLeader
         }
 
         /// <summary>
-        /// Runs each time the DataContext changes; it does nothing, so Container gets the new
-        /// context only through normal WPF inheritance.
+        /// Runs each time the DataContext changes: the Container takes the dock window's
+        /// codificator as its own context, and the window's drag buffer.
         /// </summary>
         private void CodificatorControl_OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            VmDockCodificatorReference reference = e.NewValue as VmDockCodificatorReference;
+            Container.DataContext = reference?.Codificator;
+            Container.ArosDragable = reference?.DragBuffer;
         }
 
 

@@ -34,6 +34,7 @@ namespace FenroTro.DaData
                 case DbType.Double: return pg ? "double precision" : ms ? "float" : "DOUBLE";
                 case DbType.DateTime: return pg ? "timestamp" : "datetime";
                 case DbType.Binary: return pg ? "bytea" : ms ? "varbinary(max)" : "LONGBINARY";
+                case DbType.Object: return pg ? "jsonb" : ms ? "nvarchar(max)" : "MEMO";
                 default:
                     if (f.Size > 0 && f.Size <= (ms ? 4000 : 255) || f.Size > 0 && pg)
                         return (pg ? "varchar(" : ms ? "nvarchar(" : "TEXT(") + f.Size + ")";

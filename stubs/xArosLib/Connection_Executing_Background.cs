@@ -2,6 +2,7 @@
 // cover. The stand-in reads the rows on the caller's thread, so each run has ended when Execute
 // returns.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using FenroTro.DaData;
 
@@ -16,9 +17,13 @@ namespace xArosLib.Db
             _cover = cover;
         }
 
-        public IBackgroundExecuter Execute(string sql, Func<object[], bool> onRecord, Action onEnd)
+        public IBackgroundExecuter Execute(string sql, Func<object[], bool> onRecord, Action onEnd) => Execute(sql, null, onRecord, onEnd);
+
+        public IBackgroundExecuter Execute(string sql, Dictionary<string, object> parameters, Func<object[], bool> onRecord, Action onEnd)
         {
-            foreach (DataRow row in _cover.Query(sql).Rows)
+            DataTable table = new DataTable();
+            _cover.SimpleSelect(sql, parameters, r => { table.Load(r); return 0; });
+            foreach (DataRow row in table.Rows)
                 if (!onRecord(row.ItemArray))
                     break;
             onEnd?.Invoke();

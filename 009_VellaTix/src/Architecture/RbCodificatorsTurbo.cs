@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Data;
 using FenroTro.DaData;
 
 namespace VellaTix.Architecture
@@ -145,7 +146,7 @@ namespace VellaTix.Architecture
             //ссылка на папку владельца
             internal IDatabaseStructureField ID_PARENT;
             //флаг удаления раздела
-            internal IDatabaseStructureField XDELETED;
+            internal IDatabaseStructureField XDELETED = new DatabaseStructureField("XDELETED", "XDELETED", DbType.Int32, false);
             //код (для доступа)
             internal IDatabaseStructureField CODE;
             //название раздела
@@ -155,14 +156,14 @@ namespace VellaTix.Architecture
             //тип владельца
             internal IDatabaseStructureField TYPE;
             //шрифт раздела
-            internal IDatabaseStructureField FONT;
+            internal IDatabaseStructureField FONT = new DatabaseStructureField("FONT", "FONT", DbType.Int32, false);
             //год составления 
             internal IDatabaseStructureField YEAR;
             /// <summary>
             /// The columns and indexes of this class match RbIndTurbo.C_PATH_LIST exactly,
             /// including which fields carry a comment.
             /// </summary>
-            internal IDatabaseStructureField REGION;
+            internal IDatabaseStructureField REGION = new DatabaseStructureField("REGION", "REGION", DbType.String, false);
             //данные (зашифрованы)
             internal IDatabaseStructureField DATA;
             internal IDatabaseStructureField COGR;

@@ -8,6 +8,7 @@
  * RbCodificatorsTurbo. Those are still distinct types, so editing one leaves the others unchanged.
  */
 using System;
+using System.Data;
 using FenroTro.DaData;
 
 namespace VellaTix.Architecture
@@ -374,8 +375,8 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureField ID;
             //ссылка на папку владельца
             internal IDatabaseStructureField ID_PARENT;
-            //флаг удаления раздела
-            internal IDatabaseStructureField XDELETED;
+            //флаг удаления раздела: 1 или null (028 сравнивает его с 1 и пишет null при возврате)
+            internal IDatabaseStructureField XDELETED = new DatabaseStructureField("XDELETED", "XDELETED", DbType.Int32, false);
             //код (для доступа)
             internal IDatabaseStructureField CODE;
             //название раздела
@@ -384,14 +385,15 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureField FULLNAME;
             //тип владельца
             internal IDatabaseStructureField TYPE;
-            //шрифт раздела
-            internal IDatabaseStructureField FONT;
+            //шрифт раздела (стиль шрифта числом)
+            internal IDatabaseStructureField FONT = new DatabaseStructureField("FONT", "FONT", DbType.Int32, false);
             //год составления 
             internal IDatabaseStructureField YEAR;
             /// <summary>
-            /// REGION sits between YEAR and DATA with no index, as it does in the scheme tables.
+            /// REGION sits between YEAR and DATA with no index, as it does in the scheme tables; it
+            /// holds the region's name (REF_REGION_LIST.NAME).
             /// </summary>
-            internal IDatabaseStructureField REGION;
+            internal IDatabaseStructureField REGION = new DatabaseStructureField("REGION", "REGION", DbType.String, false);
             //данные (зашифрованы)
             internal IDatabaseStructureField DATA;
             internal IDatabaseStructureField COGR;
@@ -414,9 +416,19 @@ namespace VellaTix.Architecture
         internal class REF_REGION_LIST : TableParent
         {
             internal IDatabaseStructureField ID;
-            internal IDatabaseStructureField XDELETED;
+            //null у живого региона
+            internal IDatabaseStructureField XDELETED = new DatabaseStructureField("XDELETED", "XDELETED", DbType.Int32, false);
             internal IDatabaseStructureField NAME;
             internal IDatabaseStructureField XNAME;
+        }
+        /// <summary>
+        /// The parameters of a region's codificator (by region name) as json: the codificator reads
+        /// databaseInfo/codificator from it.
+        /// </summary>
+        internal class C_PARAMS : TableParent
+        {
+            internal IDatabaseStructureField REGION = new DatabaseStructureField("REGION", "REGION", DbType.String, false);
+            internal IDatabaseStructureField PARAMETER = new DatabaseStructureField("PARAMETER", "PARAMETER", DbType.Object, false);
         }
         /// <summary>
         /// Same columns as LI_ALTER_VERSION, under a _LIST name.

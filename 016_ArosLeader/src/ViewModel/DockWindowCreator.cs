@@ -2,9 +2,9 @@
  * Implements IVmDockWindowCreator for the root window passed to the constructor: the factory that
  * opens the program's screens in that root. Each OpenNew factory makes a new view model over the
  * root and hands it to the root's dock host; each Create factory selects the one already open,
- * else opens a new one, and moves references to the requested record. The price, codificator and
- * ending references and the local estimate list have no view model in the program, so those
- * factories still return null. The three SelectedAndUserCanOpen properties are fixed at true.
+ * else opens a new one, and moves references to the requested record. The price and ending
+ * references and the local estimate list have no view model in the program, so those factories
+ * still return null. The three SelectedAndUserCanOpen properties are fixed at true.
  * Unlike DockWindowCreatorBase, this class is not generic and keeps the root as the interface type.
  * The screens outside the IVmDockWindowCreator contract (lists, screens and the other references)
  * are opened here too.
@@ -86,7 +86,10 @@ namespace ArosLeader.ViewModel
 
         public IVmDockCodificatorReferense CreateCodificatorReference(Guid? codifId = null, object item = null)
         {
-            return null;
+            var reference = Find(() => OpenNewCodificatorReference());
+            if (codifId != null)
+                reference.UpdatePosition(codifId.Value, item);
+            return reference;
         }
 
         public IVmDockWindow CreateEndingReference()
@@ -169,7 +172,10 @@ namespace ArosLeader.ViewModel
 
         public IVmDockCodificatorReferense OpenNewCodificatorReference(Guid? codifId = null, object item = null)
         {
-            return null;
+            var reference = Open(new VmDockCodificatorReference(Root));
+            if (codifId != null)
+                reference.UpdatePosition(codifId.Value, item);
+            return reference;
         }
 
         public IVmDockWindow OpenNewEndingReference()

@@ -4,9 +4,8 @@
  * common coefficients, takedowns, formulas, sections, technical-part coefficients and estimate
  * lists. The windows open in the estimate's own dock host: OpenNew makes a new view model over the
  * estimate and hands it to it, Create selects the one already open there, else opens a new one,
- * and moves references to the requested record. The price, codificator and ending references and
- * the local estimate list have no view model in the program, so those factories return default
- * (null). The constructor keeps the estimate as the root. The three SelectedAndUserCanOpen flags
+ * and moves references to the requested record. The price and ending references and the local
+ * estimate list have no view model in the program, so those factories return default (null). The constructor keeps the estimate as the root. The three SelectedAndUserCanOpen flags
  * always report true.
  */
 using System;
@@ -95,13 +94,12 @@ namespace ArosLeader.ViewModel
             return reference;
         }
 
-        /// <summary>
-        /// The result is null for any codifId and any item: there is no codificator reference
-        /// view model.
-        /// </summary>
         public IVmDockCodificatorReferense CreateCodificatorReference(Guid? codifId = null, object item = null)
         {
-            return default;
+            var reference = Find(() => OpenNewCodificatorReference());
+            if (codifId != null)
+                reference.UpdatePosition(codifId.Value, item);
+            return reference;
         }
 
         public IVmDockWindow CreateEndingReference()
@@ -175,7 +173,10 @@ namespace ArosLeader.ViewModel
 
         public IVmDockCodificatorReferense OpenNewCodificatorReference(Guid? codifId = null, object item = null)
         {
-            return default;
+            var reference = Open(new VmDockCodificatorReference(Root));
+            if (codifId != null)
+                reference.UpdatePosition(codifId.Value, item);
+            return reference;
         }
 
         public IVmDockWindow OpenNewEndingReference()

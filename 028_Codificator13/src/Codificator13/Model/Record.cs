@@ -176,10 +176,16 @@ namespace Codificator13.Model
                     { "id", Id }, { "id_parent", IdParent == Guid.Empty ? (object)null : IdParent }, { "code", Code }, { "name", Name },
                     { "fullname", FullName }, { "font", (int)Font }, { "year", Year }, { "region", Region }
                 }, r => 0);
+            ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }
 
+        /// <summary>
+        /// Writes the record as a new row below the row info_type (Guid.Empty: a root).
+        /// </summary>
         internal void Insert(IxCaltabexUndoRedoControl form, Guid info_type)
         {
+            IdParent = info_type;
+            Insert(form);
         }
 
         public void Dispose()

@@ -47,10 +47,10 @@ namespace Codificator13.Services
 
 
         /// <summary>
-        /// Roots of one region and year: {0} is the region name, quoted, and {1} is the year,
-        /// inserted unquoted as a number. Deleted rows are excluded and roots are sorted by xorder.
+        /// Roots of one region and year: the parameters @region (the region name) and @year.
+        /// Deleted rows are excluded and roots are sorted by xorder.
         /// </summary>
-        public static readonly string QueryGetRootOne = QueryGetRootSql + "and region = '{0}' and year = {1} and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
+        public static readonly string QueryGetRootOne = QueryGetRootSql + "and region = @region and year = @year and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
         /// <summary>
         /// Starts with union, so it only makes sense appended after another root query. It adds
         /// roots of every region whose c_params parameter holds, at the jsonb path databaseInfo,
@@ -63,19 +63,19 @@ namespace Codificator13.Services
         /// <summary>
         /// Unions the one-region roots of QueryGetRootOne, without its ORDER BY, with the extended
         /// root set for the same region and year; the union is sorted at its end. Both halves share
-        /// {0} and {1}, but in this half the year is quoted as text.
+        /// @region and @year.
         /// </summary>
         internal static readonly string QueryGetRootNewOne = QueryGetRootOne.Replace(" ORDER BY xorder", "") + " union " + QueryGetRootSqlToNewCodificator +
-            "and region='{0}' and year='{1}' and (coalesce(xdeleted, 0) <> coalesce(1, 0)) ORDER BY xorder";
+            "and region=@region and year=@year and (coalesce(xdeleted, 0) <> coalesce(1, 0)) ORDER BY xorder";
 
         /// <summary>
-        /// {0} is a whole SQL condition placed in the WHERE clause, {1} is the region and {2} is
+        /// {0} is a whole SQL condition placed in the WHERE clause, @region is the region and @year
         /// the numeric year. Distinct drops any duplicate rows that condition produces.
         /// </summary>
         private static readonly string QueryGetGroupOne = "select distinct ID, Code, " +
                                                 "\"name\" as Name, " +
                                                 "ID_PARENT, Code as XORDER, "+
-                                                "(exists(select ID from c_path_list where id_parent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where {0}   and region='{1}' and year={2} and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
+                                                "(exists(select ID from c_path_list where id_parent = a.Id and coalesce(xdeleted, 0)<> coalesce(1, 0))) as expanded, False as IsLeaf,region,year from c_path_list as a where {0}   and region=@region and year=@year and (coalesce(xdeleted, 0)<> coalesce(1, 0)) ORDER BY xorder";
 
 
         private readonly string QueryGetGroup;
@@ -97,13 +97,13 @@ namespace Codificator13.Services
       ") dt ORDER BY rank, name"; //названия всех регионов
 
         /// <summary>
-        /// Each year value for region {0} is cut to its first four characters and parsed as a
+        /// Each year value for region @region is cut to its first four characters and parsed as a
         /// four-digit number, so the text 2019 yields 2019. Years come back distinct and ascending,
         /// and the literal Years column tags each row.
         /// </summary>
         internal const string QueryYears = "Select 'Years' as Years, " +
             "A.year AS year from (select distinct to_number(Left(year::text, 4), '9999') as year " +
-            "from C_PATH_LIST where region='{0}' and  XDELETED is Null " +
+            "from C_PATH_LIST where region=@region and  XDELETED is Null " +
             ") A ORDER BY A.year"; 
 
 
@@ -201,21 +201,23 @@ namespace Codificator13.Services
                     break;
                 case EnumItemType.itRegion:
                     whatLoad = WhatLoad.Years;
-                    sql = string.Format(QueryYears, area.Region);
+                    sql = QueryYears;
                     break;
                 case EnumItemType.itYear:
                     whatLoad = IsOldRegion(vm) ? WhatLoad.Roots : WhatLoad.NewRoots;
-                    sql = string.Format(whatLoad == WhatLoad.Roots ? QueryGetRootOne : QueryGetRootNewOne, area.Region, area.Year);
+                    sql = whatLoad == WhatLoad.Roots ? QueryGetRootOne : QueryGetRootNewOne;
                     break;
                 default:
                     whatLoad = WhatLoad.Groups;
-                    sql = string.Format(QueryGetGroup, "id_parent = '" + vm.ID + "'", area.Region, area.Year);
+                    sql = string.Format(QueryGetGroup, "id_parent = '" + vm.ID + "'");
                     break;
             }
             curData = vm;
             list.Add(vm);
             ClearOld();
-            currentExecuter = vm.Root.Connection.Execute(sql, _onRecord, _onEnd);
+            // The region's name and the year go as parameters: a name may hold an apostrophe.
+            Dictionary<string, object> parameters = area == null ? null : new Dictionary<string, object> { { "region", area.Region }, { "year", area.Year } };
+            currentExecuter = vm.Root.Connection.Execute(sql, parameters, _onRecord, _onEnd);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

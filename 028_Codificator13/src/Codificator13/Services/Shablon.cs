@@ -23,6 +23,19 @@ namespace Codificator13.Services
         /// Static, so one loaded root is shared by every Shablon instance.
         /// </summary>
         static CodifSectionInfo _root;
+
+        /// <summary>
+        /// The tree is read again on its next use once the codificator's tree changes.
+        /// </summary>
+        public Shablon()
+        {
+            ArosManager.Default.NotifyManager.CodificatorTree.OnChanged += CodificatorTreeOnChanged;
+        }
+
+        private void CodificatorTreeOnChanged(object sender, EventArgs e)
+        {
+            _root = null;
+        }
         /// <summary>
         /// Загрузка дерева кодификаторов
         /// </summary>
@@ -33,8 +46,15 @@ namespace Codificator13.Services
             return _root;
         }
 
+        /// <summary>
+        /// Trims the tree of the connection given to the rows reachable from its roots, then reads
+        /// it again.
+        /// </summary>
         public void ReloadTree2(IDbConnection dbConnection = null)
         {
+            if (dbConnection != null)
+                Restract2(dbConnection);
+            ReloadTree(dbConnection);
         }
 
         private static ICodifItemInfo LoadCodifInfo(DataRow x, ICodifSectionInfo parent)

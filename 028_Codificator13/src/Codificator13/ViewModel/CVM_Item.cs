@@ -15,7 +15,7 @@ namespace Codificator13.ViewModel
     /// Every data property is an auto-property, so an assignment goes straight to its backing field
     /// and does not change Modified by itself.
     /// </summary>
-    public class CVM_Item : CVM_SimpleItem, IVM_Item
+    public class CVM_Item : CVM_SimpleItem, IVM_Item, IVM_ComplexityElement
     {
         public CVM_Item(Guid id, IVM_SimpleGroup parent)
             : base(id, parent)
@@ -150,6 +150,13 @@ namespace Codificator13.ViewModel
         /// </summary>
         public double Index { get; set; }
 
+        /// <summary>
+        /// The item's code after its group's path, as the edit dialog and AssignService read it of
+        /// an element; the division and the estimate it is taken to.
+        /// </summary>
+        public string CodePath => Parent is IVM_ComplexityElement parent && parent.Type > EnumItemType.itYear ? parent.CodePath + " / " + Code : Code;
+        public string Division { get; set; }
+        public string Estimate { get; set; }
         /// <summary>
         /// This is the only way back to NotModified; a handler called afterwards marks the entry
         /// with Modify.Insert again.

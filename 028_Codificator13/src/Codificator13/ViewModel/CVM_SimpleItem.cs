@@ -111,14 +111,19 @@ namespace Codificator13.ViewModel
             });
             form.AddUndo(new DeleteCodificator((int)Type, ToString(), ID, "", ids, null) { Parent = Parent });
             DataManager.RemoveRec(ID);
+            ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Insert()
         {
         }
+        /// <summary>
+        /// Edits the group or item in the dialog and writes it.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Edit(IxCaltabexUndoRedoControl _form)
         {
+            new EditOne(_form, this).Edit();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public byte[] SaveStream()

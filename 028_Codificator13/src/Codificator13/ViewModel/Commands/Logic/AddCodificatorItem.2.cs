@@ -21,7 +21,7 @@ namespace Codificator13.ViewModel.Commands.Logic
                 return;
             IVM_Codificator area = (IVM_Codificator)vm;
             id = Guid.NewGuid();
-            new Record { Id = id, IdParent = parent, Code = data.Code, Name = data.Name, FullName = data.FullName, Region = area.Region, Year = area.Year }.Insert(vm.Owner);
+            new Record { Id = id, Code = data.Code, Name = data.Name, FullName = data.FullName, Region = area.Region, Year = area.Year }.Insert(vm.Owner, parent);
             DataManager.AddRec(vm.ID, id, true);
         }
     }

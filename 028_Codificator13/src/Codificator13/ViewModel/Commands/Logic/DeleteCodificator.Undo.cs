@@ -26,6 +26,7 @@ namespace Codificator13.ViewModel.Commands.Logic
         {
             cover.NonQuerySelect("update c_path_list set xdeleted = null where id = any(@ids)", new Dictionary<string, object> { { "ids", list } }, r => 0);
             Parent?.RefreshItems();
+            ZalviRix.ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }
     }
 }

@@ -1,5 +1,5 @@
-// The other half of the edit operations: EditOne, EditItem and EditHeader show a group's name, full
-// name and code in the dialog, and UpdateService writes them to its row of c_path_list.
+// The other half of the edit operations: EditOne, EditItem and EditHeader show a group's or an
+// item's name, full name and code in the dialog, and UpdateService writes them to its row of c_path_list.
 using System;
 using System.Collections.Generic;
 using Codificator13.Services;
@@ -20,12 +20,11 @@ namespace Codificator13.ViewModel.Commands.Logic
         }
 
         /// <summary>
-        /// Shows the group in the dialog and writes it when the dialog is confirmed.
+        /// Shows the group or item in the dialog and writes it when the dialog is confirmed.
         /// </summary>
         protected void EditInDialog()
         {
-            CVM_Group group = vm as CVM_Group;
-            if (group == null || new AddGroupWindow(group).ShowDialog() != true)
+            if (vm == null || new AddGroupWindow(vm).ShowDialog() != true)
                 return;
             UpdateService update = new UpdateService(form, vm, IsReadOnly);
             update.Update();
@@ -46,6 +45,7 @@ namespace Codificator13.ViewModel.Commands.Logic
             ((IVmCodificatorReference)form).Cover.NonQuerySelect("update c_path_list set code = @code, name = @name, fullname = @fullname where id = @id",
                 new Dictionary<string, object> { { "code", _vm.Code }, { "name", _vm.Name }, { "fullname", _vm.FullName }, { "id", _vm.ID } }, r => 0);
             DataManager.UpdateRec(_vm.ID);
+            ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }
     }
 

@@ -12,13 +12,14 @@ namespace Codificator13.ViewModel.Commands.Logic.Windows
 {
     public partial class AddGroupWindow
     {
-        private readonly CVM_Group vm;
+        private readonly IVM_ComplexityElement vm;
 
         /// <summary>
-        /// Shows the group's name, full name and code (the обоснование); OK writes them back.
+        /// Shows the group's or item's name, full name and code (the обоснование); OK writes them
+        /// back.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AddGroupWindow(CVM_Group _vm)
+        public AddGroupWindow(IVM_ComplexityElement _vm)
         {
             InitializeComponent();
             MetroDialogOptions.ColorScheme = MetroDialogColorScheme.Accented;
