@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class BrisaZoTests
     {
         private static ConnectionCover OpenScratchSchema(string schema, string ddl)
