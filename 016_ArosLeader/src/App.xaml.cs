@@ -37,7 +37,15 @@ namespace ArosLeader
 
         private void App_OnStartup(object sender, StartupEventArgs e)
         {
+            // The logo shows while the program starts and closes once the main window has loaded;
+            // it is not the program's main window.
+            var logo = new Logo.ArosLogoWindow();
+            MainWindow = null;
+            logo.Show();
+            EventManager.RegisterClassHandler(typeof(MainWindow), FrameworkElement.LoadedEvent,
+                new RoutedEventHandler((s, a) => logo.Close()));
             SetTracing();
+            SetTracing(SourceLevels.Error, ErrorLog);
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
@@ -48,6 +56,11 @@ namespace ArosLeader
             xArosSprComWriteRead.App.Iface = new SprView.SprXmlApp();
             Log.Info("ArosLeader: старт");
         }
+
+        /// <summary>
+        /// The errors traced since the start, kept in memory for the debug panel.
+        /// </summary>
+        public static ErrorLogTraceListener ErrorLog { get; } = new ErrorLogTraceListener();
 
         /// <summary>
         /// The backups of the program's database: the settings dialog shows them, and the main

@@ -16,6 +16,14 @@ namespace ArosLeader
         private StringBuilder _buffer = new StringBuilder();
         private int index;
 
+        /// <summary>
+        /// The messages captured so far, in order of arrival (the debug panel shows them).
+        /// </summary>
+        public string Log
+        {
+            get { return _buffer.ToString(); }
+        }
+
         public override void Write(string message)
         {
             _buffer.Append(message);

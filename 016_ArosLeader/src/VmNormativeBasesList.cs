@@ -53,8 +53,12 @@ namespace ArosLeader
 
         private void LoadBases()
         {
-            // The unboxing cast throws if IDBase is null, so a current base must already be set
-            // before this view model is built.
+            // Without a current base, or with no local estimate open to ask, there is nothing to
+            // pick from: the picker refuses.
+            if (_instance.ModelLeader.CurrentSettingsSpecification.IDBase == null)
+                throw new InvalidOperationException("Текущая нормативная база не выбрана.");
+            if (_instance.ModelLeader.CommonObjects.LocalSmetaObjects.Count == 0)
+                throw new InvalidOperationException("Нет открытой локальной сметы.");
             var idCurr = (Guid)_instance.ModelLeader.CurrentSettingsSpecification.IDBase;
             // Only the first local estimate object is asked for base infos. Example: with
             // local-kind bases A (current) and B, and a base C of another kind, only B is added.

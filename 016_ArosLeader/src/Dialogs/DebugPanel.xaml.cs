@@ -1,5 +1,6 @@
 /*
- * The developers' debug window that the object estimate opens; it takes the size it is given.
+ * The developers' debug window that the object estimate opens; it takes the size it is given and
+ * shows the errors traced since the start.
  */
 using System.Windows;
 
@@ -10,6 +11,7 @@ namespace ArosLeader.Dialogs
         public DebugPanel()
         {
             InitializeComponent();
+            LogText.Text = App.ErrorLog.Log;
         }
 
         public void SetWindowSize(Size size)

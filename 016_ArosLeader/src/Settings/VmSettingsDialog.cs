@@ -989,6 +989,21 @@ namespace ArosLeader.Settings
         }
 
         /// <summary>
+        /// Opens the picker of the local normative bases; the base picked there becomes the one in
+        /// force. When the picker refuses, its reason is shown.
+        /// </summary>
+        public System.Windows.Input.ICommand NormativeBaseCommand =>
+            new CaltabexCommonWpf.Commands.AbstractCommand("NormativeBaseCommand", o =>
+            {
+                VmNormativeBasesList picker;
+                try { picker = new VmNormativeBasesList(); }
+                catch (System.InvalidOperationException ex) { FrmMessageBox.ShowMessage(ex.Message); return; }
+                DialogCreator.Instance.ShowDialog(picker);
+                if (picker.SelectedBase.Id != System.Guid.Empty)
+                    Models.Leader.Instance.ModelLeader.CurrentSettingsSpecification.IDBase = picker.SelectedBase.Id;
+            });
+
+        /// <summary>
         /// Runs the checks in a fixed order: theme, font size, then the BasicAndIndexes, resource,
         /// Sua and Act tables. The first group with nothing selected shows its message and returns
         /// false, so later groups are not checked. The checks read the column flags directly, so an

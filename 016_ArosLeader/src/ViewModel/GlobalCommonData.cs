@@ -1,22 +1,28 @@
 /*
- * The program-wide images by file name. The image files are not in the repository, so there is no
- * image name and no image.
+ * The program-wide images by file name: the files of the Images folder beside the program (only
+ * blank placeholders are in the repository), each loaded as an image on demand.
  */
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 
 namespace ArosLeader.ViewModel
 {
     public static class GlobalCommonData
     {
+        private static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images");
+
         public static IEnumerable<string> Images
         {
-            get { return new string[0]; }
+            get { return Directory.Exists(Folder) ? Directory.GetFiles(Folder).Select(Path.GetFileName) : new string[0]; }
         }
 
         public static ImageSource GetImage(string file)
         {
-            return null;
+            return file == null ? null : new BitmapImage(new Uri(Path.Combine(Folder, file)));
         }
     }
 }

@@ -1,10 +1,11 @@
 /*
  * The print server's queries for a composite estimate (by its id, with the user's name and
- * password). The print server is not in the repository: no template generator is valid, there are
- * no templates, regions or records, and an export or a print is refused.
+ * password): the templates it offers, the regions and region types, the records a template prints,
+ * and the prints and exports, all asked of the print server (xArosTemplateGenerator.PrintServer).
  */
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
 {
@@ -12,52 +13,54 @@ namespace ArosLeader.ViewModel
     {
         public static bool IsShetTemplateGeneratorValid(int arosId, string userName, string password)
         {
-            return false;
+            return PrintServer.IsValid(arosId, userName, password);
         }
 
         public static IEnumerable<ViewApplication> GetShetTemplates(int arosId, string bossName, string bossPost, string userName, string password)
         {
-            return new ViewApplication[0];
+            return PrintServer.GetTemplates(arosId, bossName, bossPost, userName, password).Select(t => new ViewApplication
+            {
+                NameTemplate = t.Name, TemplateId = t.Id, Tag = t.Tag, TypeKindUsingGrunt = t.Kind, TypeScopeUsingGrunt = t.Scope
+            });
         }
 
         public static IEnumerable<string> GetRegions(int arosId, string userName, string password)
         {
-            return new string[0];
+            return PrintServer.GetRegions(arosId, null, null);
         }
 
         public static IEnumerable<string> GetShetRegionTypesChanged(int arosId, bool lineNumeration, string selectedRegion, string selectedRegionType)
         {
-            return new string[0];
+            return PrintServer.GetRegions(arosId, selectedRegion ?? ArosConst.CurrentRegion, selectedRegionType);
         }
 
         public static int? CountShetDataExportExcelTemplateEx(int templateId, int arosId, string basePath, string bossName, string bossPost, string region, string userName, string password)
         {
-            return null;
+            return PrintServer.CountRecords(templateId, arosId, region);
         }
 
+        /// <summary>
+        /// The records the template prints: as many as the server counts.
+        /// </summary>
         public static ArosShetPointingData[] ShetDataExportCallClaim(int templateId, int arosId, string basePath, string bossName, string bossPost, string region, string userName, string password)
         {
-            return new ArosShetPointingData[0];
+            return Enumerable.Range(0, PrintServer.CountRecords(templateId, arosId, region) ?? 0)
+                .Select(i => new ArosShetPointingData()).ToArray();
         }
 
         public static void ExportPhotoEstimate(int arosId, string path, string userName, string password)
         {
-            throw NoServer();
+            PrintServer.Print(0, arosId, path);
         }
 
         public static void ExportShet(int arosId, string path, string userName, string password)
         {
-            throw NoServer();
+            PrintServer.Print(0, arosId, path);
         }
 
         public static void ExportShet(int templateId, string path, string region, int? regionTypeFrom, int? regionTypeTo, string userName, string password)
         {
-            throw NoServer();
-        }
-
-        private static Exception NoServer()
-        {
-            return new NotSupportedException("Сервер печати не подключён.");
+            PrintServer.Print(templateId, new object[] { region, regionTypeFrom, regionTypeTo }, path);
         }
     }
 }

@@ -1,10 +1,8 @@
 /*
  * The rest of VmArosObjectEstimate: the grid helper and the view the screen sits in, the view's id,
  * its edit and read-only modes, the release of the view's events and buttons, the split button's
- * refresh, and the prints, which go to the template generator. The template generator (the print
- * server) is not in the repository, so a print is refused.
+ * refresh, and the prints, which go to the template generator (the print server).
  */
-using System;
 using ArosCommon;
 using CaltabexCommonWpf.Commands;
 
@@ -61,12 +59,12 @@ namespace ArosLeader.ViewModel
 
 		private void GetTemplateGenerator(IWaitDialog dialog, long viewTemplate, object parameter = null)
 		{
-			throw new NotSupportedException("Генератор шаблонов печати не подключён.");
+			xArosTemplateGenerator.PrintServer.Print(viewTemplate, parameter, null);
 		}
 
 		private void Execute(string templateCaption, string fullCode)
 		{
-			throw new NotSupportedException("Генератор шаблонов печати не подключён.");
+			xArosTemplateGenerator.PrintServer.Print(templateCaption, fullCode, null);
 		}
 	}
 }

@@ -38,9 +38,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void WithoutACurrentBaseThePickerCannotBeMade()
+        public void WithoutACurrentBaseOrAnOpenEstimateThePickerRefuses()
         {
-            Assert.Throws<NullReferenceException>(() => new VmNormativeBasesList());
+            var model = Leader.Instance.ModelLeader;
+            Assert.Equal("Текущая нормативная база не выбрана.",
+                Assert.Throws<InvalidOperationException>(() => new VmNormativeBasesList()).Message);
+            model.CurrentSettingsSpecification.IDBase = Guid.NewGuid();
+            try
+            {
+                Assert.Equal("Нет открытой локальной сметы.",
+                    Assert.Throws<InvalidOperationException>(() => new VmNormativeBasesList()).Message);
+            }
+            finally
+            {
+                model.CurrentSettingsSpecification.IDBase = null;
+            }
         }
     }
 }
