@@ -101,11 +101,25 @@ namespace ArosLeader
         /// Width and Height bounds.
         /// </summary>
         public SprView2Control(ICaltabexDragable dragable, string codeSpr, bool isSize, int Left, int Top, int Width, int Height)
+            : this(dragable, codeSpr)
         {
+            this.isSize = isSize;
+            cLeft = Left;
+            cTop = Top;
+            cWidth = Width;
+            cHeight = Height;
+            if (isSize)
+                SetBounds(cLeft, cTop, cWidth, cHeight);
         }
 
         public SprView2Control(ICaltabexDragable dragable, string codeSpr)
         {
+            DragBuffer = dragable;
+            this.codeSpr = codeSpr;
+            ListMark = new List<Guid>();
+            UndoRedoID = GetHashCode();
+            panelTop = new Panel { Dock = DockStyle.Top, Height = 25 };
+            InitializeComponent();
         }
 
         public event EventHandler OnClickExecuted;

@@ -8,6 +8,8 @@
  */
 using BelsaTia.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Media;
 using ArosBackup;
 using ArosCommon;
@@ -43,7 +45,20 @@ namespace ArosLeader.ViewModel
 			RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
 			ImportCommand = new AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
 			ExportCommand = new AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
+			// The list of the sections (REF_SECTION) the screen shows: read when it first shows,
+			// filled on each reload.
+			View = new SprView2Control(DragBuffer, "REF_SECTION");
+			View.HandleCreated += (s, e) => Reload();
+			View.col01.HeaderText = "Наименование";
+			View.col02.HeaderText = "Система";
+			View.col02.Visible = true;
+			View.OnClickExecuted += ViewOnOnClickExecuted;
+			View.DragArrayCreated += ControlOnDragArrayCreated;
+			View.Refres += (s, e) => Reload();
+			BrisaZo.Section.DbSectionItemList.Reloaded += DbSectionItemListOnReloaded;
 		}
+
+		internal SprView2Control View { get; }
 		/// <summary>
 		/// Get-only auto-property, so it can be assigned only in a constructor or initializer;
 		/// otherwise it reads as null.
@@ -71,15 +86,19 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		private void DbSectionItemListOnReloaded(object sender, EventArgs eventArgs)
 		{
+			View.Fill(BrisaZo.Section.DbSectionItemList.Instance.NotDeleted.Select(i =>
+				new KeyValuePair<Guid, string[]>(i.Id, new[] { i.Description, i.TypeSystem.ToString() })));
 		}
 		private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
 		{
+			OnInsertByDragArray();
 		}
 		private void ViewOnOnClickExecuted(object sender, EventArgs eventArgs)
 		{
 		}
 		private void Reload()
 		{
+			BrisaZo.Section.DbSectionItemList.Instance.ReloadItems();
 		}
 		private void UpdateUndoRedo()
 		{
@@ -145,6 +164,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteRefreshCommand()
 		{
+			Reload();
 		}
 		private bool CanExecuteDeleteCommand()
 		{
@@ -176,6 +196,8 @@ namespace ArosLeader.ViewModel
 		}
 		protected override void CaltabexViewDispose()
 		{
+			BrisaZo.Section.DbSectionItemList.Reloaded -= DbSectionItemListOnReloaded;
+			View.Dispose();
 		}
 		protected override void CaltabexViewSelectCurrentCell()
 		{
