@@ -57,6 +57,11 @@ namespace ArosLeader.ViewModel
         public VmContractorsReferense(IVmDockRootWindow root)
             : base(root)
         {
+            // The organisations of this kind, as a tree of groups beside a grid.
+            entityControl = new SprTreeView.FirmTreeControl(isCustomer: false);
+            entityControl.OnControlSelected += OnEntityControlSelected;
+            entityControl.OnControlCurrentChanged += OnEntityControlCurrentChanged;
+            entityControl.OnUpdateAllButtons += ControlOnUpdateAllButtons;
             InitCommands();
             HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
             AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
