@@ -43,7 +43,7 @@ namespace ArosLeader
             MainWindow = null;
             logo.Show();
             EventManager.RegisterClassHandler(typeof(MainWindow), FrameworkElement.LoadedEvent,
-                new RoutedEventHandler((s, a) => logo.Close()));
+                new RoutedEventHandler((s, a) => { if (logo.IsLoaded) logo.Close(); }));
             SetTracing();
             SetTracing(SourceLevels.Error, ErrorLog);
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
