@@ -110,7 +110,8 @@ namespace ArosLeader.SprTreeView
 
         private DataRow CurrentFirm => _grid.CurrentRow == null ? null : ((DataRowView)_grid.CurrentRow.DataBoundItem).Row;
 
-        private DataRow CurrentGroup => _tree.SelectedNode?.Tag as DataRow;
+        private DataRow CurrentGroup => _tree.SelectedNode?.Tag is Guid
+            ? _rows.Rows.Cast<DataRow>().First(r => Equals(r["ID"], _tree.SelectedNode.Tag)) : null;
 
         private static Guid RowId(DataGridViewRow row) => (Guid)((DataRowView)row.DataBoundItem).Row["ID"];
 
@@ -274,7 +275,8 @@ namespace ArosLeader.SprTreeView
             var all = _tree.Nodes.Add("Все");
             AddGroups(all.Nodes, null);
             all.Expand();
-            _tree.SelectedNode = Find(_tree.Nodes, keep) ?? all;
+            if (keep == null || !xAros_Tools.Find(_tree.Nodes, keep.Value))
+                _tree.SelectedNode = all;
             ShowGroup();
         }
 
@@ -283,20 +285,9 @@ namespace ArosLeader.SprTreeView
             foreach (var group in _rows.Rows.Cast<DataRow>().Where(r => IsGroup(r) && Equals(r["ID_PARENT"], parentId ?? DBNull.Value)))
             {
                 var node = nodes.Add(Convert.ToString(group["NAME"]));
-                node.Tag = group;
+                node.Tag = group["ID"];
                 AddGroups(node.Nodes, group["ID"]);
             }
-        }
-
-        private static TreeNode Find(TreeNodeCollection nodes, Guid? id)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.Tag is DataRow && Equals(((DataRow)node.Tag)["ID"], id)) return node;
-                var found = Find(node.Nodes, id);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         private static bool IsGroup(DataRow row) => row["IS_GROUP"] is bool && (bool)row["IS_GROUP"];
