@@ -58,6 +58,12 @@ namespace ArosLeader.ViewModel
             : base(root)
         {
             Title = "Подрядчики";
+            // The organisations of this kind, as a tree of groups beside a grid.
+            entityControl = new SprTreeView.FirmTreeControl(isCustomer: false);
+            entityControl.OnControlSelected += OnEntityControlSelected;
+            entityControl.OnControlCurrentChanged += OnEntityControlCurrentChanged;
+            entityControl.OnUpdateAllButtons += ControlOnUpdateAllButtons;
+            HostControl((System.Windows.Forms.Control)entityControl);
             InitCommands();
             HideShowTreeCommand = new AbstractCommand("HideShowTreeCommand", o => ExecuteHideShowTreeCommand(), o => CanExecuteHideShowTreeCommand());
             AddGroupCommand = new AbstractCommand("AddGroupCommand", o => ExecuteAddGroupCommand(), o => CanExecuteAddGroupCommand());
