@@ -110,6 +110,6 @@ namespace LanreNia.Classes
         /// </summary>
         /// <returns>Количество записей, подвергшихся изменению</returns>
         protected internal override int ForceExecuteNonQuery()
-        { return 0; }
+        { return base.ForceExecuteNonQuery() + ForceExecuteChildren(WorkersSqlBuilder, MaterialSqlBuilder, MainMaterialSqlBuilder, MechanismSqlBuilder, MainMechanismSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder); }
     }
 }

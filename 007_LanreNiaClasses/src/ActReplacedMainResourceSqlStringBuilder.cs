@@ -72,6 +72,6 @@ namespace LanreNia.Classes
         /// </summary>
         /// <returns>Количество записей, подвергшихся изменению</returns>
         protected internal override int ForceExecuteNonQuery()
-        { return 0; }
+        { return base.ForceExecuteNonQuery() + ForceExecuteChildren(IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder); }
     }
 }

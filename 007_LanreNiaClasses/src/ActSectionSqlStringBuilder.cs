@@ -102,7 +102,7 @@ namespace LanreNia.Classes
         /// к базе данных, если это необходимо
         /// </summary>
         protected internal override int ForceExecuteNonQuery()
-        { return 0; }
+        { return base.ForceExecuteNonQuery() + ForceExecuteChildren(SectionSqlBuilder, PriceSqlBuilder, IndependentMaterialSqlBuilder, IndependentMechanismSqlBuilder, TextRecordSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, EndingSqlBuilder); }
 
         #endregion
     }

@@ -1,6 +1,6 @@
 /*
- * Holds the coefficient-type builder under a coefficient. Its execution hook, like the resource
- * builders', always yields 1.
+ * Holds the coefficient-type builder under a coefficient. Its execution hook runs the coefficient
+ * rows, then the coefficient-type rows.
  */
 using LanreNia.Interfaces;
 
@@ -25,7 +25,7 @@ namespace LanreNia.Classes
 
       protected internal override int ForceExecuteNonQuery()
       {
-         return 1;
+         return base.ForceExecuteNonQuery() + ForceExecuteChildren(CoefficientTypeSqlBuilder);
       }
    }
 }

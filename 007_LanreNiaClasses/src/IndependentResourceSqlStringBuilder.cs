@@ -44,29 +44,27 @@ namespace LanreNia.Classes
       public ReplacedMainResourceSqlStringBuilder ReplacedMainResourceSqlBuilder { get; private set; }
 
       /// <summary>
-      /// Constant 1 on the regular path.
+      /// Runs this builder's rows, then its children's.
       /// </summary>
       protected internal override int ForceExecuteNonQuery()
       {
-         return 1;
+         return base.ForceExecuteNonQuery() + ForceExecuteChildren(IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder, ReplacedMainResourceSqlBuilder);
       }
 
       /// <summary>
-      /// Public override that returns 1 whether or not a parent exists. Nothing is executed in this
-      /// body.
+      /// Runs the parents' rows first, then this builder's and its children's.
       /// </summary>
       public override int ForceExecuteNonQueryIfHasNoParents()
       {
-         return 1;
+         return base.ForceExecuteNonQueryIfHasNoParents();
       }
 
       /// <summary>
-      /// Answers true unconditionally, so any base-class decision made on this check always goes
-      /// the affirmative way here.
+      /// True when this builder or one of its children has reached its row limit.
       /// </summary>
       protected override bool IsAskExecuteNonQueryHasMaxRowsCount()
       {
-         return true;
+         return base.IsAskExecuteNonQueryHasMaxRowsCount() || IsAnyChildAtMaxRowsCount(IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder, ReplacedMainResourceSqlBuilder);
       }
    }
 }

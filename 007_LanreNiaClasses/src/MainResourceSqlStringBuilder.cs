@@ -46,12 +46,11 @@ namespace LanreNia.Classes
       public ReplacedMainResourceSqlStringBuilder ReplacedMainResourceSqlBuilder { get; private set; }
 
       /// <summary>
-      /// Overrides the base hook with a constant, so a caller reading the result always gets 1, and
-      /// this body runs no command of its own.
+      /// Runs this builder's rows, then its children's; the result is the number of rows written.
       /// </summary>
       protected internal override int ForceExecuteNonQuery()
       {
-         return 1;
+         return base.ForceExecuteNonQuery() + ForceExecuteChildren(IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder, ReplacedMainResourceSqlBuilder);
       }
    }
 }

@@ -1,6 +1,6 @@
 /*
  * Ties a builder to a parent builder, so forced runs first run the parents, recursively, and add
- * up the values they return.
+ * up the values they return. A builder runs a batch of at most MaxRowsCount rows when asked.
  */
 using Npgsql;
 
@@ -13,6 +13,8 @@ namespace LanreNia.Classes
 		public ParentSqlStringBuilder(T parentSqlBuilder)
 		{
 			ParentSqlBuilder = parentSqlBuilder;
+			// Made up (the first commit names no limit): the batch size of the undo/redo bulk commands.
+			MaxRowsCount = 200;
 		}
 
 		public T ParentSqlBuilder
@@ -38,11 +40,9 @@ namespace LanreNia.Classes
 
 		public override int ForceExecuteNonQueryIfHasNoParents()
 		{
-			// Parents that hold rows run first, so child rows never reach the database before them.
+			// Parents that hold rows run first, so child rows never reach the database before them;
+			// a builder with no rows of its own still runs its children's.
 			int result = ParentSqlBuilder != null ? ParentSqlBuilder.ForceExecuteNonQueryIfHasNoParents() : 0;
-			if (RowsCount == 0)
-				return result;
-
 			return result + ForceExecuteNonQuery();
 		}
 	}

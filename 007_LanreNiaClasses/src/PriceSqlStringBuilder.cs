@@ -107,14 +107,14 @@ namespace LanreNia.Classes
         /// </summary>
         /// <returns>Количество записей, подвергшихся изменению</returns>
         protected internal override int ForceExecuteNonQuery()
-        { return 0; }
+        { return base.ForceExecuteNonQuery() + ForceExecuteChildren(WorkersSqlBuilder, MaterialSqlBuilder, MainMaterialSqlBuilder, MechanismSqlBuilder, MainMechanismSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder); }
 
         /// <summary>
         /// Метод принудительного исполнения построителем SQL-команд
         /// к базе данных, если у него нет родителя
         /// </summary>
         public override int ForceExecuteNonQueryIfHasNoParents()
-        { return 0; }
+        { return base.ForceExecuteNonQueryIfHasNoParents(); }
 
         /// <summary>
         /// Метод, вызывающий проверку наличия команд
@@ -126,6 +126,6 @@ namespace LanreNia.Classes
         /// <returns>Истина, если необходимо выполнить метод 
         /// <see cref="ExecuteNonQuery"/></returns>
         protected override bool IsAskExecuteNonQueryHasMaxRowsCount()
-        { return true; }
+        { return base.IsAskExecuteNonQueryHasMaxRowsCount() || IsAnyChildAtMaxRowsCount(WorkersSqlBuilder, MaterialSqlBuilder, MainMaterialSqlBuilder, MechanismSqlBuilder, MainMechanismSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder); }
     }
 }

@@ -40,12 +40,11 @@ namespace LanreNia.Classes
       public ResourceSqlStringBuilder SpSqlBuilder { get; private set; }
 
       /// <summary>
-      /// As in the main resource builder, the result is always 1 and nothing is executed in this
-      /// body.
+      /// As in the main resource builder: this builder's rows, then its children's.
       /// </summary>
       protected internal override int ForceExecuteNonQuery()
       {
-         return 1;
+         return base.ForceExecuteNonQuery() + ForceExecuteChildren(IndexSqlBuilder, CoefficientSqlBuilder, RiseInWinterSqlBuilder, NrSqlBuilder, SpSqlBuilder);
       }
    }
 }

@@ -98,7 +98,7 @@ namespace LanreNia.Classes
         /// к базе данных, если это необходимо
         /// </summary>
         protected internal override int ForceExecuteNonQuery()
-        { return 0; }
+        { return base.ForceExecuteNonQuery() + ForceExecuteChildren(SectionSqlBuilder, PriceSqlBuilder, IndependentMaterialSqlBuilder, IndependentMechanismSqlBuilder, TextRecordSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, EndingSqlBuilder); }
 
         /// <summary>
         /// Метод, вызывающий проверку наличия команд
@@ -110,6 +110,6 @@ namespace LanreNia.Classes
         /// <returns>Истина, если необходимо выполнить метод 
         /// <see cref="ExecuteNonQuery"/></returns>
         protected override bool IsAskExecuteNonQueryHasMaxRowsCount()
-        { return true; }
+        { return base.IsAskExecuteNonQueryHasMaxRowsCount() || IsAnyChildAtMaxRowsCount(SectionSqlBuilder, PriceSqlBuilder, IndependentMaterialSqlBuilder, IndependentMechanismSqlBuilder, TextRecordSqlBuilder, IndexSqlBuilder, CoefficientSqlBuilder, EndingSqlBuilder); }
     }
 }

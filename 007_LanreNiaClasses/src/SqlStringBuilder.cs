@@ -3,7 +3,8 @@
  * and counts the rows that callers report; the fixed suffix is added after the rows when the batch
  * runs. AskExecuteNonQuery runs the buffer once the count reaches MaxRowsCount, through a virtual
  * hook that subclasses use to run other builders first. Every run resets the buffer and the batch
- * count. InitStringBuilder must come first because it creates the buffer.
+ * count; a buffer with no rows is not run. InitStringBuilder must come first because it creates the
+ * buffer. Builders that hold child builders run the children's rows after their own.
  */
 using Npgsql;
 using System;
@@ -129,6 +130,10 @@ namespace LanreNia.Classes
 
 		protected internal virtual int ForceExecuteNonQuery()
 		{
+			// No rows: the prefix alone is no statement, and there is nothing to write.
+			if (RowsCount == 0)
+				return 0;
+
 			var command = new NpgsqlCommand(SqlString.ToString() + _endInitString, _connection);
 			var result = SqlExecuteHelper.ExecuteNonQuery(command);
 
@@ -167,6 +172,28 @@ namespace LanreNia.Classes
 		protected virtual bool IsAskExecuteNonQueryHasMaxRowsCount()
 		{
 			return RowsCount >= MaxRowsCount;
+		}
+
+		/// <summary>
+		/// Runs the rows of the child builders, each followed by its own children's.
+		/// </summary>
+		protected static int ForceExecuteChildren(params SqlStringBuilder[] childSqlBuilders)
+		{
+			var result = 0;
+			foreach (var childSqlBuilder in childSqlBuilders)
+				result += childSqlBuilder.ForceExecuteNonQuery();
+			return result;
+		}
+
+		/// <summary>
+		/// True when one of the child builders (or one of theirs) has reached its row limit.
+		/// </summary>
+		protected static bool IsAnyChildAtMaxRowsCount(params SqlStringBuilder[] childSqlBuilders)
+		{
+			foreach (var childSqlBuilder in childSqlBuilders)
+				if (childSqlBuilder.IsAskExecuteNonQueryHasMaxRowsCount())
+					return true;
+			return false;
 		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
- * Text record builder typed on SectionSqlStringBuilder. It answers 1 for the no-parents path and
- * true for the max-rows check, like independent resources.
+ * Text record builder typed on SectionSqlStringBuilder. Forced, it runs the section's rows first;
+ * asked, it runs at its row limit.
  */
 using LanreNia.Interfaces;
 
@@ -20,12 +20,12 @@ namespace LanreNia.Classes
 
       public override int ForceExecuteNonQueryIfHasNoParents()
       {
-         return 1;
+         return base.ForceExecuteNonQueryIfHasNoParents();
       }
 
       protected override bool IsAskExecuteNonQueryHasMaxRowsCount()
       {
-         return true;
+         return base.IsAskExecuteNonQueryHasMaxRowsCount();
       }
    }
 }

@@ -99,6 +99,9 @@ namespace ConvertTypesFromDB
 				// untouched.
 				if (val is System.String) return (string) val;
 
+				// A Guid (a uuid column) gives its usual text.
+				if (val is System.Guid) return val.ToString();
+
 				// Primitives other than Int64 are formatted with Convert.ToString in the current
 				// culture.
 				if (val is System.Int32 

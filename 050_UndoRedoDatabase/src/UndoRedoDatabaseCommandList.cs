@@ -3,8 +3,8 @@
  * sharing one connection and one transaction opened in the constructor. Add, Redo and Undo push a
  * PendingCommand onto _taskList and call RunTaskListCommands. That method takes the first entry,
  * records it in _undoRedoCommandList and starts a task; the task then runs the record commands the
- * command queued through AddRecordCommand, and its continuation removes the entry, reports a
- * failure and starts the next one. _currentCommandIndex marks the last applied command; Undo and Redo
+ * command queued through AddRecordCommand, inside a savepoint that a failure rolls back to, and its
+ * continuation removes the entry, reports a failure and starts the next one. Close commits. _currentCommandIndex marks the last applied command; Undo and Redo
  * move it and queue the matching command. Synchronize waits for the running task, and public
  * operations call it first so the history does not change under a running command.
  */
@@ -143,14 +143,20 @@ namespace UndoRedoDatabase
         }
 
         /// <summary>
-        /// Opens only a closed connection, so repeated calls reuse one that is already open.
+        /// Opens only a closed connection, so repeated calls reuse one that is already open. A broken
+        /// connection is closed and opened again; its transaction was lost with it, so the commands
+        /// go on in a new one.
         /// </summary>
         private void OpenConnection()
         {
-            if (_connection.State == System.Data.ConnectionState.Closed)
-                _connection.Open();
             if (_connection.State == System.Data.ConnectionState.Broken)
-                _connection.BeginTransaction();
+                _connection.Close();
+            if (_connection.State == System.Data.ConnectionState.Closed)
+            {
+                _connection.Open();
+                if (_transaction != null)
+                    _transaction = _connection.BeginTransaction();
+            }
         }
 
         /// <summary>
@@ -164,10 +170,11 @@ namespace UndoRedoDatabase
 
         /// <summary>
         /// Commands wrap this shared transaction in their own sessions, so their changes belong to
-        /// it.
+        /// it; a broken connection is opened again first.
         /// </summary>
         public NpgsqlTransaction GetTransaction()
         {
+            OpenConnection();
             return _transaction;
         }
 
@@ -224,8 +231,8 @@ namespace UndoRedoDatabase
 
         /// <summary>
         /// Cancels the shared token so tasks that have not started yet are skipped, then waits for
-        /// the running one; any exception is discarded so the finally block still closes the
-        /// connection.
+        /// the running one; any exception is discarded so the finally block still commits the work
+        /// of the commands and closes the connection.
         /// </summary>
         public void Close()
         {
@@ -245,9 +252,19 @@ namespace UndoRedoDatabase
             {
                 if (_connection != null)
                 {
-                    _connection.Close();
-                    // Setting it to null makes a second Close skip the connection.
-                    _connection = null;
+                    try
+                    {
+                        // A transaction that is still open (its Connection is null once it has
+                        // ended) keeps what the commands did.
+                        if (_connection.State == System.Data.ConnectionState.Open && _transaction.Connection != null)
+                            _transaction.Commit();
+                    }
+                    finally
+                    {
+                        _connection.Close();
+                        // Setting it to null makes a second Close skip the connection.
+                        _connection = null;
+                    }
                 }
             }
         }
@@ -649,14 +666,32 @@ namespace UndoRedoDatabase
             var currentCts = _cancellationTokenSource;
             var newTask = Task.Factory.StartNew(() =>
             {
-                currentPendingCommand.RunCommand();
-                RunRecordCommands();
+                // A failed command is rolled back to this savepoint, so the shared transaction
+                // stays usable for the next commands and reads.
+                var transaction = GetTransaction();
+                transaction.Save("command");
+                try
+                {
+                    currentPendingCommand.RunCommand();
+                    RunRecordCommands();
+                }
+                catch
+                {
+                    if (_connection.State == System.Data.ConnectionState.Open)
+                        transaction.Rollback("command");
+                    throw;
+                }
+                transaction.Release("command");
             }, currentCts.Token);
 
-            // The continuation runs under the same lock as SafeCommandCount, so history reads and
-            // the pending-list cleanup do not interleave.
+            // The continuation updates the lists under the same lock as SafeCommandCount, so
+            // history reads and the pending-list cleanup do not interleave; the events are raised
+            // after the lock is left.
             _task = newTask.ContinueWith((parentTask) =>
             {
+                AggregateException failure = null;
+                int commandCount;
+                bool result;
                 lock (this)
                 {
                     try
@@ -664,43 +699,50 @@ namespace UndoRedoDatabase
                         // Wait rethrows a fault or cancellation of the command as an
                         // AggregateException, handled below.
                         parentTask.Wait();
-                        OnBeforeCommandExecutedEvent(CommandCountUnsafe());
-
-                        // Removes the first pending entry, the one that just ran.
-                        ClearCommandUnsafe();
-
-                        OnAfterCommandExecutedEvent(CommandCountUnsafe());
-
-                        if (parentTask.IsCanceled || parentTask.IsFaulted)
-                        {
-                            //запишем информацию об ошибке
-                            _onCanceledTask = parentTask;
-                        }
-                        else
-                        {
-                            // The continuation yields true only when the command succeeded and
-                            // nothing is left to run; otherwise it yields false.
-                            if (_taskList.Count <= 0)
-                                return true;
-                        }
                     }
                     catch (AggregateException taskException)
                     {
-                        _taskException = taskException;
+                        failure = _taskException = taskException;
                         _onCanceledTask = parentTask;
-                        // The failed entry leaves the pending list, and the failure is reported.
-                        ClearCommandUnsafe();
-                        OnUndoRedoCommandExceptionEvent(currentPendingCommand.Command, currentPendingCommand.IsRedoCommand, taskException, _attemptsNumber);
+                        // The command's work was rolled back, so the history goes back to where it
+                        // stood: a failed redo leaves it with the commands after it, a failed undo
+                        // leaves the command applied.
+                        if (currentPendingCommand.IsRedoCommand)
+                        {
+                            _undoRedoCommandList.RemoveRange(_currentCommandIndex, _undoRedoCommandList.Count - _currentCommandIndex);
+                            _currentCommandIndex--;
+                        }
+                        else
+                            _currentCommandIndex++;
                     }
-                    finally
+                    // Removes the first pending entry, the one that just ran.
+                    ClearCommandUnsafe();
+                    commandCount = CommandCountUnsafe();
+                    // The continuation yields true only when the command succeeded and nothing is
+                    // left to run; otherwise it yields false.
+                    result = failure == null && _taskList.Count <= 0;
+                }
+
+                try
+                {
+                    if (failure == null)
                     {
-                        // This run is over, so the next pending entry can start.
+                        OnBeforeCommandExecutedEvent(commandCount);
+                        OnAfterCommandExecutedEvent(commandCount);
+                    }
+                    else
+                        OnUndoRedoCommandExceptionEvent(currentPendingCommand.Command, currentPendingCommand.IsRedoCommand, failure, _attemptsNumber);
+                }
+                finally
+                {
+                    // This run is over, so the next pending entry can start.
+                    lock (this)
+                    {
                         _task = null;
                         RunTaskListCommands();
                     }
                 }
-
-                return false;
+                return result;
             });
         }
 

@@ -1,5 +1,6 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: the columns of a record's row: its public
-// readable properties of simple types, named as the properties are, except TableName.
+// readable properties of simple types, named as the properties are, except TableName (a row read as a
+// TableRecord has the columns of its row).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +12,9 @@ namespace CaltabexDatabase.Postgresql
     {
         public static List<PropertyInfo> Of(object record)
         {
+            var tableRecord = record as Estimate.Select.TableRecord;
+            if (tableRecord != null)
+                return tableRecord.Columns;
             return record.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && p.Name != "TableName" && IsColumnType(p.PropertyType))
                 .ToList();

@@ -14,6 +14,14 @@ namespace UndoRedoCore
         private readonly List<T> _commands = new List<T>();
         private Action _postprocessingAction;
 
+        /// <summary>
+        /// The commands of the macro, in the order they were added.
+        /// </summary>
+        protected IEnumerable<T> Commands
+        {
+            get { return _commands; }
+        }
+
         public void Add(T undoRedoCommand)
         {
             _commands.Add(undoRedoCommand);

@@ -1,9 +1,11 @@
 /*
  * Defines the command kind and two macro commands, one holding database commands and one
  * holding wrapped commands. Both hand Redo, Undo, kind reporting and act-removal straight to the
- * generic macro base. The database-list and container setters take their argument without keeping
- * it, so a macro holds no reference to a list or transaction. NoInlining keeps each of these
- * methods as its own stack frame, so traces name the macro type.
+ * generic macro base. The database-list and container setters hand their argument to every command
+ * of the macro, so each works in the list's transaction. A macro of wrapped commands gives, as its
+ * pair, a macro of their model commands and a macro of their database commands, under the name it
+ * was made with. NoInlining keeps each of these methods as its own stack frame, so traces name the
+ * macro type.
  */
 using System;
 using System.Collections.Generic;
@@ -136,6 +138,8 @@ namespace UndoRedoCore
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetDatabaseCommandList(IUndoRedoDatabaseCommandList<T> databaseCommandList)
         {
+            foreach (var command in Commands)
+                command.SetDatabaseCommandList(databaseCommandList);
         }
 
         /// <summary>
@@ -145,6 +149,8 @@ namespace UndoRedoCore
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
         {
+            foreach (var command in Commands)
+                command.SetCommandListContainer(commandListContainer);
         }
     }
 
@@ -155,6 +161,12 @@ namespace UndoRedoCore
     public class MacroUndoRedoWrapperCommand<T> : MacroUndoRedoCommand<IUndoRedoWrapperCommand<T>>, IUndoRedoWrapperCommand<T>
         where T : DbTransaction
     {
+        /// <param name="commandName">Имя макро команды</param>
+        public MacroUndoRedoWrapperCommand(string commandName)
+        {
+            CommandName = commandName;
+        }
+
         /// <summary>
         /// Установить список команд, которые выполняют взаимодействие с базой(транзакции)
         /// </summary>
@@ -162,6 +174,8 @@ namespace UndoRedoCore
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetDatabaseCommandList(IUndoRedoDatabaseCommandList<T> databaseCommandList)
         {
+            foreach (var command in Commands)
+                command.SetDatabaseCommandList(databaseCommandList);
         }
 
         #region work with commands and commandsList
@@ -172,6 +186,8 @@ namespace UndoRedoCore
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
         {
+            foreach (var command in Commands)
+                command.SetCommandListContainer(commandListContainer);
         }
 
 
@@ -183,14 +199,21 @@ namespace UndoRedoCore
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetCommands(out IUndoRedoCommand modelCommand, out IUndoRedoDatabaseCommand<T> databaseCommand)
         {
-            //only for avoid compilation cs0177 
-            modelCommand = default(IUndoRedoCommand);
-            // Both outputs come back null, so callers of a macro must check each before use.
-            databaseCommand = default(IUndoRedoDatabaseCommand<T>);
+            // The pair of each wrapped command, in the order they were added.
+            var modelMacro = new MacroUndoRedoCommand<IUndoRedoCommand>();
+            var databaseMacro = new MacroDatabaseUndoRedoCommand<T>();
+            foreach (var command in Commands)
+            {
+                command.GetCommands(out var model, out var database);
+                modelMacro.Add(model);
+                databaseMacro.Add(database);
+            }
+            modelCommand = modelMacro;
+            databaseCommand = databaseMacro;
         }
 
         /// <summary>
-        /// Only this class can assign the name; callers can just read it.
+        /// Set by the constructor; callers can just read it.
         /// </summary>
         public string CommandName { get; private set; }
 

@@ -1,6 +1,6 @@
 /*
  * Turns a set of add infos into AddRecordBulkDatabaseCommand batches and runs them as a single
- * command. The constructor first files each info by act id, table name, parent id and previous id.
+ * command. The constructor first files each info by act id, table name, parent id and record id.
  * It then flattens every act's tables into lists and cuts each list into slices of at most 200.
  * SetDatabaseCommandList shares the command list with every batch. Redo hands each batch's Redo to
  * that list, followed by this list's own Null command type; Undo does the same with each batch's
@@ -25,7 +25,8 @@ namespace UndoRedoDatabase.AddCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AddRecordBulkCollectionDatabaseCommandList(IEnumerable<AddRecordCommandInfo> addRecordCommandInfos) : base(3)
         {
-            // Nesting is act id, then table name, then parent id, then PreviousId, then the info.
+            // Nesting is act id, then table name, then parent id, then the record's id, then the
+            // info; records that share a PreviousId are all kept, and the batch orders them.
             var actRecords = new Dictionary<Guid, Dictionary<string, Dictionary<Guid, Dictionary<MaybeNullGuid, AddRecordCommandInfo>>>>();
 
             foreach (var addRecordCommandInfo in addRecordCommandInfos)
@@ -55,9 +56,8 @@ namespace UndoRedoDatabase.AddCommands
                     parentRecords.Add(parentId, records);
                 }
 
-                // The indexer replaces instead of adding, so of two infos with the same act,
-                // table, parent and PreviousId only the later one is kept.
-                records[new MaybeNullGuid(addRecordCommandInfo.PreviousId)] = addRecordCommandInfo;
+                // The indexer replaces instead of adding, so a record given twice is inserted once.
+                records[new MaybeNullGuid(addRecordCommandInfo.Id)] = addRecordCommandInfo;
             }
 
             _commandList = new List<AddRecordBulkDatabaseCommand>();

@@ -3,7 +3,7 @@
  * read the public static fields of the type objects exposed by UnrevealedFieldCompletedCommand,
  * and keeps nothing between calls. The table tests look for a ClassTable field with a matching
  * name. GetActId uses those tests to decide where an act id comes from. GetCommandType finds the
- * UndoRedoTableType registered for a table.
+ * UndoRedoTableType registered for a table; a table outside the act tables has the Null kind.
  */
 using System;
 using System.Reflection;
@@ -69,11 +69,10 @@ namespace UndoRedoDatabase.Helper
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        //Could be null
         public static UndoRedoCommandType GetCommandType(this string tableName)
         {
             // Returns the command type of the first UndoRedoTableType field whose ClassTable has
-            // this name, or null when no field matches.
+            // this name, or the Null kind when no field matches.
             var fieldList = UnrevealedFieldCompletedCommand.TableUndoRedoType.GetFields(BindingFlags.Static | BindingFlags.Public);
             var fieldEntity = Array.Find(fieldList, info =>
             {
@@ -83,9 +82,9 @@ namespace UndoRedoDatabase.Helper
             if (fieldEntity != null)
             {
                 var value = fieldEntity.GetValue(null) as UndoRedoTableType;
-                return value != null ? value.UndoRedoCommandType : null;
+                return value != null ? value.UndoRedoCommandType : UndoRedoCommandType.Null;
             }
-            return null;
+            return UndoRedoCommandType.Null;
         }
     }
 }

@@ -4,7 +4,8 @@
  * SubComponent and Resource tables. The joint select commands built from the act id or ids supply
  * these five commands already filled. SetDatabaseCommandList gives all five the same command list.
  * Redo and Undo then hand each child's Redo or Undo to that list, followed by this list's own Null
- * command type.
+ * command type: Redo from the Resource batch up to the Act batch, so no row is deleted before the
+ * rows under it, and Undo from the Act batch down.
  */
 using System;
 using System.Collections.Generic;
@@ -88,11 +89,11 @@ namespace UndoRedoDatabase.RemoveCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Redo()
         {
-            // The deletes are handed over in hierarchy order, from the Act batch down to the
-            // Resource batch.
-            foreach (var command in _commandList)
+            // The deletes are handed over in reverse hierarchy order, from the Resource batch up to
+            // the Act batch.
+            for (var i = _commandList.Count - 1; i >= 0; i--)
             {
-                DatabaseCommandList.AddRecordCommand(command.Redo);
+                DatabaseCommandList.AddRecordCommand(_commandList[i].Redo);
             }
             DatabaseCommandList.AddRecordCommand(CommandType().Redo);
         }

@@ -1,9 +1,10 @@
 /*
  * Removes one batch of records, all from a single table, and adds them back on undo. It works by
  * handing bulk delete or add operations to the shared DatabaseCommandList instead of running them
- * itself. Redo walks the batch's PreviousId chain from its head, deleting one record and raising
- * the progress value at each step, and then queues one more bulk delete of the whole batch for the
- * records the walk did not reach. Undo queues a bulk add of
+ * itself. Redo walks the batch's PreviousId chain from its head, raising the progress value at each
+ * step, and queues the deletes of the steps from the chain's tail back to its head, so no record is
+ * deleted while another still names it as its PreviousId; then it queues one more bulk delete of the
+ * whole batch for the records the walk did not reach. Undo queues a bulk add of
  * the same records and gives the table's command type its undo/redo data. DatabaseCommandList
  * reaches this command through SetDatabaseCommandList, which the list classes below call on each
  * child.
@@ -68,6 +69,7 @@ namespace UndoRedoDatabase.RemoveCommands
         public override void Redo()
         {
             Guid? nextId = null;
+            var steps = new Stack<Action>();
             // Maps each record Id to its PreviousId; ToDictionary throws ArgumentException if two
             // records in the batch share an Id.
             Dictionary<Guid, Guid?> previousIds = _records
@@ -112,11 +114,14 @@ namespace UndoRedoDatabase.RemoveCommands
                     // _recordIds, so the count is at least 1.
                     DatabaseCommandList.ChangeRecordData.Percent += Convert.ToDouble(100.0m * (1.0m / _recordIds.Count));
 
-                    DatabaseCommandList.AddRecordCommand(new DeleteRecordBulkCommand(deleteRecordCommandInfos).Redo);
-                    DatabaseCommandList.AddRecordCommand(_tableName.GetCommandType().Redo);
+                    steps.Push(_tableName.GetCommandType().Redo);
+                    steps.Push(new DeleteRecordBulkCommand(deleteRecordCommandInfos).Redo);
                     if (undoRedoDictionary.Count > 0) _tableName.GetCommandType().SendData(undoRedoDictionary);
                 }
             }
+            // The stack gives the last step first: the tail of the chain is deleted before its head.
+            foreach (var step in steps)
+                DatabaseCommandList.AddRecordCommand(step);
 
             var ids = _records.Select(record => record.Id).ToList();
             // After the walk, one more bulk delete of the whole batch is queued, with the progress

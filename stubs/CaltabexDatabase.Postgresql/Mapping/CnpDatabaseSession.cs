@@ -43,12 +43,17 @@ namespace CaltabexDatabase.Postgresql.Mapping
                 return command.ExecuteNonQuery();
         }
 
-        internal List<object[]> Select(string sql, IList<object> values)
+        /// <summary>
+        /// The rows the query gives; the names of its columns go into columnNames when it is given.
+        /// </summary>
+        internal List<object[]> Select(string sql, IList<object> values, List<string> columnNames = null)
         {
             var rows = new List<object[]>();
             using (var command = CreateCommand(sql, values))
             using (var reader = command.ExecuteReader())
             {
+                for (var i = 0; columnNames != null && i < reader.FieldCount; i++)
+                    columnNames.Add(reader.GetName(i));
                 while (reader.Read())
                 {
                     var row = new object[reader.FieldCount];

@@ -1,5 +1,6 @@
 // Tests of the batched SQL builders of 007_LanreNiaClasses against PostgreSQL: a batch runs when its
-// row limit is reached, parents first, with the suffix after the rows; a delayed batch waits.
+// row limit is reached, parents first, with the suffix after the rows; a delayed batch waits; a
+// section's builder tree writes every row, the section's first.
 using System;
 using LanreNia.Classes;
 using Npgsql;
@@ -66,6 +67,35 @@ namespace Enterprise.Tests
                 Assert.Equal(2, Count(connection, "t007_child"));
                 Assert.Equal(0, child.RowsCount);
                 Assert.Equal(2, child.TotalRowsCount);
+            }
+        }
+
+        [Fact]
+        public void SectionWithTwoPricesWritesItsRowsWhenForcedAndAtTheRowLimitWhenAsked()
+        {
+            using (var connection = OpenWithTables())
+            {
+                var section = new SectionSqlStringBuilder(null);
+                var price = section.PriceSqlBuilder;
+                section.InitStringBuilder(() => "INSERT INTO t007_parent (id) VALUES ", connection);
+                price.InitStringBuilder(() => "INSERT INTO t007_child (id, parent_id) VALUES ", connection);
+                price.WorkersSqlBuilder.InitStringBuilder(() => "INSERT INTO t007_child (id, parent_id) VALUES ", connection);
+                price.DelayExecute = false;
+                AddRow(section, "(1)");
+                AddRow(price, "(10, 1)");
+                AddRow(price, "(11, 1)");
+                for (var id = 100; id < 299; id++)
+                    AddRow(price.WorkersSqlBuilder, "(" + id + ", 1)");
+
+                Assert.Equal(0, price.AskExecuteNonQuery());
+                Assert.Equal(202, price.ForceExecuteNonQueryIfHasNoParents());
+                Assert.Equal(201, Count(connection, "t007_child"));
+
+                for (var id = 300; id < 500; id++)
+                    AddRow(price.WorkersSqlBuilder, "(" + id + ", 1)");
+                Assert.Equal(200, price.AskExecuteNonQuery());
+                // Nothing is left, and the builders never filled are not run.
+                Assert.Equal(0, section.ForceExecuteNonQueryIfHasNoParents());
             }
         }
 

@@ -1,6 +1,8 @@
 // Tests for the database-value conversions and the SQL text of ConvertTypesFromDB.
 using System;
+using System.Collections.Generic;
 using ConvertTypesFromDB;
+using Npgsql;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -14,6 +16,24 @@ namespace Enterprise.Tests
             Assert.Equal(string.Empty, DBConvert.ConvToString(null));
             Assert.Equal(Guid.Empty, DBConvert.ConvToGuid(DBNull.Value));
             Assert.Equal(DateTime.MinValue, DBConvert.ConvToDateTime(null));
+        }
+
+        [Fact]
+        public void UuidsReadFromPostgresqlGiveTheirText()
+        {
+            var ids = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            var texts = new List<string>();
+            using (var connection = new NpgsqlConnection(Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
+                       ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test"))
+            {
+                connection.Open();
+                var command = new NpgsqlCommand("SELECT unnest(@ids) UNION ALL SELECT NULL::uuid", connection);
+                command.Parameters.AddWithValue("ids", ids);
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        texts.Add(DBConvert.ConvToString(reader[0]));
+            }
+            Assert.Equal(new[] { ids[0].ToString(), ids[1].ToString(), "" }, texts);
         }
 
         [Fact]

@@ -1,8 +1,11 @@
 // Tests of the bulk record commands of 050_UndoRedoDatabase against PostgreSQL: add, remove, update
-// and replace of Resource rows, each undone and (for add) redone through the command list.
+// and replace of rows, each undone and (for add and remove) redone through the command list; a macro
+// of them; the removal of acts with their rows.
 using System;
 using System.Linq;
 using ArosCore.Interfaces.Records;
+using Npgsql;
+using UndoRedoCore;
 using CaltabexDatabase.Postgresql.Estimate.Delete;
 using CaltabexDatabase.Postgresql.Estimate.Insert;
 using UndoRedoDatabase;
@@ -19,7 +22,7 @@ namespace Enterprise.Tests
         public class ResourceRecord : IEstimateRecord
         {
             public Guid Id { get; set; }
-            public string TableName { get { return "Resource"; } }
+            public string TableName { get; set; } = "Resource";
             public Guid VolumeTableId { get; set; }
             public Guid? PreviousId { get; set; }
             public string Name { get; set; }
@@ -33,20 +36,22 @@ namespace Enterprise.Tests
             return new ResourceRecord { Id = Guid.NewGuid(), VolumeTableId = Volume, Name = name, PreviousId = previous?.Id };
         }
 
-        /// <summary>A list whose transaction holds a Resource table with the given rows.</summary>
+        /// <summary>A list whose transaction holds a table of the rows' kind (Resource unless named) with the given rows.</summary>
         static UndoRedoDatabaseCommandList NewList(params ResourceRecord[] rows)
         {
             var list = new UndoRedoDatabaseCommandList(UndoRedoDb.ConnectionString);
-            UndoRedoDb.Execute(list, "CREATE TEMP TABLE \"Resource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, " +
-                                     "\"PreviousId\" uuid REFERENCES \"Resource\" (\"Id\"), \"Name\" text)");
+            var table = rows.Length > 0 ? rows[0].TableName : "Resource";
+            UndoRedoDb.Execute(list, "CREATE TEMP TABLE \"" + table + "\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, " +
+                                     "\"PreviousId\" uuid REFERENCES \"" + table + "\" (\"Id\"), \"Name\" text)");
             foreach (var row in rows)
-                UndoRedoDb.Execute(list, string.Format("INSERT INTO \"Resource\" VALUES ('{0}', '{1}', NULL, '{2}')", row.Id, row.VolumeTableId, row.Name));
+                UndoRedoDb.Execute(list, string.Format("INSERT INTO \"{0}\" VALUES ('{1}', '{2}', {3}, {4})", table, row.Id, row.VolumeTableId,
+                    row.PreviousId.HasValue ? "'" + row.PreviousId + "'" : "NULL", row.Name == null ? "NULL" : "'" + row.Name + "'"));
             return list;
         }
 
-        static string Names(UndoRedoDatabaseCommandList list)
+        static string Names(UndoRedoDatabaseCommandList list, string table = "Resource")
         {
-            return string.Join(",", UndoRedoDb.Select(list, "SELECT \"Name\" FROM \"Resource\" ORDER BY \"Name\""));
+            return string.Join(",", UndoRedoDb.Select(list, "SELECT \"Name\" FROM \"" + table + "\" ORDER BY \"Name\""));
         }
 
         [Fact]
@@ -55,63 +60,122 @@ namespace Enterprise.Tests
             var a = Record("a");
             var b = Record("b", a);
             var c = Record("c", b);
+            var d = Record("d");
+            var e = Record("e", a);
             using (var list = NewList())
             {
-                list.Add(new AddRecordBulkCollectionDatabaseCommandList(new[] { c, b, a }.Select(r => new AddRecordCommandInfo(r, r.TableName))), true);
-                Assert.Equal("a,b,c", Names(list));
+                // a and d share no predecessor, b and e share a; a given twice is inserted once.
+                list.Add(new AddRecordBulkCollectionDatabaseCommandList(new[] { c, e, b, a, d, a }.Select(r => new AddRecordCommandInfo(r, r.TableName))), true);
+                Assert.Equal("a,b,c,d,e", Names(list));
 
                 list.Undo();
                 Assert.Equal("", Names(list));
 
                 list.Redo();
-                Assert.Equal("a,b,c", Names(list));
+                Assert.Equal("a,b,c,d,e", Names(list));
             }
         }
 
         [Fact]
-        public void BulkRemoveDeletesTheRecordsAndUndoAddsThemBack()
+        public void BulkRemoveDeletesAChainTailFirstAndUndoAddsItBack()
         {
             var a = Record("a");
-            var b = Record("b");
-            using (var list = NewList(a, b, Record("c")))
+            var b = Record("b", a);
+            var c = Record("c", b);
+            using (var list = NewList(a, b, c, Record("d")))
             {
-                list.Add(new RemoveRecordBulkDatabaseCommandList(new IEstimateRecord[] { a, b }), true);
-                Assert.Equal("c", Names(list));
+                list.Add(new RemoveRecordBulkDatabaseCommandList(new IEstimateRecord[] { a, b, c }), true);
+                Assert.Equal("d", Names(list));
 
                 list.Undo();
-                Assert.Equal("a,b,c", Names(list));
+                Assert.Equal("a,b,c,d", Names(list));
+
+                list.Redo();
+                Assert.Equal("d", Names(list));
             }
         }
 
         [Fact]
-        public void BulkUpdateWritesNewValuesAndUndoRestoresTheOldOnes()
+        public void BulkUpdateWritesNewValuesAndUndoRestoresTheOldOnesNullIncluded()
         {
-            var a = Record("old");
-            using (var list = NewList(a))
+            var a = Record(null);
+            var b = Record("old");
+            using (var list = NewList(a, b))
             {
-                list.Add(new UpdateRecordBulkDatabaseCommandList(new[] { new ResourceRecord { Id = a.Id, VolumeTableId = Volume, Name = "new" } }), true);
-                Assert.Equal("new", Names(list));
+                // The third record is in no row, so it changes nothing.
+                list.Add(new UpdateRecordBulkDatabaseCommandList(new[] { new ResourceRecord { Id = a.Id, VolumeTableId = Volume, Name = "x" },
+                    new ResourceRecord { Id = b.Id, VolumeTableId = Volume, Name = "y" }, Record("z") }), true);
+                Assert.Equal("x,y", Names(list));
 
                 list.Undo();
-                Assert.Equal("old", Names(list));
+                Assert.Equal("old,", Names(list));
             }
         }
 
         [Fact]
-        public void ReplaceRemovesUpdatesAndAddsAsOneStep()
+        public void ReplaceRemovesUpdatesAndAddsAsOneStepInATableOutsideTheActTables()
         {
             var a = Record("a");
             var b = Record("b");
             var c = Record("c");
+            foreach (var record in new[] { a, b, c })
+                record.TableName = "Price";
             using (var list = NewList(a, b))
             {
                 list.Add(new ReplaceRecordDatabaseCommandList(new[] { new RemoveRecordCommandInfo(a, a.TableName) },
-                    new[] { new ResourceRecord { Id = b.Id, VolumeTableId = Volume, Name = "b2" } },
+                    new[] { new ResourceRecord { Id = b.Id, VolumeTableId = Volume, Name = "b2", TableName = "Price" } },
                     new[] { new AddRecordCommandInfo(c, c.TableName) }), true);
-                Assert.Equal("b2,c", Names(list));
+                Assert.Equal("b2,c", Names(list, "Price"));
 
                 list.Undo();
-                Assert.Equal("a,b", Names(list));
+                Assert.Equal("a,b", Names(list, "Price"));
+            }
+        }
+
+        [Fact]
+        public void MacroOfBulkCommandsRunsAndRevertsAsOneStep()
+        {
+            var a = Record("a");
+            using (var list = NewList(a))
+            {
+                var macro = new MacroDatabaseUndoRedoCommand<NpgsqlTransaction>();
+                macro.Add(new AddRecordBulkCollectionDatabaseCommandList(new[] { new AddRecordCommandInfo(Record("b"), "Resource") }));
+                macro.Add(new UpdateRecordBulkDatabaseCommandList(new[] { new ResourceRecord { Id = a.Id, VolumeTableId = Volume, Name = "a2" } }));
+
+                list.Add(macro, true);
+                Assert.Equal("a2,b", Names(list));
+
+                list.Undo();
+                Assert.Equal("a", Names(list));
+            }
+        }
+
+        [Fact]
+        public void RemovingActsRemovesTheirRowsChildrenFirstAndUndoAddsThemBack()
+        {
+            Guid act1 = Guid.NewGuid(), act2 = Guid.NewGuid(), subAct1 = Guid.NewGuid();
+            using (var list = new UndoRedoDatabaseCommandList(UndoRedoDb.ConnectionString))
+            {
+                UndoRedoDb.Execute(list, "CREATE TEMP TABLE \"Act\" (\"Id\" uuid PRIMARY KEY)");
+                foreach (var table in new[] { "SubAct", "Component", "SubComponent", "Resource" })
+                    UndoRedoDb.Execute(list, "CREATE TEMP TABLE \"" + table + "\" (\"Id\" uuid PRIMARY KEY, \"ActId\" uuid REFERENCES \"Act\" (\"Id\"), " +
+                                             "\"PreviousId\" uuid REFERENCES \"" + table + "\" (\"Id\"))");
+                UndoRedoDb.Execute(list, string.Format("INSERT INTO \"Act\" VALUES ('{0}'), ('{1}');" +
+                    "INSERT INTO \"SubAct\" VALUES ('{2}', '{0}', NULL), ('{3}', '{0}', '{2}'), ('{4}', '{1}', NULL);" +
+                    "INSERT INTO \"Component\" VALUES ('{5}', '{0}', NULL); INSERT INTO \"Resource\" VALUES ('{6}', '{0}', NULL)",
+                    act1, act2, subAct1, Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid()));
+                Func<string> counts = () => string.Join(",", UndoRedoDb.Select(list, "SELECT (SELECT count(*) FROM \"Act\") || '' || (SELECT count(*) FROM \"SubAct\") || " +
+                    "(SELECT count(*) FROM \"Component\") || (SELECT count(*) FROM \"SubComponent\") || (SELECT count(*) FROM \"Resource\")"));
+
+                list.Add(new RemoveActRecordBulkDatabaseCommandList(act1), true);
+                Assert.Equal("11000", counts());
+
+                list.Undo();
+                Assert.Equal("23101", counts());
+
+                // An act that is not there removes nothing.
+                list.Add(new RemoveActRecordBulkDatabaseCommandList(new[] { act1, act2, Guid.NewGuid() }), true);
+                Assert.Equal("00000", counts());
             }
         }
     }

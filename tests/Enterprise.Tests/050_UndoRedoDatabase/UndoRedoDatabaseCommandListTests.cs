@@ -1,7 +1,8 @@
 // Tests of the undo/redo command list of 050_UndoRedoDatabase against PostgreSQL: commands run in
 // order in the list's transaction, undo and redo move through the history, the history keeps 20,
-// and a failing command is reported.
+// a failing command is reported and rolled back, Close commits, and a lost connection is opened again.
 using System;
+using System.Threading;
 using Npgsql;
 using UndoRedoCore;
 using UndoRedoDatabase;
@@ -20,7 +21,6 @@ namespace Enterprise.Tests
             public override void Undo() { Run("DELETE FROM t050 WHERE v = @v"); }
             void Run(string sql)
             {
-                if (_value < 0) throw new InvalidOperationException("failed");
                 var transaction = DatabaseCommandList.GetTransaction();
                 var command = new NpgsqlCommand(sql, transaction.Connection, transaction);
                 command.Parameters.AddWithValue("v", _value);
@@ -33,7 +33,7 @@ namespace Enterprise.Tests
         static UndoRedoDatabaseCommandList NewList()
         {
             var list = new UndoRedoDatabaseCommandList(UndoRedoDb.ConnectionString);
-            UndoRedoDb.Execute(list, "CREATE TEMP TABLE t050 (v int)");
+            UndoRedoDb.Execute(list, "CREATE TEMP TABLE t050 (v int CHECK (v >= 0))");
             return list;
         }
 
@@ -47,6 +47,8 @@ namespace Enterprise.Tests
         {
             using (var list = NewList())
             {
+                var raisedInLock = true;
+                list.AfterCommandExecutedEvent += count => raisedInLock = Monitor.IsEntered(list);
                 Assert.False(list.CanUndo());
                 list.Add(new InsertValueCommand(1), true);
                 list.Add(new InsertValueCommand(2), true);
@@ -58,6 +60,7 @@ namespace Enterprise.Tests
 
                 Assert.True(list.Redo());
                 Assert.Equal("1,2", Values(list));
+                Assert.False(raisedInLock);
             }
         }
 
@@ -77,7 +80,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void FailingCommandIsReportedAndTheNextOneRuns()
+        public void FailingCommandIsReportedRolledBackAndLeavesTheListUsable()
         {
             using (var list = NewList())
             {
@@ -85,11 +88,48 @@ namespace Enterprise.Tests
                 list.UndoRedoCommandExceptionEvent += (command, isRedo, exception, attempts) => failed = command;
                 var failing = new InsertValueCommand(-1);
 
+                list.Add(new InsertValueCommand(1), true);
                 list.Add(failing, true);
                 list.Add(new InsertValueCommand(3), true);
 
-                Assert.Equal("3", Values(list));
+                Assert.Equal("1,3", Values(list));
                 Assert.Same(failing, failed);
+
+                list.Undo();
+                Assert.Equal("1", Values(list));
+                list.Undo();
+                Assert.Equal("", Values(list));
+                Assert.False(list.CanUndo());
+            }
+        }
+
+        [Fact]
+        public void CloseCommitsAndALostConnectionIsOpenedAgain()
+        {
+            var table = "t050_" + Guid.NewGuid().ToString("N");
+            using (var list = NewList())
+            {
+                UndoRedoDb.Execute(list, "CREATE TABLE " + table + " (v int); INSERT INTO " + table + " VALUES (1), (2)");
+                var backend = UndoRedoDb.Select(list, "SELECT pg_backend_pid()")[0];
+                using (var other = new NpgsqlConnection(UndoRedoDb.ConnectionString))
+                {
+                    other.Open();
+                    new NpgsqlCommand("SELECT pg_terminate_backend(" + backend + ")", other).ExecuteNonQuery();
+                }
+                // The command fails on the lost connection; the table went with its transaction.
+                list.Add(new InsertValueCommand(1), true);
+                list.Synchronize();
+                UndoRedoDb.Execute(list, "CREATE TEMP TABLE t050 (v int); CREATE TABLE " + table + " (v int)");
+                list.Add(new InsertValueCommand(2), true);
+                Assert.Equal("2", Values(list));
+                UndoRedoDb.Execute(list, "INSERT INTO " + table + " VALUES (3)");
+            }
+            using (var connection = new NpgsqlConnection(UndoRedoDb.ConnectionString))
+            {
+                connection.Open();
+                var rows = new NpgsqlCommand("SELECT count(*) FROM " + table, connection).ExecuteScalar();
+                new NpgsqlCommand("DROP TABLE " + table, connection).ExecuteNonQuery();
+                Assert.Equal(1L, rows);
             }
         }
     }

@@ -1,5 +1,6 @@
 // Tests of the wrapper commands of 051_UndoRedoWrapper: a model change and its database change run
-// and revert as one step on the PostgreSQL command list; a view change runs its redraw.
+// and revert as one step on the PostgreSQL command list, alone and as a named macro (049); a view
+// change runs its redraw.
 using System;
 using System.Collections.Generic;
 using Npgsql;
@@ -76,6 +77,21 @@ namespace Enterprise.Tests
                 list.Undo();
                 Assert.Equal(0, Count(list));
                 Assert.Empty(model);
+
+                var macro = new MacroUndoRedoWrapperCommand<NpgsqlTransaction>("two");
+                macro.Add(new AddValueWrapperCommand(model, 8));
+                macro.Add(new AddValueWrapperCommand(model, 9));
+                list.Add(macro, true);
+                Assert.Equal(2, Count(list));
+                Assert.Equal(new[] { 8, 9 }, model);
+                Assert.Equal("two", macro.CommandName);
+                macro.GetCommands(out var modelCommand, out var databaseCommand);
+                Assert.Equal(UndoRedoCommandType.UpdateRecords, databaseCommand.CommandType());
+
+                list.Undo();
+                Assert.Equal(0, Count(list));
+                modelCommand.Redo();
+                Assert.Equal(new[] { 8, 9 }, model);
             }
         }
 

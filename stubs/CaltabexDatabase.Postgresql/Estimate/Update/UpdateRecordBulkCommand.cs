@@ -1,8 +1,11 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: writes new values into the rows of a
-// table. A null value leaves its cell as it is.
+// table. A null value leaves its cell as it is, except in the old values an update hands back, which
+// write back every cell it changed, NULL included.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using ArosCore.Interfaces.Records;
 using CaltabexDatabase.Postgresql.Mapping;
 
@@ -10,6 +13,11 @@ namespace CaltabexDatabase.Postgresql.Estimate.Update
 {
     public class UpdateRecordBulkCommand
     {
+        /// <summary>
+        /// The old values handed back by Execute, with the columns each one restores.
+        /// </summary>
+        private static readonly ConditionalWeakTable<IEstimateRecord, List<PropertyInfo>> RestoredColumns = new ConditionalWeakTable<IEstimateRecord, List<PropertyInfo>>();
+
         public string TableName { get; set; }
 
         /// <summary>
@@ -32,7 +40,9 @@ namespace CaltabexDatabase.Postgresql.Estimate.Update
                 var oldRecords = new List<IEstimateRecord>();
                 foreach (var record in volume.Value)
                 {
-                    var columns = RecordColumns.Of(record).Where(column => column.Name != "Id" && column.GetValue(record) != null).ToList();
+                    List<PropertyInfo> columns;
+                    if (!RestoredColumns.TryGetValue(record, out columns))
+                        columns = RecordColumns.Of(record).Where(column => column.Name != "Id" && column.GetValue(record) != null).ToList();
                     if (columns.Count == 0)
                         continue;
                     var oldRow = session.Select("SELECT " + string.Join(", ", columns.Select(column => RecordColumns.Quote(column.Name))) + " FROM " + table + " WHERE " + id + " = @p0",
@@ -43,6 +53,7 @@ namespace CaltabexDatabase.Postgresql.Estimate.Update
                     for (var i = 0; i < columns.Count; i++)
                         columns[i].SetValue(oldRecord, oldRow[i] is DBNull ? null : oldRow[i]);
                     oldRecords.Add(oldRecord);
+                    RestoredColumns.Add(oldRecord, columns);
 
                     var values = columns.Select(column => column.GetValue(record)).ToList();
                     values.Add(record.Id);
