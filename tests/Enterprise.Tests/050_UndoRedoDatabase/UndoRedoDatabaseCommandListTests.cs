@@ -47,8 +47,8 @@ namespace Enterprise.Tests
         {
             using (var list = NewList())
             {
-                var raisedInLock = true;
-                list.AfterCommandExecutedEvent += count => raisedInLock = Monitor.IsEntered(list);
+                var raisedOutsideLock = 0;
+                list.AfterCommandExecutedEvent += count => raisedOutsideLock += Monitor.IsEntered(list) ? 0 : 1;
                 Assert.False(list.CanUndo());
                 list.Add(new InsertValueCommand(1), true);
                 list.Add(new InsertValueCommand(2), true);
@@ -60,7 +60,7 @@ namespace Enterprise.Tests
 
                 Assert.True(list.Redo());
                 Assert.Equal("1,2", Values(list));
-                Assert.False(raisedInLock);
+                Assert.Equal(4, raisedOutsideLock);
             }
         }
 
