@@ -4,8 +4,9 @@
  * PendingCommand onto _taskList and call RunTaskListCommands. That method takes the first entry,
  * records it in _undoRedoCommandList and starts a task; the task then runs the record commands the
  * command queued through AddRecordCommand, inside a savepoint that a failure rolls back to, and its
- * continuation removes the entry, reports a failure and starts the next one. Close commits. _currentCommandIndex marks the last applied command; Undo and Redo
- * move it and queue the matching command. Synchronize waits for the running task, and public
+ * continuation removes the entry, reports a failure and starts the next one. Close commits.
+ * _currentCommandIndex marks the last applied command; Undo and Redo move it and queue the matching
+ * command. Synchronize waits for the running task, and public
  * operations call it first so the history does not change under a running command.
  */
 using Npgsql;

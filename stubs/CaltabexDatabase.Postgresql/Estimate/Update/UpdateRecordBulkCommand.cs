@@ -26,9 +26,10 @@ namespace CaltabexDatabase.Postgresql.Estimate.Update
         public IDictionary<Guid, List<IEstimateRecord>> NewValues { get; set; }
 
         /// <summary>
-        /// Writes every non-null column of each record but Id into the row of that Id. Returns the
-        /// records as they were, keyed as NewValues: copies holding the old values of the written
-        /// columns, so that writing them back undoes the update.
+        /// Writes every non-null column of each record but Id into the row of that Id (every column
+        /// it restores, for an old value handed back here). Returns the records as they were, keyed
+        /// as NewValues: copies holding the old values of the written columns, so that writing them
+        /// back undoes the update.
         /// </summary>
         public IDictionary<Guid, List<IEstimateRecord>> Execute(CnpDatabaseSession session)
         {
