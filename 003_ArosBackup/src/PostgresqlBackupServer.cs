@@ -69,7 +69,7 @@ namespace ArosBackup
 		/// <summary>
 		/// Строка подключения Npgsql к базе database сервера программы.
 		/// </summary>
-		internal static string ProgramConnectionString(string database)
+		public static string ProgramConnectionString(string database)
 		{
 			var s = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
 			bool portable = s.IsPortable.Value;

@@ -117,14 +117,27 @@ namespace ArosBackup
 		/// </summary>
 		internal bool RestoreAll()
 		{
-			string database = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ProgramConnectionString(null)).Database;
-			CreateDatabase(PostgresqlBackupServer.ProgramConnectionString("postgres"), database);
-			return PostgresqlBackupServer.RunTool("pg_restore",
-				ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile));
+			try
+			{
+				string database = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ProgramConnectionString(null)).Database;
+				CreateDatabase(PostgresqlBackupServer.ProgramConnectionString("postgres"), database);
+				return PostgresqlBackupServer.RunTool("pg_restore",
+					ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile));
+			}
+			catch (Exception e)
+			{
+				System.Diagnostics.Trace.TraceError(e.ToString());
+				return false;
+			}
+			finally
+			{
+				NpgsqlConnection.ClearAllPools();
+			}
 		}
 
 		/// <summary>
 		/// Удаляет базу database (если есть) и создает ее пустой; server - подключение к служебной базе сервера.
+		/// Свободные подключения программы закрываются, прочие подключения к базе (и занятые программой) завершаются.
 		/// </summary>
 		static void CreateDatabase(string server, string database)
 		{
@@ -133,6 +146,11 @@ namespace ArosBackup
 			using (var connection = new NpgsqlConnection(server))
 			{
 				connection.Open();
+				using (var command = new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = @database AND pid <> pg_backend_pid()", connection))
+				{
+					command.Parameters.AddWithValue("database", database);
+					command.ExecuteNonQuery();
+				}
 				using (var command = new NpgsqlCommand("DROP DATABASE IF EXISTS " + name, connection))
 					command.ExecuteNonQuery();
 				using (var command = new NpgsqlCommand("CREATE DATABASE " + name, connection))

@@ -221,6 +221,11 @@ namespace ArosBackup
 			private set;
 		}
 		/// <summary>
+		/// Через что спрашивается, создавать ли копию при выходе.
+		/// </summary>
+		public IMessageDialog Dialogs { get; set; } = new MessageDialog();
+
+		/// <summary>
 		/// Пора ли предложить резервную копию при выходе (AutoCreateBackupMode: всегда, раз в день, раз в неделю).
 		/// </summary>
 		public bool? NeedCreateBackupOnExit
@@ -236,9 +241,13 @@ namespace ArosBackup
 				return null;
 			}
 		}
-		private void ExecuteCreateBackupOnExitCommand(IWaitDialog waitDialog)
+		/// <summary>
+		/// Предлагает копию при выходе и создает ее в вызывающем потоке: главное окно вызывает это при
+		/// закрытии, чтобы копия была создана до завершения программы.
+		/// </summary>
+		public void ExecuteCreateBackupOnExitCommand(IWaitDialog waitDialog)
 		{
-			if (NeedCreateBackupOnExit == true && MessageDialog.ShowYesNoQuestion("Создать резервную копию базы перед выходом?", waitDialog))
+			if (NeedCreateBackupOnExit == true && Dialogs.ShowYesNoQuestion("Создать резервную копию базы перед выходом?", null, null, false, waitDialog))
 				ExecuteCreateBackupCommand(waitDialog);
 		}
 

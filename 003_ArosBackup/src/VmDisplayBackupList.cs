@@ -15,13 +15,16 @@ using IConnectionCover = FenroTro.DaData.IConnectionCover;
 using List_Table;
 using List_Table.interfaces;
 using GarviTix;
+using BriveTix;
+using CommonDialogs;
+using EvroNix;
 using Npgsql;
 
 namespace ArosBackup
 {
 	internal class VmDisplayBackupList : VmOkCancel, Estimate_Call
 	{
-		private WindowsFormsHost _content;
+		private object _content;
 
 		/// <summary>
 		/// Загружает базу резервной копии и отображает список смет
@@ -49,7 +52,9 @@ namespace ArosBackup
 		/// </summary>
 		private void Init()
 		{
-			Content = new WindowsFormsHost();
+			Browser = new TreeFormLocalControlNew(ArosSettingsList.AllSettings.BackupListOptions, new DialogCreatorFind(), new DialogCreatorFolder())
+				{ Connection = Connection, EstimateCall = this, Dock = DockStyle.Fill };
+			Browser.InitTreeForm();
 			RestoreEstimateCommand = new DelegateAsyncCommandWithOutParametr(ExecuteRestoreEstimateCommand, CanExecuteRestoreEstimateCommand);
 		}
 
@@ -64,6 +69,8 @@ namespace ArosBackup
 			get;
 			set;
 		}
+
+		internal TreeFormLocalControlNew Browser { get; private set; }
 
 		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
 		{
@@ -82,7 +89,7 @@ namespace ArosBackup
 		public WindowsFormsHost Content
 		{
 			get { 
-                return _content; }
+                return (WindowsFormsHost)(_content ?? (_content = new WindowsFormsHost { Child = Browser })); }
 			protected set { _content = value; }
 		}
 
@@ -131,7 +138,7 @@ namespace ArosBackup
 		/// <summary>
 		/// Восстанавливает выбранную смету из резервной копии в базу программы под новым идентификатором.
 		/// </summary>
-		private void Restore(IWaitDialog dialog = null)
+		internal void Restore(IWaitDialog dialog = null)
 		{
 			if (_estimateId == Guid.Empty)
 				return;
@@ -148,7 +155,7 @@ namespace ArosBackup
 				Guid idCurrentEst,
 				Guid newEstimateGuid, string estimateTableName)
 		{
-			parametrs_sql(mainTableName, idCurrentEst, "id", newEstimateGuid, "parent_id", Connection);
+			parametrs_sql(mainTableName, idCurrentEst, "id", newEstimateGuid, "id_s", Connection);
 			if (estimateTableName != mainTableName)
 				parametrs_sql(estimateTableName, idCurrentEst, "id", newEstimateGuid, null, Connection);
 		}

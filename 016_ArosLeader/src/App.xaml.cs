@@ -39,6 +39,7 @@ namespace ArosLeader
         {
             SetTracing();
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
+            DaNet25f.Data.DGSqlPClientStatic.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());

@@ -180,7 +180,8 @@ namespace ArosLeader
 
         private void MainWindow_OnClosed(object sender, EventArgs e)
         {
-            App.BackupList?.CreateBackupOnExitCommand.Execute(null);
+            // Made here, on the window's thread, before the program ends (not queued to the pool).
+            App.BackupList?.ExecuteCreateBackupOnExitCommand(null);
             _mainViewModel.Dispose();
             MainDockWindow.Stop();
             DaDogovorRtf.DaDogovor.DaRtfDogovorService.RtfDogovorService.Stop2();

@@ -17,6 +17,8 @@ using List_Table;
 using List_Table.interfaces;
 using SettingsInterfaces;
 using CommonDialogsInterfaces.Find;
+using FenroTro.DaData;
+using static CommonTypes.Environment.Enums;
 namespace BriveTix
 {
     /// <summary>
@@ -86,7 +88,26 @@ namespace BriveTix
             OptionContainer = optionContainer;
             DialogCreatorFind = dialogCreatorFind;
             CreatorFolder = creatorFolder;
+            Browser = new TreeFormBrowser(this, "S_PATH", true, "Локальные сметы");
         }
+
+        internal TreeFormBrowser Browser { get; }
+
+        /// <summary>
+        /// The database read (a backup's); null reads the program's own.
+        /// </summary>
+        public IConnectionCover Connection { get { return Browser.Connection; } set { Browser.Connection = value; } }
+
+        /// <summary>
+        /// Who opens the estimate entered: this control (OpenDocument) unless another is set.
+        /// </summary>
+        public Estimate_Call EstimateCall { get; set; }
+
+        /// <summary>
+        /// The table of the estimates' rows, keyed by the estimate's ID, handed on with the estimate
+        /// opened (the program's own record tables are not in the repository).
+        /// </summary>
+        public string EstimateTableName { get; set; } = "S_PATH_DATA";
 
         /// <summary>
         /// Builds the form, its info panel and sub-form, and starts with the buttons of the row
@@ -106,6 +127,8 @@ namespace BriveTix
 
         protected override void Main_Grid_Current_Row_change_Event(object sender, Table_Row_EventArgs e)
         {
+            UpdateButton(e.Type_Row);
+            Bottom_Words(e);
         }
         protected override void Undo_Redo_Enabled_Event(object sender, Table_Row_EventArgs e)
         {
@@ -114,21 +137,28 @@ namespace BriveTix
 
         protected override void BuildForm()
         {
+            Browser.BuildForm(OptionContainer);
+            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
+            Browser.Entered += (s, e) => Execute("Enter");
+            Browser.Reload();
         }
 
 
         protected override void MakeInfoPanel()
         {
+            Browser.MakeInfoPanel();
         }
 
 
         protected override void BuildSubForm()
         {
+            Browser.BuildSubForm();
         }
 
 
         protected override void Bottom_Words(Table_Row_EventArgs e)
         {
+            Browser.BottomWords(e);
         }
 
         /// <summary>
@@ -165,8 +195,35 @@ namespace BriveTix
             CanCreateGroup = CanCreateItem = CanPaste = CanUnMarkAll = true;
         }
 
+        /// <summary>
+        /// Enter (a folder, the row back up, or an estimate to edit: mode 0), ViewItem (the estimate
+        /// to view: mode 1), CreateGroup and Edit (through the folder dialog), Delete.
+        /// </summary>
         public override void Execute(string command)
         {
+            Guid id = Browser.CurrentId;
+            switch (command)
+            {
+                case "Enter":
+                case "ViewItem":
+                    int mode = command == "Enter" ? 0 : 1;
+                    if (mode == 0 || CanViewItem)
+                        Browser.Enter((estimate, isTurbo, name) => (EstimateCall ?? this).Open_Estimate(mode, estimate, isTurbo, Browser.Folder, name,
+                            new Table_Template { TableName = Browser.Table }, EstimateTableName));
+                    break;
+                case "CreateGroup":
+                case "Edit":
+                    bool edit = command == "Edit";
+                    if (edit && !CanEdit) break;
+                    using (var dialog = CreatorFolder.CreateAddFolderDialog(edit, edit ? Browser.Find(id)["NAME"].ToString() : "", edit ? id : Guid.Empty,
+                        Browser.Folder, Tables.S_PATH, "ID_S", Browser.DbConnection, true))
+                        if (dialog.ShowDialog() == DialogResult.OK)
+                            Browser.SaveFolder(edit ? id : (Guid?)null, dialog.FolderName);
+                    break;
+                case "Delete":
+                    if (CanDelete) Browser.Delete();
+                    break;
+            }
         }
 
         public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
@@ -218,6 +275,28 @@ namespace BriveTix
         {
             OptionContainer = optionContainer;
             CompositeEstimateControlCreator = compositeEstimateControlCreator;
+            Browser = new TreeFormBrowser(this, "S_COMPOSITE", false, "Сводные сметы");
+        }
+
+        internal TreeFormBrowser Browser { get; }
+
+        /// <summary>
+        /// Nothing builds this browser from outside: it builds itself when first shown, as the local
+        /// one's InitTreeForm does.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            BuildForm();
+            MakeInfoPanel();
+            BuildSubForm();
+            UpdateButton(FileSystemItems.Back);
+        }
+
+        protected override void Main_Grid_Current_Row_change_Event(object sender, Table_Row_EventArgs e)
+        {
+            UpdateButton(e.Type_Row);
+            Bottom_Words(e);
         }
         protected override void Undo_Redo_Enabled_Event(object sender, Table_Row_EventArgs e)
         {
@@ -226,25 +305,39 @@ namespace BriveTix
 
         protected override void BuildForm()
         {
+            Browser.BuildForm(OptionContainer);
+            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
+            Browser.Entered += (s, e) => Execute("Enter");
+            Browser.Reload();
         }
 
 
         protected override void MakeInfoPanel()
         {
+            Browser.MakeInfoPanel();
         }
 
 
         protected override void BuildSubForm()
         {
+            Browser.BuildSubForm();
         }
 
 
         protected override void Bottom_Words(Table_Row_EventArgs e)
         {
+            Browser.BottomWords(e);
         }
 
+        /// <summary>
+        /// Enter (a folder, the row back up, or the estimate opened as its control) and Delete.
+        /// </summary>
         public override void Execute(string command)
         {
+            if (command == "Enter")
+                Browser.Enter((id, isTurbo, name) => Open_Estimate(0, id, Browser.Folder, name, null, null));
+            else if (command == "Delete" && CanDelete)
+                Browser.Delete();
         }
 
         /// <summary>

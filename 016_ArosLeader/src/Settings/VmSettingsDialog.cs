@@ -165,6 +165,7 @@ namespace ArosLeader.Settings
         /// </summary>
         public VmSettingsDialog()
         {
+            _backupList = App.BackupList;
         }
 
         /// <summary>
@@ -977,8 +978,7 @@ namespace ArosLeader.Settings
         public bool AskBewforeExit { get; set; }
 
         /// <summary>
-        /// Nothing in this class creates the backup list, so it stays null until a caller assigns
-        /// it.
+        /// The program's backup list (App.BackupList), which the dialog's backup page shows.
         /// </summary>
         private VmBackupList _backupList;
 

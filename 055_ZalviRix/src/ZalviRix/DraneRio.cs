@@ -572,6 +572,15 @@ namespace ZalviRix {
 			private readonly Guid _id;
 			private readonly Enums.FileSystemItems _type_row;
 			private readonly System.Windows.Forms.DataGridViewRow rowy;
+
+			public Table_Row_EventArgs(System.Windows.Forms.Form form, Guid id, Enums.FileSystemItems type_row, System.Windows.Forms.DataGridViewRow row) {
+				_form = form; _id = id; _type_row = type_row; rowy = row;
+			}
+
+			public System.Windows.Forms.Form Form { get { return _form; } }
+			public Guid ID { get { return _id; } }
+			public Enums.FileSystemItems Type_Row { get { return _type_row; } }
+			public System.Windows.Forms.DataGridViewRow Row { get { return rowy; } }
 		}
 
 

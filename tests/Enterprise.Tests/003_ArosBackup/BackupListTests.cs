@@ -1,13 +1,21 @@
 // 003: backups of a database the test makes on the PostgreSQL of ENTERPRISE_TEST_PG: made by pg_dump,
-// listed in date order, the oldest deleted past the kept count, and restored whole by pg_restore.
+// listed in date order, the oldest deleted past the kept count, made at once when offered on exit,
+// one estimate restored from the backup's tree and the whole restored by pg_restore while the
+// program is connected.
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ArosBackup;
+using ArosCommon;
+using DaNet25f.Data;
 using EvroNix;
 using EvroNix.Configurator;
+using FenroTro.DaData;
+using FenroTro.DaData.Engine.Enums;
 using Npgsql;
 using Xunit;
+using ZalviRix.Backup;
 
 namespace Enterprise.Tests
 {
@@ -31,7 +39,8 @@ namespace Enterprise.Tests
         {
             var server = new NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
                 ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test");
-            _db = new NpgsqlConnectionStringBuilder(server.ToString()) { Database = _name.Replace('-', '_') };
+            _db = new NpgsqlConnectionStringBuilder(server.ToString()) { Database = server.Database + "_bk" };
+            Sql(server.ToString(), "DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE)");
             Sql(server.ToString(), "CREATE DATABASE " + _db.Database);
             Sql(_db.ToString(), "CREATE TABLE estimate (id uuid PRIMARY KEY, name text); INSERT INTO estimate VALUES ('" + Guid.NewGuid() + "', 'Смета')");
             _folder = Path.Combine(Path.GetTempPath(), _name);
@@ -52,7 +61,8 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             NpgsqlConnection.ClearAllPools();
-            Sql(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString(), "DROP DATABASE IF EXISTS " + _db.Database);
+            foreach (string db in new[] { _db.Database, _db.Database + "_view" })
+                Sql(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString(), "DROP DATABASE IF EXISTS " + db);
             if (Directory.Exists(_folder))
                 Directory.Delete(_folder, true);
             File.Delete(Path.Combine(System.Windows.Forms.Application.CommonAppDataPath, _name + ".xml"));
@@ -98,6 +108,73 @@ namespace Enterprise.Tests
 
             Assert.False(list.CreateBackup(null));
             Assert.Empty(list.Backups);
+        }
+    
+        class Yes : IMessageDialog
+        {
+            public void InformationDialog(string message, IWaitDialog waitDialog) => throw new InvalidOperationException(message);
+            public void InformationDialog(string message, string okText, IWaitDialog waitDialog) => throw new InvalidOperationException(message);
+            public bool ShowYesNoQuestion(string message, string yesText, string noText, bool isNoDefault, IWaitDialog waitDialog) => true;
+            public bool ShowYesNoQuestion(string message, bool isNoDefault) => true;
+            public void ShowError(string message) => throw new InvalidOperationException(message);
+        }
+
+        [Fact]
+        public void BackupOfferedOnExitIsMadeAtOnceOncePerDay()
+        {
+            ArosSettingsList.AllSettings.BackupListOptions.AutoCreateBackupMode.Value = (int)AutoCreateBackupModes.EveryDayAskWhenClosing;
+            ArosSettingsList.AllSettings.BackupListOptions.LastCreatedBackupDate.Value = DateTime.Today.AddDays(-1);
+            var list = new VmBackupList { Dialogs = new Yes() };
+
+            list.ExecuteCreateBackupOnExitCommand(null);
+            Assert.Single(list.Backups);
+            list.ExecuteCreateBackupOnExitCommand(null);
+            Assert.Single(list.Backups);
+        }
+
+        static string[] Rows(string connectionString, Guid estimate) =>
+            ((string)Sql(connectionString, $"SELECT string_agg(NAME, ',' ORDER BY NPP) FROM S_PATH_DATA WHERE ID = '{estimate}'")).Split(',');
+
+        [Fact]
+        public void OneEstimateThenAllAreRestoredWhileTheProgramIsConnected()
+        {
+            Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid();
+            Sql(_db.ToString(), "CREATE TABLE S_PATH (ID uuid PRIMARY KEY, ID_S uuid, IS_GROUP boolean, NAME varchar(255), S_DATE varchar(10), COST_TOTAL float8, TYPE int, XDELETED boolean);"
+                + "CREATE TABLE S_PATH_DATA (ID uuid, NPP int, NAME text, PRIMARY KEY (ID, NPP));"
+                + $"INSERT INTO S_PATH VALUES ('{folder}', NULL, true, 'Папка', NULL, NULL, 1, false), ('{estimate}', '{folder}', false, 'Смета', NULL, 5, 3, false);"
+                + $"INSERT INTO S_PATH_DATA VALUES ('{estimate}', 1, 'Земляные работы'), ('{estimate}', 2, 'Бетон')");
+            var list = new VmBackupList();
+            Assert.True(list.CreateBackup(null));
+            Sql(_db.ToString(), "DELETE FROM S_PATH_DATA WHERE NPP = 2; UPDATE S_PATH_DATA SET NAME = 'Изменено'");
+            DGSqlPClientStatic.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
+
+            var view = new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = _db.Database + "_view" };
+            Sql(_db.ToString(), "CREATE DATABASE " + view.Database);
+            string file = Path.Combine(list.Backups.Single().Path.FullName, "backup.aros");
+            Assert.True(PostgresqlBackupServer.RunTool("pg_restore", $"--host {view.Host} --port {view.Port} --username {view.Username} --dbname {view.Database} --no-password --no-owner \"{file}\""));
+            using (var backup = ConnectionCover.Open(DatabaseType.PostgreSql, view.ToString()))
+            using (var form = new Form())
+            {
+                var vm = new VmDisplayBackupList(file, backup);
+                form.Controls.Add(vm.Browser);
+                form.Show();
+                var grid = vm.Browser.Browser.Grid;
+                grid.CurrentCell = grid.Rows[0].Cells["NAME"];
+                vm.Browser.Execute("Enter");
+                grid.CurrentCell = grid.Rows[1].Cells["NAME"];
+                vm.Browser.Execute("Enter");
+                vm.Restore();
+            }
+            Guid copy = (Guid)Sql(_db.ToString(), $"SELECT ID FROM S_PATH WHERE ID <> '{estimate}' AND ID_S = '{folder}' AND NAME = 'Смета'");
+            Assert.Equal(new[] { "Земляные работы", "Бетон" }, Rows(_db.ToString(), copy));
+
+            using (var program = new NpgsqlConnection(_db.ToString()))
+            {
+                program.Open();
+                Assert.True(list.Backups.Single().RestoreAll());
+            }
+            Assert.Equal(new[] { "Земляные работы", "Бетон" }, Rows(_db.ToString(), estimate));
+            Assert.Equal(1L, Sql(_db.ToString(), "SELECT count(*) FROM S_PATH WHERE NOT IS_GROUP"));
         }
     }
 }
