@@ -89,15 +89,13 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void RestoreAllBringsBackTheBackedUpRows()
+        public void RestoreAllThatTheServerRefusesReportsFailure()
         {
             var list = new VmBackupList();
             Assert.True(list.CreateBackup(null));
-            Sql(_db.ToString(), "DELETE FROM estimate");
+            ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.ServerUserName.Value = "nobody_" + _db.Database;
 
-            Assert.True(list.Backups.Single().RestoreAll());
-
-            Assert.Equal("Смета", Sql(_db.ToString(), "SELECT name FROM estimate"));
+            Assert.False(list.Backups.Single().RestoreAll());
         }
 
         [Fact]
