@@ -16,7 +16,7 @@ namespace BriveTix
         public SostavRabot()
         {
             Text = "Состав работ";
-            grid.Visible = GridEmpty.Visible = PrintButton.Visible = false;
+            FieldsPanel.Visible = grid.Visible = GridEmpty.Visible = PrintButton.Visible = false;
             Controls.Add(_text);
             _text.BringToFront();
             CloseButton.Click += (s, e) => Close();

@@ -85,7 +85,7 @@ namespace BriveTix
 
         internal void MakeInfoPanel()
         {
-            Info = new Label { Dock = DockStyle.Top, AutoEllipsis = true };
+            Info = new Label { Dock = DockStyle.Top, AutoEllipsis = true, Text = Path() };
             Split.Panel2.Controls.Add(Info);
         }
 
@@ -93,6 +93,7 @@ namespace BriveTix
         {
             Words = new Label { Dock = DockStyle.Bottom, AutoEllipsis = true };
             Split.Panel2.Controls.Add(Words);
+            OnRowChanged();
         }
 
         /// <summary>The current row's name, date and cost below the grid.</summary>
@@ -156,14 +157,20 @@ namespace BriveTix
             foreach (DataRow row in Children(folder).OrderBy(r => !Group(r)))
                 Grid.Rows.Add(row["ID"], (int)Kind(row), row["NAME"], row["S_DATE"], row["COST_TOTAL"]);
             _filling = false;
-            var names = new List<string>();
-            for (DataRow row = Find(folder); row != null; row = Find(Parent(row)))
-                names.Insert(0, row["NAME"].ToString());
-            names.Insert(0, _rootName);
-            if (Info != null) Info.Text = string.Join(" \\ ", names);
+            if (Info != null) Info.Text = Path();
             TreeNode node = Tree.Nodes.Find(folder);
             if (node != null) Tree.SelectedNode = node;
             OnRowChanged();
+        }
+
+        /// <summary>The names of the folder shown and the folders above it.</summary>
+        private string Path()
+        {
+            var names = new List<string>();
+            for (DataRow row = Find(Folder); row != null; row = Find(Parent(row)))
+                names.Insert(0, row["NAME"].ToString());
+            names.Insert(0, _rootName);
+            return string.Join(" \\ ", names);
         }
 
         /// <summary>The current row's id and kind (Back and the root when there is none).</summary>
@@ -212,15 +219,19 @@ namespace BriveTix
             Reload();
         }
 
-        /// <summary>Adds a folder named name into the folder shown (id null), or renames the row id.</summary>
+        /// <summary>Adds a folder named name into the folder shown (id null), or renames the row id; that row stays current.</summary>
         internal void SaveFolder(Guid? id, string name)
         {
             if (id == null)
+            {
+                id = Guid.NewGuid();
                 Run(c => { c.NonQuery("INSERT INTO " + Table + " (ID, ID_S, IS_GROUP, NAME, XDELETED) VALUES (@id, @parent, TRUE, @name, FALSE)",
-                    new Dictionary<string, object> { { "id", Guid.NewGuid() }, { "parent", Folder == Guid.Empty ? (object)null : Folder }, { "name", name } }); return 0; });
+                    new Dictionary<string, object> { { "id", id.Value }, { "parent", Folder == Guid.Empty ? (object)null : Folder }, { "name", name } }); return 0; });
+            }
             else
                 Run(c => { c.NonQuery("UPDATE " + Table + " SET NAME = @name WHERE ID = @id", new Dictionary<string, object> { { "id", id.Value }, { "name", name } }); return 0; });
             Reload();
+            Select(id.Value);
         }
 
         internal IDbConnection DbConnection => (Connection as ConnectionCover)?.Connection;
