@@ -47,6 +47,7 @@ namespace ArosLeader
             SetTracing();
             SetTracing(SourceLevels.Error, ErrorLog);
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
+            DaNet25f.Data.DGSqlPClientStatic.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
