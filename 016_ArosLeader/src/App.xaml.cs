@@ -42,6 +42,7 @@ namespace ArosLeader
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
+            ArosManagerInstaller.Install(new CaltabexConnectionManager());
             ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();

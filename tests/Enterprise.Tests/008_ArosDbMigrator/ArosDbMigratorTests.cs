@@ -79,14 +79,15 @@ namespace Enterprise.Tests
             {
                 Fill(old, DbNameConsts.LocalEstimates, "Смета 1", "Смета 2", "Смета 3");
                 Fill(old, DbNameConsts.CompositeEstimate, "Сводная");
-                int version = 44;
-                ICaltabexConnection Connection(ConnectionCover cover) => Fakes.Make<ICaltabexConnection>((m, a) => m == "get_Cover" ? cover : (object)version);
-
-                Assert.False(Main.ConvertIfOld(Connection(@new), Connection(old)));
+                var manager = new ArosLeader.CaltabexConnectionManager();
+                ICaltabexConnection newBase = manager.OpenMainConnectionForBackup(@new), oldBase = manager.OpenMainConnectionForBackup(old);
+                Assert.False(Main.ConvertIfOld(newBase, oldBase));
+                old.Execute("CREATE TABLE ALTER_VERSION (ID int, INFO text); INSERT INTO ALTER_VERSION VALUES (41, null), (44, null)");
+                Assert.False(Main.ConvertIfOld(newBase, oldBase));
                 Assert.Empty(Names(@new, DbNameConsts.LocalEstimates));
 
-                version = 42;
-                Assert.True(Main.ConvertIfOld(Connection(@new), Connection(old)));
+                old.Execute("UPDATE ALTER_VERSION SET ID = 42 WHERE ID = 44");
+                Assert.True(Main.ConvertIfOld(newBase, oldBase));
                 Assert.Equal(new[] { "Смета 1", "Смета 2", "Смета 3" }, Names(@new, DbNameConsts.LocalEstimates));
                 Assert.Equal(new[] { "Сводная" }, Names(@new, DbNameConsts.CompositeEstimate));
             }

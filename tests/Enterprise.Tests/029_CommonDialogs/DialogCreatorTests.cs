@@ -1,6 +1,7 @@
 // Tests for 029_CommonDialogs under WinForms: the factories hand back their dialogs unshown, in the
 // mode asked for, the estimate controls keep the read-only flag, and the information-base grid and
-// tree come set up; the find dialog searches a table on PostgreSQL, a reference-book window writes its row.
+// tree come set up; a reference-book window writes its row (the find dialog's search: 016's
+// CaltabexConnectionManagerTests).
 using System;
 using System.Windows.Forms;
 using ArosSVOD_Dialog;
@@ -65,59 +66,13 @@ namespace Enterprise.Tests
 
 namespace Enterprise.Tests
 {
-    using System.Collections.Generic;
     using System.Data;
     using System.Linq;
-    using CommonDialogsInterfaces.Find;
-    using EvtaVo.Data;
-    using FenroTro.DaData;
-    using FenroTro.DaData.Engine.Enums;
-    using ZalviRix;
     using ZalviRix.CaltabexModal.Enums;
     using Xunit;
 
-    public class FindAndHandBookTests
+    public class HandBookTests
     {
-        [Fact]
-        public void FindDialogFindsUnderTheRootAndGoesToTheHit()
-        {
-            Guid root = Guid.NewGuid(), brick = Guid.NewGuid();
-            using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, Fakes.Pg + ";Search Path=t029_find"))
-            {
-                cover.Execute("DROP SCHEMA IF EXISTS t029_find CASCADE; CREATE SCHEMA t029_find; CREATE TABLE t029_find.C_PATH (ID uuid, ID_PARENT uuid, XDELETED boolean, CODE text, NAME text)");
-                foreach (var row in new[] { (root, (Guid?)null, false, "Материалы"), (brick, root, false, "Кирпич красный"), (Guid.NewGuid(), brick, false, "Кирпичная кладка"),
-                    (Guid.NewGuid(), root, true, "Кирпич белый"), (Guid.NewGuid(), null, false, "Кирпич серый") })
-                    cover.NonQuerySelect("INSERT INTO C_PATH VALUES (@id, @parent, @deleted, '01', @name)", new Dictionary<string, object>
-                        { { "id", row.Item1 }, { "parent", row.Item2 }, { "deleted", row.Item3 }, { "name", row.Item4 } }, r => 0);
-                var connection = Fakes.Make<IRbIndCaltabexConnectionFull>((m, a) => m == "get_Cover" ? cover : null);
-                ArosManagerInstaller.Install(Fakes.Make<ICaltabexConnectionManager>((m, a) => m == "get_RbIndConnectionCaltabex" ? connection : null), true);
-                try
-                {
-                    var dialog = (Form)new DialogCreatorFind().CreateFindDialog("Поиск", xArosFind.Types.Tables.C_PATH, null, Guid.Empty, root);
-                    Guid went = Guid.Empty;
-                    ((IFindDialog)dialog).GoEvent += (s, e) => went = e.Id;
-                    dialog.Show();
-                    Click(dialog, "find");
-                    Assert.Equal("Введите текст для поиска", ((IFindDialog)dialog).LabelText);
-
-                    dialog.Controls["specimen"].Text = "кирпич";
-                    Click(dialog, "find");
-                    Assert.Equal("Найдено: 2", ((IFindDialog)dialog).LabelText);
-                    dialog.Controls["specimen"].Text = "красный";
-                    Click(dialog, "findInFind");
-                    var hits = ((IFindDialog)dialog).GetDataTable;
-                    Assert.Equal(brick, Assert.Single(hits.Rows.Cast<DataRow>())["ID"]);
-                    Click(dialog, "go");
-                    Assert.Equal(brick, went);
-                    dialog.Close();
-                }
-                finally
-                {
-                    ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
-                }
-            }
-        }
-
         [Fact]
         public void HandBookWindowWritesTheRowAndRefusesAWrongNumber()
         {
