@@ -39,14 +39,7 @@ namespace Enterprise.Tests
             ArosSettingsList.Init(_name + ".xml");
             ArosSettingsList.AllSettings.BackupListOptions.BackupPath.Value = _folder;
             ArosSettingsList.AllSettings.BackupListOptions.CountOfStoredBackups.Value = 1; // the last 10
-            ConfiguratorSettingsList.Init(_name + ".xml", null);
-            var c = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
-            c.IsPortable.Value = false;
-            c.ServerIpAdress.Value = server.Host;
-            c.ServerPort.Value = server.Port;
-            c.ServerUserName.Value = server.Username;
-            c.ServerPassword.Value = server.Password;
-            c.ServerDataBaseName.Value = _db.Database;
+            CaltabexConnectionManagerTests.UseDatabase(_name + ".xml", _db);
         }
 
         public void Dispose()

@@ -29,15 +29,21 @@ namespace Enterprise.Tests
             string server = _db.ToString();
             _db.Database += "_cm";
             Run(server, "DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
-            ConfiguratorSettingsList.Init(_settings, null);
+            UseDatabase(_settings, _db);
+            ArosManagerInstaller.Install(_manager, true);
+        }
+
+        /// <summary>The program's connection settings (a new settings file) point at the database.</summary>
+        internal static void UseDatabase(string settingsFile, NpgsqlConnectionStringBuilder db)
+        {
+            ConfiguratorSettingsList.Init(settingsFile, null);
             var c = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
             c.IsPortable.Value = false;
-            c.ServerIpAdress.Value = _db.Host;
-            c.ServerPort.Value = _db.Port;
-            c.ServerUserName.Value = _db.Username;
-            c.ServerPassword.Value = _db.Password;
-            c.ServerDataBaseName.Value = _db.Database;
-            ArosManagerInstaller.Install(_manager, true);
+            c.ServerIpAdress.Value = db.Host;
+            c.ServerPort.Value = db.Port;
+            c.ServerUserName.Value = db.Username;
+            c.ServerPassword.Value = db.Password;
+            c.ServerDataBaseName.Value = db.Database;
         }
 
         public void Dispose()
