@@ -52,6 +52,7 @@ namespace ArosLeader
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
             Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
+            ArosManagerInstaller.Install(new CaltabexConnectionManager());
             ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
