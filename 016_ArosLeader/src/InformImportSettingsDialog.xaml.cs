@@ -1,8 +1,10 @@
 /*
- * Code-behind for a MahApps Metro window holding import settings; the constructor only loads its
- * XAML.
+ * Code-behind for a MahApps Metro window holding import settings: the documents to copy into the
+ * reference information and whether they go to the user's folder or the shared one.
  */
+using System.Windows;
 using MahApps.Metro.Controls;
+using Microsoft.Win32;
 
 namespace ArosLeader
 {
@@ -14,6 +16,28 @@ namespace ArosLeader
         public InformImportSettingsDialog()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The documents picked, none until the user picks.
+        /// </summary>
+        public string[] FileNames { get; private set; } = new string[0];
+
+        public bool InUsersFolder => UsersFolderBox.IsChecked == true;
+
+        private void BrowseOnClick(object sender, RoutedEventArgs e)
+        {
+            var dialog = new OpenFileDialog { Filter = "Все файлы (*.*)|*.*", Multiselect = true };
+            if (dialog.ShowDialog(this) != true)
+                return;
+            FileNames = dialog.FileNames;
+            FilesBox.Text = string.Join("; ", FileNames);
+        }
+
+        private void OkOnClick(object sender, RoutedEventArgs e)
+        {
+            if (FileNames.Length > 0)
+                DialogResult = true;
         }
     }
 }

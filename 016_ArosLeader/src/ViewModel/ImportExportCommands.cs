@@ -3,11 +3,15 @@
  * indexes, codificators, NrAndSp, Inform, formulas and technical-part charges. Each command is an
  * ICommand property with a private setter, and most have a private CanExecute and Execute pair.
  * The constructor keeps the root and makes every command. Every CanExecute method returns true;
- * the common references' import and export open the reference-book XML dialog (058), every other
- * Execute method has an empty body.
+ * the common references' import and export open the reference-book XML dialog (058); the other
+ * imports run their parts (028's codificator, 056's NR and SP, the formula reference, the Inform
+ * folder), and an import whose file format is unknown shows that it failed.
  */
+using System;
 using System.Windows;
 using System.Windows.Input;
+using Logger;
+using ZalviRix;
 using CaltabexCommonWpf.BaseViewModel;
 using CaltabexCommonWpf.Commands;
 using BrisaZo;
@@ -21,9 +25,6 @@ namespace ArosLeader.ViewModel
         private IVmDockRootWindow _root;
         #endregion
         #region constructors
-        /// <summary>
-        /// Keeps nothing from root, so _root and all command properties remain at their defaults.
-        /// </summary>
         public ImportExportCommands(IVmDockRootWindow root)
         {
             Root = root;
@@ -39,10 +40,6 @@ namespace ArosLeader.ViewModel
         #endregion
         #region properties
 
-        /// <summary>
-        /// The getter returns default instead of _root, so reads give null even after an
-        /// assignment.
-        /// </summary>
         private IVmDockRootWindow Root
         {
             get
@@ -70,6 +67,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportFormulaReferenceCommand()
         {
+            Import("справочник формул", () => (Root.DockWindowCreator.CreateFormulaReference() as VmFormulaReference)?.ImportLight());
         }
 
         #endregion
@@ -81,6 +79,9 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteImportNrAndSpCommand()
         {
+            var dialog = new NrAndSpImportDialog();
+            if (dialog.ShowDialog() == true)
+                Import("накладные расходы и сметную прибыль", () => Array.ForEach(dialog.FileNames, ArosLi.Import.Charges.Import));
         }
 
         #endregion
@@ -89,6 +90,21 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportInformCommand()
         {
+            var dialog = new InformImportSettingsDialog();
+            if (dialog.ShowDialog() == true)
+                Import("справочную информацию", () => ImportInform(dialog.FileNames, dialog.InUsersFolder));
+        }
+
+        /// <summary>
+        /// Copies each file into the shared or the user's folder of reference information.
+        /// </summary>
+        internal static void ImportInform(string[] fileNames, bool inUsersFolder)
+        {
+            var operations = ArosManager.Default.InformOperations;
+            if (operations == null)
+                throw new InvalidOperationException("Операции со справочной информацией не установлены.");
+            foreach (var fileName in fileNames)
+                operations.CopyFileToInformFolder(fileName, inUsersFolder);
         }
 
         #endregion
@@ -102,6 +118,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportIndexesCommand()
         {
+            Import("индексы", () => throw new NotSupportedException("Формат файлов индексов (" + SExport_LiIndexIO.AnjExtension + ", " + SExport_LiIndexIO.AmjExtension + ") неизвестен."));
         }
 
         #endregion
@@ -115,6 +132,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportCodificatorCommand()
         {
+            Import("кодификатор", () => new Codificator13.ViewModel.Commands.ImportCodificatorCommand().Execute(null));
         }
         #endregion
         #endregion
@@ -177,9 +195,25 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportTehPartCharges()
         {
+            Import("начисления технической части", () => throw new NotSupportedException("Формат файла начислений технической части неизвестен."));
         }
 
         #endregion
+
+        /// <summary>
+        /// Runs one import; a failure is logged and shown through the program's message dialog.
+        /// </summary>
+        private static void Import(string what, Action import)
+        {
+            try
+            {
+                import();
+            }
+            catch (Exception ex)
+            {
+                ex.ShowErrorMessage("Не удалось импортировать " + what + ".");
+            }
+        }
 
         #region ImportCommonReferencesCommand
         private bool CanExecuteImportCommonReferencesCommand()

@@ -256,8 +256,12 @@ namespace ArosLeader.ViewModel
 
         #endregion
 
+        /// <summary>
+        /// The formula reference's exchange file has no known format, so the import refuses.
+        /// </summary>
         public void ImportLight()
         {
+            throw new NotSupportedException("Формат файла обмена справочника формул неизвестен.");
         }
 
         /// <summary>
