@@ -81,7 +81,15 @@ namespace ArosLeader.ViewModel
         {
             var dialog = new NrAndSpImportDialog();
             if (dialog.ShowDialog() == true)
-                Import("накладные расходы и сметную прибыль", () => Array.ForEach(dialog.FileNames, ArosLi.Import.Charges.Import));
+                ImportNrAndSp(dialog.FileNames);
+        }
+
+        /// <summary>
+        /// Reads each picked file through 056's import of overhead and profit.
+        /// </summary>
+        internal static void ImportNrAndSp(string[] fileNames)
+        {
+            Import("накладные расходы и сметную прибыль", () => Array.ForEach(fileNames, ArosLi.Import.Charges.Import));
         }
 
         #endregion

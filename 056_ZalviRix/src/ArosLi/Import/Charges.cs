@@ -11,8 +11,10 @@ namespace ArosLi.Import
         /// <param name="file">
         /// Имя файла для импорта.
         /// </param>
+        /// <remarks>The .ANK format is in no file of the repository: the file is refused.</remarks>
         public static void Import(string file)
         {
+            throw new System.NotSupportedException("Формат файла НР и СП (" + ZalviRix.SExport_LiEndingIO.AnkExtension + ") неизвестен: " + file);
         }
     }
 }
