@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using MahApps.Metro.Controls;
-using Microsoft.Win32;
 
 namespace ArosLeader
 {
@@ -27,11 +26,7 @@ namespace ArosLeader
 
         private void BrowseOnClick(object sender, RoutedEventArgs e)
         {
-            var dialog = new OpenFileDialog { Filter = "Все файлы (*.*)|*.*", Multiselect = true };
-            if (dialog.ShowDialog(this) != true)
-                return;
-            FileNames = dialog.FileNames;
-            FilesBox.Text = string.Join("; ", FileNames);
+            FileNames = NrAndSpImportDialog.Browse(this, FilesBox, FileNames, "Все файлы (*.*)|*.*", "Выбор документов справочной информации");
         }
 
         private void OkOnClick(object sender, RoutedEventArgs e)

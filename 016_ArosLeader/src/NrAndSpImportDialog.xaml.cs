@@ -3,6 +3,7 @@
  * SP) exchange files, which the import then reads.
  */
 using System.Windows;
+using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using Microsoft.Win32;
 using ZalviRix;
@@ -24,13 +25,22 @@ namespace ArosLeader
         /// </summary>
         public string[] FileNames { get; private set; } = new string[0];
 
+        /// <summary>
+        /// Lets the user pick the files of an import dialog and lists them in its box; a cancel
+        /// keeps the files picked before.
+        /// </summary>
+        internal static string[] Browse(Window owner, TextBox box, string[] fileNames, string filter, string title)
+        {
+            var dialog = new OpenFileDialog { Filter = filter, Title = title, Multiselect = true };
+            if (dialog.ShowDialog(owner) != true)
+                return fileNames;
+            box.Text = string.Join("; ", dialog.FileNames);
+            return dialog.FileNames;
+        }
+
         private void BrowseOnClick(object sender, RoutedEventArgs e)
         {
-            var dialog = new OpenFileDialog { Filter = SExport_LiEndingIO.AnkFilter, Title = SExport_LiEndingIO.AnkImportTitle, Multiselect = true };
-            if (dialog.ShowDialog(this) != true)
-                return;
-            FileNames = dialog.FileNames;
-            FilesBox.Text = string.Join("; ", FileNames);
+            FileNames = Browse(this, FilesBox, FileNames, SExport_LiEndingIO.AnkFilter, SExport_LiEndingIO.AnkImportTitle);
         }
 
         private void OkOnClick(object sender, RoutedEventArgs e)
