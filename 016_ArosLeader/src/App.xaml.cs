@@ -53,6 +53,7 @@ namespace ArosLeader
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
             Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosManagerInstaller.Install(new CaltabexConnectionManager());
+            ArosManagerInstaller.Install(new InformOperations());
             ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();

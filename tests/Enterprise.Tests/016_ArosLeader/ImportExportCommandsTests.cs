@@ -1,5 +1,7 @@
 // 016: the reference import commands reach their parts; an import whose file format is unknown
-// shows that it failed, and the Inform import copies its documents into the chosen folder.
+// shows that it failed, and the Inform import copies its documents into the chosen folder (the
+// program's InformOperations reads its folder from the configurator's FolderPathOption, which
+// Mono can't run: its getter names WPF's MessageBox).
 using System.Collections.Generic;
 using ArosCommon;
 using ArosLeader.ViewModel;
