@@ -1,7 +1,10 @@
 /*
- * Code-behind for the local estimate list panel; the constructor only loads its XAML.
+ * Code-behind for the local estimate list panel: it hosts the list's tree browser (a WinForms
+ * control) in its WindowsFormsHost.
  */
+using System.Windows;
 using System.Windows.Controls;
+using ArosLeader.ViewModel;
 
 namespace ArosLeader
 {
@@ -13,6 +16,12 @@ namespace ArosLeader
 		public LocalEstimateListControl()
 		{
 			InitializeComponent();
+		}
+
+		private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+		{
+			var list = e.NewValue as LocalEstimateListWindow;
+			Host.Child = list == null ? null : list.Tree;
 		}
 	}
 }

@@ -122,7 +122,7 @@ namespace EstimateSaver
                 lock (this._saveThreadLocker)
                 {
                     TimerStoped = true;
-                    this._saveTimer.Dispose();
+                    this._saveTimer?.Dispose();
                 }
             }
         }

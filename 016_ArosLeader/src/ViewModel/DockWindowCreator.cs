@@ -3,8 +3,8 @@
  * opens the program's screens in that root. Each OpenNew factory makes a new view model over the
  * root and hands it to the root's dock host; each Create factory selects the one already open,
  * else opens a new one, and moves references to the requested record. The price, codificator and
- * ending references and the local estimate list have no view model in the program, so those
- * factories still return null. The three SelectedAndUserCanOpen properties are fixed at true.
+ * ending references have no view model in the program, so those factories still return null. The
+ * three SelectedAndUserCanOpen properties are fixed at true.
  * Unlike DockWindowCreatorBase, this class is not generic and keeps the root as the interface type.
  * The screens outside the IVmDockWindowCreator contract (lists, screens and the other references)
  * are opened here too.
@@ -126,7 +126,7 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateLocalEstimateList(bool openAsReference)
         {
-            return null;
+            return Find(() => (LocalEstimateListWindow)OpenNewLocalEstimateList(openAsReference));
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewLocalEstimateList(bool openAsReference)
         {
-            return null;
+            return Open(new LocalEstimateListWindow(Root, openAsReference));
         }
 
         #region The screens outside IVmDockWindowCreator

@@ -1,7 +1,8 @@
 /*
  * Provides one shared ILastOpenedEstimatesInfo instance, created by the static constructor before
  * first use. The protected constructor lets only subclasses create others. The Guids of the last
- * opened estimates, newest first, are read from the user's registry and written back there.
+ * opened estimates, newest first, are read from the user's registry and written back there; their
+ * names are read from the program's database (an estimate no longer there shows its Guid).
  */
 using System;
 using System.Collections.Generic;
@@ -72,7 +73,8 @@ namespace ArosLeader.ViewModel
 
 		public IEnumerable<RecentLocalEstimateItem> GetItems()
 		{
-			return UsedSmetaGuid.Select(guid => new RecentLocalEstimateItem { Id = guid, Name = guid.ToString() });
+			var names = LocalEstimateReader.Names(UsedSmetaGuid);
+			return UsedSmetaGuid.Select(guid => new RecentLocalEstimateItem { Id = guid, Name = names.TryGetValue(guid, out var name) ? name : guid.ToString() });
 		}
 	}
 }

@@ -4,9 +4,9 @@
  * common coefficients, takedowns, formulas, sections, technical-part coefficients and estimate
  * lists. The windows open in the estimate's own dock host: OpenNew makes a new view model over the
  * estimate and hands it to it, Create selects the one already open there, else opens a new one,
- * and moves references to the requested record. The price, codificator and ending references and
- * the local estimate list have no view model in the program, so those factories return default
- * (null). The constructor keeps the estimate as the root. The three SelectedAndUserCanOpen flags
+ * and moves references to the requested record; the local estimate list is the main window's, whose
+ * creator opens it. The price, codificator and ending references have no view model in the
+ * program, so those factories return default (null). The constructor keeps the estimate as the root. The three SelectedAndUserCanOpen flags
  * always report true.
  */
 using System;
@@ -137,12 +137,9 @@ namespace ArosLeader.ViewModel
             return Find(() => OpenNewCoefficientFromTechnicalPartReference());
         }
 
-        /// <summary>
-        /// Returns null for both values of openAsReference: there is no estimate list view model.
-        /// </summary>
         public IVmDockWindow CreateLocalEstimateList(bool openAsReference)
         {
-            return default;
+            return Root.Parent.DockWindowCreator.CreateLocalEstimateList(openAsReference);
         }
 
         /// <summary>
@@ -210,7 +207,7 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow OpenNewLocalEstimateList(bool openAsReference)
         {
-            return default;
+            return Root.Parent.DockWindowCreator.OpenNewLocalEstimateList(openAsReference);
         }
         #endregion
         #region public properties

@@ -14,6 +14,7 @@ using ArosCommon;
 using ArosCommon.Commands;
 using ArosCore.Interfaces.Records;
 using BelsaTia.ViewModel;
+using CaltabexDatabase.Postgresql;
 using ElneRa;
 using ElneRa.Interfaces;
 using Xceed.Wpf.AvalonDock;
@@ -178,29 +179,22 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Selects the estimate's screen when it is open. The local estimate screen itself is not
-        /// in the repository, so an estimate that is not open cannot be opened.
+        /// Selects the estimate's screen when it is open, else opens it from the program's database
+        /// in a new screen (VmLocalEstimate.Open).
         /// </summary>
         public void OpenEstimate(Guid id, Guid? folderId, bool isReadOnly, bool isTurbo, Guid? idAct, IWaitDialog dialog)
         {
-            var estimate = FindByEstimateId(id);
-            if (estimate == null)
-                throw new NotSupportedException("Окно локальной сметы в программу не входит: смета " + id + " не открыта.");
-            estimate.IsSelected = true;
-            LastOpenedEstimates.UsedSmetaAdd(id);
+            VmLocalEstimate.Open(this, id, isReadOnly, work => new VmLayer(this, work));
         }
 
         public IVmLocalEstimate FindByEstimateId(Guid id)
         {
-            return GetDocuments<IVmLocalEstimate>(estimate => estimate.Layer != null && estimate.Layer.Estimate != null && estimate.Layer.Estimate.Id == id).FirstOrDefault();
+            return GetDocuments<VmLocalEstimate>(estimate => estimate.Work.Estimate.Id == id).FirstOrDefault();
         }
 
-        /// <summary>
-        /// The estimate layer's view model is not in the repository.
-        /// </summary>
         public IVM_Layer CreateLayer(IEstimateLocal estimate)
         {
-            throw new NotSupportedException("Слой локальной сметы в программу не входит.");
+            return new VmLayer(this, new LocalEstimateLayer(estimate, PostgresqlDatabase.ProductionDb));
         }
 
         #endregion

@@ -10,6 +10,8 @@ namespace ArosCore.Classes
 {
     public class EstimateLocal : EstimateRecord, IEstimateLocal
     {
+        public string Name { get; set; }
+
         public CalcMethod Method { get; set; }
 
         public IList<IEstimateSection> Sections { get; } = new List<IEstimateSection>();

@@ -1,0 +1,70 @@
+/*
+ * The commands of the local estimate layer: a change of the estimate model given as its two actions
+ * (do and undo), and the wrapped command (051) that joins it to the database command of the same
+ * change. The postprocessing action (the layer's redraw) runs after each do and undo.
+ */
+using System;
+using Npgsql;
+using UndoRedoCore;
+using UndoRedoWrapper;
+
+namespace BelsaTia.ViewModel
+{
+    public class LayerModelCommand : IUndoRedoCommand
+    {
+        private readonly Action _redo;
+        private readonly Action _undo;
+        private Action _postprocessingAction;
+
+        public LayerModelCommand(Action redo, Action undo)
+        {
+            _redo = redo;
+            _undo = undo;
+        }
+
+        public void Redo()
+        {
+            _redo();
+            _postprocessingAction?.Invoke();
+        }
+
+        public void Undo()
+        {
+            _undo();
+            _postprocessingAction?.Invoke();
+        }
+
+        public UndoRedoCommandType CommandType()
+        {
+            return UndoRedoCommandType.Null;
+        }
+
+        public void RemoveAllActCommands()
+        {
+        }
+
+        public void SetPostprocessingAction(Action postprocessingAction)
+        {
+            _postprocessingAction = postprocessingAction;
+        }
+    }
+
+    public class LayerWrapperCommand : UndoRedoWrapperCommand<NpgsqlTransaction>
+    {
+        private readonly IUndoRedoCommand _modelCommand;
+        private readonly IUndoRedoDatabaseCommand<NpgsqlTransaction> _databaseCommand;
+
+        public LayerWrapperCommand(string commandName, IUndoRedoCommand modelCommand, IUndoRedoDatabaseCommand<NpgsqlTransaction> databaseCommand, Action postprocessingAction)
+            : base(postprocessingAction, commandName)
+        {
+            _modelCommand = modelCommand;
+            _databaseCommand = databaseCommand;
+        }
+
+        protected override void Init(out IUndoRedoCommand modelCommand, out IUndoRedoDatabaseCommand<NpgsqlTransaction> databaseCommand)
+        {
+            modelCommand = _modelCommand;
+            databaseCommand = _databaseCommand;
+        }
+    }
+}

@@ -1,0 +1,227 @@
+/*
+ * What the local estimate layer does beneath its view models (they hold one and show its rows): the
+ * rows of the estimate (sections, each with its lines), marking them through 019's MarkedCollection,
+ * deleting rows, undoing and redoing, a quantity typed into a line, and saving. Every change is a
+ * wrapped command of 051 (the model side here, the database side 050's bulk commands) on the
+ * estimate's wrapper list over 050's command list, whose one transaction saving commits.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ArosCore.Interfaces.Records;
+using ArosCore.Interfaces.Records.Resources;
+using BriveTix;
+using CaltabexDatabase.Postgresql;
+using ElneRa;
+using ElneRa.Interfaces;
+using IxleDor;
+using Npgsql;
+using UndoRedoCore;
+using UndoRedoDatabase;
+using UndoRedoDatabase.RemoveCommands;
+using UndoRedoDatabase.UpdateCommands;
+using UndoRedoWrapper;
+
+namespace BelsaTia.ViewModel
+{
+    /// <summary>
+    /// A row of the layer: a section or a line of one. Handle is what the marks hold for the row
+    /// (its view model where there is one).
+    /// </summary>
+    public class LayerRow : IMarkType
+    {
+        public LayerRow(IEstimateRecord model, LayerRow section, int markType)
+        {
+            Model = model;
+            Section = section;
+            MarkType = markType;
+            Handle = this;
+        }
+
+        public IEstimateRecord Model { get; private set; }
+
+        public LayerRow Section { get; private set; }
+
+        public List<LayerRow> Lines { get; } = new List<LayerRow>();
+
+        public int MarkType { get; private set; }
+
+        public IMarkType Handle { get; set; }
+    }
+
+    public class LocalEstimateLayer : IMarkableLayer
+    {
+        private readonly string _connectionString;
+
+        public LocalEstimateLayer(IEstimateLocal estimate, string connectionString)
+        {
+            Estimate = estimate;
+            _connectionString = connectionString;
+            foreach (var section in estimate.Sections)
+            {
+                var row = new LayerRow(section, null, MarkTypes.MinSectionMarkType);
+                foreach (var record in section.Records)
+                    row.Lines.Add(new LayerRow(record, row, LineMarkType(record)));
+                Sections.Add(row);
+            }
+            Marked = new MarkedCollection(this);
+            UndoRedo = new UndoRedoWrapperCommandList(new UndoRedoDatabaseCommandList(connectionString));
+        }
+
+        public IEstimateLocal Estimate { get; private set; }
+
+        public List<LayerRow> Sections { get; private set; } = new List<LayerRow>();
+
+        public MarkedCollection Marked { get; private set; }
+
+        public UndoRedoWrapperCommandList UndoRedo { get; private set; }
+
+        public bool IsReadOnly { get; set; }
+
+        /// <summary>
+        /// Changes not saved: a command that undo would revert.
+        /// </summary>
+        public bool IsChanged
+        {
+            get { return UndoRedo.CanUndo(); }
+        }
+
+        /// <summary>
+        /// Raised after the rows change (a command, its undo or redo) and after saving.
+        /// </summary>
+        public event EventHandler Changed;
+
+        private static int LineMarkType(IEstimateRecord record)
+        {
+            var resource = record as IEstimateResource;
+            if (resource == null)
+                return record is IEstimatePrice ? MarkTypes.PriceMarkType : MarkTypes.TextMarkType;
+            return resource.ResourceType == ResourceType.Machinery ? MarkTypes.FreestandingMachineMarkType : MarkTypes.FreestandingMaterialMarkType;
+        }
+
+        /// <summary>
+        /// Every row in order: each section, then its lines.
+        /// </summary>
+        public IEnumerable<LayerRow> Rows
+        {
+            get { return Sections.SelectMany(section => new[] { section }.Concat(section.Lines)); }
+        }
+
+        public LayerRow RowOf(IMarkType item)
+        {
+            return Rows.FirstOrDefault(row => row.Handle == item);
+        }
+
+        public IEnumerable<IMarkType> AllRecordsWithType(IMarkType type)
+        {
+            return Rows.Where(row => row.MarkType == type.MarkType).Select(row => row.Handle);
+        }
+
+        public IEnumerable<IMarkType> GetRangeWithType(IMarkType from, IMarkType to, IMarkType type)
+        {
+            var rows = Rows.ToList();
+            int a = rows.FindIndex(row => row.Handle == from), b = rows.FindIndex(row => row.Handle == to);
+            if (a < 0 || b < 0)
+                return Enumerable.Empty<IMarkType>();
+            return rows.Skip(Math.Min(a, b)).Take(Math.Abs(a - b) + 1).Where(row => row.MarkType == type.MarkType).Select(row => row.Handle);
+        }
+
+        /// <summary>
+        /// Deletes the rows of the items (a section with its lines) from the estimate and from
+        /// its tables, as one command.
+        /// </summary>
+        public void Delete(IEnumerable<IMarkType> items)
+        {
+            var rows = items.Select(RowOf).Where(row => row != null).ToList();
+            var deleted = new HashSet<LayerRow>(rows.Concat(rows.SelectMany(row => row.Lines)));
+            if (IsReadOnly || deleted.Count == 0)
+                return;
+            var before = Sections.ToDictionary(section => section, section => section.Lines.ToList());
+            var after = Sections.Where(section => !deleted.Contains(section))
+                .ToDictionary(section => section, section => section.Lines.Where(line => !deleted.Contains(line)).ToList());
+            var model = new LayerModelCommand(() =>
+            {
+                Marked.UnMark(deleted.Select(row => row.Handle).ToList());
+                SetRows(after);
+            }, () => SetRows(before));
+            Run("Удаление", model, new RemoveRecordBulkDatabaseCommandList(deleted.Select(row => row.Model).OrderBy(record => record is IEstimateSection)));
+        }
+
+        /// <summary>
+        /// A quantity typed into a resource line: 006 sets it from the text and passes it on to the
+        /// line's main resources; the line's row takes the new value.
+        /// </summary>
+        public void SetQuantity(IMarkType item, string quantity)
+        {
+            var row = RowOf(item);
+            var resource = row == null ? null : row.Model as IEstimateResource;
+            if (IsReadOnly || resource == null)
+                return;
+            var old = resource.Quantity;
+            var model = new LayerModelCommand(() => resource.ApplayFreestandingQuantity(quantity), () => resource.ApplayFreestandingQuantity(old));
+            Run("Количество", model, new UpdateRecordBulkDatabaseCommandList(new IEstimateRecord[] { resource }));
+        }
+
+        private void Run(string name, IUndoRedoCommand model, IUndoRedoDatabaseCommand<NpgsqlTransaction> database)
+        {
+            UndoRedo.Add(new LayerWrapperCommand(name, model, database, OnChanged), true);
+        }
+
+        /// <summary>
+        /// Puts the sections and their lines in the layer and in the estimate model.
+        /// </summary>
+        private void SetRows(Dictionary<LayerRow, List<LayerRow>> sections)
+        {
+            Estimate.Sections.Clear();
+            foreach (var pair in sections)
+            {
+                pair.Key.Lines.Clear();
+                pair.Key.Lines.AddRange(pair.Value);
+                var section = (IEstimateSection)pair.Key.Model;
+                section.Records.Clear();
+                foreach (var line in pair.Value)
+                    section.Records.Add(line.Model);
+                Estimate.Sections.Add(section);
+            }
+            Sections = sections.Keys.ToList();
+        }
+
+        public bool Undo()
+        {
+            return UndoRedo.Undo() && UndoRedo.SynchronizeDatabaseCommandList();
+        }
+
+        public bool Redo()
+        {
+            return UndoRedo.Redo() && UndoRedo.SynchronizeDatabaseCommandList();
+        }
+
+        /// <summary>
+        /// Commits the estimate's transaction; later changes go to a new one, with a new undo list.
+        /// </summary>
+        public void Save()
+        {
+            UndoRedo.SynchronizeDatabaseCommandList();
+            var connection = UndoRedo.DatabaseCommandList.GetConnection();
+            UndoRedo.DatabaseCommandList.GetTransaction().Commit();
+            connection.Close();
+            UndoRedo = new UndoRedoWrapperCommandList(new UndoRedoDatabaseCommandList(_connectionString));
+            OnChanged();
+        }
+
+        /// <summary>
+        /// What is not saved is rolled back.
+        /// </summary>
+        public void Close()
+        {
+            UndoRedo.DatabaseCommandList.Close();
+        }
+
+        private void OnChanged()
+        {
+            var changed = Changed;
+            if (changed != null)
+                changed(this, EventArgs.Empty);
+        }
+    }
+}
