@@ -205,7 +205,7 @@ namespace BelsaTia.ViewModel
 
         public override string DisplayName
         {
-            get { return ((EstimateSection)Model).Name; }
+            get { return Model is EstimateSection section ? section.Name : null; }
         }
 
         public bool IsExpanded { get; set; } = true;
