@@ -210,7 +210,7 @@ namespace BelsaTia.ViewModel
         }
 
         /// <summary>
-        /// What is not saved is rolled back.
+        /// Closes 050's list, which keeps what its commands did.
         /// </summary>
         public void Close()
         {

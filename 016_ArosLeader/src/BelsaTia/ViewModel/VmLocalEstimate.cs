@@ -2,8 +2,8 @@
  * The local estimate screen: a dock window holding the estimate's layer (IVM_Layer) over the layer's
  * work (LocalEstimateLayer). The references opened from it open in its root, the main window. It
  * tells the main window whether it holds changes not saved and saves them, by its command and by
- * 041's timer at the period the settings give; on close the timer stops and what is not saved is
- * rolled back.
+ * 041's timer at the period the settings give; on close the timer stops and the layer's undo list
+ * closes.
  */
 using System;
 using System.Collections.Generic;
