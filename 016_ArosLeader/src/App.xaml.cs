@@ -52,6 +52,7 @@ namespace ArosLeader
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
             Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
+            CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosManagerInstaller.Install(new CaltabexConnectionManager());
             ArosManagerInstaller.Install(new InformOperations());
             ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
