@@ -68,14 +68,14 @@ namespace Enterprise.Tests
                               $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{Id(1)}', 'Песок', '10', NULL, false), ('{Id(4)}', '{Id(1)}', 'Экскаватор', '2', NULL, false)," +
                               $" ('{Id(5)}', '{Id(1)}', 'Щебень', '4', NULL, false), ('{Id(6)}', '{Id(2)}', 'Бетон', '7', NULL, false)");
             }
-            PostgresqlDatabase.ProductionDb = Pg + ";Search Path=t016";
+            PostgresqlDatabase.ProductionDb = DaNet25f.Data.DGSqlPClientStatic.ConnectionString = Pg + ";Search Path=t016";
         }
 
         public void Dispose()
         {
             foreach (var screen in Screens)
                 screen.Close();
-            PostgresqlDatabase.ProductionDb = null;
+            PostgresqlDatabase.ProductionDb = DaNet25f.Data.DGSqlPClientStatic.ConnectionString = null;
             Aros.Settings.AutosaveEstimateFileOnFinite = false;
         }
 
