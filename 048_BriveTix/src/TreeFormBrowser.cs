@@ -138,7 +138,7 @@ namespace BriveTix
 
         private static Guid Parent(DataRow row) => row["ID_S"] as Guid? ?? Guid.Empty;
 
-        private IEnumerable<DataRow> Children(Guid parent) => _rows.Rows.Cast<DataRow>().Where(r => Parent(r) == parent);
+        internal IEnumerable<DataRow> Children(Guid parent) => _rows.Rows.Cast<DataRow>().Where(r => Parent(r) == parent);
 
         internal DataRow Find(Guid id) => _rows.Rows.Cast<DataRow>().FirstOrDefault(r => (Guid)r["ID"] == id);
 

@@ -89,6 +89,7 @@ namespace BriveTix
             DialogCreatorFind = dialogCreatorFind;
             CreatorFolder = creatorFolder;
             Browser = new TreeFormBrowser(this, "S_PATH", true, "Локальные сметы");
+            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
         }
 
         internal TreeFormBrowser Browser { get; }
@@ -138,7 +139,6 @@ namespace BriveTix
         protected override void BuildForm()
         {
             Browser.BuildForm(OptionContainer);
-            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
             Browser.Entered += (s, e) => Execute("Enter");
             Browser.Reload();
         }
@@ -276,6 +276,19 @@ namespace BriveTix
             OptionContainer = optionContainer;
             CompositeEstimateControlCreator = compositeEstimateControlCreator;
             Browser = new TreeFormBrowser(this, "S_COMPOSITE", false, "Сводные сметы");
+            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
+        }
+
+        /// <summary>
+        /// The same browser over another tree table of estimates (the object estimates' S_OBJECT).
+        /// </summary>
+        protected TreeFormCompositeControl(ICommonTreeFormOptionContainer optionContainer,
+            CommonDialogsInterfaces.Composite.ICompositeEstimateControlCreator compositeEstimateControlCreator, string table, string rootName)
+        {
+            OptionContainer = optionContainer;
+            CompositeEstimateControlCreator = compositeEstimateControlCreator;
+            Browser = new TreeFormBrowser(this, table, false, rootName);
+            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
         }
 
         internal TreeFormBrowser Browser { get; }
@@ -306,7 +319,6 @@ namespace BriveTix
         protected override void BuildForm()
         {
             Browser.BuildForm(OptionContainer);
-            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
             Browser.Entered += (s, e) => Execute("Enter");
             Browser.Reload();
         }

@@ -846,15 +846,18 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Made by the dock window creator; InitCommands puts the commands into the function list.
-        /// The screen shows 048's tree browser of the composite estimates.
+        /// The screen shows 048's tree browser of the composite estimates, whose estimate entered
+        /// opens in a tab and whose row change refreshes the buttons.
         /// </summary>
         public CompositeEstimateListWindow(IVmDockRootWindow root)
             : base(root)
         {
             ViewModelCaption = Title = "Сводные сметные расчеты";
             InitCommands();
-            HostControl(new TreeFormCompositeControl(EvroNix.ArosSettingsList.AllSettings.CompositeListReference,
-                new CommonDialogs.DialogsCompositeEstimateControlCreator()));
+            HostControl(new TreeFormViewControl(new TreeFormCompositeControl(EvroNix.ArosSettingsList.AllSettings.CompositeListReference,
+                new CommonDialogs.DialogsCompositeEstimateControlCreator())));
+            ViewState.ViewControl.OpenEvent += OpenCompositeEstimate;
+            ViewState.ViewControl.UpdateAllButtonsEvent += ControlOnUpdateAllButtons;
         }
 
         #endregion

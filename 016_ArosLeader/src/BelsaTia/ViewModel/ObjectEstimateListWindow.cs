@@ -9,6 +9,8 @@ using System.Windows.Media;
 
 using CaltabexCommonWpf.Commands;
 using ElneRa;
+using ArosLeader.ViewModel;
+using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
 
 namespace BelsaTia.ViewModel
 {
@@ -21,13 +23,16 @@ namespace BelsaTia.ViewModel
 		public ImageSource Icon { get { return null; } }
 
 		/// <summary>
-		/// Made by the dock window creator; InitCommands makes the commands.
+		/// Made by the dock window creator; InitCommands makes the commands, each handed to 048's
+		/// tree browser of the object estimates when it allows it.
 		/// </summary>
 		public ObjectEstimateListWindow(IVmDockRootWindow root)
 			: base(root)
 		{
 			Title = "Объектные сметы";
 			InitCommands();
+			HostControl(new TreeFormViewControl(new BriveTix.TreeFormObjectControl(EvroNix.ArosSettingsList.AllSettings.ObjectListReference,
+				new CommonDialogs.ObjectEstimateControlCreator())));
 		}
 
 		private void OpenObjectEstimate(object sender, BriveTix.ControlOpenEventArgs controlOpenEventArgs)
@@ -51,6 +56,7 @@ namespace BelsaTia.ViewModel
 
 		protected override void CaltabexViewSelectCurrentCell()
 		{
+			ViewState.ViewControl.SelectCurrentCell();
 		}
 
 		private void InitCommands()
@@ -80,6 +86,8 @@ namespace BelsaTia.ViewModel
 		/// </summary>
 		private void ExecuteHideShowTreeCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteHideShowCommand())
+				ViewState.ViewControl.ExecuteHideShowCommand();
 		}
 
 		private bool CanExecuteImportCommand()
@@ -116,6 +124,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecutePrintCommand()
 		{
+			if (ViewState.ViewControl.IsAllowPrintCommand())
+				ViewState.ViewControl.ExecutePrintCommand();
 		}
 
 		private bool CanExecuteWordWrapCommand()
@@ -125,6 +135,7 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteWordWrapCommand()
 		{
+			ViewState.ViewControl.ExecuteWordWrapCommand(WordWrapCommand.CommandParameter?.ToString() == "True");
 		}
 
 		private bool CanExecuteRefreshCommand()
@@ -134,6 +145,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteRefreshCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteRefresh())
+				ViewState.ViewControl.ExecuteRefreshRows();
 		}
 
 		private bool CanExecuteRedoCommand()
@@ -143,6 +156,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteRedoCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteRedo())
+				ViewState.ViewControl.ExecuteRedo();
 		}
 
 		private bool CanExecuteUndoCommand()
@@ -152,6 +167,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteUndoCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteUndo())
+				ViewState.ViewControl.ExecuteUndo();
 		}
 
 		private bool CanExecuteFindCommand()
@@ -161,6 +178,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteFindCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteFind())
+				ViewState.ViewControl.ExecuteFind();
 		}
 
 		private bool CanExecuteDoubleCommand()
@@ -170,6 +189,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteDoubleCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteDouble())
+				ViewState.ViewControl.ExecuteDouble();
 		}
 
 		private bool CanExecuteDeleteCommand()
@@ -179,6 +200,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteDeleteCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteDelete())
+				ViewState.ViewControl.ExecuteDelete();
 		}
 
 		private bool CanExecuteEditCommand()
@@ -188,6 +211,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteEditCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteEdit())
+				ViewState.ViewControl.ExecuteEdit();
 		}
 
 		private bool CanExecuteAddItemCommand()
@@ -197,6 +222,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteAddItemCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteAddItem())
+				ViewState.ViewControl.CreateNewEstimateRow(EnumCompositeEstimateRowType.ITEM);
 		}
 
 		private bool CanExecuteAddGroupCommand()
@@ -206,6 +233,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteAddGroupCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteAddGroup())
+				ViewState.ViewControl.CreateNewEstimateRow(EnumCompositeEstimateRowType.GROUP);
 		}
 
 		private bool CanExecuteSelectCommand()
@@ -215,6 +244,8 @@ namespace BelsaTia.ViewModel
 
 		private void ExecuteSelectCommand()
 		{
+			if (ViewState.ViewControl.IsAllowExecuteSelect())
+				ViewState.ViewControl.ExecuteSelect();
 		}
 
 		#endregion
@@ -261,14 +292,17 @@ namespace BelsaTia.ViewModel
 		/// </summary>
 		protected override void ExecuteUnMarkAllCommand()
 		{
+			ViewState.ViewControl.ExecuteUnMarkAll();
 		}
 
 		protected override void ExecuteMarkAllCommand()
 		{
+			ViewState.ViewControl.ExecuteMarkAll();
 		}
 
 		protected override void ExecuteMarkOneCommand()
 		{
+			ViewState.ViewControl.ExecuteMarkRow();
 		}
 
 		#endregion

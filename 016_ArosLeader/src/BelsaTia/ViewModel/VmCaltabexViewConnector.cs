@@ -3,7 +3,7 @@
  * It gives subclasses overridable hooks for cell selection, disposal and button refresh.
  * HostControl puts a screen's control into Content (the view shows it), hooks the host's first
  * load and the control's button refresh, and makes the control the view's grid control when it is
- * one.
+ * one and this screen the view's data context.
  */
 using System.Windows;
 using System.Windows.Forms;
@@ -49,6 +49,7 @@ namespace BelsaTia.ViewModel
 			var viewControl = control as IArosViewControl;
 			if (viewControl != null)
 				ViewState.ViewControl = viewControl;
+			ViewState.ViewDataContext = this;
 		}
 
 		/// <summary>
