@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
@@ -148,7 +150,8 @@ namespace ArosBackup
 		}
 
 		/// <summary>
-		/// Копирует запись сметы в таблице дерева (в ту же папку) и саму смету под новым идентификатором.
+		/// Копирует запись сметы в таблице дерева (в ту же папку), затем разделы сметы и их строки
+		/// (таблицы записей, которые читает экран сметы) под новыми идентификаторами.
 		/// </summary>
 		private void estimate_connections_RESTORE(
 				string mainTableName,
@@ -156,8 +159,36 @@ namespace ArosBackup
 				Guid newEstimateGuid, string estimateTableName)
 		{
 			parametrs_sql(mainTableName, idCurrentEst, "id", newEstimateGuid, "id_s", Connection);
-			if (estimateTableName != mainTableName)
-				parametrs_sql(estimateTableName, idCurrentEst, "id", newEstimateGuid, null, Connection);
+			foreach (var section in records_sql("EstimateSection", idCurrentEst, newEstimateGuid, Connection))
+				records_sql("EstimateResource", section.Key, section.Value, Connection);
+		}
+
+		/// <summary>
+		/// Копирует записи tableName владельца ownerId ("VolumeTableId") из резервной копии (source) в базу
+		/// программы владельцу newOwnerId под новыми идентификаторами в прежнем порядке; возвращает пары
+		/// прежний - новый идентификатор.
+		/// </summary>
+		static Dictionary<Guid, Guid> records_sql(string tableName, Guid ownerId, Guid newOwnerId, IConnectionCover source)
+		{
+			var rows = source.SimpleSelect("SELECT * FROM \"" + tableName + "\" WHERE \"VolumeTableId\" = @owner ORDER BY \"Id\"",
+				new Dictionary<string, object> { { "owner", ownerId } }, r => { var t = new DataTable(); t.Load(r); return t; });
+			var newIds = rows.Rows.Cast<DataRow>().Select(r => Guid.NewGuid()).OrderBy(g => g.ToString()).ToList();
+			var ids = new Dictionary<Guid, Guid>();
+			var columns = rows.Columns.Cast<DataColumn>().ToList();
+			using (var connection = new NpgsqlConnection(DGSqlPClientStatic.ConnectionString))
+			{
+				connection.Open();
+				foreach (DataRow row in rows.Rows)
+				{
+					Guid id = ids[(Guid)row["Id"]] = newIds[ids.Count];
+					var p = new NpgsqlCommand("INSERT INTO \"" + tableName + "\" (" + string.Join(", ", columns.Select(c => "\"" + c.ColumnName + "\"")) +
+						") VALUES (" + string.Join(", ", columns.Select(c => "@p" + c.Ordinal)) + ")", connection);
+					foreach (var c in columns)
+						p.Parameters.AddWithValue("p" + c.Ordinal, c.ColumnName == "Id" ? id : c.ColumnName == "VolumeTableId" ? newOwnerId : row[c]);
+					p.ExecuteNonQuery();
+				}
+			}
+			return ids;
 		}
 
 		/// <summary>

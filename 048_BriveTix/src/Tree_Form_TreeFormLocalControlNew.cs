@@ -104,12 +104,6 @@ namespace BriveTix
         public Estimate_Call EstimateCall { get; set; }
 
         /// <summary>
-        /// The table of the estimates' rows, keyed by the estimate's ID, handed on with the estimate
-        /// opened (the program's own record tables are not in the repository).
-        /// </summary>
-        public string EstimateTableName { get; set; } = "S_PATH_DATA";
-
-        /// <summary>
         /// Builds the form, its info panel and sub-form, and starts with the buttons of the row
         /// that leads back up.
         /// </summary>
@@ -209,7 +203,7 @@ namespace BriveTix
                     int mode = command == "Enter" ? 0 : 1;
                     if (mode == 0 || CanViewItem)
                         Browser.Enter((estimate, isTurbo, name) => (EstimateCall ?? this).Open_Estimate(mode, estimate, isTurbo, Browser.Folder, name,
-                            new Table_Template { TableName = Browser.Table }, EstimateTableName));
+                            new Table_Template { TableName = Browser.Table }, null));
                     break;
                 case "CreateGroup":
                 case "Edit":

@@ -8,12 +8,16 @@ using System.Linq;
 using System.Windows.Forms;
 using ArosBackup;
 using ArosCommon;
+using ArosCore.Classes;
+using ArosCore.Classes.Resources;
+using BelsaTia.ViewModel;
 using DaNet25f.Data;
 using EvroNix;
 using EvroNix.Configurator;
 using FenroTro.DaData;
 using FenroTro.DaData.Engine.Enums;
 using Npgsql;
+using VellaTix.Architecture.Turbo;
 using Xunit;
 using ZalviRix.Backup;
 
@@ -53,6 +57,7 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = null;
             NpgsqlConnection.ClearAllPools();
             foreach (string db in new[] { _db.Database, _db.Database + "_view" })
                 Sql(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString(), "DROP DATABASE IF EXISTS " + db);
@@ -123,20 +128,32 @@ namespace Enterprise.Tests
             Assert.Single(list.Backups);
         }
 
-        static string[] Rows(string connectionString, Guid estimate) =>
-            ((string)Sql(connectionString, $"SELECT string_agg(NAME, ',' ORDER BY NPP) FROM S_PATH_DATA WHERE ID = '{estimate}'")).Split(',');
+        /// <summary>The estimate as the local estimate screen reads it: name, then sections and their lines.</summary>
+        static string Lines(Guid estimate)
+        {
+            var e = LocalEstimateReader.Read(estimate);
+            return e.Name + ":" + string.Join("|", e.Sections.Cast<EstimateSection>().Select(s => s.Name + ":"
+                + string.Join(",", s.Records.Cast<EstimateResource>().Select(r => r.Name + " " + r.Quantity))));
+        }
 
         [Fact]
         public void OneEstimateThenAllAreRestoredWhileTheProgramIsConnected()
         {
-            Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid();
-            Sql(_db.ToString(), "CREATE TABLE S_PATH (ID uuid PRIMARY KEY, ID_S uuid, IS_GROUP boolean, NAME varchar(255), S_DATE varchar(10), COST_TOTAL float8, TYPE int, XDELETED boolean);"
-                + "CREATE TABLE S_PATH_DATA (ID uuid, NPP int, NAME text, PRIMARY KEY (ID, NPP));"
-                + $"INSERT INTO S_PATH VALUES ('{folder}', NULL, true, 'Папка', NULL, NULL, 1, false), ('{estimate}', '{folder}', false, 'Смета', NULL, 5, 3, false);"
-                + $"INSERT INTO S_PATH_DATA VALUES ('{estimate}', 1, 'Земляные работы'), ('{estimate}', 2, 'Бетон')");
+            Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid(), earth = new Guid("00000000-0000-0000-0000-000000000001"), concrete = new Guid("00000000-0000-0000-0000-000000000002");
+            using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, _db.ToString()))
+                cover.CreateStructure(MainTurbo.PrepareCreation(1));
+            Sql(_db.ToString(), "CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);"
+                + "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean);"
+                + $"INSERT INTO S_PATH (ID, ID_S, IS_GROUP, NAME, TYPE, XDELETED) VALUES ('{folder}', NULL, true, 'Папка', 1, false), ('{estimate}', '{folder}', false, 'Смета', 3, false);"
+                + $"INSERT INTO \"EstimateSection\" VALUES ('{earth}', '{estimate}', 'Земляные работы'), ('{concrete}', '{estimate}', 'Бетон');"
+                + $"INSERT INTO \"EstimateResource\" VALUES ('{Guid.NewGuid()}', '{earth}', 'Песок', '10', NULL, false), ('{Guid.NewGuid()}', '{earth}', 'Щебень', '4', NULL, false),"
+                + $" ('{Guid.NewGuid()}', '{concrete}', 'Бетон', '7', NULL, true)");
+            CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = _db.ToString();
+            const string was = "Смета:Земляные работы:Песок 10,Щебень 4|Бетон:Бетон 7";
+            Assert.Equal(was, Lines(estimate));
             var list = new VmBackupList();
             Assert.True(list.CreateBackup(null));
-            Sql(_db.ToString(), "DELETE FROM S_PATH_DATA WHERE NPP = 2; UPDATE S_PATH_DATA SET NAME = 'Изменено'");
+            Sql(_db.ToString(), $"DELETE FROM \"EstimateSection\" WHERE \"Id\" = '{concrete}'; UPDATE \"EstimateResource\" SET \"Quantity\" = '1'");
             DGSqlPClientStatic.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
 
             var view = new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = _db.Database + "_view" };
@@ -157,14 +174,14 @@ namespace Enterprise.Tests
                 vm.Restore();
             }
             Guid copy = (Guid)Sql(_db.ToString(), $"SELECT ID FROM S_PATH WHERE ID <> '{estimate}' AND ID_S = '{folder}' AND NAME = 'Смета'");
-            Assert.Equal(new[] { "Земляные работы", "Бетон" }, Rows(_db.ToString(), copy));
+            Assert.Equal(was, Lines(copy));
 
             using (var program = new NpgsqlConnection(_db.ToString()))
             {
                 program.Open();
                 Assert.True(list.Backups.Single().RestoreAll());
             }
-            Assert.Equal(new[] { "Земляные работы", "Бетон" }, Rows(_db.ToString(), estimate));
+            Assert.Equal(was, Lines(estimate));
             Assert.Equal(1L, Sql(_db.ToString(), "SELECT count(*) FROM S_PATH WHERE NOT IS_GROUP"));
         }
     }
