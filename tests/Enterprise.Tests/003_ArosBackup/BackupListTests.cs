@@ -139,15 +139,16 @@ namespace Enterprise.Tests
         [Fact]
         public void OneEstimateThenAllAreRestoredWhileTheProgramIsConnected()
         {
-            Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid(), earth = new Guid("00000000-0000-0000-0000-000000000001"), concrete = new Guid("00000000-0000-0000-0000-000000000002");
+            Guid Id(int n) => new Guid("00000000-0000-0000-0000-00000000000" + n);
+            Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid(), earth = Id(1), concrete = Id(2);
             using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, _db.ToString()))
                 cover.CreateStructure(MainTurbo.PrepareCreation(1));
             Sql(_db.ToString(), "CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);"
                 + "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean);"
                 + $"INSERT INTO S_PATH (ID, ID_S, IS_GROUP, NAME, TYPE, XDELETED) VALUES ('{folder}', NULL, true, 'Папка', 1, false), ('{estimate}', '{folder}', false, 'Смета', 3, false);"
                 + $"INSERT INTO \"EstimateSection\" VALUES ('{earth}', '{estimate}', 'Земляные работы'), ('{concrete}', '{estimate}', 'Бетон');"
-                + $"INSERT INTO \"EstimateResource\" VALUES ('{Guid.NewGuid()}', '{earth}', 'Песок', '10', NULL, false), ('{Guid.NewGuid()}', '{earth}', 'Щебень', '4', NULL, false),"
-                + $" ('{Guid.NewGuid()}', '{concrete}', 'Бетон', '7', NULL, true)");
+                + $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{earth}', 'Песок', '10', NULL, false), ('{Id(4)}', '{earth}', 'Щебень', '4', NULL, false),"
+                + $" ('{Id(5)}', '{concrete}', 'Бетон', '7', NULL, true)");
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = _db.ToString();
             const string was = "Смета:Земляные работы:Песок 10,Щебень 4|Бетон:Бетон 7";
             Assert.Equal(was, Lines(estimate));
