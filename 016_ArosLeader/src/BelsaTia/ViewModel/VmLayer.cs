@@ -2,8 +2,9 @@
  * The layer of a local estimate (IVM_Layer) over the layer's work (LocalEstimateLayer): its sections
  * with their lines and totals, the current row, the column set of the main view (011), marking
  * through 019's commands and collection, delete, undo and redo on 051's wrapper list, and a
- * quantity typed into a line. Acts, drag and drop, find, the other views of the grid and the "go
- * to" references are not in the program: those members are empty.
+ * quantity typed into a line, and "go to" the line's resource in the codificator. Acts, drag and
+ * drop, find, the other views of the grid and the price reference are not in the program: those
+ * members are empty.
  */
 using System;
 using System.Collections.Generic;
@@ -59,6 +60,10 @@ namespace BelsaTia.ViewModel
             MarkAllCommand = new MarkAllCommand(this);
             UnMarkAllCommand = new UnMarkAllCommand(this);
             MarkUnMarkCurrentCommand = new DelegateCommand(() => ((VmLayerItem)CurrentItem).MarkUnMarkCommand.Execute(null), () => CurrentItem is VmLayerItem);
+            // The current line's resource is found in the codificator, which opens at it.
+            GoToResourceInCodificatorCommand = new DelegateCommand(
+                () => CaltabexLeader.DockWindowCreator.CreateCodificatorReference(((ArosCore.Interfaces.Records.Resources.IEstimateResource)((VmLayerItem)CurrentItem).Model).ResourceId, CurrentItem),
+                () => (CurrentItem as VmLayerItem)?.Model is ArosCore.Interfaces.Records.Resources.IEstimateResource);
         }
 
         public LocalEstimateLayer Work { get; private set; }
@@ -163,7 +168,7 @@ namespace BelsaTia.ViewModel
         public ICommand MarkUnMarkCurrentCommand { get; private set; }
         ICommand IVM_Layer.MarkUnMarkCommand => MarkUnMarkCurrentCommand;
         public ICommand GoToPriceInReferneceCommand => null;
-        public ICommand GoToResourceInCodificatorCommand => null;
+        public ICommand GoToResourceInCodificatorCommand { get; private set; }
         public ICommand CopyItemsCommand => null;
         public ICommand PasteItemsCommand => null;
         public ICommand EditEstimateCommand => null;
