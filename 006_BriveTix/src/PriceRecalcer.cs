@@ -120,11 +120,10 @@ namespace BriveTix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<IEstimateIndex> GetIndexesApplied(this IEstimatePrice price)
         {
-            // The as-cast turns any applied result that is not an IEstimateIndex into null, and
-            // Where drops it. Only indexes the calculator reports as applied remain, evaluated
-            // lazily on each enumeration.
+            // The calculator hands back the applied index's calc source (null when it does not
+            // apply); its record is the index. Evaluated lazily on each enumeration.
             return price.Indexes.Select(i => i.EstimateCalcSource()).Select(i =>
-                EstimateCalculator.GetEstimateIndexAppliedCalc(i) as IEstimateIndex).Where(i => i != null);
+                EstimateCalculator.GetEstimateIndexAppliedCalc(i)?.Record as IEstimateIndex).Where(i => i != null);
         }
 
 

@@ -75,10 +75,10 @@ namespace BriveTix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IEnumerable<IEstimateIndex> GetIndexesApplied(this IEstimateResource resource)
         {
-            // Results that are not IEstimateIndex become null through the as-cast and are filtered
-            // out.
+            // The applied calc source's record is the index; an index that does not apply is
+            // filtered out.
             return resource.Indexes.Select(i => i.EstimateCalcSource()).Select(i =>
-                EstimateCalculator.GetEstimateIndexAppliedCalc(i) as IEstimateIndex).Where(i => i != null);
+                EstimateCalculator.GetEstimateIndexAppliedCalc(i)?.Record as IEstimateIndex).Where(i => i != null);
         }
 
 

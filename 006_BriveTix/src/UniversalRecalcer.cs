@@ -135,14 +135,15 @@ namespace BriveTix
 
         /// <summary>
         /// Selects, through EvaluateProperty, every Material resource among the record's children
-        /// and their descendants, and then evaluates the detail workloads.
+        /// and their descendants, recalculates each, and then evaluates the detail workloads.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RecalcAllMaterials(this IEstimateRecord record)
         {
             //Material
-            record.EvaluateProperty<IEstimateResource>(i => 
-                i.GetChildrensAndRecursive().Where(r => r.ResourceType == ResourceType.Material));
+            foreach (var material in record.EvaluateProperty<IEstimateResource>(i => 
+                i.GetChildrensAndRecursive().Where(r => r.ResourceType == ResourceType.Material)))
+                material.Recalc();
 
             record.EvaluateDetailWorkloads();
         }

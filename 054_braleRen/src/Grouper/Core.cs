@@ -71,9 +71,8 @@ namespace braleRen.Grouper
             var Salary_OverHead = new double[2] { estimate.Estimate_Group.Salary_Working.OverHeadExpenses.Value, estimate.Estimate_Group.Salary_Machinist.OverHeadExpenses.Value }; // 3 от
             var Salary_EEv = new double[2] { estimate.Estimate_Group.Salary_Working.EEV.Value, estimate.Estimate_Group.Salary_Machinist.EEV.Value }; // 2 ежв
             var Machines = estimate.Estimate_Group.Machines.MachineExpensies.Value; // 4
-            // OverHeadExpenses.Value is nullable; unlike GroupToOceByLines there is no ?? 0 here,
-            // so a null overhead throws InvalidOperationException.
-            var Machines_OverHead = estimate.Estimate_Group.Machines.OverHeadExpenses.Value.Value; // 4.1
+            // OverHeadExpenses.Value is nullable; as in GroupToOceByLines a missing one counts as 0.
+            var Machines_OverHead = estimate.Estimate_Group.Machines.OverHeadExpenses.Value ?? 0; // 4.1
             var Equipment = estimate.Estimate_Group.Equipment.Value;
             var MainMaterial = estimate.Estimate_Group.MainMaterials.Value;
             var Material = estimate.Estimate_Group.Materials.Value;

@@ -1,7 +1,7 @@
 // The part of the grouper (braleRen.Grouper) that is missing from the repository: the VAT and endings of a line or
-// section grouping. They are the calculator's arithmetic, which is not in the repository: this plain
-// stand-in keeps the lines as they are and gives no endings and no VAT.
+// section grouping, from the estimate's figures: its endings, and VAT at its rate on the lines and endings.
 using System.Collections.Generic;
+using System.Linq;
 using braleRen.EstimateCalculator;
 
 namespace braleRen.Grouper
@@ -12,8 +12,8 @@ namespace braleRen.Grouper
             out Dictionary<EstimateCalculator.EnumEstimateHeader, double> resultLines, out double endings, out double vat)
         {
             resultLines = new Dictionary<EstimateCalculator.EnumEstimateHeader, double>(lines);
-            endings = 0;
-            vat = 0;
+            endings = estimate.Sum_21.Endings.Value;
+            vat = (resultLines.Values.Sum() + endings) * estimate.Sum_21.VAT_Percent / 100;
         }
     }
 }

@@ -14,13 +14,16 @@ namespace ZalviRix
     {
           /// <summary>
           /// The task starts before the constructor returns, so func runs alongside the caller and
-          /// cannot count on Description, Progress or Status having been set.
+          /// cannot count on Description or Status having been set; Progress follows info from the
+          /// start.
           /// </summary>
           public ArosImportTask(string fileName, IProgressNotyfy info
                             , Func<string, IProgressNotyfy, Guid> func)
    {
             _fileName = fileName;
             _progressInfo = info;
+            if (info != null)
+                info.ProgressChanged += ProgressInfoOnProgressChanged;
             _importTask = Task.Factory.StartNew(() => func(fileName, info));
    }
         public string FileName
@@ -45,8 +48,8 @@ namespace ZalviRix
    }
 
         /// <summary>
-        /// Progress, Description and Status only store what is assigned; nothing in this class
-        /// updates them from the running task.
+        /// Progress and Description follow the progress info of the running import; Status is
+        /// set by the queue.
         /// </summary>
         public double Progress
         {   
@@ -66,6 +69,11 @@ namespace ZalviRix
         private readonly string _fileName;
         private readonly IProgressNotyfy _progressInfo;
         private readonly Task<Guid> _importTask;
-        private void ProgressInfoOnProgressChanged(object sender, ProgressChangedEventArgs progressChngedEventArgs)  { }
+        private void ProgressInfoOnProgressChanged(object sender, ProgressChangedEventArgs progressChngedEventArgs)
+        {
+            Progress = progressChngedEventArgs.Value;
+            Description = _progressInfo.GetMessage();
+            NotificationManager.OnPropertyChanged("");
+        }
     }
 }

@@ -268,8 +268,8 @@ namespace ZalviRix
                 EventHandler handler = null;
 
                 // Closes the window and clears the field when the selected task reports
-                // OperationFinished; it is attached only for the two task types below, so other
-                // types get no start text and no such handler.
+                // OperationFinished; it is attached only for the two task types below. A file
+                // import (ArosImportTask) gets its start text; its continuation closes the window.
                 handler = (sender, args) =>
                               {
                                   window.Hide();
@@ -288,6 +288,8 @@ namespace ZalviRix
                     (((ArosLegacyGetDepartmentPlanAction)importTask)).OperationFinished += handler;
 
                 }
+                if (importTask is ArosImportTask)
+                    window.SetStart("Старт загрузки " + importTask.FileName);
 
                 NotificationManager.OnPropertyChanged("");
                 break;

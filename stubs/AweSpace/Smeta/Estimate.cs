@@ -1,12 +1,15 @@
 // Stands in for the missing AweSpace library: one estimate of an old database. ReadFromDatabase takes its row (id, record id,
-// name, number); InsertOrAppendTo reads its line endings through the connector and keeps them with the target folder. The
-// writing of the estimate into the program's database is not in the repository.
+// name, number); InsertOrAppendTo reads its line endings through the connector and writes the estimate into the program's
+// database (PostgresqlDatabase.ProductionDb) as a row of the estimate list (S_PATH) under its folder, or renews that row when
+// the estimate was imported before. Its lines are not converted: the record converters are not in the repository.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ArosCommon.Connection.Table;
+using CaltabexDatabase.Postgresql;
 using DaNetCaltabex;
 using FenroTro.DaData;
+using Npgsql;
 
 namespace AweSpace.Smeta
 {
@@ -22,6 +25,9 @@ namespace AweSpace.Smeta
 
         public int? Folder { get; private set; }
 
+        /// <summary>The id of the estimate list's folder the estimate goes into.</summary>
+        public Guid Parent { get; set; }
+
         public List<ICaltabex2000LineEndingRecord> LineEndings { get; private set; }
 
         public void ReadFromDatabase(IReaderCover rs)
@@ -36,6 +42,19 @@ namespace AweSpace.Smeta
         {
             LineEndings = connector.GetLineEndings(Id).ToList();
             Folder = folder;
+            using (var connection = new NpgsqlConnection(PostgresqlDatabase.ProductionDb))
+            using (var command = new NpgsqlCommand("INSERT INTO S_PATH (ID, XDELETED, ID_S, IS_GROUP, NAME, FULLNAME, WHEN_UPDATE) " +
+                "VALUES (@id, false, @parent, false, @name, @fullname, @when) ON CONFLICT (ID) DO UPDATE SET XDELETED = false, " +
+                "ID_S = @parent, NAME = @name, FULLNAME = @fullname, WHEN_UPDATE = @when", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("id", Recid);
+                command.Parameters.AddWithValue("parent", Parent == Guid.Empty ? (object)DBNull.Value : Parent);
+                command.Parameters.AddWithValue("name", Name ?? "");
+                command.Parameters.AddWithValue("fullname", string.IsNullOrEmpty(Num) ? Name ?? "" : Num + " " + Name);
+                command.Parameters.AddWithValue("when", DateTime.Now);
+                command.ExecuteNonQuery();
+            }
         }
     }
 }

@@ -1,6 +1,11 @@
 // Tests of 006_BriveTix: quantity and formula text classified as number, formula or error; a
-// quantity set from a formula and passed on to the main resources; costs rounded to their accuracy.
+// quantity set from a formula and passed on to the main resources; costs rounded to their accuracy;
+// the indexes the calculator finds applied, and the recalculation of every material.
+using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using ArosCore.Classes;
 using ArosCore.Classes.Costs;
@@ -9,6 +14,10 @@ using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Resources;
 using BriveTix;
 using BriveTix.Formula;
+using ArosCore.Classes.Calc;
+using braleRen.EstimateCalculator;
+using ServerAssembly;
+using ServerAssembly.EstimateCalculator;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -26,6 +35,87 @@ namespace Enterprise.Tests
             Assert.Equal(FormulaType.Number, " ".CalcFormula().Type);
             Assert.False("5".IsCorrectFormula(new string[0]));
             Assert.True("5".IsCorrectEndingFormula(new string[0]));
+        }
+
+        [Fact]
+        public void TheArithmeticOfAFormulaIsComputedAndItsFunctionsCalled()
+        {
+            var formula = "=2*3".CalcFormula();
+            Assert.Equal((FormulaType.Formula, 6.0), (formula.Type, formula.Rezult));
+            Assert.Equal((FormulaType.Number, 0.75), ("(1+2)/4".CalcFormula().Type, "(1+2)/4".CalcFormula().Rezult));
+            Assert.Equal("3", "1,5 * 2".CalcFormula().OutputFormula);
+            Assert.Equal(FormulaType.Error, "2*".CalcFormula().Type);
+
+            var calls = new List<string>();
+            double value = ValdeNo.DataConverter.UniversalFormulaToDouble("=1+МАКС(2;3*2)", (string func, string[] vars, out bool error) =>
+            {
+                calls.Add(func + ":" + string.Join(";", vars));
+                error = false;
+                return vars.Max(v => double.Parse(v, CultureInfo.InvariantCulture));
+            }, out bool isFormula);
+            Assert.Equal((7.0, false), (value, isFormula));
+            Assert.Equal(new[] { "МАКС:2;6" }, calls);
+        }
+
+        class Index : EstimateRecord, IEstimateIndex
+        {
+            public IEstimateRecord Parent { get; set; }
+        }
+
+        /// <summary>A calculator that finds applied only the indexes it is told of and notes each recalculated record.</summary>
+        class Calculator : EstimateCalculatorCore, IRecalcer
+        {
+            public readonly List<IEstimateRecord> Applied = new List<IEstimateRecord>(), Recalculated = new List<IEstimateRecord>();
+
+            public new EstimateIndexCalcSource GetEstimateIndexAppliedCalc(EstimateIndexCalcSource index) => Applied.Contains(index.Record) ? index : null;
+
+            public new void Recalcer_RecalcResource(EstimateCalcSource resource, bool useIndexes, Enum reason) => Recalculated.Add(resource.Record);
+        }
+
+        static void WithCalculator(Calculator calculator, Action run)
+        {
+            var field = typeof(ServerAssemblyData).GetField("<EstimateCalculator>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
+            var data = GetAssembleData.GetServerAssembly();
+            var plain = field.GetValue(data);
+            field.SetValue(data, calculator);
+            try { run(); }
+            finally { field.SetValue(data, plain); }
+        }
+
+        [Fact]
+        public void TheAppliedIndexesAreThoseTheCalculatorFindsApplied()
+        {
+            var price = new EstimatePrice();
+            Index first = new Index { Parent = price }, second = new Index { Parent = price }, third = new Index { Parent = price };
+            foreach (var index in new[] { first, second, third })
+                price.Indexes.Add(index);
+            var resource = new EstimateResource();
+            resource.Indexes.Add(second);
+            var calculator = new Calculator();
+            calculator.Applied.AddRange(new[] { first, second });
+
+            WithCalculator(calculator, () =>
+            {
+                Assert.Equal(new IEstimateIndex[] { first, second }, price.GetIndexesApplied().ToArray());
+                Assert.Equal(new IEstimateIndex[] { second }, resource.GetIndexesApplied().ToArray());
+            });
+        }
+
+        [Fact]
+        public void EveryMaterialBelowARecordIsRecalculated()
+        {
+            var price = new EstimatePrice();
+            var material = new EstimateResource { ResourceType = ResourceType.Material };
+            var machine = new EstimateResource { ResourceType = ResourceType.Machinery };
+            var inner = new EstimateMainResource { ResourceType = ResourceType.Material, ParentFrom = machine };
+            machine.MainResources.Add(inner);
+            price.Resources.Add(material);
+            price.Resources.Add(machine);
+            var calculator = new Calculator();
+
+            WithCalculator(calculator, () => price.RecalcAllMaterials());
+
+            Assert.Equal(new IEstimateRecord[] { material, inner }, calculator.Recalculated);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 // Tests of 054_braleRen: an estimate's computed costs grouped by header and balanced against its
-// total, the headers without computed entries filled from the estimate's figures.
+// total, the headers without computed entries filled from the estimate's figures; the line and
+// section groupings with their endings and VAT.
 using braleRen.EstimateCalculator;
 using braleRen.Grouper;
 using Xunit;
@@ -40,6 +41,26 @@ namespace Enterprise.Tests
             Assert.Equal(79, result[EnumEstimateHeader.Equipment]);
             Assert.Equal(20, result[EnumEstimateHeader.Salary]);
             Assert.Equal(5, result[EnumEstimateHeader.Material]);
+        }
+
+        [Fact]
+        public void TheLineAndSectionGroupingsCarryTheEndingsAndTheirVat()
+        {
+            var estimate = new Estimate { Condition_1 = new Condition1 { UN_13_1_ = 300 } };
+            var machines = estimate.Estimate_Group.Machines;
+            machines.EmployeeMachine = 40;
+            machines.ContractMachines = 50;
+            machines.TransportationExpenses = 10;
+            estimate.Sum_21.Endings.Value = 20;
+            estimate.Sum_21.VAT_Percent = 20;
+
+            var lines = Core.GroupToOceByLines(estimate);
+            var sections = Core.GroupToOceBySections(estimate);
+
+            Assert.Equal(0, lines.Lines[EnumEstimateHeader.OverHead]);
+            Assert.Equal((20.0, 24.0), (lines.Endings, lines.VAT));
+            Assert.Equal((20.0, 64.0), (sections.Endings, sections.VAT));
+            Assert.Equal(79, Core.GroupToEstimateHeader(estimate)[EnumEstimateHeader.Equipment]);
         }
 
         [Fact]

@@ -136,6 +136,7 @@ namespace LanreMex.ConverterFromCaltabexW {
                 while(rs.Next()) {
                     try {
                         est.ReadFromDatabase( rs );
+                        est.Parent = this.Folder;
                         est.InsertOrAppendTo( this, this.SelectedFolder );
                         // Reached only when both reading and inserting succeed, so a failed
                         // estimate never enters LoadGuids.
@@ -185,7 +186,7 @@ namespace LanreMex.ConverterFromCaltabexW {
         /// </summary>
         private void ConvertEstimate( int id, Guid parentId, IProgressNotyfy pr ) {
 			string sql = EstimateConverter.GetScriptForChild( id );
-			using(IReaderCover rs = _cover.GetReader( sql )) {
+			using(IReaderCover rs = GetReader( sql, id )) {
 				while(rs.Next()) {
 					AweObjectConverting con = ConvertingByIdRegistrator.GetConveter( rs.AsString( EstimateTableFields.Type_field ) );
 					// Rows whose type has no registered converter are skipped.
@@ -212,7 +213,7 @@ namespace LanreMex.ConverterFromCaltabexW {
 			string table = "Tovar";
 			Memo memo;
 			Dictionary<string, object> props = new Dictionary<string, object>();
-			using(IReaderCover rs = _cover.GetReader( sql )) {
+			using(IReaderCover rs = GetReader( sql, group.Id )) {
 
 				foreach(IRecordCover record in rs) {
 					// One dictionary serves all rows; clearing it keeps one row's optional keys
@@ -315,6 +316,17 @@ namespace LanreMex.ConverterFromCaltabexW {
         #endregion
 
 		#region aux functions
+        /// <summary>
+        /// The rows of the SQL, with its @id parameter set to id.
+        /// </summary>
+        private IReaderCover GetReader( string sql, object id ) {
+            return _cover.SimpleSelect( sql, new Dictionary<string, object> { { "id", id } }, reader => {
+                var table = new System.Data.DataTable();
+                table.Load( reader );
+                return (IReaderCover)new ReaderCover( table );
+            } );
+        }
+
         /// <summary>
         /// Decides whether to go down a level. goDown is false for entries of type 70 or 6, and
         /// when IdMother is absent or empty. Otherwise IdMother is kept only if it is among

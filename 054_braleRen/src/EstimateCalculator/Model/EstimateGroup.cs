@@ -63,5 +63,11 @@ namespace braleRen.EstimateCalculator
     public class Sum21
     {
         public Figure<double> Sum_17_1_ { get; set; } = new Figure<double>();
+
+        /// <summary>The estimate's endings (charges on top of its lines).</summary>
+        public Figure<double> Endings { get; set; } = new Figure<double>();
+
+        /// <summary>The VAT rate, in percent.</summary>
+        public double VAT_Percent { get; set; }
     }
 }

@@ -119,10 +119,11 @@ namespace ArosLi.Import.V2
         /// true - успешное выполнение,
         /// false - были ошибки
         /// </returns>
+        /// <remarks>The .ANK format is in no file of the repository: the file is refused.</remarks>
         [MethodImpl(MethodImplOptions.NoInlining)]
  		internal static bool Import(Guid sk, IExport_LiEnding face, string fileName)
         {
-            return true;
+            throw new NotSupportedException("Формат файла НР и СП (" + SExport_LiEndingIO.AnkExtension + ") неизвестен: " + fileName);
         }
 
         /// <summary>
@@ -134,9 +135,11 @@ namespace ArosLi.Import.V2
         /// <param name="guardants">
         /// Список сторожей
         /// </param>
+        /// <remarks>The .ANK format is in no file of the repository: nothing is written.</remarks>
         [MethodImpl(MethodImplOptions.NoInlining)]
  		internal static void ExportOne(Stream fileStream, object[] guardants)
         {
+            throw new NotSupportedException("Формат файла НР и СП (" + SExport_LiEndingIO.AnkExtension + ") неизвестен.");
         }
 
         /// <summary>
