@@ -63,7 +63,7 @@ namespace braleRen.Grouper
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double[] ToArray(this IEnumerable<double> factorItem)
         {
-            return factorItem is double[] ? factorItem as double[] : factorItem.ToArray();
+            return factorItem is double[] ? factorItem as double[] : Enumerable.ToArray(factorItem);
         }
 
         #region double[] ToArray
