@@ -1,8 +1,11 @@
 /*
  * The list of local estimates: a dock window holding 048's tree browser of the program's folders and
  * estimates (its view hosts the control in a WindowsFormsHost). Opening an estimate in the browser
- * opens it in the root window. As a reference it is opened from an estimate's own root.
+ * opens it in the root window; old estimates are imported into the folder shown. As a reference it is opened from an estimate's own root.
  */
+using System.Windows.Forms;
+using System.Windows.Input;
+using ArosCommon.Commands;
 using BriveTix;
 using CommonDialogs;
 using ElneRa;
@@ -21,6 +24,19 @@ namespace ArosLeader.ViewModel
             Tree = new TreeFormLocalControlNew(ArosSettingsList.AllSettings?.LocalEstimateList, new DialogCreatorFind(), new DialogCreatorFolder());
             Tree.OpenDocument += OnOpenDocument;
             Tree.InitTreeForm();
+            ImportOldEstimatesCommand = new DelegateCommand(ExecuteImportOldEstimatesCommand);
+        }
+
+        /// <summary>
+        /// Old estimates (an .mdb file) are imported into the folder shown, on the program's import queue.
+        /// </summary>
+        public ICommand ImportOldEstimatesCommand { get; private set; }
+
+        private void ExecuteImportOldEstimatesCommand()
+        {
+            using (var dialog = new OpenFileDialog { Filter = "Старые сметы (*.mdb)|*.mdb" })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    LanreMex.ConverterFromCaltabexW.OldEstimateImport.Add(dialog.FileName, Tree.Browser.Folder);
         }
 
         public bool OpenAsReference { get; private set; }
