@@ -55,7 +55,16 @@ namespace ArosLeader
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosManagerInstaller.Install(new CaltabexConnectionManager());
             ArosManagerInstaller.Install(new InformOperations());
-            ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
+            try
+            {
+                ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
+            }
+            catch (Exception ex)
+            {
+                // An old base that can't be moved (no Jet provider, rows already there) is logged;
+                // the program starts without it.
+                ExceptionLogger.Write(ex);
+            }
             BackupList = new VmBackupList();
             LoggerHelpMethods.Dialoger = new TalbeTro.MessageDialog();
             LoggerHelpMethods.EnvironmentInfo = new EnvironmentInfo();

@@ -194,6 +194,11 @@ namespace Enterprise.Tests
             screen.SaveCommand.Execute(null);
             Assert.False(screen.IsChanged);
             Assert.Equal(new[] { "2.5" }, Select("SELECT \"Quantity\" FROM \"EstimateResource\" WHERE \"Name\" = 'Песок'"));
+
+            // Closed without saving: the later edit is dropped.
+            screen.Work.SetQuantity(sand, "6");
+            screen.Close();
+            Assert.Equal(new[] { "2.5" }, Select("SELECT \"Quantity\" FROM \"EstimateResource\" WHERE \"Name\" = 'Песок'"));
         }
 
         [Fact]

@@ -210,12 +210,19 @@ namespace BelsaTia.ViewModel
         }
 
         /// <summary>
-        /// Closes 050's list, which keeps what its commands did.
+        /// Drops what was not saved (Save commits it), then closes 050's list.
         /// </summary>
         public void Close()
         {
+            if (_closed)
+                return;
+            _closed = true;
+            UndoRedo.SynchronizeDatabaseCommandList();
+            UndoRedo.DatabaseCommandList.GetTransaction().Rollback();
             UndoRedo.DatabaseCommandList.Close();
         }
+
+        private bool _closed;
 
         private void OnChanged()
         {

@@ -6,6 +6,7 @@
  * closes.
  */
 using System;
+using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Input;
 using ArosCommon;
@@ -35,7 +36,13 @@ namespace BelsaTia.ViewModel
             SaveCommand = new DelegateCommand(Save, () => IsChanged);
             DockWindowCreator = new LocalEstimateDockWindowCreator(this);
             _saver = new global::EstimateSaver.EstimateSaver(this);
-            _saver.SaveOnTimerStartEvent += estimate => Save();
+            // The timer ticks on a pool thread: the save runs on the thread that made the screen.
+            var context = SynchronizationContext.Current;
+            _saver.SaveOnTimerStartEvent += estimate =>
+            {
+                if (context == null) Save();
+                else context.Send(state => Save(), null);
+            };
             _saver.ChangeSaveTimer(global::EstimateSaver.EstimateSaver.AutoSavePeriod);
         }
 
