@@ -266,11 +266,8 @@ namespace BriveTix
 
         public TreeFormCompositeControl(ICommonTreeFormOptionContainer optionContainer,
             CommonDialogsInterfaces.Composite.ICompositeEstimateControlCreator compositeEstimateControlCreator)
+            : this(optionContainer, compositeEstimateControlCreator, "S_COMPOSITE", "Сводные сметы")
         {
-            OptionContainer = optionContainer;
-            CompositeEstimateControlCreator = compositeEstimateControlCreator;
-            Browser = new TreeFormBrowser(this, "S_COMPOSITE", false, "Сводные сметы");
-            Browser.RowChanged += Main_Grid_Current_Row_change_Event;
         }
 
         /// <summary>
