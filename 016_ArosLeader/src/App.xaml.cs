@@ -47,13 +47,10 @@ namespace ArosLeader
             SetTracing();
             SetTracing(SourceLevels.Error, ErrorLog);
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
-            DaNet25f.Data.DGSqlPClientStatic.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
             ArosSettingsList.Init("ArosSettings.xml");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
-            Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = PostgresqlBackupServer.ProgramConnectionString(null);
-            CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = PostgresqlBackupServer.ProgramConnectionString(null);
-            ArosManagerInstaller.Install(new CaltabexConnectionManager());
+            ProgramDatabases.Open();
             ArosManagerInstaller.Install(new InformOperations());
             try
             {

@@ -1,0 +1,52 @@
+/*
+ * The start's databases: the program's PostgreSQL database, given by the connection settings
+ * (ConfiguratorSettingsList), gets what it lacks of the program's structure (009: the main base, the
+ * reference books, the codificator and indexes) and is handed to every part that reads it; the year
+ * base (MS SQL Server) is opened from the appSettings key "YearBase", and its name is the one the
+ * year base's queries name (EnvSettings).
+ */
+using System;
+using ArosBackup;
+using FenroTro.DaData;
+using FenroTro.DaData.Engine.Enums;
+using Logger;
+using VellaTix.Architecture;
+using VellaTix.Architecture.Turbo;
+using ZalviRix;
+
+namespace ArosLeader
+{
+    internal static class ProgramDatabases
+    {
+        /// <summary>Версия структуры, с которой создаются таблицы.</summary>
+        private const int StructureVersion = 1;
+
+        internal static void Open()
+        {
+            string program = PostgresqlBackupServer.ProgramConnectionString(null);
+            IConnectionCover cover = CaltabexConnectionManager.OpenProgramDatabase();
+            foreach (IDatabaseStructure structure in new[] { MainTurbo.PrepareCreation(StructureVersion),
+                RbMainTurbo.PrepareCreation(StructureVersion), RbIndTurbo.PrepareCreation(StructureVersion) })
+                cover.CreateStructure(structure);
+            DaNet25f.Data.SQLTools.Connection = cover;
+            DaNet25f.Data.DGSqlPClientStatic.ConnectionString = program;
+            CaltabexDatabase.ReferenceConnection.ConnectionString = program;
+            Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = program;
+            CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = program;
+            ArosManagerInstaller.Install(new CaltabexConnectionManager());
+            string year = xArosSprComWriteRead.App.GetExtInput("YearBase");
+            if (year.Length == 0)
+                return;
+            try
+            {
+                DaNet25f.Data.YearDbHelper.Connection = ConnectionCover.Open(DatabaseType.MsSql, year);
+                ArosCommon.EnvSettings.DbName = DaNet25f.Data.YearDbHelper.Connection.Connection.Database;
+            }
+            catch (Exception ex)
+            {
+                // A year base that can't be reached is logged; its lists stay closed.
+                ExceptionLogger.Write(ex);
+            }
+        }
+    }
+}
