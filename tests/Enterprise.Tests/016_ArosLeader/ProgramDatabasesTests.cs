@@ -9,7 +9,10 @@ using ArosCore.Classes;
 using ArosCore.Classes.Resources;
 using ArosLeader;
 using BrisaZo;
+using CaltabexDatabase;
+using CaltabexDatabase.Postgresql;
 using Codificator13.Services;
+using Codificator13.ViewModel.Commands.Logic;
 using DaNet25f.Data;
 using EvroNix.Configurator;
 using GarteDex;
@@ -24,6 +27,9 @@ namespace Enterprise.Tests
     {
         private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
         private readonly string _settings = "start-" + Guid.NewGuid() + ".xml";
+        // What the other tests set in the holders the start fills, given back afterwards.
+        private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
+            ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
 
         public ProgramDatabasesTests()
         {
@@ -37,6 +43,8 @@ namespace Enterprise.Tests
         {
             ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
             SQLTools.Connection.Dispose();
+            (SQLTools.Connection, DGSqlPClientStatic.ConnectionString, ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString,
+                PostgresqlDatabase.ProductionDb) = _held;
             NpgsqlConnection.ClearAllPools();
             Run("DROP DATABASE " + _db.Database + " WITH (FORCE)");
             File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);
