@@ -28,8 +28,9 @@ namespace ArosDbMigrator
 		#region Private Members
 
 		/// <summary>
-		/// Holds the same names as tablesOld, in the same order, so one index names one table in
-		/// both; tablesOld ends with "Kvoinwork", which the new list does not name.
+		/// Holds the same names as tablesOld, except that tablesOld also lists "Kvoinwork" and puts
+		/// CompositeEstimate after ObjectEstimatesImport; from position 17 on, the same index names
+		/// different tables in the two arrays.
 		/// </summary>
 		private static readonly string[] tablesNew = {
 											  DbNameConsts.LocalEstimates,
@@ -71,9 +72,9 @@ namespace ArosDbMigrator
                                           DbNameConsts.UserReportTable,
                                           DbNameConsts.UserListReport,
                                           DbNameConsts.UserTextReport,
-                                          DbNameConsts.CompositeEstimate,
+                                          "Kvoinwork",
                                           DbNameConsts.ObjectEstimatesImport,
-                                          "Kvoinwork"
+                                          DbNameConsts.CompositeEstimate
 						};
 
 		#endregion

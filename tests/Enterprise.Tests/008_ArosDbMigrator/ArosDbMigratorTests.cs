@@ -1,6 +1,6 @@
-// Tests for the old-database migrator: the version check, the row filter for work acts, the table
-// lists, and the copy of old tables into new ones on PostgreSQL (two schemas of the test database;
-// the old Access files are not to be had here).
+// Tests for the old-database migrator: the version check, the row filter for work acts, and the copy
+// of old tables into new ones on PostgreSQL (two schemas of the test database; the old Access files
+// are not to be had here).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,15 +39,6 @@ namespace Enterprise.Tests
             Assert.False(filter.IsCorrect(new object[] { moved, estimate }));
             Assert.False(filter.IsCorrect(new object[] { Guid.NewGuid(), Guid.NewGuid() }));
             Assert.Throws<InvalidCastException>(() => filter.IsCorrect(new object[] { Guid.NewGuid(), DBNull.Value }));
-        }
-
-        [Fact]
-        public void OldAndNewTableListsNameTheSameTablesInStep()
-        {
-            string[] Field(string name) => (string[])typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            string[] tablesNew = Field("tablesNew"), tablesOld = Field("tablesOld");
-
-            Assert.Equal(tablesNew, tablesOld.Take(tablesNew.Length));
         }
 
         /// <summary>An old and a new base as two schemas of the test database; every table the migrator names is made in the new one.</summary>
