@@ -53,20 +53,18 @@ namespace Enterprise.Tests
             }
         }
 
-        static long Count(UndoRedoDatabaseCommandList list)
+        static int Count(UndoRedoDatabaseCommandList list)
         {
-            Assert.True(list.Synchronize());
-            return (long)new NpgsqlCommand("SELECT count(*) FROM t051", list.GetConnection(), list.GetTransaction()).ExecuteScalar();
+            return UndoRedoDb.Select(list, "SELECT v FROM t051").Count;
         }
 
         [Fact]
         public void WrapperRunsAndRevertsModelAndDatabaseTogether()
         {
             var model = new List<int>();
-            using (var list = new UndoRedoDatabaseCommandList(Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
-                       ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test"))
+            using (var list = new UndoRedoDatabaseCommandList(UndoRedoDb.ConnectionString))
             {
-                new NpgsqlCommand("CREATE TEMP TABLE t051 (v int)", list.GetConnection(), list.GetTransaction()).ExecuteNonQuery();
+                UndoRedoDb.Execute(list, "CREATE TEMP TABLE t051 (v int)");
                 var wrapper = new AddValueWrapperCommand(model, 7);
 
                 list.Add(wrapper, true);
