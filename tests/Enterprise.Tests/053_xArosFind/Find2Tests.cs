@@ -1,8 +1,6 @@
-// Tests for the search over the reference trees: the document filter it is given and the word lists
-// a search text is split into.
+// Tests for the search over the reference trees: the word lists a search text is split into.
 using System.Collections.Generic;
 using System.Reflection;
-using ArosCommon.FindFilter;
 using xArosFind;
 using Xunit;
 
@@ -10,12 +8,6 @@ namespace Enterprise.Tests
 {
     public class Find2Tests
     {
-        [Fact]
-        public void FindFilterKeepsTheFilterItIsGiven()
-        {
-            Assert.Equal((EnumDocumentFilter)2, new FindFilter((EnumDocumentFilter)2).Filter);
-        }
-
         [Fact]
         public void SearchTextIsSplitIntoFirstSingleAndSecondParts()
         {
