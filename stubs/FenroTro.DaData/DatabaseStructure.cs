@@ -21,12 +21,6 @@ namespace FenroTro.DaData
             return table;
         }
 
-        public DatabaseStructureView AddView(DatabaseStructureView view)
-        {
-            Views.Add(view);
-            return view;
-        }
-
         public IDatabaseStructureTable FindTable(string name) =>
             Tables.FirstOrDefault(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
     }
