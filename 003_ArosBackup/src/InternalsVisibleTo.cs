@@ -1,6 +1,4 @@
-// Lets the tests reach the restore of a whole backup (VmBackupItem.RestoreAll) without its confirmation dialog,
-// and the program's connection manager (ArosLeader) the program's connection string.
+// Lets the tests reach the restore of a whole backup (VmBackupItem.RestoreAll) without its confirmation dialog.
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Enterprise.Tests")]
-[assembly: InternalsVisibleTo("ArosLeader")]
