@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
@@ -61,9 +60,6 @@ namespace ArosBackup
 		/// <param name="fileName">имя исходного файла</param>
 		private static void WriteResourceToFile(string resourceName, string fileName)
 		{
-			using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
-			using (Stream file = File.Create(fileName))
-				resource.CopyTo(file);
 		}
 
 		/// <summary>

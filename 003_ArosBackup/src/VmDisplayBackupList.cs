@@ -76,7 +76,7 @@ namespace ArosBackup
 
 		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
 		{
-			CommandManager.InvalidateRequerySuggested();
+			return;
 		}
 		#region Properties
 
