@@ -1,8 +1,8 @@
 /*
  * Base for undoable database commands, generic over the transaction type. It stores the command
- * list that owns the command, which SetDatabaseCommandList sets before the command runs, and the
- * list container and postprocessing action a wrapper hands it. Redo, Undo, CommandType and
- * RemoveAllActCommands are left to subclasses.
+ * list that owns the command, which SetDatabaseCommandList sets before the command runs; the list
+ * container and postprocessing action a wrapper hands it are not needed by a database command.
+ * Redo, Undo, CommandType and RemoveAllActCommands are left to subclasses.
  */
 using System;
 using UndoRedoCore;
@@ -12,8 +12,6 @@ namespace UndoRedoDatabase
     public abstract class UndoRedoDatabaseCommand<T> : IUndoRedoDatabaseCommand<T> where T : System.Data.Common.DbTransaction
     {
         private IUndoRedoDatabaseCommandList<T> m_databaseCommandList;
-        private IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> m_commandListContainer;
-        private Action m_postprocessingAction;
 
         protected UndoRedoDatabaseCommand()
         {
@@ -41,14 +39,12 @@ namespace UndoRedoDatabase
             m_databaseCommandList = databaseCommandList;
         }
 
-        public virtual void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
+        public void SetCommandListContainer(IUndoRedoCommandList<IUndoRedoDatabaseCommand<T>> commandListContainer)
         {
-            m_commandListContainer = commandListContainer;
         }
 
         public void SetPostprocessingAction(Action postprocessingAction)
         {
-            m_postprocessingAction = postprocessingAction;
         }
 
         public abstract void Redo();
