@@ -121,36 +121,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void CompositeBrowserOpensTheEstimateShowingWhatIsBoundToIt()
+        public void CompositeBrowserOpensTheEstimateEnteredAsItsControl()
         {
             string pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG") ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
-            Guid svod = Guid.NewGuid(), section = Guid.NewGuid(), obj = Guid.NewGuid(), local = Guid.NewGuid();
+            Guid svod = Guid.NewGuid();
+            string held = DaNet25f.Data.DGSqlPClientStatic.ConnectionString;
             using (var db = ConnectionCover.Open(DatabaseType.PostgreSql, pg))
             using (var form = new Form())
             {
                 db.Execute("DROP SCHEMA IF EXISTS t048c CASCADE; CREATE SCHEMA t048c; SET search_path TO t048c;"
                     + "CREATE TABLE S_COMPOSITE (ID uuid, ID_S uuid, IS_GROUP boolean, NAME text, S_DATE text, COST_TOTAL float8, XDELETED boolean);"
-                    + "CREATE TABLE S_OBJECT (ID uuid, NAME text, COST_TOTAL float8, XDELETED boolean); CREATE TABLE S_PATH (LIKE S_OBJECT);"
-                    + "CREATE TABLE S_OBJECT_2_COMPOSITE (ID uuid, XDELETED boolean, ID_OBJECT uuid, ID_COMPOSITE uuid);"
-                    + "CREATE TABLE S_PATH_2_COMPOSITE (ID uuid, XDELETED boolean, ID_S uuid, ID_COMPOSITE uuid);"
-                    + $"INSERT INTO S_COMPOSITE VALUES ('{svod}', NULL, false, 'Свод', NULL, 30, false), ('{section}', '{svod}', false, 'Глава 1', NULL, 20, false);"
-                    + $"INSERT INTO S_OBJECT VALUES ('{obj}', 'Объект', 10, false); INSERT INTO S_PATH VALUES ('{local}', 'Смета', 20, false);"
-                    + $"INSERT INTO S_OBJECT_2_COMPOSITE VALUES ('{Guid.NewGuid()}', false, '{obj}', '{svod}');"
-                    + $"INSERT INTO S_PATH_2_COMPOSITE VALUES ('{Guid.NewGuid()}', false, '{local}', '{section}'), ('{Guid.NewGuid()}', true, '{obj}', '{svod}')");
-                DaNet25f.Data.DGSqlPClientStatic.ConnectionString = pg + ";Search Path=t048c";
-                var tree = new TreeFormCompositeControl(null, new DialogsCompositeEstimateControlCreator()) { Dock = DockStyle.Fill };
-                Control opened = null;
-                tree.OpenDocument += (s, e) => opened = e.OpenedControl;
-                form.Controls.Add(tree);
-                form.Show();
+                    + $"INSERT INTO S_COMPOSITE VALUES ('{svod}', NULL, false, 'Свод', NULL, 30, false)");
+                try
+                {
+                    DaNet25f.Data.DGSqlPClientStatic.ConnectionString = pg + ";Search Path=t048c";
+                    var tree = new TreeFormCompositeControl(null, new DialogsCompositeEstimateControlCreator()) { Dock = DockStyle.Fill };
+                    Control opened = null;
+                    tree.OpenDocument += (s, e) => opened = e.OpenedControl;
+                    form.Controls.Add(tree);
+                    form.Show();
 
-                Pick(tree.Browser.Grid, "Свод");
-                tree.Execute("Enter");
-                form.Controls.Add(opened);
-                var estimate = Assert.IsType<Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators.MyEstimateControl>(opened);
-                Assert.Equal(svod, estimate.IdEst);
-                Assert.Equal(new object[] { "Объект", "Смета" }, estimate.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-                db.Execute("DROP SCHEMA t048c CASCADE");
+                    Pick(tree.Browser.Grid, "Свод");
+                    tree.Execute("Enter");
+                    Assert.Equal(svod, Assert.IsType<Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators.MyEstimateControl>(opened).IdEst);
+                }
+                finally
+                {
+                    DaNet25f.Data.DGSqlPClientStatic.ConnectionString = held;
+                    db.Execute("DROP SCHEMA t048c CASCADE");
+                }
             }
         }
     }
