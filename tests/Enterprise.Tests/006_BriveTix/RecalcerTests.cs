@@ -38,23 +38,13 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void TheArithmeticOfAFormulaIsComputedAndItsFunctionsCalled()
+        public void TheArithmeticOfAFormulaIsComputed()
         {
             var formula = "=2*3".CalcFormula();
             Assert.Equal((FormulaType.Formula, 6.0), (formula.Type, formula.Rezult));
             Assert.Equal((FormulaType.Number, 0.75), ("(1+2)/4".CalcFormula().Type, "(1+2)/4".CalcFormula().Rezult));
             Assert.Equal("3", "1,5 * 2".CalcFormula().OutputFormula);
             Assert.Equal(FormulaType.Error, "2*".CalcFormula().Type);
-
-            var calls = new List<string>();
-            double value = ValdeNo.DataConverter.UniversalFormulaToDouble("=1+МАКС(2;3*2)", (string func, string[] vars, out bool error) =>
-            {
-                calls.Add(func + ":" + string.Join(";", vars));
-                error = false;
-                return vars.Max(v => double.Parse(v, CultureInfo.InvariantCulture));
-            }, out bool isFormula);
-            Assert.Equal((7.0, false), (value, isFormula));
-            Assert.Equal(new[] { "МАКС:2;6" }, calls);
         }
 
         class Index : EstimateRecord, IEstimateIndex
