@@ -20,6 +20,7 @@ namespace Enterprise.Tests
 
         static IzCaltabexEstimate Announced(System.Action<EstimateSaver.EstimateSaver> start)
         {
+            var held = (Settings.AutosaveEstimateFileOnExit, Settings.AutosaveEstimateFileOnFinite, Settings.EstimateFileAutosaveTimeout);
             Settings.AutosaveEstimateFileOnExit = false;
             Settings.AutosaveEstimateFileOnFinite = true;
             Settings.EstimateFileAutosaveTimeout = 60000;
@@ -30,6 +31,7 @@ namespace Enterprise.Tests
             start(saver);
             ticked.Wait(5000);
             saver.StopSaveTimer();
+            (Settings.AutosaveEstimateFileOnExit, Settings.AutosaveEstimateFileOnFinite, Settings.EstimateFileAutosaveTimeout) = held;
             return announced;
         }
 
