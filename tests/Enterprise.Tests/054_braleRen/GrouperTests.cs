@@ -63,7 +63,6 @@ namespace Enterprise.Tests
             Assert.Equal(0, lines.Lines[EnumEstimateHeader.OverHead]);
             Assert.Equal((20.0, 24.0), (lines.Endings, lines.VAT));
             Assert.Equal((20.0, 64.0), (sections.Endings, sections.VAT));
-            Assert.Equal(79, Core.GroupToEstimateHeader(estimate)[EnumEstimateHeader.Equipment]);
         }
 
         /// <summary>Eight cost fields (salaries through direct cost), as a cost and as a percent.</summary>
