@@ -199,8 +199,6 @@ namespace BriveTix
             switch (CurrentKind)
             {
                 case FileSystemItems.Back:
-                    ShowFolder(CurrentId);
-                    break;
                 case FileSystemItems.Group:
                     ShowFolder(CurrentId);
                     break;
