@@ -40,7 +40,12 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private T Find<T>(Func<T> openNew) where T : IVmDockWindow
         {
-            var window = Root.GetDocuments<T>().FirstOrDefault();
+            return Find(Root, openNew);
+        }
+
+        internal static T Find<T>(IVmDockRootWindow root, Func<T> openNew) where T : IVmDockWindow
+        {
+            var window = root.GetDocuments<T>().FirstOrDefault();
             if (window == null)
                 return openNew();
             window.IsSelected = true;
@@ -70,10 +75,10 @@ namespace ArosLeader.ViewModel
             return Find<IVmDockIndexesReferense>(() => (IVmDockIndexesReferense)OpenNewIndexReference());
         }
 
-        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null)
+        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? selectedId = null)
         {
             var reference = Find(() => OpenNewMaterialReference());
-            reference.UpdatePosition(id, estimateZone);
+            reference.UpdatePosition(selectedId, estimateZone);
             return reference;
         }
 
@@ -152,10 +157,10 @@ namespace ArosLeader.ViewModel
             return Open(new VmIndexesReferenсe(Root));
         }
 
-        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
+        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? selectedId = null)
         {
             var reference = Open(new VmMaterialReferense(Root));
-            reference.UpdatePosition(id, estimateZone);
+            reference.UpdatePosition(selectedId, estimateZone);
             return reference;
         }
 

@@ -6,7 +6,6 @@
  * SelectedAndUserCanOpen properties are non-virtual and always true.
  */
 using System;
-using System.Linq;
 using BelsaTia.ViewModel;
 using ElneRa;
 
@@ -20,16 +19,12 @@ namespace ArosLeader.ViewModel
 
         public IVmDockWindow CreateIndexReference()
         {
-            var reference = Root.GetDocuments<IVmDockIndexesReferense>().FirstOrDefault();
-            if (reference == null)
-                return OpenNewIndexReference();
-            reference.IsSelected = true;
-            return reference;
+            return DockWindowCreator.Find<IVmDockIndexesReferense>(Root, () => (IVmDockIndexesReferense)OpenNewIndexReference());
         }
 
         /// <summary>
-        /// The parameter here is named id, as in IVmDockWindowCreator and DockWindowCreator, so a
-        /// named argument works through any of them.
+        /// The parameter here is named id, so a named argument through this base type must use id.
+        /// DockWindowCreator names the same parameter selectedId.
         /// </summary>
         public abstract IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null);
 

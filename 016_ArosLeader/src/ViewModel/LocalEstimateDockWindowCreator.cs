@@ -53,11 +53,7 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private T Find<T>(Func<T> openNew) where T : IVmDockWindow
         {
-            var window = Root.GetDocuments<T>().FirstOrDefault();
-            if (window == null)
-                return openNew();
-            window.IsSelected = true;
-            return window;
+            return DockWindowCreator.Find(Root, openNew);
         }
 
         private T Open<T>(T window) where T : IVmDockWindow
@@ -81,10 +77,10 @@ namespace ArosLeader.ViewModel
             return Find<IVmDockIndexesReferense>(() => (IVmDockIndexesReferense)OpenNewIndexReference());
         }
 
-        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? id = null)
+        public IVmDockMaterialReferense CreateMaterialReference(int? estimateZone = null, Guid? selectedId = null)
         {
             var reference = Find(() => OpenNewMaterialReference());
-            reference.UpdatePosition(id, estimateZone);
+            reference.UpdatePosition(selectedId, estimateZone);
             return reference;
         }
 
@@ -155,10 +151,10 @@ namespace ArosLeader.ViewModel
             return Open(new VmIndexesReferenсe(Root));
         }
 
-        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? id = null)
+        public IVmDockMaterialReferense OpenNewMaterialReference(int? estimateZone = null, Guid? selectedId = null)
         {
             var reference = Open(new VmMaterialReferense(Root));
-            reference.UpdatePosition(id, estimateZone);
+            reference.UpdatePosition(selectedId, estimateZone);
             return reference;
         }
 
