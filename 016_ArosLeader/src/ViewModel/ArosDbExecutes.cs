@@ -3,7 +3,6 @@
  * procedure with a command's parameters, on the program's database.
  */
 using System.Linq;
-using DaNet25f.Data;
 
 namespace ArosLeader.ViewModel
 {
@@ -14,13 +13,12 @@ namespace ArosLeader.ViewModel
             var sql = "UPDATE [" + refbook.GetEntityName() + "] SET "
                       + string.Join(", ", values.Select(v => "[" + v.Name + "] = @" + v.Name))
                       + " WHERE [" + key.Name + "] = @" + key.Name;
-            var parameters = values.Concat(new[] { key }).Cast<object>();
-            SQLTools.Connection.NonQuerySelect(sql, ArosDbExtention.Parameters(parameters), reader => 0);
+            ArosDbExtention.ExecuteNoneQuery(sql, values.Concat(new[] { key }).Cast<object>().ToArray());
         }
 
         public static void ExecuteSpr(string sql, RefbookCommand command)
         {
-            SQLTools.Connection.NonQuerySelect(sql, ArosDbExtention.Parameters(new object[] { command }), reader => 0);
+            ArosDbExtention.ExecuteNoneQuery(sql, command);
         }
     }
 }

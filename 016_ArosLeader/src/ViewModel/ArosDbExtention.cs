@@ -21,7 +21,7 @@ namespace ArosLeader.ViewModel
                 reader => reader.Read() && !reader.IsDBNull(0) ? (T)reader.GetValue(0) : default(T));
         }
 
-        internal static Dictionary<string, object> Parameters(IEnumerable<object> parameters)
+        private static Dictionary<string, object> Parameters(IEnumerable<object> parameters)
         {
             var result = new Dictionary<string, object>();
             foreach (var parameter in parameters)
