@@ -22,14 +22,14 @@ namespace ArosLeader.ViewModel
         /// program has one, else through the program's database, whose connection string the start
         /// takes from the connection settings.
         /// </summary>
-        public VmDockCodificatorReference(IVmDockRootWindow root, IConnectionCover cover = null)
+        public VmDockCodificatorReference(IVmDockRootWindow root)
             : base(root)
         {
-            DragBuffer = root?.DragBuffer;
+            DragBuffer = root.DragBuffer;
             Title = "Кодификатор";
             Codificator = new VmCodificatorReference
             {
-                Cover = cover ?? (ArosManager.Default.ConnectionManager == null ? ConnectionCover.Open(DatabaseType.PostgreSql, ConnectionCovers.ConnectionString) : null)
+                Cover = ArosManager.Default.ConnectionManager == null ? ConnectionCover.Open(DatabaseType.PostgreSql, ConnectionCovers.ConnectionString) : null
             };
             Codificator.Init();
         }
