@@ -108,11 +108,8 @@ namespace ArosLeader.ViewModel
         /// </summary>
         internal static void ImportInform(string[] fileNames, bool inUsersFolder)
         {
-            var operations = ArosManager.Default.InformOperations;
-            if (operations == null)
-                throw new InvalidOperationException("Операции со справочной информацией не установлены.");
             foreach (var fileName in fileNames)
-                operations.CopyFileToInformFolder(fileName, inUsersFolder);
+                ArosManager.Default.InformOperations.CopyFileToInformFolder(fileName, inUsersFolder);
         }
 
         #endregion
