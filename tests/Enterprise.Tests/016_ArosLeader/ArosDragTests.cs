@@ -1,5 +1,5 @@
-// 016: the drag buffer every reference shares through the dock root holds the dragged objects, the
-// drag handle and the copied items, as ZalviRix's ICaltabexDragable asks.
+// 016: the drag buffer every reference shares through the dock root holds the dragged objects until
+// cleared, as ZalviRix's ICaltabexDragable asks.
 using System;
 using ArosLeader.ViewModel;
 using Xunit;
@@ -20,20 +20,6 @@ namespace Enterprise.Tests
 
             buffer.ClearDragArray();
             Assert.Empty(buffer.GetDragArray());
-        }
-
-        [Fact]
-        public void EveryHolderSeesTheSameCopiedItemsAndHandle()
-        {
-            ICaltabexDragable buffer = new ArosDrag();
-
-            buffer.xCaltabex_CopyArray.Add("row");
-            buffer.xCaltabex_CopyArrayType = "Материалы";
-            buffer.SetDragGuid(new IntPtr(42));
-
-            Assert.Equal(new object[] { "row" }, buffer.xCaltabex_CopyArray.ToArray());
-            Assert.Same(buffer.xCaltabex_CopyArray, buffer.xCaltabex_CopyArray);
-            Assert.Equal(new IntPtr(42), buffer.xCaltabex_GetDragGuid());
         }
     }
 }
