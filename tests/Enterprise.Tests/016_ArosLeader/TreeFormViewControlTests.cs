@@ -14,8 +14,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    public class TreeFormViewControlTests
+    public class TreeFormViewControlTests : IDisposable
     {
+        readonly string _held = DaNet25f.Data.DGSqlPClientStatic.ConnectionString;
+
+        public void Dispose() => DaNet25f.Data.DGSqlPClientStatic.ConnectionString = _held;
+
         static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
             ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
 
