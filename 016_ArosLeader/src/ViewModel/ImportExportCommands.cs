@@ -67,7 +67,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportFormulaReferenceCommand()
         {
-            Import("справочник формул", () => (Root.DockWindowCreator.CreateFormulaReference() as VmFormulaReference)?.ImportLight());
+            Import("справочник формул", () => ((VmFormulaReference)Root.DockWindowCreator.CreateFormulaReference()).ImportLight());
         }
 
         #endregion
@@ -144,7 +144,7 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Only code inside this class can assign these auto-properties because their setters are
-        /// private, and each one reads null until it is assigned.
+        /// private; the constructor assigns each.
         /// </summary>
         public ICommand ImportIndexesCommand
         {
