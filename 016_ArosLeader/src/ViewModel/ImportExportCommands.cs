@@ -67,7 +67,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportFormulaReferenceCommand()
         {
-            Import("справочник формул", () => (Root.DockWindowCreator.CreateFormulaReference() as VmFormulaReference)?.ImportLight());
+            Import("справочник формул", () => ((VmFormulaReference)Root.DockWindowCreator.CreateFormulaReference()).ImportLight());
         }
 
         #endregion
@@ -108,11 +108,8 @@ namespace ArosLeader.ViewModel
         /// </summary>
         internal static void ImportInform(string[] fileNames, bool inUsersFolder)
         {
-            var operations = ArosManager.Default.InformOperations;
-            if (operations == null)
-                throw new InvalidOperationException("Операции со справочной информацией не установлены.");
             foreach (var fileName in fileNames)
-                operations.CopyFileToInformFolder(fileName, inUsersFolder);
+                ArosManager.Default.InformOperations.CopyFileToInformFolder(fileName, inUsersFolder);
         }
 
         #endregion
@@ -147,7 +144,7 @@ namespace ArosLeader.ViewModel
 
         /// <summary>
         /// Only code inside this class can assign these auto-properties because their setters are
-        /// private, and each one reads null until it is assigned.
+        /// private; the constructor assigns each.
         /// </summary>
         public ICommand ImportIndexesCommand
         {
