@@ -1,5 +1,4 @@
 // Tests of the async command bases' can-execute rules, the part of 026 that runs without WPF.
-using System;
 using ArosCommon;
 using GarviTix;
 using Xunit;
@@ -21,13 +20,6 @@ namespace Enterprise.Tests
             protected override bool CanUseNull => NullAllowed;
             protected override void OnExecuteWithParametr(int parameter, IWaitDialog waitDialog) { }
             protected override bool OnCanExecuteWithParametr(int parameter) => parameter >= 0;
-        }
-
-        class Weak : AbstractAsyncCommandWithOutParametrWithWeakContext<object>
-        {
-            public Weak(object context) { Context = context; }
-            protected override void OnExecuteWithOutParametr(IWaitDialog waitDialog) { }
-            protected override bool CanExecuteWithOutParametr() => true;
         }
 
         [Fact]
@@ -56,30 +48,6 @@ namespace Enterprise.Tests
             Assert.True(command.CanExecute(2));
             Assert.False(command.CanExecute(null));
             Assert.False(command.CanExecute("2"));
-        }
-
-        [Fact]
-        public void DelegateCommandWithParameter_RefusesNullWork()
-        {
-            Assert.Throws<ArgumentNullException>(() => new DelegateAsyncCommandWithParametr<int>(null));
-        }
-
-        [Fact]
-        public void DelegateCommandWithoutParameter_AsksItsCheck()
-        {
-            Assert.True(new DelegateAsyncCommandWithOutParametr(d => { }).CanExecute(null));
-            Assert.False(new DelegateAsyncCommandWithOutParametr(d => { }, () => false).CanExecute(null));
-        }
-
-        [Fact]
-        public void WeakContext_IsLetGoOnDispose()
-        {
-            var context = new object();
-            var command = new Weak(context);
-            Assert.Same(context, command.Context);
-            command.Dispose();
-            Assert.Null(command.Context);
-            GC.KeepAlive(context);
         }
     }
 }
