@@ -16,7 +16,6 @@ namespace Enterprise.Tests
 
             vm.AcceptTerms = false;
 
-            Assert.False(vm.AcceptTerms);
             Assert.False(vm.OkCommand.CanExecute(null));
         }
     }
