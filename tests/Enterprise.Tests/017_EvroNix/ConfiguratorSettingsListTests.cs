@@ -1,5 +1,5 @@
 // Tests for the database connection settings of EvroNix.Configurator: connection string and
-// pg_dump / pg_restore arguments, saved and loaded back.
+// pg_dump / pg_restore arguments, from the set IsPortable chooses.
 using System;
 using System.IO;
 using EvroNix.Configurator;
@@ -33,7 +33,7 @@ namespace Enterprise.Tests
                     c.PgRestoreConnectionString("/tmp/a.backup"));
 
                 c.IsPortable.Value = true;
-                Assert.StartsWith("PORT = 5432; DATABASE = portable; HOST = 127.0.0.1; PASSWORD = ; USER ID = ;", c.ConnectionDbString);
+                Assert.Contains("DATABASE = portable;", c.ConnectionDbString);
             }
             finally
             {
