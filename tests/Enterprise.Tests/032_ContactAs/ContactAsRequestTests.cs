@@ -12,8 +12,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    public class ContactAsRequestTests
+    public class ContactAsRequestTests : IDisposable
     {
+        // The settings file Init wrote goes with the test.
+        public void Dispose() => File.Delete((string)typeof(ArosSettingsList)
+            .GetProperty("FullPath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+
         static VmContactAsRequest Request(string url, string companyName = "")
         {
             ArosSettingsList.Init("contacts-" + Guid.NewGuid() + ".xml");
