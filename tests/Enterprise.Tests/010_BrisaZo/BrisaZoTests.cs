@@ -15,8 +15,13 @@ using Xunit;
 namespace Enterprise.Tests
 {
     [Collection("SQLTools.Connection")]
-    public class BrisaZoTests
+    public class BrisaZoTests : IDisposable
     {
+        // The connection and schema the other tests of the collection set, given back afterwards.
+        private readonly (FenroTro.DaData.IConnectionCover, string) _held = (SQLTools.Connection, SQLTools.Schema);
+
+        public void Dispose() => (SQLTools.Connection, SQLTools.Schema) = _held;
+
         private static ConnectionCover OpenScratchSchema(string schema, string ddl)
         {
             var cover = ConnectionCover.Open(DatabaseType.PostgreSql, Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")

@@ -14,6 +14,7 @@ using static GarteDex.CaltabexCodiferReference;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class GarteDexReferenceTests
     {
         static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")

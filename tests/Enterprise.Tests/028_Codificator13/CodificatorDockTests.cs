@@ -15,6 +15,7 @@ using ConnectionCovers = Codificator13.ViewModel.Commands.Logic.ConnectionCovers
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class CodificatorDockTests
     {
         /// <summary>The dock host: keeps the windows handed to it.</summary>
