@@ -11,6 +11,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using ArosCommon;
 using DaNet25f.Data;
+using FenroTro.DaData;
 
 namespace BrisaZo
 {
@@ -72,10 +73,10 @@ namespace BrisaZo
                 { "@id", item.Id }, { "@name", item.Name }, { "@inn", item.Inn }, { "@kpp", item.Kpp },
                 { "@type", isCustomer ? CustomerType : ContractorType }, { "@deleted", false }
             };
-            SQLTools.Connection.SimpleSelect(exists
+            SQLTools.Connection.NonQuery(exists
                 ? "UPDATE REF_FIRM SET NAME = @name, INN = @inn, KPP = @kpp, TYPE = @type, XDELETED = @deleted WHERE ID = @id"
                 : "INSERT INTO REF_FIRM (ID, NAME, INN, KPP, TYPE, XDELETED) VALUES (@id, @name, @inn, @kpp, @type, @deleted)",
-                values, reader => reader.RecordsAffected);
+                values);
         }
 
         #endregion

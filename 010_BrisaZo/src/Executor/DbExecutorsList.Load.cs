@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DaNet25f.Data;
+using FenroTro.DaData;
 
 namespace BrisaZo.Executor
 {
@@ -25,9 +26,8 @@ namespace BrisaZo.Executor
 
 		private static void Insert(string executor)
 		{
-			SQLTools.Connection.SimpleSelect("INSERT INTO REF_STAFF (ID, NAME, XDELETED) VALUES (@id, @name, @deleted)",
-				new Dictionary<string, object> { { "@id", Guid.NewGuid() }, { "@name", executor }, { "@deleted", false } },
-				reader => reader.RecordsAffected);
+			SQLTools.Connection.NonQuery("INSERT INTO REF_STAFF (ID, NAME, XDELETED) VALUES (@id, @name, @deleted)",
+				new Dictionary<string, object> { { "@id", Guid.NewGuid() }, { "@name", executor }, { "@deleted", false } });
 		}
 	}
 }

@@ -9,12 +9,9 @@ namespace Codificator13.ViewModel.Commands.Logic
     {
         public static CacheTableAServer Instance { get; } = new CacheTableAServer(null);
 
-        private readonly object server;
-
         /// <param name="_server">What the server gave for the base; null for the default server.</param>
         public CacheTableAServer(object _server)
         {
-            server = _server;
         }
 
         public IEnumerable<Guid> DesignCategory => new Guid[0];

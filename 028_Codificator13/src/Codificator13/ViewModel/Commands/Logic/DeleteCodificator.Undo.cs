@@ -24,7 +24,7 @@ namespace Codificator13.ViewModel.Commands.Logic
 
         public void Undo(IConnectionCover cover)
         {
-            cover.NonQuerySelect("update c_path_list set xdeleted = null where id = any(@ids)", new Dictionary<string, object> { { "ids", list } }, r => 0);
+            cover.NonQuery("update c_path_list set xdeleted = null where id = any(@ids)", new Dictionary<string, object> { { "ids", list } });
             Parent?.RefreshItems();
             ZalviRix.ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }

@@ -2,6 +2,7 @@
 // item's name, full name and code in the dialog, and UpdateService writes them to its row of c_path_list.
 using System;
 using System.Collections.Generic;
+using FenroTro.DaData;
 using Codificator13.Services;
 using Codificator13.ViewModel.Commands.Logic.Windows;
 using ZalviRix;
@@ -42,8 +43,8 @@ namespace Codificator13.ViewModel.Commands.Logic
         /// </summary>
         private void Save(IVM_ComplexityElement _vm)
         {
-            ((IVmCodificatorReference)form).Cover.NonQuerySelect("update c_path_list set code = @code, name = @name, fullname = @fullname where id = @id",
-                new Dictionary<string, object> { { "code", _vm.Code }, { "name", _vm.Name }, { "fullname", _vm.FullName }, { "id", _vm.ID } }, r => 0);
+            ((IVmCodificatorReference)form).Cover.NonQuery("update c_path_list set code = @code, name = @name, fullname = @fullname where id = @id",
+                new Dictionary<string, object> { { "code", _vm.Code }, { "name", _vm.Name }, { "fullname", _vm.FullName }, { "id", _vm.ID } });
             DataManager.UpdateRec(_vm.ID);
             ArosManager.Default.NotifyManager.CodificatorTree.InvalidateOnChanged();
         }
