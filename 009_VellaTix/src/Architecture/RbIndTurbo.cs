@@ -1,7 +1,7 @@
 /*
  * Describes the tables as nested TableParent classes, one per table. Each IDatabaseStructureField
- * field stands for a column and each IDatabaseStructureIndex field for an index. None of the
- * fields has an initializer, so each starts as null. The three static entry points take a database
+ * field stands for a column and each IDatabaseStructureIndex field for an index. A field without
+ * an initializer starts as null. The three static entry points take a database
  * version and build all the tables, the LI_ index tables, or the C_ codificator tables with the
  * version tables. Several tables come in an _OLD layout and a _2
  * layout, and some classes share a name with nested classes in DbIndexByDate or
