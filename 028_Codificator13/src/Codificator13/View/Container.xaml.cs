@@ -239,20 +239,6 @@ namespace Codificator13.View
         /// <summary> https://stackoverflow.com/questions/3075294/wpf-treeview-scroll-binging-to-selected-item </summary>
         private static TreeViewItem FindTreeViewItemByDataContext(System.Windows.Controls.TreeView tree, object item)
         {
-            return FindTreeViewItem(tree, item);
-        }
-
-        /// <summary>
-        /// Searches the containers generated so far, depth first.
-        /// </summary>
-        private static TreeViewItem FindTreeViewItem(ItemsControl parent, object item)
-        {
-            if (parent.ItemContainerGenerator.ContainerFromItem(item) is TreeViewItem found)
-                return found;
-            foreach (object child in parent.Items)
-                if (parent.ItemContainerGenerator.ContainerFromItem(child) is TreeViewItem childItem
-                    && FindTreeViewItem(childItem, item) is TreeViewItem inner)
-                    return inner;
             return null;
         }
     }
