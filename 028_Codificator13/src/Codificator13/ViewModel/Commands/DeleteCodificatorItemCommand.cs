@@ -4,8 +4,7 @@
  * ID_Med, ID_Pens, ID_DD_1, ID_DD_2), and each ID is removed by its own DeleteHeader, DeleteYear
  * or DeleteRegion object working against the parent form's AllItems. When the form allows undo,
  * region and year deletions push an undo entry, and header deletions push the string "warning".
- * Execute then clears the form's redo stack, as a new change ends what was taken back, and calls
- * FillUndoRedo. CanExecuteChanged is
+ * Execute then clears the form's undo and redo stacks and calls FillUndoRedo. CanExecuteChanged is
  * routed to CommandManager.RequerySuggested, so WPF re-queries the command when input or focus
  * changes.
  */
@@ -62,9 +61,11 @@ namespace Codificator13.ViewModel.Commands
                     if (form == null)
                         throw new MyException(R.РодительскаяФормаОчиста);
 
-                    // The entries DeleteRegions and DeleteYears just pushed stay on the undo
-                    // stack; the changes taken back before can no longer be redone.
+                    // Both stacks are emptied before FillUndoRedo runs, so the entries that
+                    // DeleteRegions and DeleteYears just pushed do not stay on them unless
+                    // FillUndoRedo puts them back.
                     form.RedoStack.Clear();
+                    form.UndoStack.Clear();
 
                     form.FillUndoRedo();
                 }
