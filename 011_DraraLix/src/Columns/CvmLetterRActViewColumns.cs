@@ -1,7 +1,7 @@
 /*
  * Describes the column set of a letter R act table as a view-model that answers the layer-columns
- * and tree-grid column-provider interfaces. It reports the letter R and act modes, builds its
- * columns from the saved LetterR column settings as the letter R view does, and counts the frozen
+ * and tree-grid column-provider interfaces. It reports the letter R and act modes, takes the
+ * columns the letter R view builds from the saved LetterR column settings, and counts the frozen
  * ones.
  */
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using CaltabexCommonWpf.BaseViewModel;
 using ElneRa.Interfaces;
 using System.Collections.ObjectModel;
 using System.Linq;
-using CaltabexCommonWpf.TreeDataGrid.Column;
 using MellaTix.Column;
 using MellaTix.Columns;
 using EvroNix.EstimateLocal.Columns;
@@ -26,25 +25,12 @@ namespace DraraLix.Columns
         private const string Name = @"Наименование работ и затрат";
 
         /// <summary>
-        /// The layer is kept as Model; the columns are built here.
+        /// The layer is kept as Model; the columns are those the letter R view builds.
         /// </summary>
         public CvmLetterRActViewColumns(IVM_Layer context)
         {
             this.Model = context;
-            this._columns = new ObservableCollection<IVM_LayerColumn>();
-            foreach (IColumnInfo columnInfo in this.Serializer.LetterRColumns)
-            {
-                IVM_LayerColumn vm_LayerColumn = ColumnFactory.Instance.TryGenColumn(columnInfo.FieldName);
-                if (vm_LayerColumn != null)
-                {
-                    vm_LayerColumn.HeaderTextFormatted = columnInfo.CaptionFormatted;
-                    vm_LayerColumn.ReadOnly = !columnInfo.AllowEdit;
-                    vm_LayerColumn.Width = columnInfo.Width;
-                    vm_LayerColumn.IsFrozen = columnInfo.IsFrozen == true;
-                    vm_LayerColumn.UpdateView();
-                    this._columns.Add(vm_LayerColumn);
-                }
-            }
+            this._columns = new ObservableCollection<IVM_LayerColumn>(new CvmLetterRViewColumns(context).Columns);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Describes the column set of the electrical letter R act table through the layer-columns and
- * tree-grid column-provider interfaces. It reports the letter R, electrical and act modes, builds
- * its columns from the saved LetterRElectro column settings as the letter R electrical view does,
+ * tree-grid column-provider interfaces. It reports the letter R, electrical and act modes, takes
+ * the columns the letter R electrical view builds from the saved LetterRElectro column settings,
  * and counts the frozen ones.
  */
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using CaltabexCommonWpf.BaseViewModel;
 using ElneRa.Interfaces;
 using System.Collections.ObjectModel;
 using System.Linq;
-using CaltabexCommonWpf.TreeDataGrid.Column;
 using MellaTix.Column;
 using MellaTix.Columns;
 using EvroNix.EstimateLocal.Columns;
@@ -20,25 +19,12 @@ namespace DraraLix.Columns
     {
         private IVM_Layer _model;
         /// <summary>
-        /// The layer is kept as Model; the columns are built here.
+        /// The layer is kept as Model; the columns are those the letter R electrical view builds.
         /// </summary>
         public CvmLetterRElectroActViewColumns(IVM_Layer context)
         {
             this.Model = context;
-            this._columns = new ObservableCollection<IVM_LayerColumn>();
-            foreach (IColumnInfo columnInfo in this.Serializer.LetterRElectroColumns)
-            {
-                IVM_LayerColumn vm_LayerColumn = ColumnFactory.Instance.TryGenColumn(columnInfo.FieldName);
-                if (vm_LayerColumn != null)
-                {
-                    vm_LayerColumn.HeaderTextFormatted = columnInfo.CaptionFormatted;
-                    vm_LayerColumn.ReadOnly = !columnInfo.AllowEdit;
-                    vm_LayerColumn.Width = columnInfo.Width;
-                    vm_LayerColumn.IsFrozen = columnInfo.IsFrozen == true;
-                    vm_LayerColumn.UpdateView();
-                    this._columns.Add(vm_LayerColumn);
-                }
-            }
+            this._columns = new ObservableCollection<IVM_LayerColumn>(new CvmLetterRElectroViewColumns(context).Columns);
         }
 
         protected IVM_Layer Model
