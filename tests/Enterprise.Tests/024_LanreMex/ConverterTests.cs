@@ -13,8 +13,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    public class LanreMexConverterTests
+    public class LanreMexConverterTests : IDisposable
     {
+        private readonly string _held = PostgresqlDatabase.ProductionDb;
+
+        public void Dispose() => PostgresqlDatabase.ProductionDb = _held;
+
         static ConnectionCover Source(string sql)
         {
             string database = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")

@@ -19,7 +19,7 @@ namespace Enterprise.Tests
 
         public SprXmlTests() { App.Iface = cover; }
 
-        public void Dispose() { File.Delete(path); }
+        public void Dispose() { File.Delete(path); App.Iface = null; }
 
         /// <summary>
         /// Shows the dialog; once it is up, act runs on it; a message box is closed at once, the
