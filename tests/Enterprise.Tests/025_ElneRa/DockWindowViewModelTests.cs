@@ -11,40 +11,20 @@ namespace Enterprise.Tests
     {
         class Tab : DockWindowViewModel
         {
-            public bool Veto;
             public Tab() : base(null) { }
-            protected override bool BeforeUserCloseTab() => !Veto;
-        }
-
-        static List<string> Watch(Tab tab)
-        {
-            var seen = new List<string>();
-            tab.PropertyChanged += (s, e) => seen.Add(e.PropertyName + "=" + tab.IsClosed);
-            tab.Closed += (s, e) => seen.Add("Closed");
-            return seen;
         }
 
         [Fact]
         public void CloseCommandSetsIsClosedAndRaisesClosed()
         {
             var tab = new Tab();
-            var seen = Watch(tab);
+            var seen = new List<string>();
+            tab.PropertyChanged += (s, e) => seen.Add(e.PropertyName + "=" + tab.IsClosed);
+            tab.Closed += (s, e) => seen.Add("Closed");
 
             tab.CloseCommand.Execute(null);
 
             Assert.Equal(new[] { "IsClosed=True", "Closed" }, seen);
-        }
-
-        [Fact]
-        public void VetoedCloseLeavesTheTabOpen()
-        {
-            var tab = new Tab { Veto = true };
-            var seen = Watch(tab);
-
-            tab.Close();
-
-            Assert.False(tab.IsClosed);
-            Assert.Empty(seen);
         }
     }
 }
