@@ -35,9 +35,9 @@ namespace ElneRa
         }
 
         /// <summary>
-        /// Returns Resources.noString whatever Id and Name hold.
+        /// The base's name; Resources.noString, as Empty's, for a base without one.
         /// </summary>
-        public String ShortName { get { return Resources.noString; } }
+        public String ShortName { get { return String.IsNullOrEmpty(_name) ? Resources.noString : _name; } }
 
         public static NormativeBaseInfo Empty = new NormativeBaseInfo() { Id = Guid.Empty, Name = Resources.noString };
 
