@@ -56,11 +56,12 @@ namespace EvroNix
         }
         private void InitDefaults()
         {
-            // The stored visibility is replaced by the layer's current value for this dialog.
-            Visibility = new DialogVisibilityOption { Name = "Visible", Priority = 0,
-                                                        Value = DialogsVisibilityLayer.GetDlgVisibility(Name) };
             if (UserValue == null) UserValue = new Option<Nullable<bool>>{ Name = "UserValue", Priority = 1,
                                                        Value = true };
+            // The stored visibility is replaced by the layer's current value for this dialog; while
+            // the file is read the layer has no settings yet, so the entry's own saved choice counts.
+            Visibility = new DialogVisibilityOption { Name = "Visible", Priority = 0,
+                                                        Value = UserValue.Value != false && DialogsVisibilityLayer.GetDlgVisibility(Name) };
 
             Description = new NonEditableStringOption { Name = "Description", Priority = 2,
                                                         Value = DialogsVisibilityLayer.GetDescription(Name) };

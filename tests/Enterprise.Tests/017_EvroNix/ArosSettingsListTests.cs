@@ -60,13 +60,17 @@ namespace Enterprise.Tests
         [Fact]
         public void ADialogHiddenByTheUserIsSavedByItsOwnSaveAndNoLongerOffered()
         {
-            ArosSettingsList.Init("settings-" + Guid.NewGuid() + ".xml");
+            var name = "settings-" + Guid.NewGuid() + ".xml";
+            ArosSettingsList.Init(name);
             try
             {
                 var dialog = ArosSettingsList.AllSettings.DialogsVisibilityOptions.ShowProgramNeedAdminRightInformation;
                 Assert.True(dialog.Visibility.Value);
                 dialog.UserValue.Value = false;
                 dialog.Save();
+                // The next start reads the file with no settings in memory.
+                ArosSettingsList.AllSettings = null;
+                ArosSettingsList.Init(name);
 
                 var dialogs = ArosSettingsList.AllSettings.DialogsVisibilityOptions;
                 Assert.False(dialogs.ShowProgramNeedAdminRightInformation.UserValue.Value);
