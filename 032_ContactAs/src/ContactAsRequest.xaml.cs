@@ -12,16 +12,7 @@ namespace ContactAs
         public ContactAsRequestWindow()
         {
             InitializeComponent();
-            DataContextChanged += (sender, e) =>
-            {
-                var vm = e.NewValue as VmOkCancel;
-                if (vm != null)
-                    vm.PropertyChanged += (o, args) =>
-                    {
-                        if (args.PropertyName == nameof(VmOkCancel.DialogResult) && vm.DialogResult == true)
-                            DialogResult = true;
-                    };
-            };
+            VmOkCancel.CloseOnOk(this);
         }
     }
 }

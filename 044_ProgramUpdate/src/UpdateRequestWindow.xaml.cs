@@ -21,16 +21,7 @@ namespace ProgramUpdate
         public UpdateRequestWindow()
         {
             InitializeComponent();
-            DataContextChanged += (sender, e) =>
-            {
-                var vm = e.NewValue as VmOkCancel;
-                if (vm != null)
-                    vm.PropertyChanged += (o, args) =>
-                    {
-                        if (args.PropertyName == nameof(VmOkCancel.DialogResult) && vm.DialogResult == true)
-                            DialogResult = true;
-                    };
-            };
+            VmOkCancel.CloseOnOk(this);
         }
 
         protected override void OnContentRendered(EventArgs e)

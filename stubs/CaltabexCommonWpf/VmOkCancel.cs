@@ -1,6 +1,7 @@
 // Stands in for the missing CaltabexCommonWpf library: the view model of an OK/Cancel dialog. The
 // OK command asks CanExecuteOkCommand, runs ExecuteOkCommand and, when that succeeds, sets
-// DialogResult to true.
+// DialogResult to true; CloseOnOk has a window close once that happens.
+using System.Windows;
 using System.Windows.Input;
 using CaltabexCommonWpf.Commands;
 
@@ -30,6 +31,21 @@ namespace CaltabexCommonWpf.BaseViewModel
         {
             get => _comment;
             set => SetProperty(ref _comment, value, nameof(Comment));
+        }
+
+        /// <summary>Closes the window with a true DialogResult once the OK of its view model succeeds.</summary>
+        public static void CloseOnOk(Window window)
+        {
+            window.DataContextChanged += (sender, e) =>
+            {
+                var vm = e.NewValue as VmOkCancel;
+                if (vm != null)
+                    vm.PropertyChanged += (o, args) =>
+                    {
+                        if (args.PropertyName == nameof(DialogResult) && vm.DialogResult == true)
+                            window.DialogResult = true;
+                    };
+            };
         }
 
         protected virtual bool CanExecuteOkCommand() => true;
