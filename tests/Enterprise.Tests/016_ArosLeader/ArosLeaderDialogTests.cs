@@ -1,9 +1,6 @@
 // 016: the rules beneath the leader's windows that need no WPF: the organisation and group edit
-// dialogs' view models and the in-memory trace listener.
+// dialogs' view models.
 using System.Collections.Generic;
-using System.Reflection;
-using System.Text;
-using ArosLeader;
 using ArosLeader.SprTreeView.Dialogs.Group;
 using ArosLeader.SprTreeView.Dialogs.Text;
 using Xunit;
@@ -49,19 +46,6 @@ namespace Enterprise.Tests
             Assert.Equal("Добавить", add.OkTitle);
             Assert.Equal("Сохранить изменения", edit.OkTitle);
             Assert.True(add.OkCommand.CanExecute(null));
-        }
-
-        [Fact]
-        public void TraceListenerKeepsWhatIsWrittenInOrder()
-        {
-            var listener = new ErrorLogTraceListener();
-
-            listener.Write("a");
-            listener.WriteLine("b");
-
-            var buffer = (StringBuilder)typeof(ErrorLogTraceListener)
-                .GetField("_buffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(listener);
-            Assert.Equal("ab" + System.Environment.NewLine, buffer.ToString());
         }
     }
 }

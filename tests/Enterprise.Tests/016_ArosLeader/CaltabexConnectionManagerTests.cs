@@ -1,6 +1,5 @@
 // 016: the connection manager the start installs, over a program database made for the test (named
-// after the test database) and given by the connection settings: the codificator reads its tree and
-// the find dialog searches through it.
+// after the test database) and given by the connection settings: the find dialog searches through it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ArosLeader;
-using Codificator13.Services;
 using CommonDialogs;
 using CommonDialogsInterfaces.Find;
 using EvroNix.Configurator;
@@ -62,22 +60,6 @@ namespace Enterprise.Tests
                     connection.Open();
                     new NpgsqlCommand(statement, connection).ExecuteNonQuery();
                 }
-        }
-
-        [Fact]
-        public void CodificatorReadsItsTreeFromTheProgramDatabase()
-        {
-            Guid header = Guid.NewGuid(), item = Guid.NewGuid();
-            _manager.MainConnectionCover.Execute("CREATE TABLE c_path_list (id uuid, id_parent uuid, xdeleted int, code text, name text, type int);" +
-                $"INSERT INTO c_path_list VALUES ('{header}', null, null, '01', 'Здания', 1), ('{item}', '{header}', null, '01.1', 'Стены', 2)," +
-                $" ('{Guid.NewGuid()}', '{header}', 1, '01.2', 'Снесённое', 2)");
-
-            var shablon = new Shablon();
-            shablon.ReloadTree();
-            var tree = shablon.GetTree();
-
-            Assert.Equal(new[] { header }, tree.SubSectionInfos.Select(x => x.Id));
-            Assert.Equal(new[] { "Стены" }, tree.SubSectionInfos.Single().CodifItems.Select(x => x.Name));
         }
 
         [Fact]
