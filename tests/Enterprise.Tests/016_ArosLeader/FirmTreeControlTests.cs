@@ -23,6 +23,7 @@ namespace Enterprise.Tests
         {
             var answers = new Queue<Func<object, bool>>();
             var showDialog = FirmTreeControl.ShowDialog;
+            var connection = SQLTools.Connection;
             using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
                 ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test"))
             using (var form = new Form())
@@ -77,6 +78,7 @@ namespace Enterprise.Tests
                 finally
                 {
                     FirmTreeControl.ShowDialog = showDialog;
+                    SQLTools.Connection = connection;
                 }
             }
         }
