@@ -127,7 +127,7 @@ namespace Enterprise.Tests
             list.Tree.Open_Estimate(1, Estimate, Guid.Empty, "Школа", null, null);
             Assert.Equal(2, root.Docs.Count);
             Assert.True(screen.IsSelected);
-            Assert.Equal(new RecentLocalEstimateItem { Id = Estimate, Name = "Школа" }.Name, root.LastOpenedEstimates.GetItems().First().Name);
+            Assert.Equal("Школа", root.LastOpenedEstimates.GetItems().First().Name);
 
             Assert.Throws<InvalidOperationException>(() => VmLocalEstimate.Open(root, Guid.NewGuid(), false, work => null));
         }
