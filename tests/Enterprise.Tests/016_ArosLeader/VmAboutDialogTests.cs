@@ -21,15 +21,17 @@ namespace Enterprise.Tests
                 c.IsPortable.Value = false;
                 c.ServerUserName.Value = "estimator";
                 c.ServerDataBaseName.Value = "estimates";
+                c.ServerIpAdress.Value = "localhost";
                 var vm = new VmAboutDialog(ConfiguratorSettingsList.AllSettings);
 
                 Assert.False(vm.IsPortable);
                 Assert.Equal("estimator", vm.UserName);
                 Assert.Equal("estimates", vm.DataBaseName);
+                Assert.Equal("localhost", vm.IpAdress);
 
                 c.IsPortable.Value = true;
                 Assert.True(vm.IsPortable);
-                Assert.Equal("127.0.0.1", vm.IpAdress);
+                Assert.Equal(c.PortableIpAdress.Value, vm.IpAdress);
             }
             finally
             {
