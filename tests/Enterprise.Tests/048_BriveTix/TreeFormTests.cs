@@ -24,16 +24,19 @@ namespace Enterprise.Tests
             // Pages printed, drawn on a bitmap: no printer here, so the document's events are raised as Print would.
             public int Pages()
             {
-                var document = CreatePrintDocument();
-                Func<string, object, object> raise = (name, args) => typeof(PrintDocument)
-                    .GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(document, new[] { args });
-                raise("OnBeginPrint", new PrintEventArgs());
-                int count = 0;
-                using (var graphics = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)))
+                using (var document = CreatePrintDocument())
+                using (var bitmap = new System.Drawing.Bitmap(850, 1100))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    Func<string, object, object> raise = (name, args) => typeof(PrintDocument)
+                        .GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(document, new[] { args });
+                    raise("OnBeginPrint", new PrintEventArgs());
+                    int count = 0;
                     for (var page = new PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
                          count == 0 || page.HasMorePages; count++)
                         raise("OnPrintPage", page);
-                return count;
+                    return count;
+                }
             }
         }
 
@@ -143,7 +146,8 @@ namespace Enterprise.Tests
 
                     Pick(tree.Browser.Grid, "Свод");
                     tree.Execute("Enter");
-                    Assert.Equal(svod, Assert.IsType<Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators.MyEstimateControl>(opened).IdEst);
+                    using (opened)
+                        Assert.Equal(svod, Assert.IsType<Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators.MyEstimateControl>(opened).IdEst);
                 }
                 finally
                 {
