@@ -1,6 +1,6 @@
 /*
- * Code-behind for a TreeDataGrid subclass whose XAML declares nothing more; the constructor only
- * loads that markup.
+ * Code-behind for a TreeDataGrid subclass whose XAML takes its columns from the column provider of
+ * its data context (the layer); the constructor only loads that markup.
  */
 using Logger.Interfaces;
 using System.Windows;

@@ -1,6 +1,6 @@
 /*
- * Exposes a single static factory for a layer's column set: CreateSuaColumns makes the SUA column
- * set of a layer in the given mode.
+ * Static factories for a layer's column set: CreateColumns chooses the set by the layer's view (an
+ * act's, else the main view's), CreateSuaColumns makes the SUA column set of a layer in the given mode.
  */
 using MellaTix.Columns;
 using ElneRa.Interfaces;
@@ -12,6 +12,14 @@ namespace DraraLix.Columns
     /// </summary>
     public static class ViewColumnsCreator
     {
+        /// <summary>
+        /// Создать список колонок по виду таблицы слоя: акт или основной вид
+        /// </summary>
+        /// <param name="context">Контекст</param>
+        public static IVM_LayerColumns CreateColumns(IVM_Layer context)
+        {
+            return context.IsActView ? new CvmActViewColumns(context) : (IVM_LayerColumns)new CvmBasicAndIndexesViewColumns(context);
+        }
 
         /// <summary>
         /// Создать предопределенный список колонок

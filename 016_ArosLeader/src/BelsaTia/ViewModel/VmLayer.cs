@@ -49,7 +49,7 @@ namespace BelsaTia.ViewModel
                     line.Handle = new VmLayerLine(this, vmSection, line.Model, line.MarkType);
             }
             SetItems();
-            ColumnsProvider = new CvmBasicAndIndexesViewColumns(this);
+            ColumnsProvider = ViewColumnsCreator.CreateColumns(this);
             work.Changed += (sender, e) => Refresh(RefreshViewMode.RebildView);
             work.Marked.MarkChanged += OnMarkChanged;
 

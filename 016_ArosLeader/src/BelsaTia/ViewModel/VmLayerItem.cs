@@ -70,6 +70,14 @@ namespace BelsaTia.ViewModel
             get { return Npp > 0 ? Npp.ToString() : ""; }
         }
 
+        /// <summary>
+        /// The cells of the grid's main view that the row has (013's DgBasicAndIndexNames): its
+        /// number and name; a line adds its quantity.
+        /// </summary>
+        public VmDisplayText DG_DisplayNpp => new VmDisplayText(DisplayNpp);
+
+        public VmDisplayText DG_DisplayName => new VmDisplayText(DisplayName);
+
         public Guid Id
         {
             get { return Model.Id; }
@@ -244,6 +252,14 @@ namespace BelsaTia.ViewModel
         {
             get { return Model is IEstimateResource resource ? resource.Quantity : null; }
             set { ((VmLayer)Layer).Work.SetQuantity(this, value); }
+        }
+
+        public VmDisplayText DG_DisplayVolume => new VmDisplayText(Quantity);
+
+        public string DG_VolumeEditing
+        {
+            get { return Quantity; }
+            set { Quantity = value; }
         }
     }
 
