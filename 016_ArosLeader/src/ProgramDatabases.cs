@@ -1,7 +1,7 @@
 /*
  * The start's databases: the program's PostgreSQL database, given by the connection settings
  * (ConfiguratorSettingsList), gets what it lacks of the program's structure (009: the main base, the
- * reference books, the codificator and indexes) and is handed to every part that reads it; the year
+ * reference books, the codificator and indexes, the regulations' rate, material and machine trees) and is handed to every part that reads it; the year
  * base (MS SQL Server) is opened from the appSettings key "YearBase", and its name is the one the
  * year base's queries name (EnvSettings).
  */
@@ -26,7 +26,8 @@ namespace ArosLeader
             string program = PostgresqlBackupServer.ProgramConnectionString(null);
             IConnectionCover cover = CaltabexConnectionManager.OpenProgramDatabase();
             foreach (IDatabaseStructure structure in new[] { MainTurbo.PrepareCreation(StructureVersion),
-                RbMainTurbo.PrepareCreation(StructureVersion), RbIndTurbo.PrepareCreation(StructureVersion) })
+                RbMainTurbo.PrepareCreation(StructureVersion), RbIndTurbo.PrepareCreation(StructureVersion),
+                RbRegulationsTurbo.PrepareCreation(Guid.Empty, StructureVersion) })
                 cover.CreateStructure(structure);
             DaNet25f.Data.SQLTools.Connection = cover;
             DaNet25f.Data.DGSqlPClientStatic.ConnectionString = program;

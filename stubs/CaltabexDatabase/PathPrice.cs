@@ -1,4 +1,5 @@
-// Stands in for the missing CaltabexDatabase library: a price entry of a material or machine record for a project and zone.
+// Stands in for the missing CaltabexDatabase library: a price entry of a material or machine record for a project and
+// zone (packed in the record's DATA in 009's layout, which is not in the repository, so none is read).
 namespace CaltabexDatabase
 {
     public class PathPrice

@@ -1,5 +1,5 @@
-// Stands in for the missing CaltabexDatabase library: a rate of a reference path (tables m_path_inf, x_path_inf): its
-// measure and the code of the record it leads to.
+// Stands in for the missing CaltabexDatabase library: a rate of a reference path (an item under the path's nodes of
+// M_PATH / X_PATH): its measure and the code of the record it leads to.
 namespace CaltabexDatabase
 {
     public class PathRate

@@ -1,6 +1,6 @@
 /*
  * The import plugins. The import from the old Arosw2000 database needs that database, which is not
- * here, so it is refused.
+ * here, so it is refused through 021's message dialog.
  */
 using System;
 
@@ -12,7 +12,7 @@ namespace ArosLeader.ViewModel
         {
             public static void ImportArosw2000(Guid? parentId)
             {
-                throw new NotSupportedException("База Arosw2000 не подключена.");
+                TalbeTro.MessageDialog.ShowInformation("База Arosw2000 не подключена.");
             }
         }
     }

@@ -1,10 +1,12 @@
 /*
- * The rest of VmMaterialReferense: the code tree it shows, the zones of its view, the report of
- * the "used in documents" check, how it shows its data, its hash code as the library dialog takes
- * it, and the reload of the tree that reselects a node.
+ * The rest of VmMaterialReferense: the code tree it shows (009's M_PATH), the zones of its view
+ * (the tree shown and hidden), the report of the "used in documents" check, how it shows its data,
+ * its hash code as the library dialog takes it, the reload of the tree that reselects a node, and
+ * what a command says through 021's dialog when the data it needs is missing.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ArosLeader.View.Reference;
 
 namespace ArosLeader.ViewModel
@@ -13,7 +15,9 @@ namespace ArosLeader.ViewModel
     {
         private readonly CodeTreeView codeTreeView = new CodeTreeView();
 
-        private readonly List<ZoneItem> zones = new List<ZoneItem>();
+        private ArosLeader.SprTreeView.PathTreeControl Tree { get; }
+
+        private readonly List<ZoneItem> zones = new List<ZoneItem> { new ZoneItem(), new ZoneItem() };
 
         private readonly ErrorShowData errorshow = new ErrorShowData();
 
@@ -32,6 +36,24 @@ namespace ArosLeader.ViewModel
             codeTreeView.Control.Reload();
             if (id != null)
                 codeTreeView.Control.SelectByNodeId((Guid)id);
+        }
+    
+        private static void Refuse(string text)
+        {
+            TalbeTro.MessageDialog.ShowInformation(text);
+        }
+
+        /// <summary>
+        /// The prefixes and the short names made of them live in the prefix tables and the
+        /// materials table (Спр_Pipe) of another base; true, said to the user, when they are missing.
+        /// </summary>
+        private static bool PrefixesMissing()
+        {
+            if (new[] { CodificatorKeysStrings.Pref_Category.TableName(), CodificatorKeysStrings.Pref_Unit.TableName(), AdresSpr.Spr_Pipe.GetEntityName() }
+                .All(DaNet25f.Data.SQLTools.Connection.HasTable))
+                return false;
+            Refuse("Префиксы и краткие наименования не подключены: таблиц префиксов и материалов (Спр_Pipe) нет в структуре программы.");
+            return true;
         }
     }
 }

@@ -37,6 +37,9 @@ namespace ArosLeader.ViewModel
         {
             Title = "Материалы";
             InitCommands();
+            // The materials of 009's M_PATH, in the code tree the screen shows.
+            codeTreeView.Control = Tree = new ArosLeader.SprTreeView.PathTreeControl("M_PATH");
+            HostControl(Tree);
         }
 
         /// <summary>
@@ -147,10 +150,12 @@ namespace ArosLeader.ViewModel
 
         protected override void CaltabexViewDispose()
         {
+            Tree.Dispose();
         }
 
         protected override void CaltabexViewSelectCurrentCell()
         {
+            Tree.Focus();
         }
 
         public IEnumerable<ZoneItem> Zones => zones;
@@ -229,6 +234,7 @@ namespace ArosLeader.ViewModel
         {
             var zoneItem1 = Zones.First(i => IsTreeZone(i));
             CurrentZone = zoneItem1 != CurrentZone ? zoneItem1 : Zones.Last(i => i != CurrentZone);
+            Tree.HideShowTree();
         }
 
         private bool CanExecuteTechnicalPartCommand() => true;
@@ -250,12 +256,13 @@ namespace ArosLeader.ViewModel
         private void ExecuteCreateCodificatorRootCommand()
         {
             var res = codeTreeView.Control.GetSelectValue<Guid?>("FullName", AdresSpr.Spr_Pipe);
+            Refuse("Создание корня из кодификатора не подключено: связь материалов с кодификатором не описана.");
         }
 
         private bool CanExecuteCopyNameToFullNameRootCommand() => true;
 
         /// <summary>
-        /// Rebuilds full names from names for the selected node by means of a stored procedure.
+        /// Rebuilds full names from names for the selected node and the nodes under it.
         /// </summary>
         private void ExecuteCopyNameToFullNameRootCommand()
         {
@@ -280,10 +287,7 @@ namespace ArosLeader.ViewModel
             // The selection is read only after the check, so the Id taken is that of the node
             // selected when the command goes on.
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            // The generic ExecuteStoredProcedure wrapper is given the procedure name in the SQL
-            // text and receives the node id and the refbook name as parameters.
-            ArosDbExtention.ExecuteNoneQuery("EXEC [dbo].[ExecuteStoredProcedure] @procedureName = 'NameToFullNameSpr'",
-                ("@id", pId.ToString()), ("@refbookName", "Спр_Материалы"));
+            Tree.CopyNameToFullName(pId);
             (sender: this, "ok").OpenMessageWindow("ОБНОВЛЕНИЕ ПОЛНЫХ НАИМЕНОВАНИЙ     ", type: MessageType.Info);
             // Reloads the tree and reselects the node whose names were rebuilt.
             UpdateTreeView(pId);
@@ -311,6 +315,8 @@ namespace ArosLeader.ViewModel
 
             // The current prefix ids are read so the editor opens with the existing values already
             // chosen.
+            if (PrefixesMissing())
+                return;
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -352,9 +358,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteFindCommand()
         {
-            // First throws InvalidOperationException if the tree has no root, or if the first root
-            // or its first child has no children.
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            if (root == null)
+            {
+                Tree.Find();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, true);
 
@@ -394,6 +404,9 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
+            Tree.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.MultiLineShortName);
+            if (PrefixesMissing())
+                return;
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -440,6 +453,9 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
+            Tree.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
+            if (PrefixesMissing())
+                return;
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -472,6 +488,7 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteFullNameCommand()
         {
+            Tree.ShowNames(true, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             UpdateTreeView(pId);
         }
@@ -507,10 +524,8 @@ namespace ArosLeader.ViewModel
                     return;
             }
 
-            // A fresh Guid is made for Data_id on every call. The selected id is passed as both
-            // idparent and idchild. The tree is not reloaded afterwards.
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Double,
-                ("Data_id", Guid.NewGuid().ToString("D")), ("idparent", pId.ToString()), ("idchild", pId.ToString()));
+            // The copy is written beside the record and chosen in the tree.
+            Tree.Double(pId);
 
         }
 
@@ -541,10 +556,8 @@ namespace ArosLeader.ViewModel
 
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
 
-            // The MRPipes row is removed first and the code-tree data element second, both keyed
-            // by the same selected id.
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Del, ("iddataelement", pId.ToString()));
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Del_Data_Element, ("iddataelement", pId.ToString()));
+            // The record and the nodes under it are marked deleted.
+            Tree.Delete(pId);
 
             // Reloads with no id to reselect, since the deleted node no longer exists.
             UpdateTreeView();
@@ -559,7 +572,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteAddItemCommand()
         {
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            if (root == null)
+            {
+                Tree.AddItem();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, true);
 
@@ -589,7 +608,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteAddGroupCommand()
         {
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            if (root == null)
+            {
+                Tree.AddGroup();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, false);
 
@@ -611,13 +636,12 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteRedoCommand() => true;
 
         /// <summary>
-        /// Moves the selected element forward in its ordering through the Redo command block, shows
-        /// an info message, then reloads the tree without reselecting.
+        /// Writes again the tree's last undone change, shows an info message, then reloads the tree
+        /// without reselecting.
         /// </summary>
         private void ExecuteRedoCommand()
         {
-            Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Redo_Data_Element, ("iddataelement", pId.ToString()));
+            Tree.Redo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ ВПЕРЕД", type: MessageType.Info);
             UpdateTreeView();
         }
@@ -625,13 +649,12 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteUndoCommand() => true;
 
         /// <summary>
-        /// The mirror of Redo: it moves the selected element back through the Undo command block
-        /// and reloads the same way.
+        /// The mirror of Redo: it writes the rows of the tree's last change back as they were, and
+        /// reloads the same way.
         /// </summary>
         private void ExecuteUndoCommand()
         {
-            Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Undo_Data_Element, ("iddataelement", pId.ToString()));
+            Tree.Undo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ НАЗАД", type: MessageType.Info);
             UpdateTreeView();
         }
@@ -649,6 +672,13 @@ namespace ArosLeader.ViewModel
             // type the selected node has.
             dynamic node = codeTreeView.Control.SelectedItem;
             Guid? pId = node.Id;
+
+            // Without the materials reference to pick the row's values from, the tree's own dialog edits it.
+            if (!DaNet25f.Data.SQLTools.Connection.HasTable("Спр_Материалы"))
+            {
+                Tree.Edit(pId);
+                return;
+            }
 
             var res_cod = CodificatorEditor.CodificatorEditorShowDialog_Old("Состав дерева ФОВ"
                 , "Спр_Материалы", "Состав дерева ФОВ. Редактировать:", pId.ToString());

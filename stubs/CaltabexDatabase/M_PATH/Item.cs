@@ -1,4 +1,4 @@
-// Stands in for the missing CaltabexDatabase library: a record of the material reference (table m_path).
+// Stands in for the missing CaltabexDatabase library: a record of the material reference (009's M_PATH).
 using CaltabexDatabase;
 
 namespace EvtaVo.Rb.Public.M_PATH

@@ -1,4 +1,5 @@
-// Stands in for the missing CaltabexDatabase library: the rates of a material path (table m_path_inf).
+// Stands in for the missing CaltabexDatabase library: the rates of a material path (the items under its group,
+// division and style nodes of 009's M_PATH).
 using System.Collections.Generic;
 using CaltabexDatabase;
 
@@ -7,6 +8,6 @@ namespace EvtaVo.Rb.Public.M_PATH.Cached
     public static class M_PATH_CachedFinders
     {
         public static List<PathRate> M_PATH_Find_InfByPatch_Public_Cached(this ReferenceConnection connection, string patch1, string patch2, string patch3) =>
-            connection.Select<PathRate>("SELECT * FROM m_path_inf WHERE patch1 = @p0 AND patch2 = @p1 AND patch3 = @p2", patch1, patch2, patch3);
+            PathItem.Rates(connection, "m_path", null, patch1, patch2, patch3);
     }
 }

@@ -1,7 +1,6 @@
-// Stands in for the missing CaltabexDatabase library: material records by code (and ownership text or code type), by id,
-// and the group record of a code type (table m_path).
+// Stands in for the missing CaltabexDatabase library: material records of 009's M_PATH by code (and ownership text or
+// code type), by id, and the group node of a code type.
 using System;
-using System.Linq;
 using ArosCore.Interfaces.Records.Resources;
 using CaltabexDatabase;
 
@@ -12,16 +11,17 @@ namespace EvtaVo.Rb.Public.M_PATH
         public static Item M_PATH_Find_Code(this ReferenceConnection connection, string code) =>
             PathItem.Find<Item>(connection, "m_path", "code = @p0", code);
 
+        // Made up: M_PATH has no ownership column; the ownership text ("в соб", "в поль") is kept in CODE_FORMATTED_PS.
         public static Item M_PATH_Find_Code(this ReferenceConnection connection, string code, string ownership) =>
-            PathItem.Find<Item>(connection, "m_path", "code = @p0 AND ownership = @p1", code, ownership);
+            PathItem.Find<Item>(connection, "m_path", "code = @p0 AND code_formatted_ps = @p1", code, ownership);
 
         public static Item M_PATH_Find_Code(this ReferenceConnection connection, string code, CostCode.enumType codeType) =>
-            PathItem.Find<Item>(connection, "m_path", "code = @p0 AND code_type = @p1", code, (int)codeType);
+            PathItem.Find<Item>(connection, "m_path", "code = @p0 AND type = @p1", code, (int)codeType);
 
         public static Item M_PATH_Find_Id(this ReferenceConnection connection, Guid id) =>
             PathItem.Find<Item>(connection, "m_path", "id = @p0", id);
 
         public static Item M_PATH_Find_Group(this ReferenceConnection connection, string group, CostCode.enumType codeType) =>
-            connection.Select<Item>("SELECT * FROM m_path WHERE code = @p0 AND code_type = @p1", group, (int)codeType).FirstOrDefault();
+            PathItem.Find<Item>(connection, "m_path", "code = @p0 AND type = @p1 AND COALESCE(is_group, false)", group, (int)codeType);
     }
 }

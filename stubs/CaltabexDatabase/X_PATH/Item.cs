@@ -1,4 +1,4 @@
-// Stands in for the missing CaltabexDatabase library: a record of the machine reference (table x_path).
+// Stands in for the missing CaltabexDatabase library: a record of the machine reference (009's X_PATH).
 using CaltabexDatabase;
 
 namespace EvtaVo.Rb.Public.X_PATH

@@ -1,6 +1,7 @@
 // 016: the start's databases. Over a new, empty database given by the connection settings, the start
 // makes the program's structure and hands the database on: 010's organisations, 027's material
-// line and 028's codificator tree are read through what it set.
+// line and 028's codificator tree are read through what it set. The materials and machines screens'
+// code tree (PathTreeControl, WinForms under Xvfb) works on 009's M_PATH / X_PATH that it made.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,6 +9,7 @@ using System.Linq;
 using ArosCore.Classes;
 using ArosCore.Classes.Resources;
 using ArosLeader;
+using ArosLeader.SprTreeView;
 using BrisaZo;
 using CaltabexDatabase;
 using CaltabexDatabase.Postgresql;
@@ -66,12 +68,15 @@ namespace Enterprise.Tests
             ProgramDatabases.Open();
 
             var cover = ArosManager.Default.ConnectionManager.MainConnectionCover;
-            Assert.All(new[] { "S_PATH", "S_COMPOSITE", "REF_FIRM", "REF_STAFF", "C_PATH_LIST", "REF_REGION_LIST" }, t => Assert.True(cover.HasTable(t), t));
+            Assert.All(new[] { "S_PATH", "S_COMPOSITE", "REF_FIRM", "REF_STAFF", "C_PATH_LIST", "REF_REGION_LIST", "R_PATH", "M_PATH", "X_PATH" },
+                t => Assert.True(cover.HasTable(t), t));
 
             // 010: the organisations, written and read through SQLTools.Connection.
             DbFirmList.Upsert(new DbFirm(Guid.NewGuid(), "Ромашка", "7701000001", "770101001"), true);
             DbFirmList.Upsert(new DbFirm(Guid.NewGuid(), "Василёк", "7701000002", "770101001"), true);
             DbFirmList.Upsert(new DbFirm(Guid.NewGuid(), "Стройка", "7701000003", "770101001"), false);
+            Guid material = Guid.NewGuid();
+            cover.Execute($"INSERT INTO m_path (id, code, name, fullname, info) VALUES ('{material}', '1021345', 'Бетон', 'Бетон тяжёлый', 'м3')");
             // A second start over the same database keeps its rows.
             SQLTools.Connection.Dispose();
             ProgramDatabases.Open();
@@ -89,14 +94,101 @@ namespace Enterprise.Tests
             shablon.ReloadTree();
             Assert.Equal(new[] { "Стены" }, shablon.GetTree().SubSectionInfos.Single().CodifItems.Select(x => x.Name));
 
-            // 027: a material line from the reference tables, by the connection string the start set.
-            Guid material = Guid.NewGuid();
-            cover.Execute("CREATE TABLE m_path (id uuid, code text, name text, fullname text, id_unit text);" +
-                "CREATE TABLE m_path_price (id_path uuid, project int, zone int, name text, id_unit text, price_base float8, price_current float8);" +
-                $"INSERT INTO m_path VALUES ('{material}', '1021345', 'Бетон', 'Бетон тяжёлый', 'м3');" +
-                $"INSERT INTO m_path_price VALUES ('{material}', 7, NULL, 'Бетон В15', 'м3', 500, 4000)");
-            var line = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(material, new EstimateLocal { Project_Index = 7 }, false);
-            Assert.Equal(("Бетон В15", 4000.0), (line.NameSaved, line.PriceCurrent));
+            // 027: a material line from 009's M_PATH (written before the second start), by the connection string the start set.
+            var line = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(material, new EstimateLocal { PriceNotFound = 13 }, false);
+            Assert.Equal(("Бетон тяжёлый", "м3", 13.0), (line.NameSaved, line.Unit, line.PriceCurrent));
+        }
+
+        /// <summary>
+        /// Shows the code tree of the table in a form, answering its dialogs in turn and keeping what it refuses.
+        /// </summary>
+        private static void WithTree(string table, Queue<string[]> answers, List<string> refused, Action<PathTreeControl> work)
+        {
+            var held = (PathTreeControl.ShowDialog, PathTreeControl.Refuse);
+            PathTreeControl.ShowDialog = (title, labels, values) => answers.Dequeue();
+            PathTreeControl.Refuse = refused.Add;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var tree = new PathTreeControl(table);
+                    form.Controls.Add(tree);
+                    form.Show();
+                    work(tree);
+                }
+            }
+            finally
+            {
+                (PathTreeControl.ShowDialog, PathTreeControl.Refuse) = held;
+            }
+        }
+
+        private static Guid Chosen(PathTreeControl tree) => tree.GetSelectValue<Guid?>("Id", null).Value;
+
+        [Fact]
+        public void MachinesScreenAddsEditsRefusesAnEmptyNameDeletesAndUndoesInX_PATH()
+        {
+            ProgramDatabases.Open();
+            var refused = new List<string>();
+            var answers = new Queue<string[]>(new[]
+            {
+                new[] { "01", "Краны", "", "" }, new[] { "0101", "Кран башенный", "", "маш.-ч" }, new[] { "0102", "Кран козловой", "", "маш.-ч" },
+                new[] { "0102", "Кран козловой 10 т", "", "маш.-ч" }, new[] { "0101", " ", "", "маш.-ч" }
+            });
+            WithTree("X_PATH", answers, refused, tree =>
+            {
+                tree.AddGroup();
+                tree.AddItem();
+                var tower = Chosen(tree);
+                tree.AddItem();
+                tree.Edit(Chosen(tree));
+                tree.Edit(tower);
+                Assert.Equal(new[] { "Наименование не может быть пустым." }, refused);
+                tree.Delete(tower);
+                Assert.Equal(new[] { "0102 Кран козловой 10 т" }, tree.RootItems.Single().Children.Select(c => c.ToString()));
+                tree.Undo();
+                Assert.Equal(new[] { "0101 Кран башенный", "0102 Кран козловой 10 т" }, tree.RootItems.Single().Children.Select(c => c.ToString()));
+            });
+            // 027's machine line reads the row the screen wrote.
+            var machine = CaltabexMachineReference.LoadMachineByCode("0102", new EstimateLocal(), false);
+            Assert.Equal(("Кран козловой 10 т", "маш.-ч"), (machine.NameSaved, machine.Unit));
+        }
+
+        [Fact]
+        public void MaterialsScreenWritesM_PATHUndoesRedoesDoublesFindsAndCopiesFromTheLibrary()
+        {
+            ProgramDatabases.Open();
+            var refused = new List<string>();
+            var answers = new Queue<string[]>(new[]
+            {
+                new[] { "1", "Бетоны", "", "" }, new[] { "1021345", "Бетон", "", "м3" }, new[] { "1021346", "Раствор", "", "м3" },
+                new[] { "1021346", "Раствор цементный", "Раствор цементный М100", "м3" }, new[] { "", "", "", "" }, new[] { "цемент" }
+            });
+            WithTree("M_PATH", answers, refused, tree =>
+            {
+                tree.AddGroup();
+                var group = Chosen(tree);
+                tree.AddItem();
+                var concrete = Chosen(tree);
+                tree.AddItem();
+                var mortar = Chosen(tree);
+                tree.Edit(mortar);
+                tree.AddItem();
+                Assert.Equal(new[] { "Наименование не может быть пустым." }, refused);
+                tree.Delete(concrete);
+                tree.Undo();
+                tree.Redo();
+                tree.Double(mortar);
+                tree.SelectByNodeId(group);
+                tree.Find();
+                Assert.Equal("Раствор цементный М100", tree.GetSelectValue<string>("FULLNAME", null));
+                // The library's copy (ICodeTreeItem.Copy) goes under the node it is copied to, as a new row.
+                tree.SelectByNodeId(group);
+                tree.SelectedItem.Copy(tree.SelectedItem.Children.First());
+                Assert.Equal(3, tree.RootItems.Single().Children.Count());
+            });
+            var line = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1021346", new EstimateLocal(), false);
+            Assert.Equal(("Раствор цементный М100", "м3"), (line.NameSaved, line.Unit));
         }
     }
 }

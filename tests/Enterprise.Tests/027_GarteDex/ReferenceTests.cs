@@ -1,4 +1,5 @@
-// 027: estimate lines built from the reference database (PostgreSQL, tables made here) and lines mapped back to record ids.
+// 027: estimate lines built from the reference database (PostgreSQL, tables made here: materials and machines in 009's
+// M_PATH / X_PATH columns) and lines mapped back to record ids.
 using System;
 using System.Linq;
 using ArosCore.Classes;
@@ -20,6 +21,10 @@ namespace Enterprise.Tests
         static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
             ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
 
+        // The columns of 009's tree tables (RbRegulationsTurbo's M_PATH / X_PATH) that the reference reads.
+        const string PathColumns = "(id uuid PRIMARY KEY, id_parent uuid, is_group boolean, type int, code varchar(255), code_sorted varchar(255), " +
+            "code_formatted_ps varchar(255), name varchar(255), fullname text, info text, xdeleted boolean NOT NULL DEFAULT false)";
+
         static void Tables(string sql)
         {
             using (var connection = new NpgsqlConnection(Pg))
@@ -31,34 +36,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void MaterialTakesTheProjectsPriceEntryAndRentalFromTheRequestedCode()
+        public void MaterialTakesTheLiveRecordAndRentalFromTheRequestedCode()
         {
             var id = Guid.NewGuid();
-            Tables($@"CREATE TABLE m_path (id uuid, code text, name text, fullname text, id_unit text);
-                CREATE TABLE m_path_price (id_path uuid, project int, zone int, name text, id_unit text, price_base float8, price_current float8);
-                INSERT INTO m_path VALUES ('{id}', '1021345', 'Бетон', 'Бетон тяжёлый', 'м3');
-                INSERT INTO m_path_price VALUES ('{id}', 7, NULL, 'Бетон В15', ' м3 ', 500, 4000)");
+            Tables($@"CREATE TABLE m_path {PathColumns};
+                INSERT INTO m_path (id, code, name, fullname, info, xdeleted) VALUES ('{Guid.NewGuid()}', '1021345', 'Бетон', 'Бетон старый', 'м3', true),
+                    ('{id}', '1021345', 'Бетон', 'Бетон тяжёлый', ' м3 ', false)");
 
             using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
             {
-                // A '2' in the fourth place asks for the rental variant of record 1021345.
-                var material = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1022345", 1, connection, new EstimateLocal { Project_Index = 7 });
+                // A '2' in the fourth place asks for the rental variant of record 1021345; the deleted row is passed over.
+                var material = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1022345", 1, connection, new EstimateLocal { Project_Index = 7, PriceNotFound = 13 });
                 Assert.True(material.RentalFlag);
                 Assert.Equal("1021345", material.Code.Code);
-                Assert.Equal(("Бетон В15", "м3", 4000.0), (material.NameSaved, material.Unit, material.PriceCurrent));
+                // The record's prices are not in 009's columns: the full name, the unit and the not-found price.
+                Assert.Equal(("Бетон тяжёлый", "м3", 13.0), (material.NameSaved, material.Unit, material.PriceCurrent));
             }
 
-            // No entry for the project: the full name and the estimate's not-found price.
-            var other = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(id, new EstimateLocal { Project_Index = 9, PriceNotFound = 13 }, false);
+            var other = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(id, new EstimateLocal { PriceNotFound = 13 }, false);
             Assert.Equal(("Бетон тяжёлый", 13.0, false), (other.NameSaved, other.PriceBasic, other.RentalFlag));
         }
 
         [Fact]
         public void SecondMachineCodeOfATypeSystemIsLookedUpOnTheSameConnection()
         {
-            Tables($@"CREATE TABLE x_path (id uuid, code text, name text, id_unit text);
-                CREATE TABLE x_path_price (id_path uuid, project int, zone int, name text, price_base float8, price_current float8);
-                INSERT INTO x_path VALUES ('{Guid.NewGuid()}', '1237001', 'Кран', 'маш.-ч'), ('{Guid.NewGuid()}', '1230002', 'Самосвал', 'маш.-ч')");
+            Tables($@"CREATE TABLE x_path {PathColumns};
+                INSERT INTO x_path (id, code, name, info) VALUES ('{Guid.NewGuid()}', '1237001', 'Кран', 'маш.-ч'), ('{Guid.NewGuid()}', '1230002', 'Самосвал', 'маш.-ч')");
 
             using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
             {
@@ -115,12 +118,13 @@ namespace Enterprise.Tests
         [Fact]
         public void FindMaterialTakesTheFirstRateOfTheMeasureAndTheRentalOwnership()
         {
-            Guid own = Guid.NewGuid(), rented = Guid.NewGuid();
-            Tables($@"CREATE TABLE m_path (id uuid, code text, code_type int, ownership text);
-                CREATE TABLE m_path_price (id_path uuid);
-                CREATE TABLE m_path_inf (patch1 text, patch2 text, patch3 text, rate text, code text);
-                INSERT INTO m_path VALUES ('{Guid.NewGuid()}', '01', 1, NULL), ('{own}', '0102030', 1, 'в соб'), ('{rented}', '0102030', 1, 'в поль');
-                INSERT INTO m_path_inf VALUES ('01', '02', '03', 'кг', '0102099'), ('01', '02', '03', 'т', '0102030')");
+            // The path's rates are the items under the group 01, division 02 and style 03 of the tree.
+            Guid own = Guid.NewGuid(), rented = Guid.NewGuid(), group = Guid.NewGuid(), division = Guid.NewGuid(), style = Guid.NewGuid();
+            Tables($@"CREATE TABLE m_path {PathColumns};
+                INSERT INTO m_path (id, id_parent, is_group, type, code, code_sorted, code_formatted_ps, info) VALUES
+                    ('{group}', NULL, true, 1, '01', '1', NULL, NULL), ('{division}', '{group}', true, 1, '02', '1', NULL, NULL),
+                    ('{style}', '{division}', true, 1, '03', '1', NULL, NULL), ('{Guid.NewGuid()}', '{style}', false, 1, '0102099', '1', 'в соб', 'кг'),
+                    ('{own}', '{style}', false, 1, '0102030', '2', 'в соб', 'т'), ('{rented}', '{style}', false, 1, '0102030', '3', 'в поль', 'т')");
 
             var material = new EstimateMaterial { Code = new CostCode(CostCode.enumType.Unit_Material, "01-02-03-т") { Rental = true } };
             Assert.Equal(rented, CaltabexMaterialReference.FindMaterial(material));

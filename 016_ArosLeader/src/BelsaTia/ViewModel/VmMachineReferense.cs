@@ -44,6 +44,19 @@ namespace BelsaTia.ViewModel
             Title = "Машины и механизмы";
             DragBuffer = root.DragBuffer;
             InitCommands();
+            // The machines of 009's X_PATH, in the code tree the screen shows.
+            View = new ArosLeader.SprTreeView.PathTreeControl("X_PATH");
+            HostControl(View);
+        }
+
+        internal ArosLeader.SprTreeView.PathTreeControl View { get; }
+
+        /// <summary>
+        /// Says through 021's message dialog why a command does nothing.
+        /// </summary>
+        private static void Refuse(string text)
+        {
+            TalbeTro.MessageDialog.ShowInformation(text);
         }
 
         /// <summary>
@@ -72,6 +85,7 @@ namespace BelsaTia.ViewModel
         /// <param name="eventArgs">Параметры события.</param>
         void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
         {
+            UpdateAllButtons();
         }
 
         /// <summary>
@@ -80,6 +94,8 @@ namespace BelsaTia.ViewModel
         /// <param name="id">Id записи на которую надо позиционироватся.</param>
         public void UpdatePosition(Guid? id = null)
         {
+            if (id != null)
+                View.SelectByNodeId((Guid)id);
         }
 
         /// <summary>
@@ -135,6 +151,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void CaltabexViewDispose()
         {
+            View.Dispose();
         }
 
         /// <summary>
@@ -142,6 +159,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void CaltabexViewSelectCurrentCell()
         {
+            View.Focus();
         }
 
         /// <summary>
@@ -208,6 +226,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteOtherInfoCommand()
         {
+            Refuse("Прочие сведения о машинах не подключены: их данных нет в справочнике.");
         }
 
         /// <summary>
@@ -229,6 +248,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteImportArosw2000Command()
         {
+            Refuse("База Arosw2000 не подключена.");
         }
 
         /// <summary>
@@ -249,6 +269,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteHideShowTreeCommand()
         {
+            View.HideShowTree();
         }
 
         /// <summary>
@@ -266,6 +287,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteTechnicalPartCommand()
         {
+            Refuse("Техническая часть не подключена: модуля ArosTech.dll нет.");
         }
 
         /// <summary>
@@ -281,6 +303,7 @@ namespace BelsaTia.ViewModel
 
         private void ExecuteCreateCodificatorRootCommand()
         {
+            Refuse("Создание корня из кодификатора не подключено: связь машин с кодификатором не описана.");
         }
 
         private bool CanExecuteCopyNameToFullNameRootCommand()
@@ -292,6 +315,7 @@ namespace BelsaTia.ViewModel
 
         private void ExecuteCopyNameToFullNameRootCommand()
         {
+            View.CopyNameToFullName(View.GetSelectValue<Guid?>("ID", null));
         }
 
         private bool CanExecutePrefixRootCommand()
@@ -302,6 +326,7 @@ namespace BelsaTia.ViewModel
 
         private void ExecutePrefixRootCommand()
         {
+            Refuse("Префиксы не подключены: таблиц префиксов нет в структуре программы.");
         }
 
         /// <summary>
@@ -309,6 +334,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteFindCommand()
         {
+            View.Find();
         }
 
         /// <summary>
@@ -316,7 +342,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteMultiLineShortNameCommand()
         {
-            
+            View.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.MultiLineShortName);
         }
 
         /// <summary>
@@ -324,7 +350,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteShortNameCommand()
         {
-            
+            View.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
         }
 
         /// <summary>
@@ -332,7 +358,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteFullNameCommand()
         {
-            
+            View.ShowNames(true, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
         }
 
         /// <summary>
@@ -354,6 +380,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteDoubleCommand()
         {
+            View.Double(View.GetSelectValue<Guid?>("ID", null));
         }
 
         /// <summary>
@@ -372,6 +399,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteDeleteCommand()
         {
+            View.Delete(View.GetSelectValue<Guid?>("ID", null));
         }
 
         /// <summary>
@@ -389,6 +417,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteAddItemCommand()
         {
+            View.AddItem();
         }
         
         /// <summary>
@@ -407,6 +436,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteAddGroupCommand()
         {
+            View.AddGroup();
         }
 
         /// <summary>
@@ -424,6 +454,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteRedoCommand()
         {
+            View.Redo();
         }
 
         /// <summary>
@@ -441,6 +472,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteUndoCommand()
         {
+            View.Undo();
         }
 
         /// <summary>
@@ -457,6 +489,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteEditCommand()
         {
+            View.Edit(View.GetSelectValue<Guid?>("ID", null));
         }
 
         /// <summary>
@@ -473,6 +506,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         private void ExecuteUpCommand()
         {
+            View.Reload();
         }
 
         /// <summary>

@@ -1,0 +1,367 @@
+/*
+ * The code tree control of the materials and machines screens: the live rows of one of 009's
+ * reference trees (M_PATH or X_PATH) as a tree of groups beside a grid of the chosen group's items
+ * (code, name or full name, unit). Groups and items are added, edited, doubled and deleted (a
+ * delete marks the row and what lies under it XDELETED); each change keeps the rows it wrote before
+ * and after, so it is undone and redone; a row is found by its code or name; the tree hides; the
+ * names show short, on several lines or full. A row's unit is kept in INFO, as 027's lines read it.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ArosLeader.LeaderSettings;
+using ArosLeader.ViewModel;
+using DaNet25f.Data;
+
+namespace ArosLeader.SprTreeView
+{
+    internal class PathTreeControl : UserControl, ICodeTreeControl
+    {
+        /// <summary>The columns a change writes and keeps, and the dialog's fields for the first four.</summary>
+        private static readonly string[] Columns = { "CODE", "NAME", "FULLNAME", "INFO", "ID_PARENT", "IS_GROUP", "TYPE", "TYPE_SYSTEM", "XDELETED" };
+        private static readonly string[] Labels = { "Код", "Наименование", "Полное наименование", "Единица измерения" };
+
+        /// <summary>
+        /// Asks for values (title, field labels, current values); null when the user cancels.
+        /// </summary>
+        internal static Func<string, string[], string[], string[]> ShowDialog = AskValues;
+
+        /// <summary>Tells the user why a command does nothing (021's message dialog).</summary>
+        internal static Action<string> Refuse = text => TalbeTro.MessageDialog.ShowInformation(text);
+
+        private readonly string _table;
+        private readonly TreeView _tree = new TreeView { Dock = DockStyle.Left, Width = 240, HideSelection = false };
+        private readonly DataGridView _grid = new DataGridView
+        {
+            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false,
+            RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false
+        };
+        private readonly DataGridViewTextBoxColumn _nameColumn = new DataGridViewTextBoxColumn
+        {
+            DataPropertyName = "NAME", HeaderText = "Наименование", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill
+        };
+        private readonly List<List<(Guid Id, object[] Before, object[] After)>> _undo = new List<List<(Guid, object[], object[])>>();
+        private readonly List<List<(Guid Id, object[] Before, object[] After)>> _redo = new List<List<(Guid, object[], object[])>>();
+        private DataTable _rows = new DataTable();
+        private bool _groupChosen = true;
+
+        public PathTreeControl(string table)
+        {
+            _table = table;
+            _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "CODE", HeaderText = "Код" });
+            _grid.Columns.Add(_nameColumn);
+            _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "INFO", HeaderText = "Ед. изм." });
+            _tree.AfterSelect += (s, e) => { _groupChosen = true; ShowGroup(); };
+            _grid.CellClick += (s, e) => _groupChosen = false;
+            Controls.Add(_grid);
+            Controls.Add(_tree);
+            HandleCreated += (s, e) => Reload();
+        }
+
+        public bool CanUndo => _undo.Count > 0;
+
+        public bool CanRedo => _redo.Count > 0;
+
+        public IEnumerable<ICodeTreeItem> RootItems => Children(DBNull.Value);
+
+        /// <summary>The chosen item of the grid, or the chosen group when it was chosen last (null for "Все").</summary>
+        public ICodeTreeItem SelectedItem
+        {
+            get
+            {
+                var row = !_groupChosen && _grid.CurrentRow != null ? ((DataRowView)_grid.CurrentRow.DataBoundItem).Row : CurrentGroup;
+                return row == null ? null : new Node(this, row);
+            }
+        }
+
+        private DataRow CurrentGroup => _tree.SelectedNode?.Tag is Guid ? Row((Guid)_tree.SelectedNode.Tag) : null;
+
+        private DataRow Row(Guid id) => _rows.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r["ID"], id));
+
+        public T GetSelectValue<T>(string field, SprPipe refbook)
+        {
+            var node = (Node)SelectedItem;
+            if (node == null || !_rows.Columns.Contains(field)) return default(T);
+            return node.Row[field] is T value ? value : default(T);
+        }
+
+        public void SelectByNodeId(Guid id)
+        {
+            var row = Row(id);
+            if (row == null) return;
+            if (IsGroup(row))
+            {
+                xAros_Tools.Find(_tree.Nodes, id);
+                _groupChosen = true;
+                return;
+            }
+            if (!(row["ID_PARENT"] is Guid) || !xAros_Tools.Find(_tree.Nodes, (Guid)row["ID_PARENT"]))
+                _tree.SelectedNode = _tree.Nodes[0];
+            var line = _grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Equals(((DataRowView)r.DataBoundItem).Row["ID"], id));
+            if (line != null) _grid.CurrentCell = line.Cells[0];
+            _groupChosen = false;
+        }
+
+        /// <summary>
+        /// Rereads the live rows and rebuilds the tree, keeping the chosen group (else "Все").
+        /// </summary>
+        public void Reload()
+        {
+            var keep = CurrentGroup?["ID"];
+            _rows = SQLTools.Connection.SimpleSelect("SELECT ID, " + string.Join(", ", Columns) + " FROM " + _table
+                + " WHERE XDELETED IS NOT TRUE ORDER BY CODE, NAME", new Dictionary<string, object>(), reader =>
+                {
+                    var table = new DataTable();
+                    table.Load(reader);
+                    return table;
+                });
+            foreach (DataColumn column in _rows.Columns)
+                column.ColumnName = column.ColumnName.ToUpperInvariant();
+            _tree.Nodes.Clear();
+            var all = _tree.Nodes.Add("Все");
+            AddGroups(all.Nodes, DBNull.Value);
+            all.Expand();
+            if (!(keep is Guid) || !xAros_Tools.Find(_tree.Nodes, (Guid)keep))
+                _tree.SelectedNode = all;
+            ShowGroup();
+        }
+
+        public void AddGroup() => Add(true);
+
+        public void AddItem() => Add(false);
+
+        /// <summary>
+        /// Edits the chosen row's code, names and unit; a name left empty is refused.
+        /// </summary>
+        public void Edit(Guid? id)
+        {
+            var row = id == null ? null : Row(id.Value);
+            if (row == null) return;
+            var values = Ask("Изменить", row);
+            if (values == null) return;
+            var after = Values(row);
+            Array.Copy(values, after, values.Length);
+            Write(new[] { (id.Value, Values(row), after) });
+        }
+
+        /// <summary>Adds a copy of the chosen item beside it.</summary>
+        public void Double(Guid? id)
+        {
+            var row = id == null ? null : Row(id.Value);
+            if (row == null || IsGroup(row)) return;
+            Write(new[] { (Guid.NewGuid(), (object[])null, Values(row)) });
+        }
+
+        /// <summary>Marks the row deleted, and everything under it.</summary>
+        public void Delete(Guid? id)
+        {
+            var row = id == null ? null : Row(id.Value);
+            if (row == null) return;
+            var changes = new List<(Guid, object[], object[])>();
+            foreach (var r in new[] { row }.Concat(Descendants(id.Value)))
+            {
+                var after = Values(r);
+                after[Columns.Length - 1] = true;
+                changes.Add(((Guid)r["ID"], Values(r), after));
+            }
+            Write(changes);
+        }
+
+        /// <summary>Writes the rows of the last change back as they were before it.</summary>
+        public void Undo() => Step(_undo, _redo, c => c.Before);
+
+        public void Redo() => Step(_redo, _undo, c => c.After);
+
+        /// <summary>Chooses the first row after the chosen one whose code or name holds the text asked for.</summary>
+        public void Find()
+        {
+            var text = ShowDialog("Найти", new[] { "Код или наименование" }, new[] { "" })?[0];
+            if (string.IsNullOrWhiteSpace(text)) return;
+            var rows = _rows.Rows.Cast<DataRow>().ToList();
+            var start = SelectedItem == null ? -1 : rows.IndexOf(((Node)SelectedItem).Row);
+            var found = rows.Skip(start + 1).Concat(rows.Take(start + 1)).FirstOrDefault(r =>
+                (Convert.ToString(r["CODE"]) + " " + Convert.ToString(r["NAME"])).IndexOf(text.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0);
+            if (found == null) Refuse("Ничего не найдено: " + text);
+            else SelectByNodeId((Guid)found["ID"]);
+        }
+
+        public void HideShowTree() => _tree.Visible = !_tree.Visible;
+
+        /// <summary>Shows the full names (a row without one shows its name), or the names on one line or on several.</summary>
+        public void ShowNames(bool fullName, ShortNameMode mode)
+        {
+            _nameColumn.DataPropertyName = fullName ? "SHOWN_FULLNAME" : "NAME";
+            var multiLine = !fullName && mode == ShortNameMode.MultiLineShortName;
+            _nameColumn.DefaultCellStyle.WrapMode = multiLine ? DataGridViewTriState.True : DataGridViewTriState.False;
+            _grid.AutoSizeRowsMode = multiLine ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+        }
+
+        /// <summary>Copies the names of the chosen row and the rows under it into their full names.</summary>
+        public void CopyNameToFullName(Guid? id)
+        {
+            var row = id == null ? null : Row(id.Value);
+            if (row == null) return;
+            Write(new[] { row }.Concat(Descendants(id.Value)).Select(r =>
+            {
+                var after = Values(r);
+                after[2] = r["NAME"];
+                return ((Guid)r["ID"], Values(r), after);
+            }).ToList());
+        }
+
+        private void Add(bool isGroup)
+        {
+            var parent = CurrentGroup;
+            var values = Ask(isGroup ? "Добавить группу" : "Добавить", null);
+            if (values == null) return;
+            var after = new object[] { values[0], values[1], values[2], values[3], parent?["ID"] ?? DBNull.Value, isGroup,
+                parent?["TYPE"] ?? DBNull.Value, parent?["TYPE_SYSTEM"] ?? DBNull.Value, false };
+            Write(new[] { (Guid.NewGuid(), (object[])null, after) });
+        }
+
+        /// <summary>The dialog's values (blank ones as NULL), or null when cancelled or the name is empty.</summary>
+        private object[] Ask(string title, DataRow row)
+        {
+            var values = ShowDialog(title, Labels, Labels.Select((l, i) => row == null ? "" : Convert.ToString(row[Columns[i]])).ToArray());
+            if (values == null) return null;
+            if (string.IsNullOrWhiteSpace(values[1]))
+            {
+                Refuse("Наименование не может быть пустым.");
+                return null;
+            }
+            return values.Select(v => string.IsNullOrWhiteSpace(v) ? DBNull.Value : (object)v.Trim()).ToArray();
+        }
+
+        private static object[] Values(DataRow row) => Columns.Select(c => row[c]).ToArray();
+
+        private IEnumerable<DataRow> Descendants(Guid id) =>
+            _rows.Rows.Cast<DataRow>().Where(r => Equals(r["ID_PARENT"], id)).SelectMany(r => new[] { r }.Concat(Descendants((Guid)r["ID"])));
+
+        private void Write(IList<(Guid Id, object[] Before, object[] After)> change)
+        {
+            Save(change, c => c.After);
+            _undo.Add(change.ToList());
+            _redo.Clear();
+            Reload();
+            SelectByNodeId(change[0].Id);
+        }
+
+        private void Step(List<List<(Guid Id, object[] Before, object[] After)>> from, List<List<(Guid Id, object[] Before, object[] After)>> to,
+            Func<(Guid Id, object[] Before, object[] After), object[]> values)
+        {
+            if (from.Count == 0) return;
+            var change = from[from.Count - 1];
+            from.RemoveAt(from.Count - 1);
+            Save(change, values);
+            to.Add(change);
+            Reload();
+            SelectByNodeId(change[0].Id);
+        }
+
+        /// <summary>Writes each row's values (none: the row goes), values as parameters.</summary>
+        private void Save(IEnumerable<(Guid Id, object[] Before, object[] After)> change, Func<(Guid Id, object[] Before, object[] After), object[]> values)
+        {
+            foreach (var c in change)
+            {
+                var parameters = new Dictionary<string, object> { { "@ID", c.Id } };
+                var row = values(c);
+                if (row == null)
+                {
+                    SQLTools.Connection.NonQuerySelect("DELETE FROM " + _table + " WHERE ID = @ID", parameters, reader => 0);
+                    continue;
+                }
+                for (int i = 0; i < Columns.Length; i++)
+                    parameters["@" + Columns[i]] = row[i] ?? DBNull.Value;
+                SQLTools.Connection.NonQuerySelect("INSERT INTO " + _table + " (ID, " + string.Join(", ", Columns) + ") VALUES (@ID, "
+                    + string.Join(", ", Columns.Select(n => "@" + n)) + ") ON CONFLICT (ID) DO UPDATE SET "
+                    + string.Join(", ", Columns.Select(n => n + " = @" + n)), parameters, reader => 0);
+            }
+        }
+
+        private void AddGroups(TreeNodeCollection nodes, object parentId)
+        {
+            foreach (var group in _rows.Rows.Cast<DataRow>().Where(r => IsGroup(r) && Equals(r["ID_PARENT"], parentId)))
+            {
+                var node = nodes.Add(Convert.ToString(group["CODE"]) + " " + Convert.ToString(group["NAME"]));
+                node.Tag = group["ID"];
+                AddGroups(node.Nodes, group["ID"]);
+            }
+        }
+
+        private static bool IsGroup(DataRow row) => row["IS_GROUP"] is bool && (bool)row["IS_GROUP"];
+
+        private IEnumerable<ICodeTreeItem> Children(object parentId) =>
+            _rows.Rows.Cast<DataRow>().Where(r => Equals(r["ID_PARENT"], parentId)).Select(r => new Node(this, r)).ToList();
+
+        /// <summary>Shows the chosen group's items, or every item under "Все".</summary>
+        private void ShowGroup()
+        {
+            if (!_rows.Columns.Contains("SHOWN_FULLNAME"))
+                _rows.Columns.Add("SHOWN_FULLNAME", typeof(string), "IsNull(FULLNAME, NAME)");
+            var group = CurrentGroup;
+            var view = new DataView(_rows) { RowFilter = "IsNull(IS_GROUP, false) = false" };
+            if (group != null)
+                view.RowFilter += " AND Convert(ID_PARENT, 'System.String') = '" + group["ID"] + "'";
+            _grid.DataSource = view;
+        }
+
+        private static string[] AskValues(string title, string[] labels, string[] values)
+        {
+            using (var form = new Form { Text = title, Width = 420, Height = 90 + 50 * labels.Length, StartPosition = FormStartPosition.CenterParent })
+            {
+                var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+                var boxes = labels.Select((l, i) => new TextBox { Width = 380, Text = values[i] }).ToArray();
+                for (int i = 0; i < labels.Length; i++)
+                {
+                    panel.Controls.Add(new Label { Text = labels[i], AutoSize = true });
+                    panel.Controls.Add(boxes[i]);
+                }
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Controls.Add(panel);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                return form.ShowDialog() == DialogResult.OK ? boxes.Select(b => b.Text).ToArray() : null;
+            }
+        }
+
+        /// <summary>A row of the tree: its parent's and children's rows; it copies a row of the tree under itself.</summary>
+        internal class Node : ICodeTreeItem
+        {
+            private readonly PathTreeControl _owner;
+
+            public Node(PathTreeControl owner, DataRow row)
+            {
+                _owner = owner;
+                Row = row;
+            }
+
+            public DataRow Row { get; }
+
+            public Guid Id => (Guid)Row["ID"];
+
+            public Guid? ParentId => Row["ID_PARENT"] as Guid?;
+
+            public ICodeTreeItem Parent
+            {
+                get
+                {
+                    var parent = Row["ID_PARENT"] is Guid ? _owner.Row((Guid)Row["ID_PARENT"]) : null;
+                    return parent == null ? null : new Node(_owner, parent);
+                }
+            }
+
+            public IEnumerable<ICodeTreeItem> Children => _owner.Children(Row["ID"]);
+
+            public void Copy(object item)
+            {
+                var copy = Values(((Node)item).Row);
+                copy[4] = Row["ID"];
+                _owner.Write(new[] { (Guid.NewGuid(), (object[])null, copy) });
+            }
+
+            public override string ToString() => Convert.ToString(Row["CODE"]) + " " + Convert.ToString(Row["NAME"]);
+        }
+    }
+}
