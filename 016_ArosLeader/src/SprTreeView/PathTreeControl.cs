@@ -4,7 +4,8 @@
  * (code, name or full name, unit). Groups and items are added, edited, doubled and deleted (a
  * delete marks the row and what lies under it XDELETED); each change keeps the rows it wrote before
  * and after, so it is undone and redone; a row is found by its code or name; the tree hides; the
- * names show short, on several lines or full. A row's unit is kept in INFO, as 027's lines read it.
+ * names show short, on several lines or full; items are marked (kept by id, shown in colour). A
+ * row's unit is kept in INFO, as 027's lines read it.
  */
 using System;
 using System.Collections.Generic;
@@ -44,8 +45,10 @@ namespace ArosLeader.SprTreeView
         };
         private readonly List<List<(Guid Id, object[] Before, object[] After)>> _undo = new List<List<(Guid, object[], object[])>>();
         private readonly List<List<(Guid Id, object[] Before, object[] After)>> _redo = new List<List<(Guid, object[], object[])>>();
+        private readonly HashSet<Guid> _marks = new HashSet<Guid>();
         private DataTable _rows = new DataTable();
         private bool _groupChosen = true;
+        private Guid? _pending;
 
         public PathTreeControl(string table)
         {
@@ -55,9 +58,18 @@ namespace ArosLeader.SprTreeView
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "INFO", HeaderText = "Ед. изм." });
             _tree.AfterSelect += (s, e) => { _groupChosen = true; ShowGroup(); };
             _grid.CellClick += (s, e) => _groupChosen = false;
+            _grid.CellFormatting += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && _marks.Contains((Guid)((DataRowView)_grid.Rows[e.RowIndex].DataBoundItem).Row["ID"]))
+                    e.CellStyle.BackColor = System.Drawing.Color.Khaki;
+            };
             Controls.Add(_grid);
             Controls.Add(_tree);
-            HandleCreated += (s, e) => Reload();
+            HandleCreated += (s, e) =>
+            {
+                Reload();
+                if (_pending != null) SelectByNodeId(_pending.Value);
+            };
         }
 
         public bool CanUndo => _undo.Count > 0;
@@ -87,8 +99,10 @@ namespace ArosLeader.SprTreeView
             return node.Row[field] is T value ? value : default(T);
         }
 
+        /// <summary>Chooses the row (before the control shows, once it has read its rows).</summary>
         public void SelectByNodeId(Guid id)
         {
+            _pending = IsHandleCreated ? (Guid?)null : id;
             var row = Row(id);
             if (row == null) return;
             if (IsGroup(row))
@@ -186,6 +200,24 @@ namespace ArosLeader.SprTreeView
             if (found == null) Refuse("Ничего не найдено: " + text);
             else SelectByNodeId((Guid)found["ID"]);
         }
+
+        /// <summary>Marks the chosen item, or unmarks it when it is marked.</summary>
+        public void MarkOne()
+        {
+            var node = SelectedItem as Node;
+            if (node != null && !_marks.Remove(node.Id)) _marks.Add(node.Id);
+            _grid.Invalidate();
+        }
+
+        /// <summary>Marks every item shown, or (mark false) clears the marks.</summary>
+        public void MarkAll(bool mark)
+        {
+            if (!mark) _marks.Clear();
+            else foreach (DataGridViewRow row in _grid.Rows) _marks.Add((Guid)((DataRowView)row.DataBoundItem).Row["ID"]);
+            _grid.Invalidate();
+        }
+
+        public bool IsMarked(Guid id) => _marks.Contains(id);
 
         public void HideShowTree() => _tree.Visible = !_tree.Visible;
 

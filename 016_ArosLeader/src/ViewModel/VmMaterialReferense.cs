@@ -1,8 +1,10 @@
 /*
  * Drives a docked view over a materials reference book that is shown as a code tree, so that the
  * materials can be edited in place. Almost every command reads the selected node's Id through
- * codeTreeView.Control. It then confirms with the user, writes through the Aros database helpers
- * and ends with UpdateTreeView so the tree shows the new data. The commands that change names or
+ * codeTreeView.Control, the code tree over 009's M_PATH. It then confirms with the user, writes
+ * through that tree (the prefix and short-name commands through the Aros database helpers, on the
+ * tables of another base, refused where they are missing) and ends with UpdateTreeView so the tree
+ * shows the new data. The commands that change names or
  * delete rows first run the same ErrorShow check and may cancel by throwing
  * OperationCanceledException. Tree control events come back in through the ControlOn handlers.
  * Zone selection is kept in EstimateZone and CurrentZone.
@@ -313,10 +315,10 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
-            // The current prefix ids are read so the editor opens with the existing values already
-            // chosen.
             if (PrefixesMissing())
                 return;
+            // The current prefix ids are read so the editor opens with the existing values already
+            // chosen.
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -359,7 +361,7 @@ namespace ArosLeader.ViewModel
         private void ExecuteFindCommand()
         {
             var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
-            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            // Without a library (the tree's third level) there is nothing to search: the tree finds a row by code or name.
             if (root == null)
             {
                 Tree.Find();
@@ -484,7 +486,8 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Makes no database change; it reloads the tree and keeps the selected node selected.
+        /// Shows the full names; makes no database change; it reloads the tree and keeps the selected
+        /// node selected.
         /// </summary>
         private void ExecuteFullNameCommand()
         {
@@ -662,8 +665,8 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteEditCommand() => true;
 
         /// <summary>
-        /// Edits the selected row through the older codificator editor. Changes are applied only
-        /// when the editor returns true, the chosen row's Content cell has non-empty text and the
+        /// Edits the selected row through the older codificator editor (without its reference
+        /// Спр_Материалы, through the tree's dialog). Changes are applied only when the editor returns true, the chosen row's Content cell has non-empty text and the
         /// user confirms.
         /// </summary>
         private void ExecuteEditCommand()
@@ -871,14 +874,17 @@ namespace ArosLeader.ViewModel
 
         protected override void ExecuteUnMarkAllCommand()
         {
+            Tree.MarkAll(false);
         }
 
         protected override void ExecuteMarkAllCommand()
         {
+            Tree.MarkAll(true);
         }
 
         protected override void ExecuteMarkOneCommand()
         {
+            Tree.MarkOne();
         }
 
         protected override void UpdateAllButtons()

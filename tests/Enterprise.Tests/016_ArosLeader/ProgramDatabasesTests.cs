@@ -126,7 +126,7 @@ namespace Enterprise.Tests
         private static Guid Chosen(PathTreeControl tree) => tree.GetSelectValue<Guid?>("Id", null).Value;
 
         [Fact]
-        public void MachinesScreenAddsEditsRefusesAnEmptyNameDeletesAndUndoesInX_PATH()
+        public void MachinesScreenAddsEditsRefusesAnEmptyNameDeletesUndoesAndMarksInX_PATH()
         {
             ProgramDatabases.Open();
             var refused = new List<string>();
@@ -148,6 +148,11 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "0102 Кран козловой 10 т" }, tree.RootItems.Single().Children.Select(c => c.ToString()));
                 tree.Undo();
                 Assert.Equal(new[] { "0101 Кран башенный", "0102 Кран козловой 10 т" }, tree.RootItems.Single().Children.Select(c => c.ToString()));
+                // Marks: the chosen item, then every item shown, then none.
+                tree.MarkOne();
+                Assert.True(tree.IsMarked(tower));
+                tree.MarkAll(false);
+                Assert.False(tree.IsMarked(tower));
             });
             // 027's machine line reads the row the screen wrote.
             var machine = CaltabexMachineReference.LoadMachineByCode("0102", new EstimateLocal(), false);

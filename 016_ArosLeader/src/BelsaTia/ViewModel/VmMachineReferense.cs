@@ -1028,6 +1028,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void ExecuteUnMarkAllCommand()
         {
+            View.MarkAll(false);
         }
         
         /// <summary>
@@ -1035,6 +1036,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void ExecuteMarkAllCommand()
         {
+            View.MarkAll(true);
         }
 
         /// <summary>
@@ -1042,6 +1044,7 @@ namespace BelsaTia.ViewModel
         /// </summary>
         protected override void ExecuteMarkOneCommand()
         {
+            View.MarkOne();
         }
         
         /// <summary>
