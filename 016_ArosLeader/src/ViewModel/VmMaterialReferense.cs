@@ -1,8 +1,10 @@
 /*
  * Drives a docked view over a materials reference book that is shown as a code tree, so that the
  * materials can be edited in place. Almost every command reads the selected node's Id through
- * codeTreeView.Control. It then confirms with the user, writes through the Aros database helpers
- * and ends with UpdateTreeView so the tree shows the new data. The commands that change names or
+ * codeTreeView.Control, the code tree over 009's M_PATH. It then confirms with the user, writes
+ * through that tree (the prefix and short-name commands through the Aros database helpers, on the
+ * tables of another base, refused where they are missing) and ends with UpdateTreeView so the tree
+ * shows the new data. The commands that change names or
  * delete rows first run the same ErrorShow check and may cancel by throwing
  * OperationCanceledException. Tree control events come back in through the ControlOn handlers.
  * Zone selection is kept in EstimateZone and CurrentZone.
@@ -37,6 +39,9 @@ namespace ArosLeader.ViewModel
         {
             Title = "Материалы";
             InitCommands();
+            // The materials of 009's M_PATH, in the code tree the screen shows.
+            codeTreeView.Control = Tree = new ArosLeader.SprTreeView.PathTreeControl("M_PATH");
+            HostControl(Tree);
         }
 
         /// <summary>
@@ -147,10 +152,12 @@ namespace ArosLeader.ViewModel
 
         protected override void CaltabexViewDispose()
         {
+            Tree.Dispose();
         }
 
         protected override void CaltabexViewSelectCurrentCell()
         {
+            Tree.Focus();
         }
 
         public IEnumerable<ZoneItem> Zones => zones;
@@ -229,6 +236,7 @@ namespace ArosLeader.ViewModel
         {
             var zoneItem1 = Zones.First(i => IsTreeZone(i));
             CurrentZone = zoneItem1 != CurrentZone ? zoneItem1 : Zones.Last(i => i != CurrentZone);
+            Tree.HideShowTree();
         }
 
         private bool CanExecuteTechnicalPartCommand() => true;
@@ -250,12 +258,13 @@ namespace ArosLeader.ViewModel
         private void ExecuteCreateCodificatorRootCommand()
         {
             var res = codeTreeView.Control.GetSelectValue<Guid?>("FullName", AdresSpr.Spr_Pipe);
+            Refuse("Создание корня из кодификатора не подключено: связь материалов с кодификатором не описана.");
         }
 
         private bool CanExecuteCopyNameToFullNameRootCommand() => true;
 
         /// <summary>
-        /// Rebuilds full names from names for the selected node by means of a stored procedure.
+        /// Rebuilds full names from names for the selected node and the nodes under it.
         /// </summary>
         private void ExecuteCopyNameToFullNameRootCommand()
         {
@@ -280,10 +289,7 @@ namespace ArosLeader.ViewModel
             // The selection is read only after the check, so the Id taken is that of the node
             // selected when the command goes on.
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            // The generic ExecuteStoredProcedure wrapper is given the procedure name in the SQL
-            // text and receives the node id and the refbook name as parameters.
-            ArosDbExtention.ExecuteNoneQuery("EXEC [dbo].[ExecuteStoredProcedure] @procedureName = 'NameToFullNameSpr'",
-                ("@id", pId.ToString()), ("@refbookName", "Спр_Материалы"));
+            Tree.CopyNameToFullName(pId);
             (sender: this, "ok").OpenMessageWindow("ОБНОВЛЕНИЕ ПОЛНЫХ НАИМЕНОВАНИЙ     ", type: MessageType.Info);
             // Reloads the tree and reselects the node whose names were rebuilt.
             UpdateTreeView(pId);
@@ -309,6 +315,8 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
+            if (PrefixesMissing())
+                return;
             // The current prefix ids are read so the editor opens with the existing values already
             // chosen.
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
@@ -352,9 +360,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteFindCommand()
         {
-            // First throws InvalidOperationException if the tree has no root, or if the first root
-            // or its first child has no children.
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to search: the tree finds a row by code or name.
+            if (root == null)
+            {
+                Tree.Find();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, true);
 
@@ -394,6 +406,9 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
+            Tree.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.MultiLineShortName);
+            if (PrefixesMissing())
+                return;
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -440,6 +455,9 @@ namespace ArosLeader.ViewModel
                     .IsTrueReturn(() => throw new OperationCanceledException());
             }
 
+            Tree.ShowNames(false, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
+            if (PrefixesMissing())
+                return;
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             Guid? prefr = codeTreeView.Control.GetSelectValue<Guid?>("PrefixId", AdresSpr.Spr_Pipe);
             Guid? parentf = codeTreeView.Control.GetSelectValue<Guid?>("FullNamePrefixId", AdresSpr.Spr_Pipe);
@@ -468,10 +486,12 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Makes no database change; it reloads the tree and keeps the selected node selected.
+        /// Shows the full names; makes no database change; it reloads the tree and keeps the selected
+        /// node selected.
         /// </summary>
         private void ExecuteFullNameCommand()
         {
+            Tree.ShowNames(true, ArosLeader.LeaderSettings.ShortNameMode.ShortName);
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
             UpdateTreeView(pId);
         }
@@ -507,10 +527,8 @@ namespace ArosLeader.ViewModel
                     return;
             }
 
-            // A fresh Guid is made for Data_id on every call. The selected id is passed as both
-            // idparent and idchild. The tree is not reloaded afterwards.
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Double,
-                ("Data_id", Guid.NewGuid().ToString("D")), ("idparent", pId.ToString()), ("idchild", pId.ToString()));
+            // The copy is written beside the record and chosen in the tree.
+            Tree.Double(pId);
 
         }
 
@@ -541,10 +559,8 @@ namespace ArosLeader.ViewModel
 
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
 
-            // The MRPipes row is removed first and the code-tree data element second, both keyed
-            // by the same selected id.
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Del, ("iddataelement", pId.ToString()));
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Del_Data_Element, ("iddataelement", pId.ToString()));
+            // The record and the nodes under it are marked deleted.
+            Tree.Delete(pId);
 
             // Reloads with no id to reselect, since the deleted node no longer exists.
             UpdateTreeView();
@@ -559,7 +575,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteAddItemCommand()
         {
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            if (root == null)
+            {
+                Tree.AddItem();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, true);
 
@@ -589,7 +611,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteAddGroupCommand()
         {
-            var root = codeTreeView.Control.RootItems.First().Children.First().Children.First();
+            var root = codeTreeView.Control.RootItems.FirstOrDefault()?.Children.FirstOrDefault()?.Children.FirstOrDefault();
+            // Without a library (the tree's third level) there is nothing to copy from: the tree asks for the row.
+            if (root == null)
+            {
+                Tree.AddGroup();
+                return;
+            }
 
             CodificatorLibraryView codv = new CodificatorLibraryView(root, CodificatorLibraryMode.Clone, false);
 
@@ -611,13 +639,12 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteRedoCommand() => true;
 
         /// <summary>
-        /// Moves the selected element forward in its ordering through the Redo command block, shows
-        /// an info message, then reloads the tree without reselecting.
+        /// Writes again the tree's last undone change, shows an info message, then reloads the tree
+        /// without reselecting.
         /// </summary>
         private void ExecuteRedoCommand()
         {
-            Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Redo_Data_Element, ("iddataelement", pId.ToString()));
+            Tree.Redo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ ВПЕРЕД", type: MessageType.Info);
             UpdateTreeView();
         }
@@ -625,13 +652,12 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteUndoCommand() => true;
 
         /// <summary>
-        /// The mirror of Redo: it moves the selected element back through the Undo command block
-        /// and reloads the same way.
+        /// The mirror of Redo: it writes the rows of the tree's last change back as they were, and
+        /// reloads the same way.
         /// </summary>
         private void ExecuteUndoCommand()
         {
-            Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Undo_Data_Element, ("iddataelement", pId.ToString()));
+            Tree.Undo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ НАЗАД", type: MessageType.Info);
             UpdateTreeView();
         }
@@ -639,8 +665,8 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteEditCommand() => true;
 
         /// <summary>
-        /// Edits the selected row through the older codificator editor. Changes are applied only
-        /// when the editor returns true, the chosen row's Content cell has non-empty text and the
+        /// Edits the selected row through the older codificator editor (without its reference
+        /// Спр_Материалы, through the tree's dialog). Changes are applied only when the editor returns true, the chosen row's Content cell has non-empty text and the
         /// user confirms.
         /// </summary>
         private void ExecuteEditCommand()
@@ -649,6 +675,13 @@ namespace ArosLeader.ViewModel
             // type the selected node has.
             dynamic node = codeTreeView.Control.SelectedItem;
             Guid? pId = node.Id;
+
+            // Without the materials reference to pick the row's values from, the tree's own dialog edits it.
+            if (!DaNet25f.Data.SQLTools.Connection.HasTable("Спр_Материалы"))
+            {
+                Tree.Edit(pId);
+                return;
+            }
 
             var res_cod = CodificatorEditor.CodificatorEditorShowDialog_Old("Состав дерева ФОВ"
                 , "Спр_Материалы", "Состав дерева ФОВ. Редактировать:", pId.ToString());
@@ -841,14 +874,17 @@ namespace ArosLeader.ViewModel
 
         protected override void ExecuteUnMarkAllCommand()
         {
+            Tree.MarkAll(false);
         }
 
         protected override void ExecuteMarkAllCommand()
         {
+            Tree.MarkAll(true);
         }
 
         protected override void ExecuteMarkOneCommand()
         {
+            Tree.MarkOne();
         }
 
         protected override void UpdateAllButtons()
