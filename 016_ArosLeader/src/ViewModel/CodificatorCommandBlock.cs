@@ -7,6 +7,11 @@ namespace ArosLeader.ViewModel
 {
     public static class CodificatorCommandBlock
     {
+        public const string MRPipes_Double = "EXEC [dbo].[MRPipes_Double] @Data_id = @Data_id, @idparent = @idparent, @idchild = @idchild";
+        public const string MRPipes_Del = "EXEC [dbo].[MRPipes_Del] @iddataelement = @iddataelement";
+        public const string CodeTree_Del_Data_Element = "EXEC [dbo].[CodeTree_Del_Data_Element] @iddataelement = @iddataelement";
+        public const string CodeTree_Redo_Data_Element = "EXEC [dbo].[CodeTree_Redo_Data_Element] @iddataelement = @iddataelement";
+        public const string CodeTree_Undo_Data_Element = "EXEC [dbo].[CodeTree_Undo_Data_Element] @iddataelement = @iddataelement";
         public const string CodeTree_Edit_Data_Element = "EXEC [dbo].[CodeTree_Edit_Data_Element] @Data_id = @Data_id, @TableName = @TableName, @id = @id, @content = @content";
     }
 }

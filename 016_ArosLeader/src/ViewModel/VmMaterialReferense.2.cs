@@ -38,6 +38,12 @@ namespace ArosLeader.ViewModel
                 codeTreeView.Control.SelectByNodeId((Guid)id);
         }
     
+        /// <summary>
+        /// True where the materials code tree of the other base (Спр_Pipe, changed through its
+        /// dbo procedures) is at hand; else the tree of 009's M_PATH does the work.
+        /// </summary>
+        private static bool OldTree => DaNet25f.Data.SQLTools.Connection.HasTable(AdresSpr.Spr_Pipe.GetEntityName());
+
         private static void Refuse(string text)
         {
             TalbeTro.MessageDialog.ShowInformation(text);

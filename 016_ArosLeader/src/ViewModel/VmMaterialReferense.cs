@@ -289,7 +289,13 @@ namespace ArosLeader.ViewModel
             // The selection is read only after the check, so the Id taken is that of the node
             // selected when the command goes on.
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
-            Tree.CopyNameToFullName(pId);
+            if (OldTree)
+                // The generic ExecuteStoredProcedure wrapper is given the procedure name in the SQL
+                // text and receives the node id and the refbook name as parameters.
+                ArosDbExtention.ExecuteNoneQuery("EXEC [dbo].[ExecuteStoredProcedure] @procedureName = 'NameToFullNameSpr'",
+                    ("@id", pId.ToString()), ("@refbookName", "Спр_Материалы"));
+            else
+                Tree.CopyNameToFullName(pId);
             (sender: this, "ok").OpenMessageWindow("ОБНОВЛЕНИЕ ПОЛНЫХ НАИМЕНОВАНИЙ     ", type: MessageType.Info);
             // Reloads the tree and reselects the node whose names were rebuilt.
             UpdateTreeView(pId);
@@ -527,8 +533,14 @@ namespace ArosLeader.ViewModel
                     return;
             }
 
-            // The copy is written beside the record and chosen in the tree.
-            Tree.Double(pId);
+            if (OldTree)
+                // A fresh Guid is made for Data_id on every call. The selected id is passed as both
+                // idparent and idchild. The tree is not reloaded afterwards.
+                ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Double,
+                    ("Data_id", Guid.NewGuid().ToString("D")), ("idparent", pId.ToString()), ("idchild", pId.ToString()));
+            else
+                // The copy is written beside the record and chosen in the tree.
+                Tree.Double(pId);
 
         }
 
@@ -559,8 +571,16 @@ namespace ArosLeader.ViewModel
 
             Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
 
-            // The record and the nodes under it are marked deleted.
-            Tree.Delete(pId);
+            if (OldTree)
+            {
+                // The MRPipes row is removed first and the code-tree data element second, both keyed
+                // by the same selected id.
+                ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.MRPipes_Del, ("iddataelement", pId.ToString()));
+                ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Del_Data_Element, ("iddataelement", pId.ToString()));
+            }
+            else
+                // The record and the nodes under it are marked deleted.
+                Tree.Delete(pId);
 
             // Reloads with no id to reselect, since the deleted node no longer exists.
             UpdateTreeView();
@@ -644,7 +664,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteRedoCommand()
         {
-            Tree.Redo();
+            if (OldTree)
+            {
+                Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
+                ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Redo_Data_Element, ("iddataelement", pId.ToString()));
+            }
+            else
+                Tree.Redo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ ВПЕРЕД", type: MessageType.Info);
             UpdateTreeView();
         }
@@ -657,7 +683,13 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteUndoCommand()
         {
-            Tree.Undo();
+            if (OldTree)
+            {
+                Guid? pId = codeTreeView.Control.GetSelectValue<Guid?>("Id", AdresSpr.Spr_Pipe);
+                ArosDbExtention.ExecuteScalar<Guid?>(CodificatorCommandBlock.CodeTree_Undo_Data_Element, ("iddataelement", pId.ToString()));
+            }
+            else
+                Tree.Undo();
             (sender: this, "ok").OpenMessageWindow(text: "ПЕРЕМЕЩЕНИЕ ЭЛЕМЕНТОВ НАЗАД", type: MessageType.Info);
             UpdateTreeView();
         }
