@@ -92,6 +92,8 @@ namespace UndoRedoWrapper
         public void Redo()
         {
             GetCommands(out var modelCommand, out var databaseCommand);
+            // The model side runs first; when the database refuses the work (it runs after this,
+            // on the command list), UndoRedoWrapperCommandList undoes the model side again.
             modelCommand.Redo();
             databaseCommand.Redo();
         }

@@ -2,8 +2,10 @@
  * The list of wrapped commands of one estimate over 050's database command list: a wrapped command
  * is itself a database command, so it is queued on that list and runs there, model side first, in
  * the list's one transaction. The list keeps the names of the commands it holds, for the undo and
- * redo menus; the events are the database list's.
+ * redo menus; the events are the database list's. A wrapped command whose redo the database
+ * refuses has its model side undone and its name dropped, as the database list drops it.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Npgsql;
@@ -20,6 +22,24 @@ namespace UndoRedoWrapper
         public UndoRedoWrapperCommandList(UndoRedoDatabaseCommandList databaseCommandList)
         {
             DatabaseCommandList = databaseCommandList;
+            DatabaseCommandList.UndoRedoCommandExceptionEvent += OnCommandFailed;
+        }
+
+        /// <summary>
+        /// The database list has rolled back a refused redo and dropped the command from its
+        /// history with the commands after it: the model side, which ran first, is undone, and the
+        /// names go the same way.
+        /// </summary>
+        private void OnCommandFailed(IUndoRedoCommand command, bool isRedoCommand, AggregateException exception, int attemptsNumber)
+        {
+            var wrapper = command as IUndoRedoWrapperCommand<NpgsqlTransaction>;
+            var index = _commands.IndexOf(wrapper);
+            if (!isRedoCommand || index < 0)
+                return;
+            wrapper.GetCommands(out var modelCommand, out var databaseCommand);
+            modelCommand.Undo();
+            _commands.RemoveRange(index, _commands.Count - index);
+            _current = index - 1;
         }
 
         public UndoRedoDatabaseCommandList DatabaseCommandList { get; private set; }
@@ -30,10 +50,12 @@ namespace UndoRedoWrapper
         }
 
         /// <summary>
-        /// With clear, the commands that could be redone are dropped first.
+        /// With clear, the commands that could be redone are dropped first. The command before it
+        /// ends first, so a refusal of that one is settled before the names change.
         /// </summary>
         public void Add(IUndoRedoWrapperCommand<NpgsqlTransaction> undoRedoCommand, bool clear)
         {
+            DatabaseCommandList.Synchronize(false);
             if (clear)
                 _commands.RemoveRange(_current + 1, _commands.Count - _current - 1);
             _commands.Insert(++_current, undoRedoCommand);

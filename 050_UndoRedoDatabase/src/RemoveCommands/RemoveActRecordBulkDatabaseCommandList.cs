@@ -101,8 +101,9 @@ namespace UndoRedoDatabase.RemoveCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Undo()
         {
-            // Undo keeps the same order as Redo, so the bulk add for the Act batch is queued
-            // before those for SubAct, Component, SubComponent and Resource.
+            // Undo runs in the reverse order of Redo, Act first: the bulk add for the Act batch is
+            // queued before those for SubAct, Component, SubComponent and Resource, so no row is
+            // added before the rows above it.
             foreach (var command in _commandList)
             {
                 DatabaseCommandList.AddRecordCommand(command.Undo);

@@ -68,7 +68,9 @@ namespace UndoRedoDatabase.RemoveCommands
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Redo()
         {
-            Guid? nextId = null;
+            // The ids already taken by the walk: a pass takes every record whose PreviousId is
+            // null or among them.
+            var takenIds = new HashSet<Guid>();
             var steps = new Stack<Action>();
             // Maps each record Id to its PreviousId; ToDictionary throws ArgumentException if two
             // records in the batch share an Id.
@@ -79,24 +81,23 @@ namespace UndoRedoDatabase.RemoveCommands
             // Only ids listed in _recordIds stay in the map that the walk consumes.
             previousIds = previousIds.Where(previousIdPair => _recordIds.Contains(previousIdPair.Key)).ToDictionary(pid => pid.Key, pid => pid.Value);
 
-            // The walk starts from the chain head: nextId starts null, so the first pass takes the
-            // records with no PreviousId, and each removed key becomes the PreviousId the next
-            // pass looks for. With A (no previous), B (after A) and C (after B), the passes take
-            // A, then B, then C, and the map is empty. The counter allows Count + 1 passes, so
-            // entries that can't be reached from a head with a null PreviousId stay put, and the
-            // loop ends by count. If one pass matches several keys, nextId ends on the last of
-            // them.
+            // The walk starts from the chain heads: the first pass takes the records with no
+            // PreviousId, and each later pass those whose PreviousId an earlier pass took. With A
+            // (no previous), B (after A), C (after B) and X (no previous), the passes take A and X,
+            // then B, then C, and the map is empty; records sharing a predecessor are taken in one
+            // pass. The counter allows Count + 1 passes, so entries that can't be reached from a
+            // head with a null PreviousId stay put, and the loop ends by count.
             for (var i = previousIds.Keys.Count;
                 i >= 0 && previousIds.Keys.Count > 0;
                 i--)
             {
                 // ToList copies the matches, so removing them from previousIds below doesn't
                 // disturb the enumeration.
-                var toDelete = previousIds.Where(previousId => previousId.Value == nextId).ToList();
+                var toDelete = previousIds.Where(previousId => !previousId.Value.HasValue || takenIds.Contains(previousId.Value.Value)).ToList();
                 foreach (var keyValuePair in toDelete)
                 {
                     previousIds.Remove(keyValuePair.Key);
-                    nextId = keyValuePair.Key;
+                    takenIds.Add(keyValuePair.Key);
 
                     var undoRedoDictionary = new Dictionary<string, dynamic>();
                     // Only the record of this step is deleted. ToArray runs the projection at once,

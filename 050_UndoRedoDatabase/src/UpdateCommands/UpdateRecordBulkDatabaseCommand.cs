@@ -3,7 +3,7 @@
  * pick a Salepoint the same way: the transaction of the owning command list when one is attached,
  * otherwise the dispatcher's production database. Redo hands the stored dictionary of record lists
  * to UpdateRecordBulkCommand and keeps the values it overwrote. Undo writes those old values back
- * the same way.
+ * the same way. With a command list attached, both queue their work on it (AddRecordCommand).
  */
 using System;
 using System.Collections.Generic;
@@ -51,6 +51,30 @@ namespace UndoRedoDatabase.UpdateCommands
 
         public override void Redo()
         {
+            Run(RedoNow);
+        }
+
+        public override void Undo()
+        {
+            Run(UndoNow);
+        }
+
+        /// <summary>
+        /// With a command list attached the work is queued on it, as the add and remove commands
+        /// queue theirs, so it runs in order with the work queued before it (an add of the same
+        /// records in one macro); without one it runs at once. The grouped list hands each child's
+        /// Redo or Undo through it as well, as the add and remove lists queue their children's.
+        /// </summary>
+        internal void Run(Action work)
+        {
+            if (DatabaseCommandList == null)
+                work();
+            else
+                DatabaseCommandList.AddRecordCommand(work);
+        }
+
+        private void RedoNow()
+        {
             Salepoint salepoint;
             // Null until SetDatabaseCommandList runs; once set, the work joins the shared
             // transaction instead of taking a separate production salepoint.
@@ -75,7 +99,7 @@ namespace UndoRedoDatabase.UpdateCommands
             }
         }
 
-        public override void Undo()
+        private void UndoNow()
         {
             Salepoint salepoint = null;
             if (DatabaseCommandList == null)

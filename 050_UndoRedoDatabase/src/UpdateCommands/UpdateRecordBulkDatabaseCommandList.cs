@@ -2,7 +2,8 @@
  * Splits a set of estimate records into one bulk update command per database table. Records are
  * grouped first by the table name resolved from record.TableName, then by VolumeTableId, and a
  * HashSet drops repeated records. SetDatabaseCommandList, Redo and Undo are forwarded to every
- * child command in list order.
+ * child command in list order; with a command list attached, Redo and Undo hand each child's Redo
+ * or Undo to it, as the add and remove lists do, so the update runs after their queued work.
  */
 using System;
 using System.Collections.Generic;
@@ -84,14 +85,14 @@ namespace UndoRedoDatabase.UpdateCommands
         public override void Redo()
         {
             foreach (UpdateRecordBulkDatabaseCommand command in _commandList)
-                command.Redo();
+                command.Run(command.Redo);
         }
 
         public override void Undo()
         {
             // Undo runs in the same forward order as Redo.
             foreach (UpdateRecordBulkDatabaseCommand command in _commandList)
-                command.Undo();
+                command.Run(command.Undo);
         }
 
         public override UndoRedoCommandType CommandType()

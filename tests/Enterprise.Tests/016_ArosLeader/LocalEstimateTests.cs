@@ -62,11 +62,12 @@ namespace Enterprise.Tests
                 cover.Execute("DROP SCHEMA IF EXISTS t016 CASCADE; CREATE SCHEMA t016; SET search_path TO t016");
                 cover.CreateStructure(MainTurbo.PrepareCreation(1));
                 cover.Execute("CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
-                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean);" +
-                              $"INSERT INTO S_PATH (ID, NAME) VALUES ('{Estimate}', 'Школа');" +
-                              $"INSERT INTO \"EstimateSection\" VALUES ('{Id(1)}', '{Estimate}', 'Земляные работы'), ('{Id(2)}', '{Estimate}', 'Фундаменты');" +
-                              $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{Id(1)}', 'Песок', '10', NULL, false), ('{Id(4)}', '{Id(1)}', 'Экскаватор', '2', NULL, false)," +
-                              $" ('{Id(5)}', '{Id(1)}', 'Щебень', '4', NULL, false), ('{Id(6)}', '{Id(2)}', 'Бетон', '7', NULL, false)");
+                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean)");
+                cover.NonQuery("INSERT INTO S_PATH (ID, NAME) VALUES (@e, 'Школа');" +
+                               "INSERT INTO \"EstimateSection\" VALUES (@s1, @e, 'Земляные работы'), (@s2, @e, 'Фундаменты');" +
+                               "INSERT INTO \"EstimateResource\" VALUES (@r3, @s1, 'Песок', '10', NULL, false), (@r4, @s1, 'Экскаватор', '2', NULL, false)," +
+                               " (@r5, @s1, 'Щебень', '4', NULL, false), (@r6, @s2, 'Бетон', '7', NULL, false)",
+                    new Dictionary<string, object> { { "e", Estimate }, { "s1", Id(1) }, { "s2", Id(2) }, { "r3", Id(3) }, { "r4", Id(4) }, { "r5", Id(5) }, { "r6", Id(6) } });
             }
             PostgresqlDatabase.ProductionDb = DaNet25f.Data.DGSqlPClientStatic.ConnectionString = Pg + ";Search Path=t016";
         }
@@ -176,6 +177,27 @@ namespace Enterprise.Tests
             Assert.True(work.Redo());
             Assert.Equal(new[] { "Экскаватор", "Бетон" }, Select(Names, work));
             Assert.Equal(new[] { "Удаление" }, work.UndoRedo.UndoCommandNames());
+        }
+
+        [Fact]
+        public void ADeleteTheDatabaseRefusesLeavesRowsModelAndUndoNamesAsTheyWere()
+        {
+            var work = Open(new Root()).Work;
+            var rows = work.Rows.ToList();
+            using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, PostgresqlDatabase.ProductionDb))
+                cover.NonQuery("CREATE TABLE t016_hold (section uuid REFERENCES \"EstimateSection\" (\"Id\")); INSERT INTO t016_hold VALUES (@s2)",
+                    new Dictionary<string, object> { { "s2", Id(2) } });
+
+            work.Delete(new[] { rows[4] });
+            Assert.Equal(new[] { "Песок", "Экскаватор", "Щебень", "Бетон" }, Select(Names, work));
+            Assert.Equal("Земляные работы:Песок 10,Экскаватор 2,Щебень 4|Фундаменты:Бетон 7", Lines(work));
+            Assert.Empty(work.UndoRedo.UndoCommandNames());
+
+            work.Delete(new[] { rows[1] });
+            Assert.Equal(new[] { "Удаление" }, work.UndoRedo.UndoCommandNames());
+            Assert.True(work.Undo());
+            Assert.Equal(new[] { "Песок", "Экскаватор", "Щебень", "Бетон" }, Select(Names, work));
+            Assert.False(work.UndoRedo.CanUndo());
         }
 
         [Fact]

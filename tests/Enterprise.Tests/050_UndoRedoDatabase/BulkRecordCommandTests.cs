@@ -82,13 +82,15 @@ namespace Enterprise.Tests
             var a = Record("a");
             var b = Record("b", a);
             var c = Record("c", b);
-            using (var list = NewList(a, b, c, Record("d")))
+            var x = Record("x");
+            using (var list = NewList(a, b, c, Record("d"), x))
             {
-                list.Add(new RemoveRecordBulkDatabaseCommandList(new IEstimateRecord[] { a, b, c }), true);
+                // Two chain heads in one batch: a (before b and c) and x.
+                list.Add(new RemoveRecordBulkDatabaseCommandList(new IEstimateRecord[] { a, b, c, x }), true);
                 Assert.Equal("d", Names(list));
 
                 list.Undo();
-                Assert.Equal("a,b,c,d", Names(list));
+                Assert.Equal("a,b,c,d,x", Names(list));
 
                 list.Redo();
                 Assert.Equal("d", Names(list));
@@ -139,11 +141,14 @@ namespace Enterprise.Tests
             using (var list = NewList(a))
             {
                 var macro = new MacroDatabaseUndoRedoCommand<NpgsqlTransaction>();
-                macro.Add(new AddRecordBulkCollectionDatabaseCommandList(new[] { new AddRecordCommandInfo(Record("b"), "Resource") }));
-                macro.Add(new UpdateRecordBulkDatabaseCommandList(new[] { new ResourceRecord { Id = a.Id, VolumeTableId = Volume, Name = "a2" } }));
+                var b = Record("b");
+                macro.Add(new AddRecordBulkCollectionDatabaseCommandList(new[] { new AddRecordCommandInfo(b, "Resource") }));
+                // The update of the row the macro adds runs after the add.
+                macro.Add(new UpdateRecordBulkDatabaseCommandList(new[] { new ResourceRecord { Id = a.Id, VolumeTableId = Volume, Name = "a2" },
+                    new ResourceRecord { Id = b.Id, VolumeTableId = Volume, Name = "b2" } }));
 
                 list.Add(macro, true);
-                Assert.Equal("a2,b", Names(list));
+                Assert.Equal("a2,b2", Names(list));
 
                 list.Undo();
                 Assert.Equal("a", Names(list));
