@@ -97,6 +97,12 @@ namespace ArosBackup
 			private set { _restoreAllFromBackupCommand = value; }
 		}
 
+		/// <summary>
+		/// Раздает программе новое подключение после восстановления всей базы: прежние подключения
+		/// программы завершены (CreateDatabase). Задается при старте (016 ProgramDatabases.Open).
+		/// </summary>
+		public static Action AllRestored;
+
 		string BackupFile
 		{
 			get { return System.IO.Path.Combine(_path.FullName, VmBackupList.BackupFileName); }
@@ -113,16 +119,24 @@ namespace ArosBackup
 		}
 
 		/// <summary>
-		/// Пересоздает базу программы и загружает в нее резервную копию (pg_restore).
+		/// Пересоздает базу программы и загружает в нее резервную копию (pg_restore). Файл копии
+		/// сначала читается (pg_restore --list): поврежденный файл базу не трогает. После
+		/// восстановления программа получает новое подключение (AllRestored).
 		/// </summary>
 		internal bool RestoreAll()
 		{
 			try
 			{
+				if (!PostgresqlBackupServer.RunTool("pg_restore", "--list \"" + BackupFile + "\""))
+					return false;
 				string database = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ProgramConnectionString(null)).Database;
 				CreateDatabase(PostgresqlBackupServer.ProgramConnectionString("postgres"), database);
-				return PostgresqlBackupServer.RunTool("pg_restore",
-					ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile));
+				if (!PostgresqlBackupServer.RunTool("pg_restore",
+					ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile)))
+					return false;
+				if (AllRestored != null)
+					AllRestored();
+				return true;
 			}
 			catch (Exception e)
 			{
@@ -166,6 +180,11 @@ namespace ArosBackup
 		{
 			string tempFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ArosBackup" + Guid.NewGuid().ToString("N"));
 			string serverFolderInTemp = System.IO.Path.Combine(tempFolder, "server");
+			if (!File.Exists(Config.PgCtlFullPath) && !File.Exists(Config.PgCtlFullPath + ".exe"))
+			{
+				MessageDialog.ShowInformation("Резервную копию показать нельзя: нет поставляемого сервера PostgreSQL (" + Config.WorkingDirectoryPath + ").", waitDialog);
+				return;
+			}
 			try
 			{
 				if (waitDialog != null)

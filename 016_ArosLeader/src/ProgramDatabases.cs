@@ -33,7 +33,9 @@ namespace ArosLeader
             CaltabexDatabase.ReferenceConnection.ConnectionString = program;
             Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = program;
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = program;
-            ArosManagerInstaller.Install(new CaltabexConnectionManager());
+            ArosManagerInstaller.Install(new CaltabexConnectionManager(), true);
+            // После восстановления всей базы (003) её прежние подключения завершены: всё это заново.
+            VmBackupItem.AllRestored = Open;
             string year = xArosSprComWriteRead.App.GetExtInput("YearBase");
             if (year.Length == 0)
                 return;

@@ -1,8 +1,9 @@
 // 003: backups of a database the test makes on the PostgreSQL of ENTERPRISE_TEST_PG: made by pg_dump,
 // listed in date order, the oldest deleted past the kept count, made at once when offered on exit,
 // one estimate restored from the backup's tree and the whole restored by pg_restore while the
-// program is connected.
+// program is connected, its holders then reading the restored database; a damaged file restores nothing.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ using ArosCommon;
 using ArosCore.Classes;
 using ArosCore.Classes.Resources;
 using BelsaTia.ViewModel;
+using Codificator13.Services;
 using DaNet25f.Data;
 using EvroNix;
 using EvroNix.Configurator;
@@ -19,6 +21,7 @@ using FenroTro.DaData.Engine.Enums;
 using Npgsql;
 using VellaTix.Architecture.Turbo;
 using Xunit;
+using ZalviRix;
 using ZalviRix.Backup;
 
 namespace Enterprise.Tests
@@ -94,6 +97,41 @@ namespace Enterprise.Tests
             ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.ServerUserName.Value = "nobody_" + _db.Database;
 
             Assert.False(list.Backups.Single().RestoreAll());
+        }
+
+        [Fact]
+        public void ADamagedBackupFileLeavesTheRowsInPlace()
+        {
+            var list = new VmBackupList();
+            Assert.True(list.CreateBackup(null));
+            File.WriteAllText(Path.Combine(list.Backups.Single().Path.FullName, "backup.aros"), "не копия");
+
+            Assert.False(list.Backups.Single().RestoreAll());
+            Assert.Equal(1L, Sql(_db.ToString(), "SELECT count(*) FROM estimate"));
+        }
+
+        [Fact]
+        public void AfterRestoreAllTheProgramsHoldersReadTheRestoredDatabase()
+        {
+            using (new StartedDatabase("_rs"))
+            {
+                var cover = ArosManager.Default.ConnectionManager.MainConnectionCover;
+                Guid header = Guid.NewGuid();
+                cover.NonQuery("INSERT INTO S_PATH (ID, XDELETED, IS_GROUP, NAME, TYPE) VALUES (@e, false, false, 'Школа', 3);" +
+                    "INSERT INTO c_path_list (id, id_parent, code, name, type) VALUES (@h, NULL, '01', 'Здания', 1), (@w, @h, '01.1', 'Стены', 2)",
+                    new Dictionary<string, object> { { "e", Guid.NewGuid() }, { "h", header }, { "w", Guid.NewGuid() } });
+                var list = new VmBackupList();
+                Assert.True(list.CreateBackup(null));
+                cover.Execute("DELETE FROM S_PATH");
+
+                Assert.True(list.Backups.Single().RestoreAll());
+
+                // 010's and 016's holder, and the connection manager's cover that 028's tree reads.
+                Assert.Equal("Школа", SQLTools.Connection.Query("SELECT NAME FROM S_PATH").Rows.Cast<System.Data.DataRow>().Single()[0]);
+                var shablon = new Shablon();
+                shablon.ReloadTree();
+                Assert.Equal(new[] { "Стены" }, shablon.GetTree().SubSectionInfos.Single().CodifItems.Select(x => x.Name));
+            }
         }
 
         [Fact]

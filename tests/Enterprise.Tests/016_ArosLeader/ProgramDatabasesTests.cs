@@ -25,46 +25,17 @@ namespace Enterprise.Tests
     [Collection("SQLTools.Connection")]
     public class ProgramDatabasesTests : IDisposable
     {
-        private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
-        private readonly string _settings = "start-" + Guid.NewGuid() + ".xml";
-        // What the other tests set in the holders the start fills, given back afterwards.
-        private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
-            ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
-
-        public ProgramDatabasesTests()
-        {
-            _db.Database += "_st";
-            Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
-            CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
-        }
+        // A new database given by the connection settings, which the start makes and hands on.
+        private readonly StartedDatabase _start = new StartedDatabase("_st");
 
         public void Dispose()
         {
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
-            SQLTools.Connection.Dispose();
-            (SQLTools.Connection, DGSqlPClientStatic.ConnectionString, ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString,
-                PostgresqlDatabase.ProductionDb) = _held;
-            NpgsqlConnection.ClearAllPools();
-            Run("DROP DATABASE " + _db.Database + " WITH (FORCE)");
-            File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);
-        }
-
-        private void Run(string sql)
-        {
-            foreach (string statement in sql.Split(';'))
-                using (var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString()))
-                {
-                    connection.Open();
-                    new NpgsqlCommand(statement, connection).ExecuteNonQuery();
-                }
+            _start.Dispose();
         }
 
         [Fact]
         public void StartMakesTheStructureOfANewDatabaseAndHandsItToTheParts()
         {
-            ProgramDatabases.Open();
-
             var cover = ArosManager.Default.ConnectionManager.MainConnectionCover;
             Assert.All(new[] { "S_PATH", "S_COMPOSITE", "REF_FIRM", "REF_STAFF", "C_PATH_LIST", "REF_REGION_LIST" }, t => Assert.True(cover.HasTable(t), t));
 

@@ -61,9 +61,9 @@ namespace Codificator13.ViewModel.Commands
                     if (form == null)
                         throw new MyException(R.РодительскаяФормаОчиста);
 
-                    // Both stacks are emptied before FillUndoRedo runs, so the entries that
-                    // DeleteRegions and DeleteYears just pushed do not stay on them unless
-                    // FillUndoRedo puts them back.
+                    // Both stacks are emptied, so the entries that DeleteRegions and DeleteYears
+                    // just pushed do not stay on them; FillUndoRedo only tells the view that the
+                    // stacks changed.
                     form.RedoStack.Clear();
                     form.UndoStack.Clear();
 
