@@ -1,6 +1,9 @@
 /*
- * The names of the tables the migrator moves and clears, old and new base alike. Their spelling in
- * the product's bases is not in the repository: each name stands for itself.
+ * The names of the tables the migrator moves and clears, old and new base alike. The lists of local,
+ * object and composite estimates and of acts are the main base's tables that 009 describes, in the
+ * old layout (Main, with the ALTER_VERSION the version is read from) as in the new one (MainTurbo)
+ * that the program makes and reads. The spelling of the others in the product's bases is not in the
+ * repository: each of them stands for itself.
  */
 namespace ArosDbMigrator
 {
@@ -25,7 +28,7 @@ namespace ArosDbMigrator
         internal const string CoefficientOnNR = "CoefficientOnNR";
         internal const string CoefficientOnSP = "CoefficientOnSP";
         internal const string CoefficientsForPrice = "CoefficientsForPrice";
-        internal const string CompositeEstimate = "CompositeEstimate";
+        internal const string CompositeEstimate = "S_COMPOSITE";
         internal const string CountWorkInActINObject = "CountWorkInActINObject";
         internal const string CreatingReportInterface = "CreatingReportInterface";
         internal const string CsLpuHolder = "CsLpuHolder";
@@ -42,9 +45,9 @@ namespace ArosDbMigrator
         internal const string ImportBaseTitle = "ImportBaseTitle";
         internal const string IndexBaseCoef = "IndexBaseCoef";
         internal const string IndexCreatingDocumentList = "IndexCreatingDocumentList";
-        internal const string ListOfActs = "ListOfActs";
+        internal const string ListOfActs = "S_ACT";
         internal const string LocalEstimateAct = "LocalEstimateAct";
-        internal const string LocalEstimates = "LocalEstimates";
+        internal const string LocalEstimates = "S_PATH";
         internal const string LocalRepair = "LocalRepair";
         internal const string LocalToAct = "LocalToAct";
         internal const string Lpu = "Lpu";
@@ -53,7 +56,7 @@ namespace ArosDbMigrator
         internal const string NSI_UnitKiz = "NSI_UnitKiz";
         internal const string Normative = "Normative";
         internal const string NormativeListEx = "NormativeListEx";
-        internal const string ObjectEstimatesImport = "ObjectEstimatesImport";
+        internal const string ObjectEstimatesImport = "S_OBJECT";
         internal const string Offer = "Offer";
         internal const string PriceMaterialInObject = "PriceMaterialInObject";
         internal const string PriceNormative = "PriceNormative";

@@ -1,6 +1,6 @@
 // Tests for the old-database migrator: the version check, the row filter for work acts, and the copy
-// of old tables into new ones on PostgreSQL (two schemas of the test database; the old Access files
-// are not to be had here).
+// of old tables into new ones on PostgreSQL (two schemas of the test database, or the old base as a
+// schema and the new one a database the start made; the old Access files are not to be had here).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,12 +8,14 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
 using ArosCommon;
 using ArosDbMigrator;
 using EvtaVo.Data;
 using FenroTro.DaData;
 using FenroTro.DaData.Engine.Enums;
 using Xunit;
+using ZalviRix;
 
 namespace Enterprise.Tests
 {
@@ -81,6 +83,33 @@ namespace Enterprise.Tests
                 Assert.True(Main.ConvertIfOld(newBase, oldBase));
                 Assert.Equal(new[] { "Смета 1", "Смета 2", "Смета 3" }, Names(@new, DbNameConsts.LocalEstimates));
                 Assert.Equal(new[] { "Сводная" }, Names(@new, DbNameConsts.CompositeEstimate));
+            }
+        }
+
+        [Fact]
+        public void AnOldBaseMovedIntoTheDatabaseTheStartMadeShowsInTheLocalList()
+        {
+            using (new StartedDatabase("_mv"))
+            using (var old = ConnectionCover.Open(DatabaseType.PostgreSql, Fakes.Pg + ";Search Path=t008_old"))
+            using (var form = new Form())
+            {
+                // The old main base in 009's old layout, at a version the move takes (its number in
+                // ALTER_VERSION, which the layout here types as a key).
+                old.Execute("DROP SCHEMA IF EXISTS t008_old CASCADE; CREATE SCHEMA t008_old");
+                old.CreateStructure(VellaTix.Architecture.Main.PrepareCreation(Main.SupportedVersion));
+                old.Execute("DROP TABLE ALTER_VERSION; CREATE TABLE ALTER_VERSION (ID int, INFO text)");
+                old.NonQuery("INSERT INTO ALTER_VERSION (ID) VALUES (42); INSERT INTO S_PATH (ID, XDELETED, IS_GROUP, NAME, TYPE) VALUES " +
+                    "(@a, false, false, 'Школа', 3), (@b, false, false, 'Гараж', 3), (@c, true, false, 'Удалена', 3)",
+                    new Dictionary<string, object> { { "a", Guid.NewGuid() }, { "b", Guid.NewGuid() }, { "c", Guid.NewGuid() } });
+                var connections = ArosManager.Default.ConnectionManager;
+
+                Assert.True(Main.ConvertIfOld(connections.MainConnectionCaltabex, connections.OpenMainConnectionForBackup(old)));
+
+                var list = new ArosLeader.ViewModel.LocalEstimateListWindow(null, false);
+                form.Controls.Add(list.Tree);
+                form.Show();
+                Assert.Equal(new[] { "Гараж", "Школа" }, list.Tree.Browser.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["NAME"].Value).OrderBy(n => n));
+                old.Execute("DROP SCHEMA t008_old CASCADE");
             }
         }
 
