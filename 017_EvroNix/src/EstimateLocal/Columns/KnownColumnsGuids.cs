@@ -21,7 +21,9 @@ namespace EvroNix.EstimateLocal.Columns
   {
     /// <summary>
     /// Gives every key of a group a fixed value: a Guid made from the SHA-1 hash of the group's
-    /// and the key's names, the same in every run and different for every key.
+    /// and the key's names, the same in every run and different for every key. The values are made
+    /// up (the original keys are in no file of the repository), so column files saved by another
+    /// build of the program do not match them.
     /// </summary>
     private static void Assign(Type group)
     {

@@ -187,7 +187,8 @@ namespace ArosLi.Import.V2
         [MethodImpl(MethodImplOptions.NoInlining)]
  		public static Guid Int2Guid(ulong value)
         {
-            // The eight bytes of the number open the Guid; the rest stay zero.
+            // Made up: the repository holds no rule for this; the eight bytes of the number open
+            // the Guid and the rest stay zero.
             byte[] bytes = new byte[16];
             BitConverter.GetBytes(value).CopyTo(bytes, 0);
             return new Guid(bytes);
