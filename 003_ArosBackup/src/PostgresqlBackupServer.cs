@@ -25,13 +25,19 @@ namespace ArosBackup
 		}
 
 		/// <summary>
-		/// Разрешает входящие подключения к postgres.exe сервера из папки path (только Windows, только администратор).
+		/// Разрешает входящие подключения к postgres.exe сервера из папки path (только Windows, только администратор;
+		/// без прав администратора об этом говорится, пока пользователь не скроет сообщение).
 		/// </summary>
 		private static void FireWall(string path)
 		{
-			if (Environment.OSVersion.Platform != PlatformID.Win32NT
-				|| !new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator))
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
 				return;
+			if (!new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator))
+			{
+				TalbeTro.MessageDialog.ShowInformation("Программа запущена не с правами администратора: правило брандмауэра для сервера PostgreSQL не создано.",
+					null, EvroNix.ArosSettingsList.AllSettings.DialogsVisibilityOptions.ShowProgramNeedAdminRightInformation);
+				return;
+			}
 			Run("netsh", "advfirewall firewall add rule name=\"ArosBackup PostgreSQL\" dir=in action=allow program=\""
 				+ Path.Combine(path, "bin", "postgres.exe") + "\"");
 		}

@@ -102,16 +102,18 @@ namespace ArosDbMigrator
 		}
 
 		/// <summary>
-		/// Переносит данные старой базы, если её версия из тех, что берёт перенос; false - база
-		/// другой версии, ничего не перенесено.
+		/// Переносит данные старой базы, если её версия из тех, что берёт перенос и ask (если задан)
+		/// согласен; false - база другой версии или перенос отклонён, ничего не перенесено.
 		/// </summary>
-		public static bool ConvertIfOld(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
+		public static bool ConvertIfOld(ICaltabexConnection newConnect, ICaltabexConnection oldConnection, Func<bool> ask = null)
 		{
 			if (!IsCorrectDbVersion(oldConnection.DatabaseVersion))
 			{
 				Log.Info("Перенос: версия старой базы " + oldConnection.DatabaseVersion + " не переносится");
 				return false;
 			}
+			if (ask != null && !ask())
+				return false;
 			Convert(newConnect, oldConnection);
 			return true;
 		}
@@ -120,14 +122,14 @@ namespace ArosDbMigrator
 		/// При старте: старая база - файл Access основного соединения (DefaultFile2); если он есть,
 		/// он открывается как соединение основной базы и переносится в неё.
 		/// </summary>
-		public static bool ConvertAtStart(ICaltabexConnectionManager connections)
+		public static bool ConvertAtStart(ICaltabexConnectionManager connections, Func<bool> ask = null)
 		{
 			ICaltabexConnection main = connections == null ? null : connections.MainConnectionCaltabex;
 			if (main == null || !File.Exists(main.DefaultFile2))
 				return false;
 			using (IConnectionCover cover = ConnectionCover.Open(DatabaseType.Access, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
 				+ main.DefaultFile2 + ";Jet OLEDB:Database Password=" + PasswordStore.GetPassword()))
-				return ConvertIfOld(main, connections.OpenMainConnectionForBackup(cover));
+				return ConvertIfOld(main, connections.OpenMainConnectionForBackup(cover), ask);
 		}
 
 		#endregion Public Operations

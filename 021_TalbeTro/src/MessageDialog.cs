@@ -21,15 +21,26 @@ namespace TalbeTro
         public static void ShowInformation(string message, IWaitDialog waitDialog = null,
             IDialogVisibilityOptionContaner visibilityOption = null)
         {
+            // A notice the user chose not to see again is not shown.
+            if (IsHidden(visibilityOption))
+                return;
             var vm = new VmParrotMessage
             {
                 Message = message,
+                CheckBoxText = "Больше не показывать",
                 CheckBoxValue = false,
                 VisibilityOption = visibilityOption
             };
             vm.SetDefault(new VmParrotButtonInfo {ButtonType = ButtonType.Ok, Text = "OK"});
             CreateDialog(vm);
+            vm.KeepCheckBoxValue(true);
         }
+
+        /// <summary>
+        /// The user ticked "don't show again" for this dialog (in this session or one before).
+        /// </summary>
+        private static bool IsHidden(IDialogVisibilityOptionContaner visibilityOption) =>
+            visibilityOption?.UserValue?.Value == false;
 
         /// <summary>
         /// Adds a single Ok button with the caller's caption, not marked as default or cancel.
@@ -99,7 +110,10 @@ namespace TalbeTro
         {
             // Works like the overload above, plus a check box whose caption and visibility come
             // from checkBoxText and visibilityOption. Ticking it is written to the option through
-            // VmParrotMessage.CheckBoxValue.
+            // VmParrotMessage.CheckBoxValue and saved when the answer is one saveOnTrue/saveOnFalse
+            // name; a question hidden so is not asked again and gives the answer that was saved.
+            if (IsHidden(visibilityOption))
+                return saveOnTrue;
             var vm = new VmParrotMessage
             {
                 Message = message,
@@ -127,6 +141,7 @@ namespace TalbeTro
 
             CreateDialog(vm);
 
+            vm.KeepCheckBoxValue(vm.FirstButton.IsPresed ? saveOnTrue : saveOnFalse);
             return vm.FirstButton.IsPresed;
         }
 

@@ -81,6 +81,20 @@ namespace TalbeTro
             }
         }
         
+        /// <summary>
+        /// Once the window has closed: a ticked "don't show again" is saved with its option when
+        /// save is true, and else taken back, so the dialog shows next time.
+        /// </summary>
+        public void KeepCheckBoxValue(bool save)
+        {
+            if (!CheckBoxValue)
+                return;
+            if (save)
+                VisibilityOption.Save();
+            else
+                VisibilityOption.UserValue.Value = true;
+        }
+
         public string CheckBoxText
         {
             get { return _checkBoxText; }

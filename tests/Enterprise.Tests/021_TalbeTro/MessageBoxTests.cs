@@ -1,6 +1,9 @@
 // Tests for the logic beneath the message boxes of 021_TalbeTro: the fixed texts, and the
 // "don't show again" box, which writes the user's choice to the dialog's visibility option.
+using System;
 using System.ComponentModel;
+using System.IO;
+using EvroNix;
 using SettingsInterfaces;
 using SettingsInterfaces.Dialogs;
 using TalbeTro;
@@ -42,6 +45,48 @@ namespace Enterprise.Tests
             vm.CheckBoxValue = true;
 
             Assert.False(vm.CheckBoxValue);
+            Assert.True(option.UserValue.Value);
+        }
+
+        [Fact]
+        public void ATickedQuestionIsSavedAndNotAskedAgain()
+        {
+            var held = ArosSettingsList.AllSettings;
+            var name = "settings-" + Guid.NewGuid() + ".xml";
+            ArosSettingsList.Init(name);
+            try
+            {
+                // Ticked, then answered "Да" (saved on true): what ShowYesNoQuestion does once its window closes.
+                var vm = new VmParrotMessage { VisibilityOption = ArosSettingsList.AllSettings.DialogsVisibilityOptions.ShowEstimateNeedConvertedToNewQuestion };
+                vm.CheckBoxValue = true;
+                vm.KeepCheckBoxValue(true);
+
+                // The next start reads the file; the question is not shown again (here no window could
+                // open) and gives the saved answer; the other dialog is still shown.
+                ArosSettingsList.AllSettings = null;
+                ArosSettingsList.Init(name);
+                var dialogs = ArosSettingsList.AllSettings.DialogsVisibilityOptions;
+                Assert.True(MessageDialog.ShowYesNoQuestion("Перенести сметы?", null, null, false,
+                    dialogs.ShowEstimateNeedConvertedToNewQuestion, "Больше не спрашивать"));
+                MessageDialog.ShowInformation("Не администратор", null, dialogs.ShowEstimateNeedConvertedToNewQuestion);
+                Assert.True(dialogs.ShowProgramNeedAdminRightInformation.UserValue.Value);
+            }
+            finally
+            {
+                File.Delete((string)typeof(ArosSettingsList).GetProperty("FullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
+                ArosSettingsList.AllSettings = held;
+            }
+        }
+
+        [Fact]
+        public void ATickAnsweredWithAnUnsavedAnswerIsTakenBack()
+        {
+            var option = new DialogOption(true);
+            var vm = new VmParrotMessage { VisibilityOption = option };
+            vm.CheckBoxValue = true;
+
+            vm.KeepCheckBoxValue(false);
+
             Assert.True(option.UserValue.Value);
         }
 
