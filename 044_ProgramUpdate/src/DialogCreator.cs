@@ -5,7 +5,8 @@
  * is read. Every get and set helper opens that subkey with CreateSubKey, so reads also create it.
  * Closing the notice writes today's date (as invariant text), and the next call compares that date
  * with the current one. DownloadFileList fetches the version records from the url argument (the
- * update site's list) and sorts them, newest first.
+ * update site's list) and sorts them, newest first; the notice shows only when the newest of them is
+ * newer than the version stored at the last notice, which it then becomes.
  */
 using System;
 using System.Collections.Generic;
@@ -73,8 +74,26 @@ namespace ProgramUpdate
 						return;
 
 					// The version records are downloaded from the url argument; a failed download or
-					// malformed JSON throws here, outside the try block below.
-					List<VmVersionInfo> l = DownloadFileList(url);
+					// malformed JSON is said when the user asked for the notice, else only logged.
+					List<VmVersionInfo> l;
+					try
+					{
+						l = UpdateVersions.NewVersion(url, registryRoot);
+					}
+					catch (Exception ex)
+					{
+						if (forceShow)
+							Logger.LoggerHelpMethods.ShowErrorMessage(ex, "Не удалось получить список версий программы.");
+						else
+							Exceptions.ShowException(ex);
+						return;
+					}
+					if (l.Count == 0)
+					{
+						if (forceShow)
+							Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Новых версий программы нет.", null);
+						return;
+					}
 
 					// The window code below is handed to ShowProgress together with the wait
 					// dialog and a caption taken from TextLoader.
@@ -147,6 +166,25 @@ namespace ProgramUpdate
 
 		private static string RegistryRoot { get; set; }
 
+		private static DateTime ProgramUpdateLastShow
+		{
+			get { return GetDate(RegistryRoot, "ProgramUpdateLastShow"); }
+			set { SetDate(RegistryRoot, "ProgramUpdateLastShow", value.Date); }
+		}
+
+		public DialogCreator()
+		{
+		}
+	}
+
+	/// <summary>
+	/// The update site's version list and the version stored under the notice's registry key at the
+	/// last notice; apart from DialogCreator, whose window base Mono can't load.
+	/// </summary>
+	internal static class UpdateVersions
+	{
+		private static string RegistryRoot { get; set; }
+
 		private static string GetFromRegistryRoot(string key)
 		{
 			string result;
@@ -165,12 +203,6 @@ namespace ProgramUpdate
 				if (rk != null)
 					rk.SetValue(key, value);
 			}
-		}
-
-		private static DateTime ProgramUpdateLastShow
-		{
-			get { return GetDate(RegistryRoot, "ProgramUpdateLastShow"); }
-			set { SetDate(RegistryRoot, "ProgramUpdateLastShow", value.Date); }
 		}
 
 		private static int FirstVersionNumberLast
@@ -197,8 +229,23 @@ namespace ProgramUpdate
 			set { SetToRegistryRoot("DownloadUrl", value); }
 		}
 
-		public DialogCreator()
+		/// <summary>
+		/// The list at url, newest first, when its newest version is newer than the one stored
+		/// under registryRoot; that version and url are stored then. Else an empty list.
+		/// </summary>
+		internal static List<VmVersionInfo> NewVersion(string url, string registryRoot)
 		{
+			RegistryRoot = registryRoot;
+			List<VmVersionInfo> l = DownloadFileList(url);
+			VmVersionInfo newest = l.FirstOrDefault();
+			if (newest == null || !ObjectHelper.CompareTo(newest.FirstVersionNumber, newest.SecondVersionNumber, newest.ThirdVersionNumber,
+				FirstVersionNumberLast, SecondVersionNumber, ThirdVersionNumber))
+				return new List<VmVersionInfo>();
+			FirstVersionNumberLast = newest.FirstVersionNumber;
+			SecondVersionNumber = newest.SecondVersionNumber;
+			ThirdVersionNumber = newest.ThirdVersionNumber;
+			DownloadUrl = url;
+			return l;
 		}
 
 		private static List<VmVersionInfo> DownloadFileList(string url)

@@ -65,7 +65,14 @@ namespace ArosLeader.ViewModel
             OpenSettingsCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmSettingsDialog { BackupList = App.BackupList }));
             OpenAboutCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmAboutDialog(ConfiguratorSettingsList.AllSettings)));
             OpenContactRequestCommand = new DelegateCommand(() => ContactAs.DialogCreator.Instance.ShowDialog(ArosSettingsList.AllSettings.ContactAsOptions));
-            OpenUpdateNoticeCommand = new DelegateCommand(() => ProgramUpdate.DialogCreator.Instance.ShowNotyfyWindow(Properties.Settings.Default.UpdateUrl, LastOpenedEstimatesInfo.RegistryKey, true));
+            // With no address of the version list there is nothing to read: the user is told so.
+            OpenUpdateNoticeCommand = new DelegateCommand(() =>
+            {
+                if (string.IsNullOrEmpty(Properties.Settings.Default.UpdateUrl))
+                    TalbeTro.MessageDialog.ShowInformation("Адрес списка версий программы не задан (настройка UpdateUrl в ArosLeader.exe.config).");
+                else
+                    ProgramUpdate.DialogCreator.Instance.ShowNotyfyWindow(Properties.Settings.Default.UpdateUrl, LastOpenedEstimatesInfo.RegistryKey, true);
+            });
         }
 
         public MainDockWindow DockWindow { get; private set; }
