@@ -226,7 +226,8 @@ namespace ZalviRix
         /// The continuation may run off the UI thread, so the window work is sent through the
         /// application's Dispatcher. The finished task gets its end Status, the old window (if a
         /// finish handler has not closed it already) is hidden, closed and cleared, and then the
-        /// next waiting task is picked on a new window.
+        /// next waiting task is picked on a new window, which shows a cancelled or failed task's
+        /// reason.
         /// </summary>
         private void ContinuationFunction(ICaltabexImportTask task, Task<Guid> task1)
         {
@@ -244,6 +245,8 @@ namespace ZalviRix
                 // The cancel message names the task by its runtime type.
                 if (task1.IsCanceled)
                     window.SetError("Операция " + task.GetType().Name + " отменена оператором");
+                else if (task1.IsFaulted)
+                    window.SetError("Не удалось выполнить " + (task.Description ?? task.FileName) + ": " + task1.Exception.GetBaseException().Message);
             }));
         }
 
@@ -264,6 +267,8 @@ namespace ZalviRix
 
                 _current = importTask;
                 importTask.Status = ImportStatus.Started;
+                // The window shows the task's Progress and Description as they change.
+                window.DataContext = importTask;
 
                 EventHandler handler = null;
 
