@@ -48,13 +48,34 @@ namespace ArosLeader
             SetTracing(SourceLevels.Error, ErrorLog);
             ConfiguratorSettingsList.Init(null, PostgresqlBackupServer.DatabaseName);
             ArosSettingsList.Init("ArosSettings.xml");
+            // The saved theme and font (023), before any window is drawn.
+            var display = ArosSettingsList.AllSettings?.SettingsOptions;
+            VelreZo.CaltabexThemeManager.SetTheme(display?.CurrentTheme.Value ?? "", display?.CurrentTablesTheme.Value ?? "");
+            VelreZo.CaltabexThemeManager.SetFont(display?.CurrentFont.Value ?? "");
             ArosManagerInstaller.Install(TalbeTrosManager.GetSingleton());
             ArosManagerInstaller.Install(new Codificator13.Services.Shablon());
-            ProgramDatabases.Open();
+            try
+            {
+                ProgramDatabases.Open();
+            }
+            catch (InvalidOperationException ex)
+            {
+                // No usable database: the user is told what to set (a first start gets the settings
+                // file to fill in), and the program ends.
+                ExceptionLogger.Write(ex);
+                if (!File.Exists(ConfiguratorSettingsList.DefaultXmlPath + "ConfiguratorSettings.xml"))
+                    ConfiguratorSettingsList.AllSettings.Save();
+                logo.Close();
+                TalbeTro.MessageDialog.ShowInformation(ex.Message);
+                Shutdown(1);
+                return;
+            }
             ArosManagerInstaller.Install(new InformOperations());
             try
             {
-                ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager);
+                ArosDbMigrator.Main.ConvertAtStart(ArosManager.Default.ConnectionManager, () => TalbeTro.MessageDialog.ShowYesNoQuestion(
+                    "Рядом с программой найдена база смет прежней версии. Перенести её сметы в базу программы?", null, null, false,
+                    ArosSettingsList.AllSettings.DialogsVisibilityOptions.ShowEstimateNeedConvertedToNewQuestion, "Больше не спрашивать"));
             }
             catch (Exception ex)
             {

@@ -21,10 +21,26 @@ namespace ArosLeader
         /// <summary>Версия структуры, с которой создаются таблицы.</summary>
         private const int StructureVersion = 1;
 
+        /// <summary>
+        /// A database that can't be opened throws InvalidOperationException, whose text says what
+        /// is wrong and which connection settings to set.
+        /// </summary>
         internal static void Open()
         {
             string program = PostgresqlBackupServer.ProgramConnectionString(null);
-            IConnectionCover cover = CaltabexConnectionManager.OpenProgramDatabase();
+            IConnectionCover cover;
+            try
+            {
+                cover = CaltabexConnectionManager.OpenProgramDatabase();
+            }
+            catch (Exception ex)
+            {
+                var db = new Npgsql.NpgsqlConnectionStringBuilder(program);
+                throw new InvalidOperationException("Не удалось открыть базу данных программы «" + db.Database + "» на " + db.Host + ":" + db.Port
+                    + ": " + ex.Message + "\nЗадайте подключение в файле " + EvroNix.Configurator.ConfiguratorSettingsList.DefaultXmlPath
+                    + "ConfiguratorSettings.xml: IsPortable и PortableIpAdress, PortablePort, PortableUserName, PortablePassword (в base 64), "
+                    + "PortableDataBaseName, либо те же параметры Server… (ServerIpAdress, ServerPort, ServerUserName, ServerPassword, ServerDataBaseName).", ex);
+            }
             foreach (IDatabaseStructure structure in new[] { MainTurbo.PrepareCreation(StructureVersion),
                 RbMainTurbo.PrepareCreation(StructureVersion), RbIndTurbo.PrepareCreation(StructureVersion) })
                 cover.CreateStructure(structure);
