@@ -7,6 +7,9 @@
  * It then raises a change notification for the header. Assigning a header true or false sets its
  * columns to that value and ends in the same recompute, so the header follows its columns, and
  * ExecuteOkCommand runs the confirmation checks in a fixed order, stopping at the first empty group.
+ * The dialog opens with the saved theme, font, window and print options (ArosSettingsList) and the
+ * saved report columns (017's column store, DraraLixColumnsSerializer); OK writes them back, saves
+ * both and applies the chosen theme and font (VelreZo.CaltabexThemeManager).
  */
 namespace ArosLeader.Settings
 {
@@ -15,8 +18,12 @@ namespace ArosLeader.Settings
     using ArosCommon;
     using CaltabexCommonWpf;
     using CaltabexCommonWpf.BaseViewModel;
+    using System;
     using System.Collections.Generic;
     using System.Windows;
+    using EvroNix;
+    using EvroNix.EstimateLocal.Columns;
+    using VelreZo;
 
     /// <summary>
     /// Only the tri-state headers raise change notifications here; every other setter just stores
@@ -160,12 +167,132 @@ namespace ArosLeader.Settings
         private bool _isExcelXls = true;
 
         /// <summary>
-        /// The constructor does nothing: every default comes from the field initializers above,
-        /// which run before its body.
+        /// The field initializers above give way to the saved settings, which the constructor reads.
         /// </summary>
         public VmSettingsDialog()
         {
             _backupList = App.BackupList;
+            ReadSettings();
+        }
+
+        /// <summary>
+        /// The report columns of the dialog and their keys in 017's column store. The Sua table and
+        /// ActEstimateCostUnit have no key of their own there (the Sua view shows the act's columns),
+        /// so they are not kept.
+        /// </summary>
+        private static readonly (string Property, Guid Key)[] Columns =
+        {
+            (nameof(BasicAndIndexesCostUnitAll), KnownColumnsGuids.BasicAndIndexes.CostUnitTotal),
+            (nameof(BasicAndIndexesCostUnitSalaryWorker), KnownColumnsGuids.BasicAndIndexes.CostUnitWorkSalary),
+            (nameof(BasicAndIndexesCostUnitMachine), KnownColumnsGuids.BasicAndIndexes.CostUnitMachines),
+            (nameof(BasicAndIndexesCostUnitSalaryMachinist), KnownColumnsGuids.BasicAndIndexes.CostUnitSalary),
+            (nameof(BasicAndIndexesCostUnitMaterial), KnownColumnsGuids.BasicAndIndexes.CostUnitMaterials),
+            (nameof(BasicAndIndexesCostUnitEffotsWorker), KnownColumnsGuids.BasicAndIndexes.UnitJobWorkers),
+            (nameof(BasicAndIndexesCostAllEffotsWorker), KnownColumnsGuids.BasicAndIndexes.JobWorkers),
+            (nameof(BasicAndIndexesCostUnitEffotsMachinist), KnownColumnsGuids.BasicAndIndexes.UnitJobMachinists),
+            (nameof(BasicAndIndexesCostAllEffotsMachinist), KnownColumnsGuids.BasicAndIndexes.JobMachinists),
+            (nameof(BasicAndIndexesAverageDischargeWorkers), KnownColumnsGuids.BasicAndIndexes.AverageDischargeWorkers),
+            (nameof(BasicAndIndexesExecutor), KnownColumnsGuids.BasicAndIndexes.Executor),
+            (nameof(BasicAndIndexesNote), KnownColumnsGuids.BasicAndIndexes.Notes),
+            (nameof(ResourceVolumeByOne), KnownColumnsGuids.Resource.VolumeByOne),
+            (nameof(ResourceAverageDischargeWorkers), KnownColumnsGuids.Resource.AverageDischargeWorkers),
+            (nameof(ResourceBasicCostUnit), KnownColumnsGuids.Resource.BasicCostUnit),
+            (nameof(ResourceBasicCostAll), KnownColumnsGuids.Resource.BasicCostAll),
+            (nameof(ResourceExecutor), KnownColumnsGuids.Resource.Executor),
+            (nameof(ResourceNote), KnownColumnsGuids.Resource.Notes),
+            (nameof(ActPercent), KnownColumnsGuids.ActCommon.ActPercent),
+            (nameof(ActCostUnit), KnownColumnsGuids.ActCommon.ActCostUnit),
+            (nameof(ActResteVolume), KnownColumnsGuids.ActCommon.ActRestVolume),
+            (nameof(ActResteCost), KnownColumnsGuids.ActCommon.ActRestCost),
+            (nameof(ActCostUnitEffotsWorker), KnownColumnsGuids.ActCommon.JobWorkers),
+            (nameof(ActCostUnitEffotsMachinist), KnownColumnsGuids.ActCommon.JobMachinists),
+            (nameof(ActExecutor), KnownColumnsGuids.ActCommon.Executor),
+            (nameof(ActNote), KnownColumnsGuids.ActCommon.Notes)
+        };
+
+        /// <summary>
+        /// The theme and font flags with their keys in the theme manager (023), in the dialog's order;
+        /// the first ticked is the choice, and an unknown key reads as the manager's fallback.
+        /// </summary>
+        private static (string Property, string Key)[] Themes => new[]
+        {
+            (nameof(SelectBlueTheme), CaltabexThemeManager.Blue), (nameof(SelectPinkTheme), CaltabexThemeManager.Pink),
+            (nameof(SelectGrayTheme), CaltabexThemeManager.Gray), (nameof(SelectOliveTheme), CaltabexThemeManager.Olive),
+            (nameof(SelectColorizedBlueTheme), CaltabexThemeManager.ColorizedBlue), (nameof(SelectRandomTheme), CaltabexThemeManager.Random),
+            (nameof(SelectAmberTheme), CaltabexThemeManager.Amber)
+        };
+
+        private static (string Property, string Key)[] Fonts => new[]
+        {
+            (nameof(SelectVerySmallFont), CaltabexThemeManager.Fonts.VerySmall), (nameof(SelectSmallFont), CaltabexThemeManager.Fonts.Small),
+            (nameof(SelectMediumFont), CaltabexThemeManager.Fonts.Medium), (nameof(SelectLageFont), CaltabexThemeManager.Fonts.Lage)
+        };
+
+        /// <summary>
+        /// The window and print flags and the options that keep them (ArosSettingsList.SettingsOptions).
+        /// </summary>
+        private static readonly (string Property, Func<SettingsInterfaces.ISettingsOptionContainer, SettingsInterfaces.IOption<bool>> Option)[] Flags =
+        {
+            (nameof(ArosToolBarButtonTextVisible), o => o.ShowToolBarButtonsDescription),
+            (nameof(ArosBottomToolBarButtonTextVisible), o => o.ShowBottomToolBarButtonsDescription),
+            (nameof(InvertMainResourcesColor), o => o.InvertMainResourcesColor), (nameof(ShowGreenAutoHideMessages), o => o.ShowGreenAutoHideMessages),
+            (nameof(UseClassicToggleSwitch), o => o.UseClassicToggleSwitch), (nameof(ShowEstimateNumber), o => o.ShowEstimateNumber),
+            (nameof(AskBewforeExit), o => o.AskBewforeExit), (nameof(ShowConvertedEstimateTabInLocalEstimateList), o => o.ShowConvertedEstimateTab),
+            (nameof(IsWordDoc), o => o.UseDocOrRtf), (nameof(IsExcelXls), o => o.UseXlsOrXml)
+        };
+
+        private bool Flag(string property) => (bool)GetType().GetProperty(property).GetValue(this);
+
+        private void Flag(string property, bool value) => GetType().GetProperty(property).SetValue(this, value);
+
+        /// <summary>
+        /// Ticks the flag of the saved key only; with none matching, the fallback's (fallback).
+        /// </summary>
+        private void Choose((string Property, string Key)[] choices, string key, string fallback)
+        {
+            bool known = Array.Exists(choices, c => c.Key == key);
+            foreach (var choice in choices)
+                Flag(choice.Property, choice.Key == (known ? key : fallback));
+        }
+
+        private string Chosen((string Property, string Key)[] choices, string fallback) =>
+            Array.Find(choices, c => Flag(c.Property)).Key ?? fallback;
+
+        private void ReadSettings()
+        {
+            var o = ArosSettingsList.AllSettings.SettingsOptions;
+            Choose(Themes, o.CurrentTheme.Value, CaltabexThemeManager.ColorizedBlue);
+            Choose(Fonts, o.CurrentFont.Value, CaltabexThemeManager.Fonts.Small);
+            foreach (var flag in Flags)
+                Flag(flag.Property, flag.Option(o).Value);
+            var store = DraraLixColumnsSerializer.LocalEstimateColumnsInfos;
+            foreach (var column in Columns)
+                if (store.TryGetValue(column.Key, out ColumnInfo info))
+                    Flag(column.Property, info.Visible);
+        }
+
+        /// <summary>
+        /// Writes the dialog's values to the settings and the column store, saves both, and applies
+        /// the chosen theme and font.
+        /// </summary>
+        private void SaveSettings()
+        {
+            var o = ArosSettingsList.AllSettings.SettingsOptions;
+            o.CurrentTheme.Value = Chosen(Themes, CaltabexThemeManager.ColorizedBlue);
+            o.CurrentFont.Value = Chosen(Fonts, CaltabexThemeManager.Fonts.Small);
+            foreach (var flag in Flags)
+                flag.Option(o).Value = Flag(flag.Property);
+            ArosSettingsList.AllSettings.Save();
+            var store = DraraLixColumnsSerializer.LocalEstimateColumnsInfos;
+            foreach (var column in Columns)
+            {
+                if (!store.TryGetValue(column.Key, out ColumnInfo info))
+                    store[column.Key] = info = new ColumnInfo();
+                info.Visible = Flag(column.Property);
+            }
+            store.Serialise();
+            CaltabexThemeManager.SetTheme(o.CurrentTheme.Value, o.CurrentTablesTheme.Value);
+            CaltabexThemeManager.SetFont(o.CurrentFont.Value);
         }
 
         /// <summary>
@@ -1106,7 +1233,8 @@ namespace ArosLeader.Settings
             }
 
             // Reached only when every group above has at least one flag set; export and backup
-            // settings are not inspected.
+            // settings are not inspected. The backup page saves its own options.
+            SaveSettings();
             return true;
         }
         #endregion
