@@ -65,8 +65,9 @@ namespace ArosLeader
                 ExceptionLogger.Write(ex);
                 if (!File.Exists(ConfiguratorSettingsList.DefaultXmlPath + "ConfiguratorSettings.xml"))
                     ConfiguratorSettingsList.AllSettings.Save();
-                logo.Close();
+                logo.Hide();
                 TalbeTro.MessageDialog.ShowInformation(ex.Message);
+                StartupUri = null;
                 Shutdown(1);
                 return;
             }
