@@ -1,6 +1,5 @@
 /*
- * WPF user control for a composite estimate; InitializeComponent loads XAML with no child
- * elements, so it starts empty.
+ * WPF user control for a composite estimate: the screen's toolbar over its hosted grid.
  */
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock;

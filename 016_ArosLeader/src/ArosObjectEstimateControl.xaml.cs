@@ -1,6 +1,6 @@
 /*
- * WPF user control for an object estimate; its XAML has no child elements, so it shows nothing of
- * its own.
+ * WPF user control for an object estimate: the screen's toolbar over the estimate's header view and
+ * its hosted grid.
  */
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock;

@@ -1,5 +1,5 @@
 // Stands in for the missing ArosObjectDialog library: the object estimate grid control, opened on an
-// estimate with its dialog creator; read-only it takes no input.
+// estimate (IdEst) with its dialog creator; read-only it takes no input.
 using System;
 using System.Windows.Forms;
 using ArosCommon;
@@ -17,7 +17,10 @@ namespace Object_Estimate_Dialog_Controls.EstimateGrid.Decorators
             DialogCreator = dialogCreator;
             ReadOnly = isReadonly;
             Enabled = !isReadonly;
+            IdEst = idEst;
         }
+
+        public Guid IdEst { get; private set; }
 
         public IDialogCreatorObject DialogCreator { get; private set; }
         public bool ReadOnly { get; private set; }

@@ -31,13 +31,27 @@ namespace ArosLeader.ViewModel
     public partial class VmArosCompositeEstimate:VmCaltabexViewConnector
     {
         /// <summary>
-        /// Made by the dock window creator; CreateCommands makes the commands before any refresh.
+        /// Made by the dock window creator over a new composite estimate.
         /// </summary>
         public VmArosCompositeEstimate(IVmDockRootWindow root)
+            : this(root, null)
+        {
+        }
+
+        /// <summary>
+        /// Opens the composite estimate given (else a new one): CreateCommands makes the commands
+        /// before any refresh, and the estimate shows its rows and tells of its changes.
+        /// </summary>
+        public VmArosCompositeEstimate(IVmDockRootWindow root, Guid? id)
             : base(root)
         {
-            Title = "Сводный сметный расчет";
             CreateCommands();
+            var estimate = new CompositeEstimateGrid(id);
+            Title = "Сводный сметный расчет: " + estimate.EstimateName;
+            ArosObjecctEstimate = estimate;
+            estimate.UpdateAllButtons += ArosObjectEstimateViewOnUpdateAllButtons;
+            estimate.UpdateUndoRedo += ArosObjectEstimateViewOnUpdateUndoRedo;
+            HostControl(estimate);
         }
 
         /// <summary>
@@ -81,7 +95,11 @@ namespace ArosLeader.ViewModel
 
         protected override void CaltabexViewDispose()
         {
-            
+            var estimate = ArosObjecctEstimate as CompositeEstimateGrid;
+            if (estimate == null) return;
+            estimate.UpdateAllButtons -= ArosObjectEstimateViewOnUpdateAllButtons;
+            estimate.UpdateUndoRedo -= ArosObjectEstimateViewOnUpdateUndoRedo;
+            estimate.Dispose();
         }
         #region SelectCell
         protected override void CaltabexViewSelectCurrentCell()

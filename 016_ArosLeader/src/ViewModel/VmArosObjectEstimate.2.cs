@@ -26,11 +26,14 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// The view (UserControlObjectEstimate) raises none of the events the handlers take, so no
-		/// handler was subscribed to it.
+		/// The grid helper's events, subscribed by the constructor.
 		/// </summary>
 		private void UnSubscribeToArosViewEvents()
 		{
+			var grid = ai as ObjectEstimateGrid;
+			if (grid == null) return;
+			grid.UpdateAllButtons -= ArosObjectEstimateViewOnUpdateAllButtons;
+			grid.UpdateUndoRedo -= ArosObjectEstimateViewOnUpdateUndoRedo;
 		}
 
 		private void DisposeButtons()

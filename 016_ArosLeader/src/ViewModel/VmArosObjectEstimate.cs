@@ -42,13 +42,29 @@ namespace ArosLeader.ViewModel
 	public partial class VmArosObjectEstimate : VmCaltabexViewConnector
 	{
 		/// <summary>
-		/// Made by the dock window creator; CreateCommands makes the commands.
+		/// Made by the dock window creator over a new object estimate.
 		/// </summary>
 		public VmArosObjectEstimate(ElneRa.IVmDockRootWindow root)
+			: this(root, null)
+		{
+		}
+
+		/// <summary>
+		/// Opens the object estimate given (else a new one): CreateCommands makes the commands, the
+		/// grid helper shows the estimate's rows and tells of its changes, and the parent view is
+		/// the estimate's own.
+		/// </summary>
+		public VmArosObjectEstimate(ElneRa.IVmDockRootWindow root, Guid? id)
 			: base(root)
 		{
-			Title = "Объектная смета";
 			CreateCommands();
+			var grid = new ObjectEstimateGrid(id);
+			Title = "Объектная смета: " + grid.EstimateName;
+			ai = grid;
+			ParentView = new ObjectEstimateParentView(this, grid);
+			grid.UpdateAllButtons += ArosObjectEstimateViewOnUpdateAllButtons;
+			grid.UpdateUndoRedo += ArosObjectEstimateViewOnUpdateUndoRedo;
+			HostControl(grid);
 		}
 
 		#region Properties

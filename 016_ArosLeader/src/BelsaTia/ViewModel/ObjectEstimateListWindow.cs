@@ -33,10 +33,18 @@ namespace BelsaTia.ViewModel
 			InitCommands();
 			HostControl(new TreeFormViewControl(new BriveTix.TreeFormObjectControl(EvroNix.ArosSettingsList.AllSettings.ObjectListReference,
 				new CommonDialogs.ObjectEstimateControlCreator())));
+			ViewState.ViewControl.OpenEvent += OpenObjectEstimate;
 		}
 
+		/// <summary>
+		/// The object estimate entered opens in its own screen; the browser's control of it is only
+		/// read for the estimate's id.
+		/// </summary>
 		private void OpenObjectEstimate(object sender, BriveTix.ControlOpenEventArgs controlOpenEventArgs)
 		{
+			var opened = (Object_Estimate_Dialog_Controls.EstimateGrid.Decorators.MyEstimateControl)controlOpenEventArgs.OpenedControl;
+			Root.AddDocument(new VmArosObjectEstimate(Root, opened.IdEst));
+			opened.Dispose();
 		}
 
 		/// <summary>
@@ -52,6 +60,7 @@ namespace BelsaTia.ViewModel
 		/// </summary>
 		protected override void CaltabexViewDispose()
 		{
+			ViewState.ViewControl.OpenEvent -= OpenObjectEstimate;
 		}
 
 		protected override void CaltabexViewSelectCurrentCell()
