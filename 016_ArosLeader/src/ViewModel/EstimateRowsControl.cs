@@ -30,21 +30,10 @@ namespace ArosLeader.ViewModel
             public string Table, Rows, RowColumn, OwnerColumn;
         }
 
-        /// <summary>
-        /// One change: the row's column as it was and as it became.
-        /// </summary>
-        private class Change
-        {
-            public string Table, Column;
-            public Guid Id;
-            public object Before, After;
-        }
-
         private readonly string _table;
         private readonly Link[] _links;
         private readonly bool _hasSections;
-        private readonly List<Change> _history = new List<Change>();
-        private readonly List<Change> _redo = new List<Change>();
+        private readonly RowChanges _changes;
         // The estimates added here and not changed since.
         private readonly HashSet<Guid> _new = new HashSet<Guid>();
 
@@ -64,6 +53,11 @@ namespace ArosLeader.ViewModel
             _links = links;
             _hasSections = hasSections;
             Id = id ?? Guid.NewGuid();
+            _changes = new RowChanges(changed =>
+            {
+                Reload(changed);
+                UpdateUndoRedo?.Invoke(this, EventArgs.Empty);
+            });
             if (id == null)
                 Write("INSERT INTO " + table + " (ID, IS_GROUP, NAME, XDELETED) VALUES (@ID, @IS_GROUP, @NAME, @XDELETED)",
                     new Dictionary<string, object> { { "@ID", Id }, { "@IS_GROUP", false }, { "@NAME", newName }, { "@XDELETED", false } });
@@ -94,31 +88,17 @@ namespace ArosLeader.ViewModel
         /// </summary>
         public DataTable Rows { get; private set; }
 
-        public DataTable KufHistory => Table(_history);
+        public DataTable KufHistory => _changes.History;
 
-        public DataTable KufRedo => Table(_redo);
+        public DataTable KufRedo => _changes.Redone;
 
-        public bool CanUndo => _history.Count > 0;
+        public bool CanUndo => _changes.CanUndo;
 
-        public bool CanRedo => _redo.Count > 0;
+        public bool CanRedo => _changes.CanRedo;
 
         protected DataRow CurrentRow => Grid.CurrentRow == null ? null : ((DataRowView)Grid.CurrentRow.DataBoundItem).Row;
 
         protected static bool IsSection(DataRow row) => Equals(row["ROW_ID"], row["OWNER_ID"]);
-
-        /// <summary>
-        /// The changes as rows numbered from 1 (CODE_POS), the last made first.
-        /// </summary>
-        private static DataTable Table(List<Change> changes)
-        {
-            var table = new DataTable();
-            table.Columns.Add("CODE_POS", typeof(long));
-            table.Columns.Add("TABLE_NAME", typeof(string));
-            table.Columns.Add("ID", typeof(Guid));
-            for (int i = changes.Count - 1; i >= 0; i--)
-                table.Rows.Add((long)(i + 1), changes[i].Table, changes[i].Id);
-            return table;
-        }
 
         private static void Write(string sql, Dictionary<string, object> values)
         {
@@ -165,40 +145,11 @@ namespace ArosLeader.ViewModel
                     Grid.CurrentCell = row.Cells[column0];
         }
 
-        /// <summary>
-        /// Sets a row's column and keeps the change to undo, forgetting what was undone before.
-        /// </summary>
-        private void Apply(string table, Guid id, string column, object before, object after)
-        {
-            Set(table, id, column, after);
-            _history.Add(new Change { Table = table, Id = id, Column = column, Before = before, After = after });
-            _redo.Clear();
-        }
+        private void Apply(string table, Guid id, string column, object before, object after) => _changes.Apply(table, id, column, before, after);
 
-        private void Set(string table, Guid id, string column, object value)
-        {
-            Write("UPDATE " + table + " SET " + column + " = @value WHERE ID = @id", new Dictionary<string, object> { { "@value", value }, { "@id", id } });
-            Reload(id);
-            UpdateUndoRedo?.Invoke(this, EventArgs.Empty);
-        }
+        public void Undo() => _changes.Undo();
 
-        public void Undo()
-        {
-            if (!CanUndo) return;
-            var change = _history.Last();
-            _history.Remove(change);
-            _redo.Add(change);
-            Set(change.Table, change.Id, change.Column, change.Before);
-        }
-
-        public void Redo()
-        {
-            if (!CanRedo) return;
-            var change = _redo.Last();
-            _redo.Remove(change);
-            _history.Add(change);
-            Set(change.Table, change.Id, change.Column, change.After);
-        }
+        public void Redo() => _changes.Redo();
 
         /// <summary>
         /// What a new row is bound to: the current row's section, else the estimate.

@@ -1,7 +1,9 @@
 /*
  * Acts as a markable view model for the dismantling-works reference list. Its commands add groups
- * and items, hide or show a tree, edit, duplicate, delete, import, export, undo, redo, copy, paste
- * and switch between two short-name modes, and every CanExecute predicate shown returns true.
+ * and items, hide or show a tree, edit, duplicate, delete, undo, redo, copy, paste and switch
+ * between two short-name modes through the hosted entity control (the takedown coefficients of
+ * REF_KOEFF as a tree of groups beside their list); import and export go through 058's XML
+ * exchange. Every CanExecute predicate shown returns true.
  * ControlOnUpdateAllButtons routes the control's notifications into the UpdateAllButtons override.
  * Marking goes through the hooks inherited from VmCaltabexMarkableViewConnector. For drag-and-drop,
  * the class implements IInsertableReference and raises InsertByDragArray through
@@ -12,6 +14,7 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using ArosCommon;
+using ArosLeader.LeaderSettings;
 using CaltabexCommonWpf.Commands;
 using BrisaZo;
 using ZalviRix;
@@ -34,6 +37,13 @@ namespace ArosLeader.ViewModel
 			Title = "Демонтаж";
 			DragBuffer = root.DragBuffer;
 			InitCommands();
+			var control = new SprTreeView.TakedownTreeControl(DragBuffer);
+			control.List.DragArrayCreated += ControlOnDragArrayCreated;
+			entityControl = control;
+			entityControl.OnControlSelected += OnEntityControlSelected;
+			entityControl.OnControlCurrentChanged += OnEntityControlCurrentChanged;
+			entityControl.OnUpdateAllButtons += ControlOnUpdateAllButtons;
+			HostControl(control);
 		}
 		public AbstractCommand InsertRecordFromDragArrayCommand
 		{
@@ -67,6 +77,7 @@ namespace ArosLeader.ViewModel
 		
 		private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
 		{
+			OnInsertByDragArray();
 		}
 		/// <summary>
 		/// Bridges an EventHandler notification to the virtual UpdateAllButtons, so a subscribed
@@ -78,9 +89,14 @@ namespace ArosLeader.ViewModel
 		}
 		protected override void CaltabexViewDispose()
 		{
+			entityControl.OnControlSelected -= OnEntityControlSelected;
+			entityControl.OnControlCurrentChanged -= OnEntityControlCurrentChanged;
+			entityControl.OnUpdateAllButtons -= ControlOnUpdateAllButtons;
+			entityControl.Dispose();
 		}
 		protected override void CaltabexViewSelectCurrentCell()
 		{
+			entityControl.SelectCurrentCell();
 		}
 		private void InitCommands()
 		{
@@ -117,10 +133,12 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		private void ExecutePasteCommand()
 		{
+			entityControl.PasteContent();
 		}
 
 		private void ExecuteCopyCommand()
 		{
+			entityControl.CopyContent();
 		}
 
 		private bool CanExecuteExportCommand()
@@ -129,6 +147,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteExportCommand()
 		{
+			xArosSprComWriteRead.SprXml.Write(xArosSprComWriteRead.SprXml.CrSpr.KoefDemontaz);
 		}
 		private bool CanExecuteImportCommand()
 		{
@@ -136,21 +155,41 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteImportCommand()
 		{
+			xArosSprComWriteRead.SprXml.Read();
 		}
 		protected override void ExecuteUnMarkAllCommand()
 		{
+			entityControl.ResetMarks();
+			UpdateAllButtons();
 		}
 		protected override void ExecuteMarkAllCommand()
 		{
+			entityControl.ChangeMarks(true);
+			UpdateAllButtons();
 		}
 		protected override void ExecuteMarkOneCommand()
 		{
+			entityControl.ChangeMarks(MarkCommand.IsChecked == true);
+			UpdateAllButtons();
 		}
+		/// <summary>
+		/// The two modes exclude each other: choosing one clears the other's flag.
+		/// </summary>
 		private void ExecuteMultiLineShortNameCommand()
 		{
+			ShowShortNames(ShortNameMode.MultiLineShortName, RefbookFields.MultilineShortname);
 		}
 		private void ExecuteShortNameCommand()
 		{
+			ShowShortNames(ShortNameMode.ShortName, RefbookFields.ShortName);
+		}
+		private void ShowShortNames(ShortNameMode mode, RefbookFields field)
+		{
+			shortNameMode = mode;
+			ShortNameModeSelect = mode == ShortNameMode.ShortName;
+			MultiLineShortNameModeSelect = mode == ShortNameMode.MultiLineShortName;
+			AdditionalData.TryGetValue(field, out var shownData);
+			entityControl.SetTemplateShownData(shownData, mode);
 		}
 		private bool CanExecuteRedoCommand()
 		{
@@ -158,6 +197,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteRedoCommand()
 		{
+			entityControl.Redo();
 		}
 		private bool CanExecuteUndoCommand()
 		{
@@ -165,6 +205,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteUndoCommand()
 		{
+			entityControl.Undo();
 		}
 		private bool CanExecuteDoubleCommand()
 		{
@@ -172,6 +213,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteDoubleCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Double);
 		}
 		
 		private bool CanExecuteDeleteCommand()
@@ -180,6 +222,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteDeleteCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Delete);
 		}
 		private bool CanExecuteEditCommand()
 		{
@@ -187,6 +230,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteEditCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Edit);
 		}
 		private bool CanExecuteAddItemCommand()
 		{
@@ -194,6 +238,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteAddItemCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.AddItem);
 		}
 		private bool CanExecuteHideShowTreeCommand()
 		{
@@ -201,6 +246,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteHideShowTreeCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.HideShowTree);
 		}
 		private bool CanExecuteAddGroupCommand()
 		{
@@ -208,10 +254,10 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteAddGroupCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.AddGroup);
 		}
 		/// <summary>
-		/// Two independent settable flags; nothing here keeps them mutually exclusive, so both can
-		/// be true at once.
+		/// Set by the two short-name commands, each clearing the other.
 		/// </summary>
 		public bool ShortNameModeSelect { get; set; }
 		public bool MultiLineShortNameModeSelect { get; set; }
@@ -220,8 +266,14 @@ namespace ArosLeader.ViewModel
 		/// value.
 		/// </summary>
 		public Visibility ExportCommandVisibility { get; }
+		/// <summary>
+		/// Has the toolbar ask every command again after the control changed.
+		/// </summary>
 		protected override void UpdateAllButtons()
 		{
+			base.UpdateAllButtons();
+			foreach (var command in new[] { HideShowTreeCommand, AddGroupCommand, AddItemCommand, EditCommand, DeleteCommand, DoubleCommand, UndoCommand, RedoCommand, CopyCommand, PasteCommand })
+				command.RaiseCanExecuteChanged();
 		}
 		#region IInsertableReference
 
