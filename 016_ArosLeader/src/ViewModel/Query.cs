@@ -5,6 +5,7 @@
  */
 using System.Collections.Generic;
 using System.Linq;
+using Logger;
 using xArosTemplateGenerator;
 
 namespace ArosLeader.ViewModel
@@ -48,9 +49,19 @@ namespace ArosLeader.ViewModel
                 .Select(i => new ArosShetPointingData()).ToArray();
         }
 
+        /// <summary>
+        /// The print server's refusal is shown through the program's message dialog.
+        /// </summary>
         public static void ExportPhotoEstimate(int arosId, string path, string userName, string password)
         {
-            PrintServer.Print(0, arosId, path);
+            try
+            {
+                PrintServer.Print(0, arosId, path);
+            }
+            catch (System.NotSupportedException ex)
+            {
+                ex.ShowErrorMessage("Не удалось экспортировать смету в " + path + ".");
+            }
         }
 
         public static void ExportShet(int arosId, string path, string userName, string password)

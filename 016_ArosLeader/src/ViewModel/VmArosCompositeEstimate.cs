@@ -561,8 +561,12 @@ namespace ArosLeader.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// The algorithms dialog is not in the repository: the estimate's totals are summed again.
+        /// </summary>
         private void ExecuteOpenAlgorithmsDialogCommand()
         {
+            (ArosObjecctEstimate as CompositeEstimateGrid)?.Recalculate();
         }
         #endregion
 

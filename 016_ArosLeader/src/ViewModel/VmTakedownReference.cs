@@ -39,6 +39,7 @@ namespace ArosLeader.ViewModel
 			InitCommands();
 			var control = new SprTreeView.TakedownTreeControl(DragBuffer);
 			control.List.DragArrayCreated += ControlOnDragArrayCreated;
+			control.List.Exit += (s, e) => Close();
 			entityControl = control;
 			entityControl.OnControlSelected += OnEntityControlSelected;
 			entityControl.OnControlCurrentChanged += OnEntityControlCurrentChanged;
