@@ -56,7 +56,12 @@ namespace BelsaTia.ViewModel
 
         protected ShortNameMode shortNameMode = ShortNameMode.ShortName;
 
-        protected Dictionary<RefbookFields, object> AdditionalData { get; } = new Dictionary<RefbookFields, object>();
+        // Each short-name mode has its entry; no data of its own is kept for it, the control shows the mode.
+        protected Dictionary<RefbookFields, object> AdditionalData { get; } = new Dictionary<RefbookFields, object>
+        {
+            [RefbookFields.ShortName] = null,
+            [RefbookFields.MultilineShortname] = null
+        };
 
         public ObservableCollection<AbstractCommand> CommandGroup { get; } = new ObservableCollection<AbstractCommand>();
 
