@@ -35,7 +35,7 @@ namespace ArosLeader
         }
 
         /// <summary>
-        /// Shows the rows (each an id and up to five texts), keeping the current row's id when it
+        /// Shows the rows (each an id and a text for each of the grid's other columns), keeping the current row's id when it
         /// is still there.
         /// </summary>
         public void Fill(IEnumerable<KeyValuePair<Guid, string[]>> rows)
@@ -44,7 +44,7 @@ namespace ArosLeader
             sprViewGridView.Rows.Clear();
             foreach (var row in rows)
             {
-                var index = sprViewGridView.Rows.Add(new object[] { row.Key }.Concat(row.Value.Take(5)).ToArray());
+                var index = sprViewGridView.Rows.Add(new object[] { row.Key }.Concat(row.Value.Take(sprViewGridView.ColumnCount - 1)).ToArray());
                 if (row.Key == current)
                     sprViewGridView.CurrentCell = sprViewGridView.Rows[index].Cells[1];
             }

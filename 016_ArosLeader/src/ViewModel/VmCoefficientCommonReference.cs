@@ -24,6 +24,15 @@ namespace ArosLeader.ViewModel
 			: base(root)
 		{
 			Title = "Общие коэффициенты";
+			// The common coefficients (REF_KOEFF): a tree of groups beside the list of the chosen
+			// group's coefficients, their name and values by cost component.
+			var control = SprTreeView.SprTreeListControl.CommonCoefficients(root.DragBuffer);
+			entityControl = control;
+			Control = control.List;
+			Control.DragArrayCreated += ControlOnDragArrayCreated;
+			Control.Exit += ControlOnExit;
+			entityControl.OnUpdateAllButtons += ControlOnUpdateAllButtons;
+			HostControl(control);
 			InitCommands();
 			UpdateAllButtons();
 		}
@@ -62,11 +71,20 @@ namespace ArosLeader.ViewModel
 		{
 			UpdateAllButtons();
 		}
+		private void ControlOnExit(object sender, EventArgs eventArgs)
+		{
+			Close();
+		}
 		protected override void CaltabexViewDispose()
 		{
+			Control.DragArrayCreated -= ControlOnDragArrayCreated;
+			Control.Exit -= ControlOnExit;
+			entityControl.OnUpdateAllButtons -= ControlOnUpdateAllButtons;
+			entityControl.Dispose();
 		}
 		protected override void CaltabexViewSelectCurrentCell()
 		{
+			entityControl.SelectCurrentCell();
 		}
 		public CaltabexCommonWpf.Commands.AbstractCommand InsertRecordFromDragArrayCommand
 		{
@@ -108,14 +126,17 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteInsertRecordFromDragArrayCommand()
 		{
+			OnInsertByDragArray();
 		}
 
 		private void ExecutePasteCommand()
 		{
+			entityControl.PasteContent();
 		}
 
 		private void ExecuteCopyCommand()
 		{
+			entityControl.CopyContent();
 		}
 
 		private bool CanExecuteExportCommand()
@@ -125,6 +146,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteExportCommand()
 		{
+			xArosSprComWriteRead.SprXml.Write(xArosSprComWriteRead.SprXml.CrSpr.KoefCommon);
 		}
 
 		private bool CanExecuteImportCommand()
@@ -134,6 +156,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteImportCommand()
 		{
+			xArosSprComWriteRead.SprXml.Read();
 		}
 
         /// <summary>
@@ -185,10 +208,16 @@ namespace ArosLeader.ViewModel
         }
 		private void ExecuteMultiLineShortNameCommand()
 		{
+			ShortNameModeSelect = false;
+			MultiLineShortNameModeSelect = true;
+			entityControl.SetTemplateShownData(null, LeaderSettings.ShortNameMode.MultiLineShortName);
 		}
 
 		private void ExecuteShortNameCommand()
 		{
+			ShortNameModeSelect = true;
+			MultiLineShortNameModeSelect = false;
+			entityControl.SetTemplateShownData(null, LeaderSettings.ShortNameMode.ShortName);
 		}
 		private bool CanExecuteRedoCommand()
 		{
@@ -197,6 +226,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteRedoCommand()
 		{
+			entityControl.Redo();
 		}
 
 		private bool CanExecuteUndoCommand()
@@ -206,6 +236,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteUndoCommand()
 		{
+			entityControl.Undo();
 		}
 		private bool CanExecuteDoubleCommand()
 		{
@@ -214,6 +245,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteDoubleCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Double);
 		}
 
 		private bool CanExecuteDeleteCommand()
@@ -223,6 +255,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteDeleteCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Delete);
 		}
 
 		private bool CanExecuteEditCommand()
@@ -232,6 +265,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteEditCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.Edit);
 		}
 
 		private bool CanExecuteAddItemCommand()
@@ -241,6 +275,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteAddItemCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.AddItem);
 		}
 
 		private bool CanExecuteHideShowTreeCommand()
@@ -250,6 +285,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteHideShowTreeCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.HideShowTree);
 		}
 
 		private bool CanExecuteAddGroupCommand()
@@ -259,6 +295,7 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteAddGroupCommand()
 		{
+			entityControl.ExecuteCommand(CommandType.AddGroup);
 		}
 		public CaltabexCommonWpf.Commands.AbstractCommand HideShowTreeCommand
 		{

@@ -29,7 +29,19 @@ namespace ArosLeader.ViewModel
 			InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => ExecuteInsertRecordFromDragArrayCommand(), o => CanExecuteInsertRecordFromDragArrayCommand());
 			ShortNameCommand = new AbstractCommand("ShortNameCommand", o => ExecuteShortNameCommand());
 			MultiLineShortNameCommand = new AbstractCommand("MultiLineShortNameCommand", o => ExecuteMultiLineShortNameCommand());
+			// The list of the price's technical-part coefficients, read only: the technical part
+			// (R_TP of the regulations base) is kept in a format the repository does not hold, so
+			// the list stays empty.
+			List = new SprView2Control(root.DragBuffer, "R_TP") { isReadOnly = true };
+			List.col01.HeaderText = "Наименование";
+			List.col02.HeaderText = "Значение";
+			List.col02.Visible = true;
+			List.Exit += (s, e) => Close();
+			Content = new WindowsFormsHost { Child = List };
+			ShortNameModeSelect = true;
 		}
+
+		internal SprView2Control List { get; }
 
 		public ImageSource Icon
 		{
@@ -45,14 +57,27 @@ namespace ArosLeader.ViewModel
 
 		private void ExecuteInsertRecordFromDragArrayCommand()
 		{
+			Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Записи в справочник технической части не вставляются: техническая часть расценки (R_TP базы нормативов) хранится в формате, которого нет в программе.", null);
 		}
 
 		private void ExecuteMultiLineShortNameCommand()
 		{
+			SetShortName(false);
 		}
 
 		private void ExecuteShortNameCommand()
 		{
+			SetShortName(true);
+		}
+		/// <summary>
+		/// The short name mode shows the names on one line, the multi-line mode wraps them.
+		/// </summary>
+		private void SetShortName(bool shortName)
+		{
+			ShortNameModeSelect = shortName;
+			MultiLineShortNameModeSelect = !shortName;
+			List.col01.DefaultCellStyle.WrapMode = shortName ? System.Windows.Forms.DataGridViewTriState.False : System.Windows.Forms.DataGridViewTriState.True;
+			List.sprViewGridView.AutoSizeRowsMode = shortName ? System.Windows.Forms.DataGridViewAutoSizeRowsMode.None : System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
 		}
 		public bool ShortNameModeSelect
 		{
@@ -76,6 +101,7 @@ namespace ArosLeader.ViewModel
 		{
 			SaveLayoutSheme();
 			base.OnClose();
+			List.Dispose();
 		}
 
 		private void SaveLayoutSheme()

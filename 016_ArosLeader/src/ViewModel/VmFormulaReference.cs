@@ -17,6 +17,7 @@ using System.Windows.Media;
 using CaltabexCommonWpf.Commands;
 using ZalviRix;
 using ElneRa;
+using Logger;
 
 namespace ArosLeader.ViewModel
 {
@@ -36,12 +37,26 @@ namespace ArosLeader.ViewModel
             : base(root)
         {
             Title = "Формулы";
+            // The formula folders (F_PATH) as a tree beside the list of the chosen folder's
+            // subfolders.
+            _control = SprTreeView.SprTreeListControl.FormulaFolders(root.DragBuffer);
+            _control.OnUpdateAllButtons += ControlOnUpdateAllButtons;
+            _control.List.Exit += (s, e) => Close();
+            HostControl(_control);
             InitCommands();
         }
+
+        private readonly SprTreeView.SprTreeListControl _control;
+
+        /// <summary>
+        /// What the formula reference's exchange file is missing.
+        /// </summary>
+        private const string UnknownExchangeFile = "Формат файла обмена справочника формул неизвестен.";
 
         #region Private Methods
         private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
         {
+            UpdateAllButtons();
         }
 
         #endregion Private Methods
@@ -50,10 +65,13 @@ namespace ArosLeader.ViewModel
 
         protected override void CaltabexViewDispose()
         {
+            _control.OnUpdateAllButtons -= ControlOnUpdateAllButtons;
+            _control.Dispose();
         }
 
         protected override void CaltabexViewSelectCurrentCell()
         {
+            _control.SelectCurrentCell();
         }
         
         #endregion
@@ -93,74 +111,96 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteExportCommand()
         {
+            new NotSupportedException(UnknownExchangeFile).ShowErrorMessage("Не удалось экспортировать справочник формул.");
         }
 
         private bool CanExecuteImportCommand() => true;
 
         private void ExecuteImportCommand()
         {
+            try
+            {
+                ImportLight();
+            }
+            catch (NotSupportedException ex)
+            {
+                ex.ShowErrorMessage("Не удалось импортировать справочник формул.");
+            }
         }
 
         private void ExecuteDefaultSizeCommand()
         {
+            _control.SetColumnsSize(DataGridViewAutoSizeColumnMode.Fill);
         }
 
         private void ExecuteUserSizeCommand()
         {
+            _control.SetColumnsSize(DataGridViewAutoSizeColumnMode.None);
         }
 
         private void ExecuteAutoSizeCommand()
         {
+            _control.SetColumnsSize(DataGridViewAutoSizeColumnMode.AllCells);
         }
 
         private void ExecuteMultiLineShortNameCommand()
         {
+            _control.SetTemplateShownData(null, LeaderSettings.ShortNameMode.MultiLineShortName);
         }
 
         private void ExecuteShortNameCommand()
         {
+            _control.SetTemplateShownData(null, LeaderSettings.ShortNameMode.ShortName);
         }
 
         private bool CanExecuteDoubleCommand() => true;
 
         private void ExecuteDoubleCommand()
         {
+            _control.ExecuteCommand(CommandType.Double);
         }
 
         private bool CanExecuteDeleteCommand() => true;
 
         private void ExecuteDeleteCommand()
         {
+            _control.ExecuteCommand(CommandType.Delete);
         }
 
         private bool CanExecuteEditCommand() => true;
 
         private void ExecuteEditCommand()
         {
+            _control.ExecuteCommand(CommandType.Edit);
         }
 
         private bool CanExecuteAddItemCommand() => true;
 
         private void ExecuteAddItemCommand()
         {
+            // F_PATH keeps the folders only: the formulas themselves have no table in the program's structure.
+            LoggerHelpMethods.Dialoger?.InformationDialog("Формулу добавить нельзя: в структуре базы программы нет таблицы формул, F_PATH хранит только папки.", null);
         }
 
         private bool CanExecuteAddFolderCommand() => true;
 
         private void ExecuteAddFolderCommand()
         {
+            _control.ExecuteCommand(CommandType.AddGroup);
         }
 
         private bool CanExecuteUpCommand() => true;
 
         private void ExecuteUpCommand()
         {
+            _control.Up();
         }
 
         private bool CanExecuteHideShowTreeCommand() => true;
 
         private void ExecuteHideShowTreeCommand()
         {
+            _control.ExecuteCommand(CommandType.HideShowTree);
         }
 
         #region Properties
@@ -261,7 +301,7 @@ namespace ArosLeader.ViewModel
         /// </summary>
         public void ImportLight()
         {
-            throw new NotSupportedException("Формат файла обмена справочника формул неизвестен.");
+            throw new NotSupportedException(UnknownExchangeFile);
         }
 
         /// <summary>

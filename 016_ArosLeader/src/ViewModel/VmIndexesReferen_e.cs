@@ -30,13 +30,26 @@ namespace ArosLeader.ViewModel
         {
             Title = "Индексы";
             DragBuffer = root.DragBuffer;
+            // The index schemes as a tree beside the list of the chosen scheme's indexes.
+            _control = SprTreeView.SprTreeListControl.Indexes(DragBuffer);
+            _control.List.DragArrayCreated += ControlOnDragArrayCreated;
+            _control.List.Exit += ControlOnExit;
+            HostControl(_control);
             InitCommands();
         }
+
+        private readonly SprTreeView.SprTreeListControl _control;
 
         #region Events
 
         private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
         {
+            OnInsertByDragArray();
+        }
+
+        private void ControlOnExit(object sender, EventArgs eventArgs)
+        {
+            Close();
         }
 
         #endregion Events
@@ -44,10 +57,14 @@ namespace ArosLeader.ViewModel
 
         protected override void CaltabexViewDispose()
         {
+            _control.List.DragArrayCreated -= ControlOnDragArrayCreated;
+            _control.List.Exit -= ControlOnExit;
+            _control.Dispose();
         }
 
         protected override void CaltabexViewSelectCurrentCell()
         {
+            _control.SelectCurrentCell();
         }
 
         private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
@@ -92,14 +109,17 @@ namespace ArosLeader.ViewModel
         /// </summary>
         protected override void ExecuteUnMarkAllCommand()
         {
+            _control.ResetMarks();
         }
 
         protected override void ExecuteMarkAllCommand()
         {
+            _control.MarkAll();
         }
 
         protected override void ExecuteMarkOneCommand()
         {
+            _control.ChangeMarks(!_control.List.ListMark.Contains(_control.List.SelectedId));
         }
 
         #endregion Mark
@@ -108,6 +128,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportCommand()
         {
+            (Root as MainViewModel)?.ImportExportCommands.ImportIndexesCommand.Execute(null);
         }
 
         #region Find
@@ -124,10 +145,12 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteMultiLineShortNameCommand()
         {
+            _control.SetTemplateShownData(null, LeaderSettings.ShortNameMode.MultiLineShortName);
         }
 
         private void ExecuteShortNameCommand()
         {
+            _control.SetTemplateShownData(null, LeaderSettings.ShortNameMode.ShortName);
         }
 
         
@@ -136,6 +159,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteDeleteCommand()
         {
+            _control.ExecuteCommand(CommandType.Delete);
         }
 
         #region ForControl

@@ -22,8 +22,11 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    [Collection("SQLTools.Connection")]
-    public class ProgramDatabasesTests : IDisposable
+    /// <summary>
+    /// A new, empty database that the program's connection settings (a new settings file) point at;
+    /// dropped afterwards, with what the start set in the holders given back.
+    /// </summary>
+    internal sealed class NewProgramDatabase : IDisposable
     {
         private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
         private readonly string _settings = "start-" + Guid.NewGuid() + ".xml";
@@ -31,9 +34,9 @@ namespace Enterprise.Tests
         private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
             ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
 
-        public ProgramDatabasesTests()
+        public NewProgramDatabase(string suffix)
         {
-            _db.Database += "_st";
+            _db.Database += suffix;
             Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
             CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
             ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
@@ -58,6 +61,17 @@ namespace Enterprise.Tests
                     connection.Open();
                     new NpgsqlCommand(statement, connection).ExecuteNonQuery();
                 }
+        }
+    }
+
+    [Collection("SQLTools.Connection")]
+    public class ProgramDatabasesTests : IDisposable
+    {
+        private readonly NewProgramDatabase _db = new NewProgramDatabase("_st");
+
+        public void Dispose()
+        {
+            _db.Dispose();
         }
 
         [Fact]
