@@ -66,6 +66,7 @@ namespace ArosLeader.SprTreeView
                 column.ReadOnly = false;
             }
             List.col01.HeaderText = "Наименование";
+            List.col01.MinimumWidth = 250;
             grid.CellValueChanged += GridOnCellValueChanged;
             grid.CellFormatting += (s, e) =>
             {

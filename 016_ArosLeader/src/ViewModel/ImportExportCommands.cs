@@ -123,6 +123,15 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportIndexesCommand()
         {
+            ImportIndexes();
+        }
+
+        /// <summary>
+        /// The index files' format is not in the repository, so the import refuses (the indexes
+        /// screen's import too).
+        /// </summary>
+        internal static void ImportIndexes()
+        {
             Import("индексы", () => throw new NotSupportedException("Формат файлов индексов (" + SExport_LiIndexIO.AnjExtension + ", " + SExport_LiIndexIO.AmjExtension + ") неизвестен."));
         }
 

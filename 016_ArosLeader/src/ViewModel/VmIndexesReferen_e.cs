@@ -128,7 +128,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteImportCommand()
         {
-            (Root as MainViewModel)?.ImportExportCommands.ImportIndexesCommand.Execute(null);
+            ImportExportCommands.ImportIndexes();
         }
 
         #region Find
