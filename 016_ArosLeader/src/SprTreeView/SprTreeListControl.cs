@@ -31,7 +31,7 @@ namespace ArosLeader.SprTreeView
         private readonly string _table, _groupTable, _parent, _groupParent, _isGroup;
         private readonly string[] _columns;
         private readonly TreeView _tree = new TreeView { Dock = DockStyle.Left, Width = 220, HideSelection = false };
-        private readonly Stack<RowChange[]> _undo = new Stack<RowChange[]>(), _redo = new Stack<RowChange[]>();
+        private readonly Stack<RowChange> _undo = new Stack<RowChange>(), _redo = new Stack<RowChange>();
         private DataTable _groups = new DataTable(), _rows = new DataTable();
         private Dictionary<string, object> _copied;
         private bool _treeActive, _filling, _shortName = true;
@@ -132,12 +132,6 @@ namespace ArosLeader.SprTreeView
 
         internal TreeView Tree => _tree;
 
-        /// <summary>
-        /// Whether a change can be undone or redone.
-        /// </summary>
-        public bool CanUndo => _undo.Count > 0;
-        public bool CanRedo => _redo.Count > 0;
-
         public event EventHandler OnControlSelected;
         public event EventHandler OnControlCurrentChanged;
         public event EventHandler OnUpdateAllButtons;
@@ -183,7 +177,7 @@ namespace ArosLeader.SprTreeView
                 case CommandType.Delete:
                     var table = _treeActive ? _groupTable : _table;
                     if (CurrentItem != null)
-                        Write(new[] { Change(table, Snapshot(table, (Guid)((DataRow)CurrentItem)["ID"]), new Dictionary<string, object> { { "XDELETED", true } }) });
+                        Write(Change(table, Snapshot(table, (Guid)((DataRow)CurrentItem)["ID"]), new Dictionary<string, object> { { "XDELETED", true } }));
                     break;
             }
             OnUpdateAllButtons?.Invoke(this, EventArgs.Empty);
@@ -198,7 +192,7 @@ namespace ArosLeader.SprTreeView
 
         public void PasteContent()
         {
-            if (_copied != null) Write(new[] { Change(_table, null, Copy(_copied, _parent)) });
+            if (_copied != null) Write(Change(_table, null, Copy(_copied, _parent)));
         }
 
         public void ResetMarks()
@@ -264,13 +258,12 @@ namespace ArosLeader.SprTreeView
             Step(_redo, _undo, false);
         }
 
-        private void Step(Stack<RowChange[]> from, Stack<RowChange[]> to, bool back)
+        private void Step(Stack<RowChange> from, Stack<RowChange> to, bool back)
         {
             if (from.Count == 0) return;
-            var changes = from.Pop();
-            foreach (var change in back ? Enumerable.Reverse(changes) : changes)
-                Apply(back ? change.Key : change.Value, back ? change.Value : change.Key);
-            to.Push(changes);
+            var change = from.Pop();
+            Apply(back ? change.Key : change.Value, back ? change.Value : change.Key);
+            to.Push(change);
             Reload();
             OnUpdateAllButtons?.Invoke(this, EventArgs.Empty);
         }
@@ -292,7 +285,7 @@ namespace ArosLeader.SprTreeView
             var values = new Dictionary<string, object> { { "NAME", vm.Name.Trim() } };
             if (row != null && !copy)
             {
-                Write(new[] { Change(table, Snapshot(table, (Guid)row["ID"]), values) });
+                Write(Change(table, Snapshot(table, (Guid)row["ID"]), values));
                 return;
             }
             var made = copy ? Copy(Snapshot(table, (Guid)row["ID"]), null) : new Dictionary<string, object>
@@ -301,7 +294,7 @@ namespace ArosLeader.SprTreeView
                 { isGroup ? _groupParent : _parent, CurrentGroup == null ? (object)DBNull.Value : CurrentGroup["ID"] }
             };
             if (_isGroup != null && !copy) made[_isGroup] = isGroup;
-            Write(new[] { Change(table, null, Merge(made, values)) });
+            Write(Change(table, null, Merge(made, values)));
         }
 
         /// <summary>
@@ -325,17 +318,11 @@ namespace ArosLeader.SprTreeView
             catch (FormatException)
             {
                 LoggerHelpMethods.Dialoger?.InformationDialog("Неверное значение: " + text, null);
-                BeginInvokeOrRun(ShowGroup);
+                if (IsHandleCreated) BeginInvoke((Action)ShowGroup);
                 return;
             }
             // The list already shows the value: it is written without refilling the list in its own event.
-            Write(new[] { Change(_table, Snapshot(_table, id), new Dictionary<string, object> { { name, value } }) }, false);
-        }
-
-        private void BeginInvokeOrRun(Action action)
-        {
-            if (IsHandleCreated) BeginInvoke(action);
-            else action();
+            Write(Change(_table, Snapshot(_table, id), new Dictionary<string, object> { { name, value } }), false);
         }
 
         private static Dictionary<string, object> Merge(Dictionary<string, object> row, Dictionary<string, object> values)
@@ -368,13 +355,12 @@ namespace ArosLeader.SprTreeView
         }
 
         /// <summary>
-        /// Writes the changes as one step the user can undo, and shows them.
+        /// Writes the change as a step the user can undo, and shows it.
         /// </summary>
-        private void Write(RowChange[] changes, bool reload = true)
+        private void Write(RowChange change, bool reload = true)
         {
-            foreach (var change in changes)
-                Apply(change.Value, change.Key);
-            _undo.Push(changes);
+            Apply(change.Value, change.Key);
+            _undo.Push(change);
             _redo.Clear();
             if (reload) Reload();
         }
