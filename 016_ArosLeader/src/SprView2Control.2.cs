@@ -82,6 +82,7 @@ namespace ArosLeader
 
             Controls.Add(sprViewGridView);
             Controls.Add(panelTop);
+            SetUpTable();
         }
 
         /// <summary>

@@ -324,6 +324,11 @@ namespace ArosLeader.ViewModel
 			RedoCommand = new CaltabexCommonWpf.Commands.AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
 			ImportCommand = new CaltabexCommonWpf.Commands.AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
 			ExportCommand = new CaltabexCommonWpf.Commands.AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
+			// The executors (REF_STAFF of the program's database): the list is the screen's grid control.
+			var view = new SprView2Control(root.DragBuffer, "REF_STAFF");
+			view.JoinScreen(() => CloseCommand.Execute(null));
+			HostControl(view);
+			ViewState.ViewControl.ClickEvent += ViewOnOnClickExecuted;
 		}
 
 		#endregion

@@ -27,7 +27,15 @@ namespace ArosLeader.ViewModel
         {
             Title = "Договоры";
             InitCommands();
+            // The contracts and their groups (AGREEMENT of the program's database) the screen shows and changes.
+            View = new SprView2Control(root.DragBuffer, "AGREEMENT");
+            View.JoinScreen(() => CloseCommand.Execute(null));
+            HostControl(View);
         }
+
+        internal SprView2Control View { get; }
+
+        private bool _wordWrap;
 
         #region Events
         /// <summary>
@@ -88,15 +96,16 @@ namespace ArosLeader.ViewModel
         #region Actions
 
         /// <summary>
-        /// Both overrides leave state unchanged, so disposal releases nothing and selecting the
-        /// current cell has no effect in this class.
+        /// Disposal releases the hosted list; selecting the current cell focuses it.
         /// </summary>
         protected override void CaltabexViewDispose()
         {
+            View.Dispose();
         }
 
         protected override void CaltabexViewSelectCurrentCell()
         {
+            View.SelectCurrentCell();
         }
         #endregion
 
@@ -104,7 +113,7 @@ namespace ArosLeader.ViewModel
 
         #region InitCommands
         /// <summary>
-        /// Assigns none of the command properties, so calling it leaves them as they were.
+        /// Makes every command, each pairing its Execute with its CanExecute.
         /// </summary>
         private void InitCommands()
         {
@@ -134,18 +143,21 @@ namespace ArosLeader.ViewModel
 
         protected override void ExecuteUnMarkAllCommand()
         {
+            View.ExecuteUnMarkAll();
         }
         #endregion
 
         #region MarkAllCommand
         protected override void ExecuteMarkAllCommand()
         {
+            View.ExecuteMarkAll();
         }
         #endregion
 
         #region MarkOneCommand
         protected override void ExecuteMarkOneCommand()
         {
+            View.ExecuteMarkRow();
         }
         #endregion
 
@@ -160,12 +172,14 @@ namespace ArosLeader.ViewModel
 
         private void ExecutePrintCommand()
         {
+            // The contract's print templates and the RTF contract service are not in the repository.
+            Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Не удалось напечатать договор: шаблоны договоров и сервер печати не подключены.", null);
         }
         #endregion
 
         #region WordWrapCommand
         /// <summary>
-        /// Word wrap can always be toggled; this class holds no wrap flag of its own.
+        /// Word wrap can always be toggled; each toggle flips the screen's wrap flag.
         /// </summary>
         private bool CanExecuteWordWrapCommand()
         {
@@ -174,6 +188,8 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteWordWrapCommand()
         {
+            _wordWrap = !_wordWrap;
+            View.ExecuteWordWrapCommand(_wordWrap);
         }
         #endregion
 
@@ -185,6 +201,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteRefreshCommand()
         {
+            View.ExecuteRefreshRows();
         }
         #endregion
 
@@ -196,6 +213,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteRedoCommand()
         {
+            View.ExecuteRedo();
         }
         #endregion
 
@@ -207,6 +225,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteUndoCommand()
         {
+            View.ExecuteUndo();
         }
         #endregion
 
@@ -218,6 +237,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteFindCommand()
         {
+            View.ExecuteFind();
         }
         #endregion
 
@@ -229,6 +249,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteDoubleCommand()
         {
+            View.ExecuteDouble();
         }
         #endregion
 
@@ -243,6 +264,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteDeleteCommand()
         {
+            View.ExecuteDelete();
         }
         #endregion
 
@@ -254,6 +276,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteEditCommand()
         {
+            View.ExecuteEdit();
         }
         #endregion
 
@@ -265,6 +288,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteAddItemCommand()
         {
+            View.CreateNewRow();
         }
 
         #endregion
@@ -277,6 +301,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteAddGroupCommand()
         {
+            View.CreateNewEstimateRow(ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate.EnumCompositeEstimateRowType.GROUP);
         }
 
         #endregion
@@ -289,6 +314,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteSelectCommand()
         {
+            View.ExecuteSelect();
         }
         #endregion
 

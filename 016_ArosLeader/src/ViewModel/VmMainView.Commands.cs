@@ -21,7 +21,13 @@ namespace ArosLeader.ViewModel
         {
             Title = "Типы систем";
             InitCommands();
+            // The types of systems (REF_TYPE_SYSTEM of the program's database) the screen shows and changes.
+            View = new SprView2Control(root.DragBuffer, "REF_TYPE_SYSTEM");
+            View.JoinScreen(() => CloseCommand.Execute(null));
+            HostControl(View);
         }
+
+        internal SprView2Control View { get; }
 
         #region Events
         /// <summary>
@@ -74,6 +80,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteFindCommand()
         {
+            View.ExecuteFind();
         }
 
         private bool CanExecuteRefreshCommand()
@@ -83,6 +90,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteRefreshCommand()
         {
+            View.ExecuteRefreshRows();
         }
 
         private bool CanExecuteRedoCommand()
@@ -92,6 +100,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteRedoCommand()
         {
+            View.ExecuteRedo();
         }
 
         private bool CanExecuteUndoCommand()
@@ -101,6 +110,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteUndoCommand()
         {
+            View.ExecuteUndo();
         }
 
         private bool CanExecuteDeleteCommand()
@@ -110,6 +120,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteDeleteCommand()
         {
+            View.ExecuteDelete();
         }
 
         private bool CanExecuteEditCommand()
@@ -119,6 +130,7 @@ namespace ArosLeader.ViewModel
 
         private void ExecuteEditCommand()
         {
+            View.ExecuteEdit();
         }
 
         private bool CanExecuteAddGroupCommand()
@@ -126,8 +138,12 @@ namespace ArosLeader.ViewModel
             return true;
         }
 
+        /// <summary>
+        /// The table has no groups: a new type of system is added as a row.
+        /// </summary>
         private void ExecuteAddGroupCommand()
         {
+            View.CreateNewRow();
         }
         #endregion
 
@@ -155,14 +171,15 @@ namespace ArosLeader.ViewModel
         #endregion
 
         /// <summary>
-        /// These overrides of the base class hooks change no state here.
+        /// The cell-selection and disposal hooks go to the hosted list; the button refresh changes no state here.
         /// </summary>
         protected override void CaltabexViewSelectCurrentCell()
         {
-
+            View.SelectCurrentCell();
         }
         protected override void CaltabexViewDispose()
         {
+            View.Dispose();
         }
         protected override void UpdateAllButtons()
         {

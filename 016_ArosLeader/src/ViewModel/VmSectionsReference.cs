@@ -46,16 +46,12 @@ namespace ArosLeader.ViewModel
 			RedoCommand = new AbstractCommand("RedoCommand", o => ExecuteRedoCommand(), o => CanExecuteRedoCommand());
 			ImportCommand = new AbstractCommand("ImportCommand", o => ExecuteImportCommand(), o => CanExecuteImportCommand());
 			ExportCommand = new AbstractCommand("ExportCommand", o => ExecuteExportCommand(), o => CanExecuteExportCommand());
-			// The list of the sections (REF_SECTION) the screen shows: read when it first shows,
-			// filled on each reload.
+			// The list of the sections (REF_SECTION of the program's database) the screen shows and
+			// changes; 010's list of the year base's sections reloading rereads it.
 			View = new SprView2Control(DragBuffer, "REF_SECTION");
-			View.HandleCreated += (s, e) => Reload();
-			View.col01.HeaderText = "Наименование";
-			View.col02.HeaderText = "Система";
-			View.col02.Visible = true;
+			View.JoinScreen(() => CloseCommand.Execute(null));
 			View.OnClickExecuted += ViewOnOnClickExecuted;
 			View.DragArrayCreated += ControlOnDragArrayCreated;
-			View.Refres += (s, e) => Reload();
 			BrisaZo.Section.DbSectionItemList.Reloaded += DbSectionItemListOnReloaded;
 			HostControl(View);
 		}
@@ -88,8 +84,7 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		private void DbSectionItemListOnReloaded(object sender, EventArgs eventArgs)
 		{
-			View.Fill(BrisaZo.Section.DbSectionItemList.Instance.NotDeleted.Select(i =>
-				new KeyValuePair<Guid, string[]>(i.Id, new[] { i.Description, i.TypeSystem.ToString() })));
+			Reload();
 		}
 		private void ControlOnDragArrayCreated(object sender, EventArgs eventArgs)
 		{
@@ -100,7 +95,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void Reload()
 		{
-			BrisaZo.Section.DbSectionItemList.Instance.ReloadItems();
+			View.ExecuteRefreshRows();
 		}
 		private void UpdateUndoRedo()
 		{
@@ -122,6 +117,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteExportCommand()
 		{
+			ArosLeader.Models.ControlActions.DataGridLocal.Commands.GridManagers.ExportManager(View).ExportTo();
 		}
 		private bool CanExecuteImportCommand()
 		{
@@ -129,6 +125,8 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteImportCommand()
 		{
+			// No part of the repository describes the file the sections are imported from.
+			Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Не удалось импортировать разделы: формат файла разделов неизвестен.", null);
 		}
 		/// <summary>
 		/// The base class calls this to refresh button state; the three mark overrides below are
@@ -139,12 +137,15 @@ namespace ArosLeader.ViewModel
 		}
 		protected override void ExecuteMarkOneCommand()
 		{
+			View.ExecuteMarkRow();
 		}
 		protected override void ExecuteUnMarkAllCommand()
 		{
+			View.ExecuteUnMarkAll();
 		}
 		protected override void ExecuteMarkAllCommand()
 		{
+			View.ExecuteMarkAll();
 		}
 		private bool CanExecuteRedoCommand()
 		{
@@ -152,6 +153,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteRedoCommand()
 		{
+			View.ExecuteRedo();
 		}
 		private bool CanExecuteUndoCommand()
 		{
@@ -159,6 +161,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteUndoCommand()
 		{
+			View.ExecuteUndo();
 		}
 		private bool CanExecuteRefreshCommand()
 		{
@@ -174,6 +177,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteDeleteCommand()
 		{
+			View.ExecuteDelete();
 		}
 		private bool CanExecuteEditCommand()
 		{
@@ -181,6 +185,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteEditCommand()
 		{
+			View.ExecuteEdit();
 		}
 		private bool CanExecuteDoubleCommand()
 		{
@@ -188,6 +193,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteDoubleCommand()
 		{
+			View.ExecuteDouble();
 		}
 		private bool CanExecuteAddCommand()
 		{
@@ -195,6 +201,7 @@ namespace ArosLeader.ViewModel
 		}
 		private void ExecuteAddCommand()
 		{
+			View.CreateNewRow();
 		}
 		protected override void CaltabexViewDispose()
 		{
@@ -203,6 +210,7 @@ namespace ArosLeader.ViewModel
 		}
 		protected override void CaltabexViewSelectCurrentCell()
 		{
+			View.SelectCurrentCell();
 		}
 		#region IInsertableReference
 

@@ -13,7 +13,7 @@ namespace Enterprise.Tests
 {
     public class ImportExportCommandsTests
     {
-        class Dialog : IMessageDialog
+        internal class Dialog : IMessageDialog
         {
             public readonly List<string> Shown = new List<string>();
             public void InformationDialog(string message, IWaitDialog waitDialog) { Shown.Add(message); }
