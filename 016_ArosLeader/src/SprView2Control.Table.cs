@@ -87,7 +87,7 @@ namespace ArosLeader
             };
             sprViewGridView.CellFormatting += (s, e) =>
             {
-                if (e.RowIndex >= 0 && ListMark.Contains(RowId(e.RowIndex)))
+                if (e.RowIndex >= 0 && sprViewGridView.Rows[e.RowIndex].Cells[0].Value is Guid id && ListMark.Contains(id))
                     e.CellStyle.BackColor = Color.Khaki;
             };
             sprViewGridView.CurrentCellChanged += (s, e) => UpdateAllButtonsEvent?.Invoke(this, EventArgs.Empty);
@@ -251,8 +251,23 @@ namespace ArosLeader
             var row = _filling || e.RowIndex < 0 || e.ColumnIndex < 2 ? null : _read.FirstOrDefault(r => Equals(r["ID"], RowId(e.RowIndex)));
             if (row == null)
                 return;
-            var field = _table.Columns[e.ColumnIndex - 2].Field;
-            var value = sprViewGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? DBNull.Value;
+            var (field, header, type) = _table.Columns[e.ColumnIndex - 2];
+            var cell = sprViewGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            var value = cell.Value ?? DBNull.Value;
+            // Text the grid did not turn into the column's type (Mono's grid turns none) is read here.
+            if (value is string && type != typeof(string))
+                try
+                {
+                    value = ((string)value).Trim().Length == 0 ? DBNull.Value : Convert.ChangeType(value, type, System.Globalization.CultureInfo.CurrentCulture);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    Say("Значение не подходит для столбца «" + header + "».");
+                    _filling = true;
+                    cell.Value = row[field] is DBNull ? null : row[field];
+                    _filling = false;
+                    return;
+                }
             var before = new Dictionary<string, object> { { field, row[field] } };
             row[field] = value;
             Change((Guid)row["ID"], before, new Dictionary<string, object> { { field, value } }, false);
