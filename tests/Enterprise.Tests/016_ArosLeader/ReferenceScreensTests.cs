@@ -1,7 +1,8 @@
 // 016: the reference screens that host the reference list (SprView2Control, WinForms under Xvfb) over
 // a database the start made (ProgramDatabases.Open): sections, executors and types of systems (a
 // flat table) and contracts (groups); through the commands the screens hand their list: two rows
-// added, one renamed, a column typed in, an empty name refused, a delete undone and redone.
+// added, one renamed, a column typed in (as the text the grid hands on), an empty name refused, a
+// delete undone and redone.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -83,10 +84,10 @@ namespace Enterprise.Tests
             SQLTools.Connection.SimpleSelect(sql, null, r => { var rows = new List<string>(); while (r.Read()) rows.Add(Convert.ToString(r[0])); return string.Join("|", rows); });
 
         [Theory]
-        [InlineData("REF_SECTION", "NAME", "TYPE_SYSTEM", 3)]
+        [InlineData("REF_SECTION", "NAME", "TYPE_SYSTEM", "3")]
         [InlineData("REF_STAFF", "NAME", "COMMENT", "прораб")]
-        [InlineData("REF_TYPE_SYSTEM", "ENABLE_IN", "TYPE", 2)]
-        public void TheScreenAddsRenamesRefusesAnEmptyNameAndUndoesADelete(string table, string name, string column, object value)
+        [InlineData("REF_TYPE_SYSTEM", "ENABLE_IN", "TYPE", "2")]
+        public void TheScreenAddsRenamesRefusesAnEmptyNameAndUndoesADelete(string table, string name, string column, string value)
         {
             var list = Show(table);
             foreach (var n in new[] { "Сантехника", "Кровля", "Кровля и фасад", " " })
