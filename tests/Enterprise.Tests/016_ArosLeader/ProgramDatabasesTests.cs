@@ -22,8 +22,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    [Collection("SQLTools.Connection")]
-    public class ProgramDatabasesTests : IDisposable
+    /// <summary>
+    /// A new, empty database named after the test database (with a suffix), given to the start by
+    /// the connection settings; afterwards what the start set in the holders is given back and the
+    /// database dropped.
+    /// </summary>
+    internal sealed class StartedDatabase : IDisposable
     {
         private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
         private readonly string _settings = "start-" + Guid.NewGuid() + ".xml";
@@ -31,9 +35,9 @@ namespace Enterprise.Tests
         private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
             ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
 
-        public ProgramDatabasesTests()
+        public StartedDatabase(string suffix)
         {
-            _db.Database += "_st";
+            _db.Database += suffix;
             Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
             CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
             ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
@@ -58,6 +62,17 @@ namespace Enterprise.Tests
                     connection.Open();
                     new NpgsqlCommand(statement, connection).ExecuteNonQuery();
                 }
+        }
+    }
+
+    [Collection("SQLTools.Connection")]
+    public class ProgramDatabasesTests : IDisposable
+    {
+        private readonly StartedDatabase _db = new StartedDatabase("_st");
+
+        public void Dispose()
+        {
+            _db.Dispose();
         }
 
         [Fact]

@@ -5,7 +5,6 @@
 // delete undone and redone.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ArosLeader;
@@ -14,10 +13,7 @@ using ArosLeader.SprTreeView.Dialogs.Group;
 using ArosLeader.ViewModel;
 using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
 using DaNet25f.Data;
-using EvroNix.Configurator;
 using Logger;
-using Npgsql;
-using ZalviRix;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -25,9 +21,7 @@ namespace Enterprise.Tests
     [Collection("SQLTools.Connection")]
     public class ReferenceScreensTests : IDisposable
     {
-        private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
-        private readonly string _settings = "screens-" + Guid.NewGuid() + ".xml";
-        private readonly FenroTro.DaData.IConnectionCover _connection = SQLTools.Connection;
+        private readonly StartedDatabase _db = new StartedDatabase("_rf");
         private readonly Func<object, bool> _showDialog = FirmTreeControl.ShowDialog;
         private readonly Queue<string> _names = new Queue<string>();
         private readonly ImportExportCommandsTests.Dialog _dialog = new ImportExportCommandsTests.Dialog();
@@ -35,10 +29,6 @@ namespace Enterprise.Tests
 
         public ReferenceScreensTests()
         {
-            _db.Database += "_rf";
-            Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE)", "CREATE DATABASE " + _db.Database);
-            CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
             ProgramDatabases.Open();
             FirmTreeControl.ShowDialog = vm => { ((VmEditGroupDialog)vm).Name = _names.Dequeue(); return true; };
             LoggerHelpMethods.Dialoger = _dialog;
@@ -49,22 +39,7 @@ namespace Enterprise.Tests
             _form.Dispose();
             FirmTreeControl.ShowDialog = _showDialog;
             LoggerHelpMethods.Dialoger = null;
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
-            SQLTools.Connection.Dispose();
-            SQLTools.Connection = _connection;
-            NpgsqlConnection.ClearAllPools();
-            Run("DROP DATABASE " + _db.Database + " WITH (FORCE)");
-            File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);
-        }
-
-        private void Run(params string[] statements)
-        {
-            using (var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString()))
-            {
-                connection.Open();
-                foreach (string statement in statements)
-                    new NpgsqlCommand(statement, connection).ExecuteNonQuery();
-            }
+            _db.Dispose();
         }
 
         private SprView2Control Show(string table)
