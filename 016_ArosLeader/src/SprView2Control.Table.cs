@@ -91,7 +91,8 @@ namespace ArosLeader
                     e.CellStyle.BackColor = Color.Khaki;
             };
             sprViewGridView.CurrentCellChanged += (s, e) => UpdateAllButtonsEvent?.Invoke(this, EventArgs.Empty);
-            findBox = new ToolStripTextBox { ToolTipText = "Найти" };
+            findBox = new ToolStripTextBox { ToolTipText = "Найти (Enter)" };
+            findBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ExecuteFind(); };
             toolStrip.Items.Add(findBox);
         }
 
@@ -347,7 +348,7 @@ namespace ArosLeader
 
         /// <summary>
         /// Makes current the next row holding the text of the find box (from the top again at the
-        /// end); with an empty box, the box takes the focus.
+        /// end); with an empty box, the box takes the focus. Enter in the box finds too.
         /// </summary>
         public void ExecuteFind()
         {
