@@ -1,6 +1,6 @@
 /*
- * Code-behind for the local estimate list panel: it hosts the list's tree browser (a WinForms
- * control) in its WindowsFormsHost.
+ * Code-behind for the local estimate list panel: it hosts the list's grid control over its tree
+ * browser (WinForms controls) in its WindowsFormsHost.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -21,7 +21,7 @@ namespace ArosLeader
 		private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
 			var list = e.NewValue as LocalEstimateListWindow;
-			Host.Child = list == null ? null : list.Tree;
+			Host.Child = list == null ? null : list.View;
 		}
 	}
 }

@@ -1,7 +1,8 @@
 /*
  * The start's databases: the program's PostgreSQL database, given by the connection settings
  * (ConfiguratorSettingsList), gets what it lacks of the program's structure (009: the main base, the
- * reference books, the codificator and indexes) and is handed to every part that reads it; the year
+ * reference books, the codificator and indexes; the record tables of local estimates that 050's bulk
+ * commands write, one column per property of the model class) and is handed to every part that reads it; the year
  * base (MS SQL Server) is opened from the appSettings key "YearBase", and its name is the one the
  * year base's queries name (EnvSettings).
  */
@@ -21,6 +22,13 @@ namespace ArosLeader
         /// <summary>Версия структуры, с которой создаются таблицы.</summary>
         private const int StructureVersion = 1;
 
+        /// <summary>Разделы и строки локальных смет (ArosCore EstimateSection, EstimateResource).</summary>
+        internal const string RecordTables =
+            "CREATE TABLE IF NOT EXISTS \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
+            "CREATE TABLE IF NOT EXISTS \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text," +
+            " \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer);" +
+            "ALTER TABLE \"EstimateResource\" ADD COLUMN IF NOT EXISTS \"ResourceType\" integer";
+
         internal static void Open()
         {
             string program = PostgresqlBackupServer.ProgramConnectionString(null);
@@ -28,6 +36,7 @@ namespace ArosLeader
             foreach (IDatabaseStructure structure in new[] { MainTurbo.PrepareCreation(StructureVersion),
                 RbMainTurbo.PrepareCreation(StructureVersion), RbIndTurbo.PrepareCreation(StructureVersion) })
                 cover.CreateStructure(structure);
+            cover.Execute(RecordTables);
             DaNet25f.Data.SQLTools.Connection = cover;
             DaNet25f.Data.DGSqlPClientStatic.ConnectionString = program;
             CaltabexDatabase.ReferenceConnection.ConnectionString = program;

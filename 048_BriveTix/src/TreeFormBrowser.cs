@@ -217,14 +217,14 @@ namespace BriveTix
             Reload();
         }
 
-        /// <summary>Adds a folder named name into the folder shown (id null), or renames the row id; that row stays current.</summary>
-        internal void SaveFolder(Guid? id, string name)
+        /// <summary>Adds a folder (an estimate, not isGroup) named name into the folder shown (id null), or renames the row id; that row stays current.</summary>
+        internal void SaveFolder(Guid? id, string name, bool isGroup = true)
         {
             if (id == null)
             {
                 id = Guid.NewGuid();
-                Run(c => { c.NonQuery("INSERT INTO " + Table + " (ID, ID_S, IS_GROUP, NAME, XDELETED) VALUES (@id, @parent, TRUE, @name, FALSE)",
-                    new Dictionary<string, object> { { "id", id.Value }, { "parent", Folder == Guid.Empty ? (object)null : Folder }, { "name", name } }); return 0; });
+                Run(c => { c.NonQuery("INSERT INTO " + Table + " (ID, ID_S, IS_GROUP, NAME, XDELETED) VALUES (@id, @parent, @group, @name, FALSE)",
+                    new Dictionary<string, object> { { "id", id.Value }, { "parent", Folder == Guid.Empty ? (object)null : Folder }, { "group", isGroup }, { "name", name } }); return 0; });
             }
             else
                 Run(c => { c.NonQuery("UPDATE " + Table + " SET NAME = @name WHERE ID = @id", new Dictionary<string, object> { { "id", id.Value }, { "name", name } }); return 0; });

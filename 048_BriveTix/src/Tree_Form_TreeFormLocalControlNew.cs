@@ -191,7 +191,8 @@ namespace BriveTix
 
         /// <summary>
         /// Enter (a folder, the row back up, or an estimate to edit: mode 0), ViewItem (the estimate
-        /// to view: mode 1), CreateGroup and Edit (through the folder dialog), Delete.
+        /// to view: mode 1), CreateGroup, CreateItem (a new empty estimate) and Edit (through the
+        /// folder dialog), Delete.
         /// </summary>
         public override void Execute(string command)
         {
@@ -206,13 +207,14 @@ namespace BriveTix
                             new Table_Template { TableName = Browser.Table }, null));
                     break;
                 case "CreateGroup":
+                case "CreateItem":
                 case "Edit":
-                    bool edit = command == "Edit";
+                    bool edit = command == "Edit", group = command != "CreateItem";
                     if (edit && !CanEdit) break;
                     using (var dialog = CreatorFolder.CreateAddFolderDialog(edit, edit ? Browser.Find(id)["NAME"].ToString() : "", edit ? id : Guid.Empty,
-                        Browser.Folder, Tables.S_PATH, "ID_S", Browser.DbConnection, true))
+                        Browser.Folder, Tables.S_PATH, "ID_S", Browser.DbConnection, group))
                         if (dialog.ShowDialog() == DialogResult.OK)
-                            Browser.SaveFolder(edit ? id : (Guid?)null, dialog.FolderName);
+                            Browser.SaveFolder(edit ? id : (Guid?)null, dialog.FolderName, group);
                     break;
                 case "Delete":
                     if (CanDelete) Browser.Delete();

@@ -1,6 +1,6 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: the columns of a record's row: its public
 // readable properties of simple types, named as the properties are, except TableName (a row read as a
-// TableRecord has the columns of its row).
+// TableRecord has the columns of its row). A kind (an enum) is kept as its number.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +26,15 @@ namespace CaltabexDatabase.Postgresql
             return property == null ? null : property.GetValue(record);
         }
 
+        /// <summary>
+        /// Sets a column's value read from a row (DBNull as null, a number into a kind).
+        /// </summary>
+        public static void Set(PropertyInfo column, object record, object value)
+        {
+            var type = Nullable.GetUnderlyingType(column.PropertyType) ?? column.PropertyType;
+            column.SetValue(record, value is DBNull || value == null ? null : type.IsEnum ? Enum.ToObject(type, value) : value);
+        }
+
         public static string Quote(string name)
         {
             return "\"" + name.Replace("\"", "\"\"") + "\"";
@@ -35,7 +44,7 @@ namespace CaltabexDatabase.Postgresql
         {
             type = Nullable.GetUnderlyingType(type) ?? type;
             return (type.IsPrimitive && type != typeof(IntPtr) && type != typeof(UIntPtr)) || type == typeof(string) || type == typeof(Guid)
-                   || type == typeof(decimal) || type == typeof(DateTime);
+                   || type == typeof(decimal) || type == typeof(DateTime) || type.IsEnum;
         }
     }
 }

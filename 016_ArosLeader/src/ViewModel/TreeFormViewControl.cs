@@ -1,9 +1,9 @@
 /*
  * The grid control a docked list screen hosts (IArosViewControl) over one of 048's WinForms tree
  * browsers: it holds the browser, allows an action by the browser's Can* flag of the current row and
- * hands it to the browser's own command (Execute: Enter, ViewItem, CreateGroup, Edit, Delete), its
+ * hands it to the browser's own command (Execute: Enter, ViewItem, CreateGroup, CreateItem, Edit, Delete), its
  * reload, its tree panel and its grid. What the browser has no command for (copy, print, export,
- * find, undo/redo, a new estimate, marks) it refuses; the browser's rows are folders and estimates
+ * find, undo/redo, a new composite or object estimate, marks) it refuses; the browser's rows are folders and estimates
  * keyed by a Guid, so it has no composite estimate row (int code) to hand on.
  */
 using System;
@@ -43,6 +43,7 @@ namespace ArosLeader.ViewModel
                 { "Delete", ("Delete", () => tree.CanDelete) },
                 { "Edit", ("Edit", () => tree.CanEdit) },
                 { "AddGroup", ("CreateGroup", () => tree.CanCreateGroup) },
+                { "AddItem", ("CreateItem", () => tree.CanCreateItem) },
                 { "OpenReadOnly", ("ViewItem", () => tree.CanViewItem) },
                 { "Select", ("Enter", () => tree.CanEnter) },
             })
@@ -110,7 +111,7 @@ namespace ArosLeader.ViewModel
         public bool IsAllowExecuteDouble() { return false; }
         public bool IsAllowExecuteDelete() { return Allow("Delete"); }
         public bool IsAllowExecuteEdit() { return Allow("Edit"); }
-        public bool IsAllowExecuteAddItem() { return false; }
+        public bool IsAllowExecuteAddItem() { return Allow("AddItem"); }
         public bool IsAllowExecuteAddGroup() { return Allow("AddGroup"); }
         public bool IsAllowExecuteSelect() { return Allow("Select"); }
         public bool IsAllowExecuteOpenReadOnly() { return Allow("OpenReadOnly"); }
@@ -137,12 +138,12 @@ namespace ArosLeader.ViewModel
         public void ExecuteDelete() { Run("Delete"); }
         public void ExecuteEdit() { Run("Edit"); }
         public void ExecuteSelect() { Run("Select"); }
+        public void ExecuteOpenReadOnly() { Run("OpenReadOnly"); }
         public void CreateNewRow() { }
 
         public void CreateNewEstimateRow(EnumCompositeEstimateRowType rowType)
         {
-            if (rowType == EnumCompositeEstimateRowType.GROUP)
-                Run("AddGroup");
+            Run(rowType == EnumCompositeEstimateRowType.GROUP ? "AddGroup" : "AddItem");
         }
 
         public void ExecuteMarkRow() { }

@@ -1,7 +1,7 @@
 // Stands in for the missing AweSpace library: one estimate of an old database. ReadFromDatabase takes its row (id, record id,
 // name, number); InsertOrAppendTo reads its line endings through the connector and writes the estimate into the program's
 // database (PostgresqlDatabase.ProductionDb) as a row of the estimate list (S_PATH) under its folder, or renews that row when
-// the estimate was imported before. Its lines are not converted: the record converters are not in the repository.
+// the estimate was imported before; a row with no record id is refused. Its lines are not converted: the record converters are not in the repository.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,6 +40,9 @@ namespace AweSpace.Smeta
 
         public void InsertOrAppendTo(ICaltabex2000Connector connector, int? folder)
         {
+            // A row with no record id (NULL) has no key for the estimate list: it fails, and the processor skips it.
+            if (Recid == Guid.Empty)
+                throw new InvalidOperationException("У сметы нет идентификатора записи.");
             LineEndings = connector.GetLineEndings(Id).ToList();
             Folder = folder;
             using (var connection = new NpgsqlConnection(PostgresqlDatabase.ProductionDb))

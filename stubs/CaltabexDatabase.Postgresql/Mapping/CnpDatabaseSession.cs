@@ -68,7 +68,7 @@ namespace CaltabexDatabase.Postgresql.Mapping
         {
             var command = new NpgsqlCommand(sql, _salepoint.Connection, _salepoint.Transaction);
             for (var i = 0; i < values.Count; i++)
-                command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                command.Parameters.AddWithValue("p" + i, values[i] is Enum kind ? Convert.ToInt32(kind) : values[i] ?? DBNull.Value);
             return command;
         }
 

@@ -1,9 +1,12 @@
 /*
  * The commands of the local estimate layer: a change of the estimate model given as its two actions
  * (do and undo), and the wrapped command (051) that joins it to the database command of the same
- * change. The postprocessing action (the layer's redraw) runs after each do and undo.
+ * change. The postprocessing action (the layer's redraw) runs after each do and undo. 050 runs the
+ * commands on its worker thread: the change and the redraw are handed to the thread that made the
+ * command (the screen's), whose view shows the rows.
  */
 using System;
+using System.Threading;
 using Npgsql;
 using UndoRedoCore;
 using UndoRedoWrapper;
@@ -15,6 +18,8 @@ namespace BelsaTia.ViewModel
         private readonly Action _redo;
         private readonly Action _undo;
         private Action _postprocessingAction;
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+        private readonly Thread _thread = Thread.CurrentThread;
 
         public LayerModelCommand(Action redo, Action undo)
         {
@@ -24,14 +29,26 @@ namespace BelsaTia.ViewModel
 
         public void Redo()
         {
-            _redo();
-            _postprocessingAction?.Invoke();
+            Run(_redo);
         }
 
         public void Undo()
         {
-            _undo();
-            _postprocessingAction?.Invoke();
+            Run(_undo);
+        }
+
+        private void Run(Action change)
+        {
+            Action work = () =>
+            {
+                change();
+                _postprocessingAction?.Invoke();
+            };
+            // Posted, not sent: the screen's thread may be waiting for 050's worker.
+            if (_context == null || Thread.CurrentThread == _thread)
+                work();
+            else
+                _context.Post(state => work(), null);
         }
 
         public UndoRedoCommandType CommandType()

@@ -26,7 +26,7 @@ namespace CaltabexDatabase.Postgresql.Estimate.Select
                 {
                     var record = new T();
                     for (var i = 0; i < columns.Count; i++)
-                        columns[i].SetValue(record, row[i] is DBNull ? null : row[i]);
+                        RecordColumns.Set(columns[i], record, row[i]);
                     records.Add(record);
                 }
             });

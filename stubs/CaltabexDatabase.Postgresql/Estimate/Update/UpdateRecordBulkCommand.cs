@@ -52,7 +52,7 @@ namespace CaltabexDatabase.Postgresql.Estimate.Update
                         continue;
                     var oldRecord = record.GetPopulatedNewRecord();
                     for (var i = 0; i < columns.Count; i++)
-                        columns[i].SetValue(oldRecord, oldRow[i] is DBNull ? null : oldRow[i]);
+                        RecordColumns.Set(columns[i], oldRecord, oldRow[i]);
                     oldRecords.Add(oldRecord);
                     RestoredColumns.Add(oldRecord, columns);
 
