@@ -4,11 +4,13 @@
  * DockManagerViewModel and shows each one as a document of the DockingManager (its ToolTip holds
  * the screen, which MainDockWindow reads), holds the drag buffer that every reference shares, and
  * opens the screens through its dock window creator; the Open commands are the main window's way
- * in, with the settings dialog, the about box, the contact request and the update notice. When
+ * in, with the settings dialog, the about box, the contact request and the update notice, and the
+ * recent estimates (025's list, renewed after each open) open the one picked. When
  * disposed, it closes the screens and the documents still open in the DockingManager.
  */
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using ArosCommon;
@@ -28,7 +30,7 @@ using ZalviRix;
 
 namespace ArosLeader.ViewModel
 {
-    public class MainViewModel : IVmDockRootWindow, IDisposable
+    public class MainViewModel : IVmDockRootWindow, IDisposable, INotifyPropertyChanged
     {
         private readonly DockingManager _dockingManager;
         private readonly DockManagerViewModel _dockManagerViewModel;
@@ -65,6 +67,7 @@ namespace ArosLeader.ViewModel
             OpenSettingsCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmSettingsDialog { BackupList = App.BackupList }));
             OpenAboutCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmAboutDialog(ConfiguratorSettingsList.AllSettings)));
             OpenContactRequestCommand = new DelegateCommand(() => ContactAs.DialogCreator.Instance.ShowDialog(ArosSettingsList.AllSettings.ContactAsOptions));
+            OpenRecentEstimateCommand = new CaltabexCommonWpf.Commands.AbstractCommand("OpenRecentEstimateCommand", id => OpenEstimate((Guid)id, null, false, false, null, null));
             OpenUpdateNoticeCommand = new DelegateCommand(() => ProgramUpdate.DialogCreator.Instance.ShowNotyfyWindow(Properties.Settings.Default.UpdateUrl, LastOpenedEstimatesInfo.RegistryKey, true));
         }
 
@@ -100,6 +103,17 @@ namespace ArosLeader.ViewModel
         public ICommand OpenAboutCommand { get; private set; }
         public ICommand OpenContactRequestCommand { get; private set; }
         public ICommand OpenUpdateNoticeCommand { get; private set; }
+        public ICommand OpenRecentEstimateCommand { get; private set; }
+
+        /// <summary>
+        /// The estimates opened last, newest first.
+        /// </summary>
+        public IList<RecentLocalEstimateItem> RecentEstimates
+        {
+            get { return LastOpenedEstimates.GetItems().ToList(); }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
 
@@ -216,6 +230,7 @@ namespace ArosLeader.ViewModel
         public void OpenEstimate(Guid id, Guid? folderId, bool isReadOnly, bool isTurbo, Guid? idAct, IWaitDialog dialog)
         {
             VmLocalEstimate.Open(this, id, isReadOnly, work => new VmLayer(this, work));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("RecentEstimates"));
         }
 
         public IVmLocalEstimate FindByEstimateId(Guid id)

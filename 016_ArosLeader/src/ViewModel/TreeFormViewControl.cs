@@ -45,7 +45,7 @@ namespace ArosLeader.ViewModel
                 { "AddGroup", ("CreateGroup", () => tree.CanCreateGroup) },
                 { "AddItem", ("CreateItem", () => tree.CanCreateItem) },
                 { "OpenReadOnly", ("ViewItem", () => tree.CanViewItem) },
-                { "Select", ("Enter", () => tree.CanEnter) },
+                { "Select", ("Enter", () => tree.CanEnter || tree.CanViewItem) },
             })
         {
         }

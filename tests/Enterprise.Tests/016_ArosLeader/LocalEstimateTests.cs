@@ -62,7 +62,7 @@ namespace Enterprise.Tests
                 cover.Execute("DROP SCHEMA IF EXISTS t016 CASCADE; CREATE SCHEMA t016; SET search_path TO t016");
                 cover.CreateStructure(MainTurbo.PrepareCreation(1));
                 cover.Execute("CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
-                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean);" +
+                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer);" +
                               $"INSERT INTO S_PATH (ID, NAME) VALUES ('{Estimate}', 'Школа');" +
                               $"INSERT INTO \"EstimateSection\" VALUES ('{Id(1)}', '{Estimate}', 'Земляные работы'), ('{Id(2)}', '{Estimate}', 'Фундаменты');" +
                               $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{Id(1)}', 'Песок', '10', NULL, false), ('{Id(4)}', '{Id(1)}', 'Экскаватор', '2', NULL, false)," +

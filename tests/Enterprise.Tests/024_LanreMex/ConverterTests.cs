@@ -59,12 +59,13 @@ namespace Enterprise.Tests
             Guid first = Guid.NewGuid(), second = Guid.NewGuid();
             using (var cover = Source($@"CREATE TABLE estimate (id int, recid uuid, name text, numord text);
                 CREATE TABLE natryad (futureparent int, fln int, per real, num1 real, num2 int, type2 text);
-                INSERT INTO estimate VALUES (1, '{first}', 'Смета 1', '1'), (2, '{second}', 'Смета 2', '2');
+                INSERT INTO estimate VALUES (1, '{first}', 'Смета 1', '1'), (2, '{second}', 'Смета 2', '2'), (3, NULL, 'Без записи', '3');
                 INSERT INTO natryad VALUES (2, 7, 12.5, 1.1, 3, 'НР')"))
             {
                 var processor = new EstimateFromMdbProcessor(cover, "old.mdb", Guid.NewGuid());
                 processor.ConvertAll(null);
                 Assert.Equal(new[] { first, second }, processor.LoadGuids);
+                Assert.Equal(2L, cover.Query("SELECT count(*) FROM s_path").Rows[0][0]);
 
                 var ending = ((ICaltabex2000Connector)processor).GetLineEndings(2).Single();
                 Assert.Equal((7, 3, 12.5f, 1.1f, "НР"), (ending.Name, ending.EndingType, ending.Percent, ending.Koeff, ending.Type2));

@@ -3,7 +3,8 @@
  * (do and undo), and the wrapped command (051) that joins it to the database command of the same
  * change. The postprocessing action (the layer's redraw) runs after each do and undo. 050 runs the
  * commands on its worker thread: the change and the redraw are handed to the thread that made the
- * command (the screen's), whose view shows the rows.
+ * command (the screen's), whose view shows the rows, and the worker waits for them, as the database
+ * side of the command reads the changed model.
  */
 using System;
 using System.Threading;
@@ -44,11 +45,10 @@ namespace BelsaTia.ViewModel
                 change();
                 _postprocessingAction?.Invoke();
             };
-            // Posted, not sent: the screen's thread may be waiting for 050's worker.
             if (_context == null || Thread.CurrentThread == _thread)
                 work();
             else
-                _context.Post(state => work(), null);
+                _context.Send(state => work(), null);
         }
 
         public UndoRedoCommandType CommandType()

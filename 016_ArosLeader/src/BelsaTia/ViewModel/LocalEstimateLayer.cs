@@ -1,23 +1,28 @@
 /*
  * What the local estimate layer does beneath its view models (they hold one and show its rows): the
  * rows of the estimate (sections, each with its lines), marking them through 019's MarkedCollection,
- * deleting rows, undoing and redoing, a quantity typed into a line, and saving. Every change is a
+ * deleting rows, copying rows into 025's drag buffer and adding copies of the records a buffer holds
+ * (paste, duplicate, drop), undoing and redoing, a quantity typed into a line, and saving. Every change is a
  * wrapped command of 051 (the model side here, the database side 050's bulk commands) on the
  * estimate's wrapper list over 050's command list, whose one transaction saving commits.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ArosCore.Classes;
 using ArosCore.Interfaces.Records;
 using ArosCore.Interfaces.Records.Resources;
 using BriveTix;
 using CaltabexDatabase.Postgresql;
+using CaltabexDatabase.Postgresql.Estimate;
+using CaltabexDatabase.Postgresql.Estimate.Insert;
 using ElneRa;
 using ElneRa.Interfaces;
 using IxleDor;
 using Npgsql;
 using UndoRedoCore;
 using UndoRedoDatabase;
+using UndoRedoDatabase.AddCommands;
 using UndoRedoDatabase.RemoveCommands;
 using UndoRedoDatabase.UpdateCommands;
 using UndoRedoWrapper;
@@ -148,6 +153,87 @@ namespace BelsaTia.ViewModel
         }
 
         /// <summary>
+        /// The buffer that copy fills and paste reads, shared by the layers of every estimate.
+        /// </summary>
+        public static LayerDragBuffer Clipboard { get; } = new LayerDragBuffer { FromClipboard = true };
+
+        /// <summary>
+        /// Puts the records of the items into the buffer: the sections (with their lines) and the
+        /// lines whose section is not among them.
+        /// </summary>
+        public LayerDragBuffer Copy(IEnumerable<IMarkType> items, LayerDragBuffer buffer)
+        {
+            var rows = items.Select(RowOf).Where(row => row != null && row.Model is EstimateRecord).ToList();
+            buffer.DragId = Estimate.Id;
+            buffer.MarkType = rows.Select(row => row.MarkType).FirstOrDefault();
+            buffer.Items = rows.Where(row => row.Section == null || !rows.Contains(row.Section)).Select(row => row.Model).ToList();
+            return buffer;
+        }
+
+        /// <summary>
+        /// Adds copies of the records (new ids) as one command: a section after the target's
+        /// section (at the end without a target), with copies of its lines; a line into the
+        /// target's section, after the target line (at the section's end when the target is the
+        /// section). Lines have nowhere to go without a target.
+        /// </summary>
+        public void Insert(IEnumerable<IEstimateRecord> records, IMarkType target, string name)
+        {
+            var at = target == null ? null : RowOf(target);
+            var section = at == null ? null : at.Section ?? at;
+            var after = Sections.ToDictionary(row => row, row => row.Lines.ToList());
+            var order = Sections.ToList();
+            var added = new List<IEstimateRecord>();
+            int sectionAt = section == null ? order.Count : order.IndexOf(section) + 1;
+            int lineAt = section == null ? 0 : at == section ? section.Lines.Count : section.Lines.IndexOf(at) + 1;
+            foreach (var record in (records ?? Enumerable.Empty<IEstimateRecord>()).OfType<EstimateRecord>())
+            {
+                if (record is EstimateSection source)
+                {
+                    var copy = new LayerRow(new EstimateSection { Name = source.Name, VolumeTableId = Estimate.Id }, null, MarkTypes.MinSectionMarkType);
+                    added.Add(copy.Model);
+                    after[copy] = source.Records.OfType<EstimateRecord>().Select(line => CopyLine(line, copy, added)).ToList();
+                    order.Insert(sectionAt++, copy);
+                }
+                else if (section != null)
+                    after[section].Insert(lineAt++, CopyLine(record, section, added));
+            }
+            if (IsReadOnly || added.Count == 0)
+                return;
+            var before = Sections.ToDictionary(row => row, row => row.Lines.ToList());
+            var sections = order.ToDictionary(row => row, row => after[row]);
+            var model = new LayerModelCommand(() => SetRows(sections), () => SetRows(before));
+            Run(name, model, new AddRecordBulkCollectionDatabaseCommandList(added.OrderBy(record => !(record is IEstimateSection))
+                .Select(record => new AddRecordCommandInfo(record, record.TableName))));
+        }
+
+        /// <summary>
+        /// Adds the copies of what the shared buffer holds at the target.
+        /// </summary>
+        public void Paste(IMarkType target)
+        {
+            Insert(Clipboard.Items, target, "Вставка");
+        }
+
+        /// <summary>
+        /// Adds copies of the items after the last of them.
+        /// </summary>
+        public void Duplicate(IEnumerable<IMarkType> items)
+        {
+            var records = Copy(items, new LayerDragBuffer()).Items;
+            var last = Rows.LastOrDefault(row => records.Contains(row.Model));
+            Insert(records, last == null ? null : last.Handle, "Дублирование");
+        }
+
+        private static LayerRow CopyLine(EstimateRecord line, LayerRow section, List<IEstimateRecord> added)
+        {
+            var copy = (EstimateRecord)line.GetPopulatedNewRecord();
+            copy.Id = Guid.NewGuid();
+            copy.VolumeTableId = section.Model.Id;
+            added.Add(copy);
+            return new LayerRow(copy, section, LineMarkType(copy));
+        }
+
+        /// <summary>
         /// A quantity typed into a resource line: 006 sets it from the text and passes it on to the
         /// line's main resources; the line's row takes the new value.
         /// </summary>
@@ -186,14 +272,18 @@ namespace BelsaTia.ViewModel
             Sections = sections.Keys.ToList();
         }
 
+        /// <summary>
+        /// Hands the undo to 050's worker without waiting for it: the worker hands the model's
+        /// change back to this thread.
+        /// </summary>
         public bool Undo()
         {
-            return UndoRedo.Undo() && UndoRedo.SynchronizeDatabaseCommandList();
+            return UndoRedo.Undo();
         }
 
         public bool Redo()
         {
-            return UndoRedo.Redo() && UndoRedo.SynchronizeDatabaseCommandList();
+            return UndoRedo.Redo();
         }
 
         /// <summary>

@@ -2,9 +2,9 @@
  * The layer of a local estimate (IVM_Layer) over the layer's work (LocalEstimateLayer): its sections
  * with their lines and totals, the current row, the column set of the main view (011), marking
  * through 019's commands and collection, delete, undo and redo on 051's wrapper list, and a
- * quantity typed into a line, and "go to" the line's resource in the codificator. Acts, drag and
- * drop, find, the other views of the grid and the price reference are not in the program: those
- * members are empty.
+ * quantity typed into a line, copy, paste, duplicate and drop of rows (025's drag buffer), and
+ * "go to" the line's resource in the codificator. Acts, find, the other views of the grid and the
+ * price reference are not in the program: those members are empty.
  */
 using System;
 using System.Collections.Generic;
@@ -41,20 +41,15 @@ namespace BelsaTia.ViewModel
             CaltabexLeader = leader;
             Work = work;
             Total = new VmLayerTotal(this, null, work.Estimate);
-            foreach (var section in work.Sections)
-            {
-                var vmSection = new VmLayerSection(this, (IEstimateSection)section.Model);
-                section.Handle = vmSection;
-                foreach (var line in section.Lines)
-                    line.Handle = new VmLayerLine(this, vmSection, line.Model, line.MarkType);
-            }
             SetItems();
             ColumnsProvider = new CvmBasicAndIndexesViewColumns(this);
             work.Changed += (sender, e) => Refresh(RefreshViewMode.RebildView);
             work.Marked.MarkChanged += OnMarkChanged;
 
-            DeleteItemsCommand = new DelegateCommand(() => Work.Delete(MarkedCollection.IsEmpty ? new IMarkType[] { CurrentItem } : MarkedCollection.ToArray()),
-                () => !IsReadOnly && (!MarkedCollection.IsEmpty || CurrentItem != null));
+            DeleteItemsCommand = new DelegateCommand(() => Work.Delete(Chosen), () => !IsReadOnly && (!MarkedCollection.IsEmpty || CurrentItem != null));
+            CopyItemsCommand = new DelegateCommand(() => Work.Copy(Chosen, LocalEstimateLayer.Clipboard), () => !MarkedCollection.IsEmpty || CurrentItem != null);
+            PasteItemsCommand = new DelegateCommand(() => Work.Paste(CurrentItem), () => !IsReadOnly && LocalEstimateLayer.Clipboard.Items != null);
+            DoubleItemsCommand = new DelegateCommand(() => Work.Duplicate(Chosen), () => !IsReadOnly && (!MarkedCollection.IsEmpty || CurrentItem != null));
             UndoCommand = new DelegateCommand(() => Work.Undo(), () => Work.UndoRedo.CanUndo());
             RedoCommand = new DelegateCommand(() => Work.Redo(), () => Work.UndoRedo.CanRedo());
             MarkAllCommand = new MarkAllCommand(this);
@@ -69,16 +64,30 @@ namespace BelsaTia.ViewModel
         public LocalEstimateLayer Work { get; private set; }
 
         /// <summary>
-        /// The sections and lines as the work holds them now.
+        /// The marked rows, else the current one.
+        /// </summary>
+        private IMarkType[] Chosen
+        {
+            get { return MarkedCollection.IsEmpty ? new IMarkType[] { CurrentItem } : MarkedCollection.ToArray(); }
+        }
+
+        /// <summary>
+        /// The sections and lines as the work holds them now (a row added since gets its view model).
         /// </summary>
         private void SetItems()
         {
             Items = Work.Sections.Select(section =>
             {
-                var vmSection = (VmLayerSection)section.Handle;
+                var vmSection = section.Handle as VmLayerSection;
+                if (vmSection == null)
+                    section.Handle = vmSection = new VmLayerSection(this, (IEstimateSection)section.Model);
                 vmSection.Lines.Clear();
                 foreach (var line in section.Lines)
+                {
+                    if (!(line.Handle is VmLayerLine))
+                        line.Handle = new VmLayerLine(this, vmSection, line.Model, line.MarkType);
                     vmSection.Lines.Add((IVM_Item0)line.Handle);
+                }
                 return (IVM_Section)vmSection;
             }).ToList();
         }
@@ -147,12 +156,15 @@ namespace BelsaTia.ViewModel
         public IVmDisplayName DisplayNameMode { get; set; }
         public int Zone => 0;
         public bool LetterRManualOrAutoRecalcFromCodificator { get; set; }
-        public ILayerDragBuffer DragBuffer => null;
-        public Guid DragId => Guid.Empty;
+        public ILayerDragBuffer DragBuffer => LocalEstimateLayer.Clipboard;
+        public Guid DragId => LocalEstimateLayer.Clipboard.DragId;
         public IVmAutoHideMessage DispalyMessage { get; set; }
         public IFindEngine CurrentFindEngine => null;
         public bool AutoFocusCurrentItem { get; set; }
-        public object GetDragBuffer => null;
+        /// <summary>
+        /// What a drag from this layer carries: the records of the chosen rows.
+        /// </summary>
+        public object GetDragBuffer => Work.Copy(Chosen, new LayerDragBuffer());
         public IEnumerable<IRefreshableItem> Links => Enumerable.Empty<IRefreshableItem>();
 
         #region Commands
@@ -169,8 +181,8 @@ namespace BelsaTia.ViewModel
         ICommand IVM_Layer.MarkUnMarkCommand => MarkUnMarkCurrentCommand;
         public ICommand GoToPriceInReferneceCommand => null;
         public ICommand GoToResourceInCodificatorCommand { get; private set; }
-        public ICommand CopyItemsCommand => null;
-        public ICommand PasteItemsCommand => null;
+        public ICommand CopyItemsCommand { get; private set; }
+        public ICommand PasteItemsCommand { get; private set; }
         public ICommand EditEstimateCommand => null;
         public ICommand CommentCommand => null;
         public ICommand OpenCloseCurrentFilterEndgineCommand => null;
@@ -179,7 +191,7 @@ namespace BelsaTia.ViewModel
         public ICommand SetLetterRViewTypeCommand => null;
         public ICommand SetLetterRElectroViewTypeCommand => null;
         public ICommand ExportEstimateCommand => null;
-        public ICommand DoubleItemsCommand => null;
+        public ICommand DoubleItemsCommand { get; private set; }
         public ICommand PrintCommand => null;
         public ICommand MoveDownCommand => null;
         public ICommand MoveUpCommand => null;
@@ -254,13 +266,20 @@ namespace BelsaTia.ViewModel
             return null;
         }
 
+        /// <summary>
+        /// Rows dragged from a layer are copied where they are dropped.
+        /// </summary>
         public DragType CanDrop(DragEventArgs e)
         {
-            return DragType.None;
+            return !IsReadOnly && e.Data.GetDataPresent(typeof(LayerDragBuffer)) ? DragType.Copy : DragType.None;
         }
 
         public void Drop(DragEventArgs e)
         {
+            if (CanDrop(e) == DragType.None)
+                return;
+            var target = (e.OriginalSource as FrameworkElement)?.DataContext as IVM_Item0 ?? CurrentItem;
+            Work.Insert(((LayerDragBuffer)e.Data.GetData(typeof(LayerDragBuffer))).Items, target, "Перетаскивание");
         }
     }
 }

@@ -34,6 +34,8 @@ namespace BelsaTia.ViewModel
             MarkType = markType;
             MarkUnMarkCommand = new MarkUnMarkCommand(this);
             MarkShiftCommand = new MarkShiftCommand(this);
+            // Shift and a click on the row marks the range from the current row to it.
+            RowInputBindings.Add(new MouseBinding(MarkShiftCommand, new MouseGesture(MouseAction.LeftClick, ModifierKeys.Shift)));
         }
 
         public ICommand MarkUnMarkCommand { get; private set; }

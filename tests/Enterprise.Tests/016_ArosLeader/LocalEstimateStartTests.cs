@@ -1,0 +1,209 @@
+// 016: local estimates on a database that the start alone made (ProgramDatabases.Open): the list's grid
+// control adds estimates and a folder and opens one, the layer takes lines by paste (each of its kind),
+// marks a range, deletes, undoes and saves, and a second start keeps them; 050's model changes reach the
+// thread that made the layer.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ArosCore.Classes;
+using ArosCore.Classes.Resources;
+using ArosCore.Interfaces.Records.Resources;
+using ArosLeader;
+using ArosLeader.ViewModel;
+using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
+using BelsaTia.ViewModel;
+using BriveTix;
+using CaltabexDatabase.Postgresql;
+using CommonDialogsInterfaces.Folder;
+using DaNet25f.Data;
+using EvroNix.Configurator;
+using Npgsql;
+using Xunit;
+using ZalviRix;
+
+namespace Enterprise.Tests
+{
+    [Collection("SQLTools.Connection")]
+    public class LocalEstimateStartTests : IDisposable
+    {
+        private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
+        private readonly string _settings = "local-" + Guid.NewGuid() + ".xml";
+        private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
+            CaltabexDatabase.ReferenceConnection.ConnectionString, Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+        private readonly List<LocalEstimateLayer> _layers = new List<LocalEstimateLayer>();
+
+        public LocalEstimateStartTests()
+        {
+            _db.Database += "_st";
+            Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
+            CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
+            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
+            ProgramDatabases.Open();
+        }
+
+        public void Dispose()
+        {
+            SynchronizationContext.SetSynchronizationContext(_context);
+            _layers.ForEach(layer => layer.Close());
+            LocalEstimateLayer.Clipboard.Items = null;
+            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
+            SQLTools.Connection.Dispose();
+            (SQLTools.Connection, DGSqlPClientStatic.ConnectionString, CaltabexDatabase.ReferenceConnection.ConnectionString,
+                Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb) = _held;
+            NpgsqlConnection.ClearAllPools();
+            Run("DROP DATABASE " + _db.Database + " WITH (FORCE)");
+            File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);
+        }
+
+        private void Run(string sql)
+        {
+            foreach (string statement in sql.Split(';'))
+                using (var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString()))
+                {
+                    connection.Open();
+                    new NpgsqlCommand(statement, connection).ExecuteNonQuery();
+                }
+        }
+
+        private LocalEstimateLayer Open(Guid id)
+        {
+            var layer = new LocalEstimateLayer(LocalEstimateReader.Read(id), PostgresqlDatabase.ProductionDb);
+            _layers.Add(layer);
+            return layer;
+        }
+
+        private static string Lines(IEnumerable<LayerRow> sections) => string.Join("|", sections.Select(s => ((EstimateSection)s.Model).Name + ":"
+            + string.Join(",", s.Lines.Select(l => (EstimateResource)l.Model).Select(r => r.Name + " " + r.Quantity + " " + r.ResourceType))));
+
+        /// <summary>What a copy from another estimate leaves in the buffer: a section of a material and a machine.</summary>
+        private static void CopiedSection() => LocalEstimateLayer.Clipboard.Items = new List<ArosCore.Interfaces.Records.IEstimateRecord>
+        {
+            new EstimateSection { Name = "Земляные работы", Records =
+            {
+                new EstimateResource { Name = "Песок", Quantity = "10", ResourceType = ResourceType.Material },
+                new EstimateResource { Name = "Экскаватор", Quantity = "2", ResourceType = ResourceType.Machinery },
+            } },
+        };
+
+        private static void Done(LocalEstimateLayer work) => Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
+
+        private static void Pick(DataGridView grid, string name) =>
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NAME"].Value == name).Cells["NAME"];
+
+        [Fact]
+        public void EstimatesAddedInTheListTakePastedLinesAndKeepThemOverASecondStart()
+        {
+            var names = new Queue<string>(new[] { "Школа", "Гараж", "Папка" });
+            var folders = Fakes.Make<IDialogCreatorFolder>((m, a) => Fakes.Make<IAddFolderDialog>((mm, aa) =>
+                mm == "ShowDialog" ? DialogResult.OK : mm == "get_FolderName" ? names.Peek() : (object)null));
+            var opened = new List<LocalEstimateOpenEventArgs>();
+            using (var form = new Form())
+            {
+                var tree = new TreeFormLocalControlNew(null, null, folders);
+                tree.OpenDocument += (s, e) => opened.Add(e);
+                var view = new TreeFormViewControl(tree);
+                form.Controls.Add(view);
+                form.Show();
+                tree.InitTreeForm();
+                Assert.False(view.IsAllowExecuteOpenReadOnly());
+                view.CreateNewEstimateRow(EnumCompositeEstimateRowType.ITEM);
+                names.Dequeue();
+                view.CreateNewEstimateRow(EnumCompositeEstimateRowType.ITEM);
+                names.Dequeue();
+                view.CreateNewEstimateRow(EnumCompositeEstimateRowType.GROUP);
+                Assert.Equal(new[] { "Папка", "Гараж", "Школа" }, tree.Browser.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["NAME"].Value));
+
+                Pick(tree.Browser.Grid, "Школа");
+                view.ExecuteOpenReadOnly();
+                view.ExecuteSelect();
+                Pick(tree.Browser.Grid, "Папка");
+                view.ExecuteOpenReadOnly();
+            }
+            // The form made this thread a WinForms one, which the test doesn't pump while it waits for 050.
+            SynchronizationContext.SetSynchronizationContext(null);
+            Assert.Equal(new[] { 1, 0 }, opened.Select(e => e.Mode));
+            var school = opened[1].Id;
+
+            var work = Open(school);
+            Assert.Empty(work.Sections);
+            CopiedSection();
+            work.Paste(null);
+            Done(work);
+            var rows = work.Rows.ToList();
+            work.Copy(new[] { rows[1].Handle }, LocalEstimateLayer.Clipboard);
+            work.Paste(rows[2].Handle);
+            Assert.True(work.Undo());
+            Done(work);
+            Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.True(work.Redo());
+            Done(work);
+            Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery,Песок 10 Material", Lines(work.Sections));
+            Assert.Equal(new[] { "Вставка", "Вставка" }, work.UndoRedo.UndoCommandNames());
+
+            // A range marks the lines of its first line's kind: the machine between is left.
+            rows = work.Rows.ToList();
+            work.Marked.Mark(rows[1].Handle, rows[3].Handle);
+            Assert.Equal(new[] { rows[1], rows[3] }, work.Marked.Cast<LayerRow>());
+            work.Delete(work.Marked.ToList());
+            Done(work);
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(work.Sections));
+            work.Delete(new[] { rows[2].Handle });
+            Assert.True(work.Undo());
+            work.Save();
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(work.Sections));
+
+            var read = Open(school);
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(read.Sections));
+            Assert.Equal(rows[0].Model.Id, read.Sections.Single().Model.Id);
+            SQLTools.Connection.Dispose();
+            ProgramDatabases.Open();
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(Open(school).Sections));
+        }
+
+        /// <summary>The screen's thread: what is sent to it waits until the test runs it.</summary>
+        private class ScreenContext : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.BlockingCollection<Action> Sent = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                using (var done = new ManualResetEventSlim())
+                {
+                    Sent.Add(() => { d(state); done.Set(); });
+                    done.Wait();
+                }
+            }
+        }
+
+        [Fact]
+        public void ModelChangesOf050sWorkerAreHandedToTheThreadThatMadeTheLayer()
+        {
+            var context = new ScreenContext();
+            SynchronizationContext.SetSynchronizationContext(context);
+            var id = Guid.NewGuid();
+            using (var connection = new NpgsqlConnection(PostgresqlDatabase.ProductionDb))
+            {
+                connection.Open();
+                var command = new NpgsqlCommand("INSERT INTO S_PATH (ID, NAME, IS_GROUP) VALUES (@id, 'Склад', false)", connection);
+                command.Parameters.AddWithValue("id", id);
+                command.ExecuteNonQuery();
+            }
+            var work = Open(id);
+            var changed = 0;
+            work.Changed += (s, e) => changed++;
+            CopiedSection();
+
+            work.Paste(null);
+            Assert.True(context.Sent.TryTake(out var change, 10000));
+            Assert.Empty(work.Sections);
+            change();
+            Done(work);
+            Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.Equal(1, changed);
+        }
+    }
+}
