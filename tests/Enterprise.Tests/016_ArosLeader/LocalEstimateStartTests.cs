@@ -4,7 +4,6 @@
 // thread that made the layer.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,30 +17,21 @@ using BelsaTia.ViewModel;
 using BriveTix;
 using CaltabexDatabase.Postgresql;
 using CommonDialogsInterfaces.Folder;
-using DaNet25f.Data;
-using EvroNix.Configurator;
 using Npgsql;
 using Xunit;
-using ZalviRix;
 
 namespace Enterprise.Tests
 {
     [Collection("SQLTools.Connection")]
     public class LocalEstimateStartTests : IDisposable
     {
-        private readonly NpgsqlConnectionStringBuilder _db = new NpgsqlConnectionStringBuilder(Fakes.Pg);
-        private readonly string _settings = "local-" + Guid.NewGuid() + ".xml";
-        private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
-            CaltabexDatabase.ReferenceConnection.ConnectionString, Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
+        // Makes the database the connection settings name and gives back what the start sets.
+        private readonly ProgramDatabasesTests _start = new ProgramDatabasesTests();
         private readonly SynchronizationContext _context = SynchronizationContext.Current;
         private readonly List<LocalEstimateLayer> _layers = new List<LocalEstimateLayer>();
 
         public LocalEstimateStartTests()
         {
-            _db.Database += "_st";
-            Run("DROP DATABASE IF EXISTS " + _db.Database + " WITH (FORCE); CREATE DATABASE " + _db.Database);
-            CaltabexConnectionManagerTests.UseDatabase(_settings, _db);
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
             ProgramDatabases.Open();
         }
 
@@ -50,23 +40,7 @@ namespace Enterprise.Tests
             SynchronizationContext.SetSynchronizationContext(_context);
             _layers.ForEach(layer => layer.Close());
             LocalEstimateLayer.Clipboard.Items = null;
-            ArosManagerInstaller.Install((ICaltabexConnectionManager)null, true);
-            SQLTools.Connection.Dispose();
-            (SQLTools.Connection, DGSqlPClientStatic.ConnectionString, CaltabexDatabase.ReferenceConnection.ConnectionString,
-                Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb) = _held;
-            NpgsqlConnection.ClearAllPools();
-            Run("DROP DATABASE " + _db.Database + " WITH (FORCE)");
-            File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);
-        }
-
-        private void Run(string sql)
-        {
-            foreach (string statement in sql.Split(';'))
-                using (var connection = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(_db.ToString()) { Database = "postgres" }.ToString()))
-                {
-                    connection.Open();
-                    new NpgsqlCommand(statement, connection).ExecuteNonQuery();
-                }
+            _start.Dispose();
         }
 
         private LocalEstimateLayer Open(Guid id)
@@ -159,7 +133,7 @@ namespace Enterprise.Tests
             var read = Open(school);
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(read.Sections));
             Assert.Equal(rows[0].Model.Id, read.Sections.Single().Model.Id);
-            SQLTools.Connection.Dispose();
+            DaNet25f.Data.SQLTools.Connection.Dispose();
             ProgramDatabases.Open();
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(Open(school).Sections));
         }
