@@ -129,10 +129,15 @@ namespace Enterprise.Tests
             Assert.True(work.Undo());
             work.Save();
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(work.Sections));
+            work.Duplicate(new[] { rows[2].Handle });
+            Done(work);
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery,Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.True(work.Undo());
 
             var read = Open(school);
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(read.Sections));
             Assert.Equal(rows[0].Model.Id, read.Sections.Single().Model.Id);
+            work.Close();
             DaNet25f.Data.SQLTools.Connection.Dispose();
             ProgramDatabases.Open();
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(Open(school).Sections));
