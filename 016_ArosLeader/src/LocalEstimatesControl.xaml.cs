@@ -1,9 +1,11 @@
 /*
  * Hosts a docking manager and hands a data context that supports multiple views a callback, so it
- * can send views to the application's window dispatcher.
+ * can send views to the application's window dispatcher. Each row of its grid takes the input
+ * bindings its row view model gives (the Shift+click range mark).
  */
 using System.Windows;
 using System.Windows.Controls;
+using ElneRa;
 using MellaTix;
 using ArosLeader.ServicesManager;
 
@@ -34,6 +36,15 @@ namespace ArosLeader
 					windowsDispatcher.SetView(m);
 				};
 			}
+		}
+
+		void OnLoadingRow(object sender, DataGridRowEventArgs e)
+		{
+			// A row is used again for other items: it takes only the bindings of the one it shows now.
+			e.Row.InputBindings.Clear();
+			if (e.Row.Item is IRowInputBindings row)
+				foreach (var binding in row.RowInputBindings)
+					e.Row.InputBindings.Add(binding);
 		}
 	}
 }

@@ -26,6 +26,7 @@ using ZalviRix.Backup;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class BackupListTests : IDisposable
     {
         readonly string _name = "backup-" + Guid.NewGuid().ToString("N");

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class ArosSettingsListTests
     {
         // The file Init(name) reads and Save writes, in the machine-wide application-data folder.

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class MessageBoxTests
     {
         [Fact]

@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class ContactAsRequestTests : IDisposable
     {
         // The settings file Init wrote goes with the test.

@@ -15,6 +15,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class LoggerTests
     {
         readonly MemoryTarget _log = new MemoryTarget { Layout = "${message}" };

@@ -11,6 +11,7 @@ using ZalviRix;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class EnvironmentInfoTests
     {
         [Fact]
