@@ -34,15 +34,16 @@ namespace Enterprise.Tests
         {
             _cover.Execute("DROP SCHEMA IF EXISTS t016_est CASCADE; CREATE SCHEMA t016_est; SET search_path TO t016_est");
             _cover.CreateStructure(MainTurbo.PrepareCreation(1));
-            _cover.Execute("INSERT INTO S_OBJECT (ID, NAME, XDELETED) VALUES ('" + Id(1) + "', 'Школа', false), ('" + Id(2) + "', 'Больница', false);"
-                + "INSERT INTO S_PATH (ID, NAME, COST_TOTAL) VALUES ('" + Id(11) + "', 'Фундамент', 100), ('" + Id(12) + "', 'Кровля', 50), ('" + Id(13) + "', 'Лифт', 7);"
-                + "INSERT INTO S_PATH_2_OBJECT (ID, XDELETED, ID_S, ID_OBJECT) VALUES ('" + Id(21) + "', false, '" + Id(11) + "', '" + Id(1) + "'),"
-                + " ('" + Id(22) + "', false, '" + Id(12) + "', '" + Id(1) + "'), ('" + Id(23) + "', true, '" + Id(13) + "', '" + Id(1) + "'),"
-                + " ('" + Id(24) + "', false, '" + Id(13) + "', '" + Id(2) + "');"
-                + "INSERT INTO S_COMPOSITE (ID, IS_GROUP, NAME, XDELETED) VALUES ('" + Id(31) + "', false, 'Свод', false);"
-                + "INSERT INTO S_COMPOSITE (ID, ID_S, IS_GROUP, NAME, XDELETED) VALUES ('" + Id(32) + "', '" + Id(31) + "', false, 'Глава 1', false);"
-                + "INSERT INTO S_OBJECT_2_COMPOSITE (ID, XDELETED, ID_OBJECT, ID_COMPOSITE) VALUES ('" + Id(41) + "', false, '" + Id(2) + "', '" + Id(32) + "');"
-                + "INSERT INTO S_PATH_2_COMPOSITE (ID, XDELETED, ID_S, ID_COMPOSITE) VALUES ('" + Id(42) + "', false, '" + Id(11) + "', '" + Id(31) + "')");
+            _cover.NonQuery("INSERT INTO S_OBJECT (ID, NAME, XDELETED) VALUES (@i1, 'Школа', false), (@i2, 'Больница', false);"
+                + "INSERT INTO S_PATH (ID, NAME, COST_TOTAL) VALUES (@i11, 'Фундамент', 100), (@i12, 'Кровля', 50), (@i13, 'Лифт', 7);"
+                + "INSERT INTO S_PATH_2_OBJECT (ID, XDELETED, ID_S, ID_OBJECT) VALUES (@i21, false, @i11, @i1),"
+                + " (@i22, false, @i12, @i1), (@i23, true, @i13, @i1),"
+                + " (@i24, false, @i13, @i2);"
+                + "INSERT INTO S_COMPOSITE (ID, IS_GROUP, NAME, XDELETED) VALUES (@i31, false, 'Свод', false);"
+                + "INSERT INTO S_COMPOSITE (ID, ID_S, IS_GROUP, NAME, XDELETED) VALUES (@i32, @i31, false, 'Глава 1', false);"
+                + "INSERT INTO S_OBJECT_2_COMPOSITE (ID, XDELETED, ID_OBJECT, ID_COMPOSITE) VALUES (@i41, false, @i2, @i32);"
+                + "INSERT INTO S_PATH_2_COMPOSITE (ID, XDELETED, ID_S, ID_COMPOSITE) VALUES (@i42, false, @i11, @i31)",
+                new Dictionary<string, object> { { "i1", Id(1) }, { "i2", Id(2) }, { "i11", Id(11) }, { "i12", Id(12) }, { "i13", Id(13) }, { "i21", Id(21) }, { "i22", Id(22) }, { "i23", Id(23) }, { "i24", Id(24) }, { "i31", Id(31) }, { "i32", Id(32) }, { "i41", Id(41) }, { "i42", Id(42) } });
             SQLTools.Connection = _cover;
         }
 
@@ -113,7 +114,7 @@ namespace Enterprise.Tests
             grid.InsertCopyLsr();
             Assert.False(grid.IsNewCurrentLsr());
             grid.RecalculateByDialog();
-            Assert.Equal(200.0, _cover.SimpleSelect("SELECT COST_TOTAL FROM S_OBJECT WHERE ID = '" + Id(1) + "'", r => r.Read() ? r[0] : null));
+            Assert.Equal(200.0, _cover.SimpleSelect("SELECT COST_TOTAL FROM S_OBJECT WHERE ID = @id", new Dictionary<string, object> { { "@id", Id(1) } }, r => r.Read() ? r[0] : null));
 
             grid.InsertNewRazdel();
             Assert.StartsWith("Не удалось добавить раздел.", Assert.Single(dialog.Shown));
@@ -142,11 +143,11 @@ namespace Enterprise.Tests
                 Assert.True(composite.ModalShowDelete(At(estimate, "Глава 2")));
                 Assert.False(composite.RedoVisible);
                 Assert.Equal("Фундамент 100|Глава 1 |Больница ", Rows(estimate));
-                Assert.Equal(new[] { "Глава 2" }, _cover.SimpleSelect("SELECT NAME FROM S_COMPOSITE WHERE ID_S = '" + Id(31) + "' AND XDELETED",
+                Assert.Equal(new[] { "Глава 2" }, _cover.SimpleSelect("SELECT NAME FROM S_COMPOSITE WHERE ID_S = @id AND XDELETED", new Dictionary<string, object> { { "@id", Id(31) } },
                     r => { var names = new List<string>(); while (r.Read()) names.Add((string)r[0]); return names; }));
 
                 estimate.Recalculate();
-                Assert.Equal(100.0, _cover.SimpleSelect("SELECT COST_TOTAL FROM S_COMPOSITE WHERE ID = '" + Id(31) + "'", r => r.Read() ? r[0] : null));
+                Assert.Equal(100.0, _cover.SimpleSelect("SELECT COST_TOTAL FROM S_COMPOSITE WHERE ID = @id", new Dictionary<string, object> { { "@id", Id(31) } }, r => r.Read() ? r[0] : null));
             }
             finally
             {

@@ -47,7 +47,8 @@ namespace Enterprise.Tests
             DbFirmList.Upsert(new DbFirm(Guid.NewGuid(), "Василёк", "7701000002", "770101001"), true);
             DbFirmList.Upsert(new DbFirm(Guid.NewGuid(), "Стройка", "7701000003", "770101001"), false);
             Guid material = Guid.NewGuid();
-            cover.Execute($"INSERT INTO m_path (id, code, name, fullname, info) VALUES ('{material}', '1021345', 'Бетон', 'Бетон тяжёлый', 'м3')");
+            cover.NonQuerySelect("INSERT INTO m_path (id, code, name, fullname, info) VALUES (@id, '1021345', 'Бетон', 'Бетон тяжёлый', 'м3')",
+                new Dictionary<string, object> { { "@id", material } }, reader => 0);
             // A second start over the same database keeps its rows.
             SQLTools.Connection.Dispose();
             ProgramDatabases.Open();
@@ -99,7 +100,6 @@ namespace Enterprise.Tests
         [Fact]
         public void MachinesScreenAddsEditsRefusesAnEmptyNameDeletesUndoesAndMarksInX_PATH()
         {
-            ProgramDatabases.Open();
             var refused = new List<string>();
             var answers = new Queue<string[]>(new[]
             {
@@ -133,7 +133,6 @@ namespace Enterprise.Tests
         [Fact]
         public void MaterialsScreenWritesM_PATHUndoesRedoesDoublesFindsAndCopiesFromTheLibrary()
         {
-            ProgramDatabases.Open();
             var refused = new List<string>();
             var answers = new Queue<string[]>(new[]
             {

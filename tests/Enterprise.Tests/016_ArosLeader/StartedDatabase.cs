@@ -21,6 +21,7 @@ namespace Enterprise.Tests
         private readonly string _settings = "start-" + Guid.NewGuid() + ".xml";
         private readonly (FenroTro.DaData.IConnectionCover, string, string, string, string) _held = (SQLTools.Connection, DGSqlPClientStatic.ConnectionString,
             ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString, PostgresqlDatabase.ProductionDb);
+        private readonly SettingsInterfaces.Configurator.IConfiguratorSettingsList _heldSettings = ConfiguratorSettingsList.AllSettings;
 
         public StartedDatabase(string suffix)
         {
@@ -38,6 +39,7 @@ namespace Enterprise.Tests
             SQLTools.Connection.Dispose();
             (SQLTools.Connection, DGSqlPClientStatic.ConnectionString, ReferenceConnection.ConnectionString, ConnectionCovers.ConnectionString,
                 PostgresqlDatabase.ProductionDb) = _held;
+            ConfiguratorSettingsList.AllSettings = _heldSettings;
             NpgsqlConnection.ClearAllPools();
             Server("DROP DATABASE " + Db.Database + " WITH (FORCE)");
             File.Delete(ConfiguratorSettingsList.DefaultXmlPath + _settings);

@@ -22,8 +22,8 @@ namespace Enterprise.Tests
     public class TakedownTreeControlTests
     {
         static List<string> Names(FenroTro.DaData.IConnectionCover cover, string where) => cover.SimpleSelect(
-            "SELECT NAME FROM REF_KOEFF WHERE TYPE = " + TakedownTreeControl.TakedownType + " AND " + where + " ORDER BY NAME",
-            r => { var names = new List<string>(); while (r.Read()) names.Add((string)r[0]); return names; });
+            "SELECT NAME FROM REF_KOEFF WHERE TYPE = @type AND " + where + " ORDER BY NAME",
+            new Dictionary<string, object> { { "@type", TakedownTreeControl.TakedownType } }, r => { var names = new List<string>(); while (r.Read()) names.Add((string)r[0]); return names; });
 
         static string[] Shown(SprView2Control list) => list.sprViewGridView.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
 
@@ -39,7 +39,8 @@ namespace Enterprise.Tests
             {
                 cover.Execute("DROP SCHEMA IF EXISTS t016_takedown CASCADE; CREATE SCHEMA t016_takedown; SET search_path TO t016_takedown");
                 cover.CreateStructure(RbMainTurbo.PrepareCreation(1));
-                cover.Execute("INSERT INTO REF_KOEFF (ID, IS_GROUP, NAME, TYPE, XDELETED) VALUES ('" + System.Guid.NewGuid() + "', false, 'Общий', 1, false)");
+                cover.NonQuery("INSERT INTO REF_KOEFF (ID, IS_GROUP, NAME, TYPE, XDELETED) VALUES (@id, false, 'Общий', 1, false)",
+                    new Dictionary<string, object> { { "id", System.Guid.NewGuid() } });
                 SQLTools.Connection = cover;
                 FirmTreeControl.ShowDialog = d => { ((VmEditGroupDialog)d).Name = names.Dequeue(); return true; };
                 LoggerHelpMethods.Dialoger = dialog;

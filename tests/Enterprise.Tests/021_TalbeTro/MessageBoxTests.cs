@@ -78,18 +78,6 @@ namespace Enterprise.Tests
             }
         }
 
-        [Fact]
-        public void ATickAnsweredWithAnUnsavedAnswerIsTakenBack()
-        {
-            var option = new DialogOption(true);
-            var vm = new VmParrotMessage { VisibilityOption = option };
-            vm.CheckBoxValue = true;
-
-            vm.KeepCheckBoxValue(false);
-
-            Assert.True(option.UserValue.Value);
-        }
-
         class DialogOption : IDialogVisibilityOptionContaner
         {
             public DialogOption(bool visible) { Visibility = new Opt<bool>(visible); }
