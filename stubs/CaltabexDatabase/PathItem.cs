@@ -3,7 +3,7 @@
 // INFO and its code type in TYPE. The record's price entries are packed in its DATA column, whose layout is not in
 // the repository, so none is read: a record has no price entry. The rates of a path are the items under the tree's
 // group / division / style (/ specialization) nodes of those codes: an item's unit is the rate's measure, its code the
-// rate's code.
+// rate's code. Made up: the repository names no unit column (INFO is chosen) and no rate table of this layout.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@
  * delete marks the row and what lies under it XDELETED); each change keeps the rows it wrote before
  * and after, so it is undone and redone; a row is found by its code or name; the tree hides; the
  * names show short, on several lines or full; items are marked (kept by id, shown in colour). A
- * row's unit is kept in INFO, as 027's lines read it.
+ * row's unit is kept in INFO, as 027's lines read it (made up, see stubs/CaltabexDatabase/PathItem.cs).
  */
 using System;
 using System.Collections.Generic;
