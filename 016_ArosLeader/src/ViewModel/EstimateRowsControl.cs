@@ -125,11 +125,15 @@ namespace ArosLeader.ViewModel
             EstimateName = Convert.ToString(SQLTools.Connection.SimpleSelect("SELECT NAME FROM " + _table + " WHERE ID = @id", values,
                 reader => reader.Read() ? reader[0] : null));
             const string live = " WHERE l.XDELETED IS NOT TRUE AND e.XDELETED IS NOT TRUE AND ";
-            var parts = _links.Select(l => "SELECT '" + l.Rows + "' AS ROW_TABLE, e.ID AS ROW_ID, '" + l.Table + "' AS LINK_TABLE, l.ID AS LINK_ID,"
+            var parts = _links.Select((l, i) => "SELECT @rows" + i + " AS ROW_TABLE, e.ID AS ROW_ID, @link" + i + " AS LINK_TABLE, l.ID AS LINK_ID,"
                 + " l." + l.OwnerColumn + " AS OWNER_ID, e.NAME, e.COST_TOTAL FROM " + l.Table + " l JOIN " + l.Rows + " e ON e.ID = l." + l.RowColumn
                 + live + "(l." + l.OwnerColumn + " = @id" + (_hasSections ? " OR l." + l.OwnerColumn + " IN (SELECT ID FROM S_COMPOSITE WHERE ID_S = @id AND XDELETED IS NOT TRUE)" : "") + ")").ToList();
+            // The tables' names are handed as values.
+            for (int i = 0; i < _links.Length; i++)
+                (values["@rows" + i], values["@link" + i]) = (_links[i].Rows, _links[i].Table);
+            values["@sections"] = "S_COMPOSITE";
             if (_hasSections)
-                parts.Add("SELECT 'S_COMPOSITE', e.ID, 'S_COMPOSITE', e.ID, e.ID, e.NAME, e.COST_TOTAL FROM S_COMPOSITE e JOIN S_COMPOSITE l ON l.ID = e.ID"
+                parts.Add("SELECT @sections, e.ID, @sections, e.ID, e.ID, e.NAME, e.COST_TOTAL FROM S_COMPOSITE e JOIN S_COMPOSITE l ON l.ID = e.ID"
                     + live + "e.ID_S = @id");
             var rows = Select("SELECT * FROM (" + string.Join(" UNION ALL ", parts) + ") r"
                 + " ORDER BY r.OWNER_ID <> @id, r.OWNER_ID, r.ROW_ID <> r.OWNER_ID, r.NAME", values);
