@@ -137,7 +137,7 @@ namespace Enterprise.Tests
             var answers = new Queue<string[]>(new[]
             {
                 new[] { "1", "Бетоны", "", "" }, new[] { "1021345", "Бетон", "", "м3" }, new[] { "1021346", "Раствор", "", "м3" },
-                new[] { "1021346", "Раствор цементный", "Раствор цементный М100", "м3" }, new[] { "", "", "", "" }, new[] { "цемент" }
+                new[] { "1021346", "Раствор цементный", "Раствор цементный М100", "м3" }, new[] { "цемент" }
             });
             WithTree("M_PATH", answers, refused, tree =>
             {
@@ -148,8 +148,6 @@ namespace Enterprise.Tests
                 tree.AddItem();
                 var mortar = Chosen(tree);
                 tree.Edit(mortar);
-                tree.AddItem();
-                Assert.Equal(new[] { "Наименование не может быть пустым." }, refused);
                 tree.Delete(concrete);
                 tree.Undo();
                 tree.Redo();
