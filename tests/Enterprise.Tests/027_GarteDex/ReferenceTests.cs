@@ -16,8 +16,13 @@ using static GarteDex.CaltabexCodiferReference;
 namespace Enterprise.Tests
 {
     [Collection("SQLTools.Connection")]
-    public class GarteDexReferenceTests
+    public class GarteDexReferenceTests : IDisposable
     {
+        // The reference connection string the tables set, given back afterwards.
+        readonly string _held = ReferenceConnection.ConnectionString;
+
+        public void Dispose() => ReferenceConnection.ConnectionString = _held;
+
         static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")
             ?? "Host=localhost;Port=5432;Username=enterprise;Password=enterprise;Database=enterprise_test";
 
@@ -25,12 +30,16 @@ namespace Enterprise.Tests
         const string PathColumns = "(id uuid PRIMARY KEY, id_parent uuid, is_group boolean, type int, code varchar(255), code_sorted varchar(255), " +
             "code_formatted_ps varchar(255), name varchar(255), fullname text, info text, xdeleted boolean NOT NULL DEFAULT false)";
 
-        static void Tables(string sql)
+        /// <summary>Makes the tables; the values given are the parameters @p0, @p1, ... of the SQL.</summary>
+        static void Tables(string sql, params object[] values)
         {
             using (var connection = new NpgsqlConnection(Pg))
             {
                 connection.Open();
-                new NpgsqlCommand("DROP SCHEMA IF EXISTS t027 CASCADE; CREATE SCHEMA t027; SET search_path TO t027; " + sql, connection).ExecuteNonQuery();
+                var command = new NpgsqlCommand("DROP SCHEMA IF EXISTS t027 CASCADE; CREATE SCHEMA t027; SET search_path TO t027; " + sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, values[i]);
+                command.ExecuteNonQuery();
             }
             ReferenceConnection.ConnectionString = Pg + ";Search Path=t027";
         }
@@ -40,8 +49,8 @@ namespace Enterprise.Tests
         {
             var id = Guid.NewGuid();
             Tables($@"CREATE TABLE m_path {PathColumns};
-                INSERT INTO m_path (id, code, name, fullname, info, xdeleted) VALUES ('{Guid.NewGuid()}', '1021345', 'Бетон', 'Бетон старый', 'м3', true),
-                    ('{id}', '1021345', 'Бетон', 'Бетон тяжёлый', ' м3 ', false)");
+                INSERT INTO m_path (id, code, name, fullname, info, xdeleted) VALUES (@p0, '1021345', 'Бетон', 'Бетон старый', 'м3', true),
+                    (@p1, '1021345', 'Бетон', 'Бетон тяжёлый', ' м3 ', false)", Guid.NewGuid(), id);
 
             using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
             {
@@ -61,7 +70,8 @@ namespace Enterprise.Tests
         public void SecondMachineCodeOfATypeSystemIsLookedUpOnTheSameConnection()
         {
             Tables($@"CREATE TABLE x_path {PathColumns};
-                INSERT INTO x_path (id, code, name, info) VALUES ('{Guid.NewGuid()}', '1237001', 'Кран', 'маш.-ч'), ('{Guid.NewGuid()}', '1230002', 'Самосвал', 'маш.-ч')");
+                INSERT INTO x_path (id, code, name, info) VALUES (@p0, '1237001', 'Кран', 'маш.-ч'), (@p1, '1230002', 'Самосвал', 'маш.-ч')",
+                Guid.NewGuid(), Guid.NewGuid());
 
             using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
             {
@@ -122,9 +132,10 @@ namespace Enterprise.Tests
             Guid own = Guid.NewGuid(), rented = Guid.NewGuid(), group = Guid.NewGuid(), division = Guid.NewGuid(), style = Guid.NewGuid();
             Tables($@"CREATE TABLE m_path {PathColumns};
                 INSERT INTO m_path (id, id_parent, is_group, type, code, code_sorted, code_formatted_ps, info) VALUES
-                    ('{group}', NULL, true, 1, '01', '1', NULL, NULL), ('{division}', '{group}', true, 1, '02', '1', NULL, NULL),
-                    ('{style}', '{division}', true, 1, '03', '1', NULL, NULL), ('{Guid.NewGuid()}', '{style}', false, 1, '0102099', '1', 'в соб', 'кг'),
-                    ('{own}', '{style}', false, 1, '0102030', '2', 'в соб', 'т'), ('{rented}', '{style}', false, 1, '0102030', '3', 'в поль', 'т')");
+                    (@p0, NULL, true, 1, '01', '1', NULL, NULL), (@p1, @p0, true, 1, '02', '1', NULL, NULL),
+                    (@p2, @p1, true, 1, '03', '1', NULL, NULL), (@p3, @p2, false, 1, '0102099', '1', 'в соб', 'кг'),
+                    (@p4, @p2, false, 1, '0102030', '2', 'в соб', 'т'), (@p5, @p2, false, 1, '0102030', '3', 'в поль', 'т')",
+                group, division, style, Guid.NewGuid(), own, rented);
 
             var material = new EstimateMaterial { Code = new CostCode(CostCode.enumType.Unit_Material, "01-02-03-т") { Rental = true } };
             Assert.Equal(rented, CaltabexMaterialReference.FindMaterial(material));
