@@ -62,7 +62,11 @@ namespace ArosLeader
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = program;
             ArosManagerInstaller.Install(new CaltabexConnectionManager(), true);
             // После восстановления всей базы (003) её прежние подключения завершены: всё это заново.
-            VmBackupItem.AllRestored = Open;
+            VmBackupItem.AllRestored = () =>
+            {
+                DaNet25f.Data.SQLTools.Connection.Dispose();
+                Open();
+            };
             string year = xArosSprComWriteRead.App.GetExtInput("YearBase");
             if (year.Length == 0)
                 return;

@@ -143,23 +143,19 @@ namespace Enterprise.Tests
             Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(Open(school).Sections));
         }
 
-        /// <summary>The screen's thread: what is sent to it waits until the test runs it.</summary>
+        /// <summary>The screen's thread: what is posted to it waits until the test runs it.</summary>
         private class ScreenContext : SynchronizationContext
         {
             public readonly System.Collections.Concurrent.BlockingCollection<Action> Sent = new System.Collections.Concurrent.BlockingCollection<Action>();
 
-            public override void Send(SendOrPostCallback d, object state)
+            public override void Post(SendOrPostCallback d, object state)
             {
-                using (var done = new ManualResetEventSlim())
-                {
-                    Sent.Add(() => { d(state); done.Set(); });
-                    done.Wait();
-                }
+                Sent.Add(() => d(state));
             }
         }
 
         [Fact]
-        public void ModelChangesOf050sWorkerAreHandedToTheThreadThatMadeTheLayer()
+        public void TheRedrawOf050sWorkerIsHandedToTheThreadThatMadeTheLayer()
         {
             var context = new ScreenContext();
             SynchronizationContext.SetSynchronizationContext(context);
@@ -177,11 +173,12 @@ namespace Enterprise.Tests
             CopiedSection();
 
             work.Paste(null);
-            Assert.True(context.Sent.TryTake(out var change, 10000));
-            Assert.Empty(work.Sections);
-            change();
+            // The worker changes the model without waiting for the screen's thread, which redraws.
+            Assert.True(context.Sent.TryTake(out var redraw, 10000));
             Done(work);
             Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.Equal(0, changed);
+            redraw();
             Assert.Equal(1, changed);
         }
     }

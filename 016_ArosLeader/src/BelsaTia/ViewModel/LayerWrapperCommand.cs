@@ -2,9 +2,10 @@
  * The commands of the local estimate layer: a change of the estimate model given as its two actions
  * (do and undo), and the wrapped command (051) that joins it to the database command of the same
  * change. The postprocessing action (the layer's redraw) runs after each do and undo. 050 runs the
- * commands on its worker thread: the change and the redraw are handed to the thread that made the
- * command (the screen's), whose view shows the rows, and the worker waits for them, as the database
- * side of the command reads the changed model.
+ * commands on its worker thread: the change of the model runs there, as the database side of the
+ * command reads the changed model, and the redraw is handed to the thread that made the command (the
+ * screen's), whose view shows the rows. The worker doesn't wait for it: the screen's thread may be
+ * waiting for the worker (051 settles the running command before it adds, undoes or redoes).
  */
 using System;
 using System.Threading;
@@ -40,15 +41,11 @@ namespace BelsaTia.ViewModel
 
         private void Run(Action change)
         {
-            Action work = () =>
-            {
-                change();
-                _postprocessingAction?.Invoke();
-            };
+            change();
             if (_context == null || Thread.CurrentThread == _thread)
-                work();
+                _postprocessingAction?.Invoke();
             else
-                _context.Send(state => work(), null);
+                _context.Post(state => _postprocessingAction?.Invoke(), null);
         }
 
         public UndoRedoCommandType CommandType()
