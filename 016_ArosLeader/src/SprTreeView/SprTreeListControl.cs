@@ -1,7 +1,8 @@
 /*
  * The entity control of the reference screens over one table of the program's database (the
  * common coefficients REF_KOEFF, the index schemes and items LI_INDEX_SCHEME_2 / LI_INDEX_ITEM_2,
- * the formula folders F_PATH): the table's groups as a tree beside the reference list
+ * the formula folders F_PATH; the takedown coefficients, REF_KOEFF's rows of the takedown type, apart
+ * from the common ones): the table's groups as a tree beside the reference list
  * (SprView2Control) of the chosen group's rows ("Все" shows them all). A group or a row is added,
  * renamed or doubled through the group dialog (an empty name is refused), a row's other columns are
  * typed into the list; a delete marks the row deleted; copy and paste add a copy to the chosen
@@ -35,6 +36,16 @@ namespace ArosLeader.SprTreeView
         private DataTable _groups = new DataTable(), _rows = new DataTable();
         private Dictionary<string, object> _copied;
         private bool _treeActive, _filling, _shortName = true;
+
+        /// <summary>
+        /// REF_KOEFF.TYPE of a takedown coefficient: made up, the repository names no value.
+        /// </summary>
+        internal const int TakedownType = 2;
+
+        // With a type the rows are chosen by TYPE: with _ofType those of the type (new rows are
+        // written with it), else those of no type or another.
+        private int? _type;
+        private bool _ofType;
 
         /// <summary>
         /// The rows of table (their parent group in the column parent) in the list; the groups are
@@ -93,14 +104,25 @@ namespace ArosLeader.SprTreeView
         }
 
         /// <summary>
-        /// The common coefficients screen's control: the coefficients of REF_KOEFF in their groups,
-        /// with their short name and values by cost component.
+        /// The common coefficients screen's control: the coefficients of REF_KOEFF (but the
+        /// takedown ones) in their groups, with their short name and values by cost component.
         /// </summary>
         internal static SprTreeListControl CommonCoefficients(ICaltabexDragable dragable)
         {
             return new SprTreeListControl(dragable, "REF_KOEFF", "ID_PARENT", "IS_GROUP",
                 new[] { "SHORTNAME", "DIRECT_COST", "R_SALARY", "M_SALARY", "MACHINE", "MATERIAL", "BASIC_MATERIAL", "EQUIPMENT", "TRANSPORT", "R_JOB", "M_JOB" },
-                new[] { "Краткое наименование", "ПЗ", "ОЗП", "ЗПМ", "ЭМ", "Материалы", "Основные материалы", "Оборудование", "Перевозка", "ТЗ", "ТЗМ" });
+                new[] { "Краткое наименование", "ПЗ", "ОЗП", "ЗПМ", "ЭМ", "Материалы", "Основные материалы", "Оборудование", "Перевозка", "ТЗ", "ТЗМ" })
+                { _type = TakedownType };
+        }
+
+        /// <summary>
+        /// The takedown screen's control: the same over the takedown coefficients of REF_KOEFF.
+        /// </summary>
+        internal static SprTreeListControl Takedown(ICaltabexDragable dragable)
+        {
+            var control = CommonCoefficients(dragable);
+            control._ofType = true;
+            return control;
         }
 
         /// <summary>
@@ -294,6 +316,7 @@ namespace ArosLeader.SprTreeView
                 { isGroup ? _groupParent : _parent, CurrentGroup == null ? (object)DBNull.Value : CurrentGroup["ID"] }
             };
             if (_isGroup != null && !copy) made[_isGroup] = isGroup;
+            if (_ofType && !copy) made["TYPE"] = _type;
             Write(Change(table, null, Merge(made, values)));
         }
 
@@ -401,10 +424,15 @@ namespace ArosLeader.SprTreeView
                 });
         }
 
-        private static DataTable Select(string table, string where, object flag)
+        private DataTable Select(string table, string where, object flag)
         {
             var parameters = new Dictionary<string, object> { { "@deleted", false } };
             if (flag != null) parameters["@flag"] = flag;
+            if (_type != null && table == _table)
+            {
+                parameters["@type"] = _type;
+                where += _ofType ? " AND TYPE = @type" : " AND (TYPE IS NULL OR TYPE <> @type)";
+            }
             return SQLTools.Connection.SimpleSelect("SELECT * FROM " + table + " WHERE (XDELETED IS NULL OR XDELETED = @deleted)" + where + " ORDER BY NAME",
                 parameters, reader =>
                 {

@@ -1,8 +1,8 @@
 /*
  * Acts as a markable view model for the dismantling-works reference list. Its commands add groups
  * and items, hide or show a tree, edit, duplicate, delete, undo, redo, copy, paste and switch
- * between two short-name modes through the hosted entity control (the takedown coefficients of
- * REF_KOEFF as a tree of groups beside their list); import and export go through 058's XML
+ * between two short-name modes through the hosted entity control (016's SprTreeListControl over
+ * the takedown coefficients of REF_KOEFF: a tree of groups beside their list); import and export go through 058's XML
  * exchange. Every CanExecute predicate shown returns true.
  * ControlOnUpdateAllButtons routes the control's notifications into the UpdateAllButtons override.
  * Marking goes through the hooks inherited from VmCaltabexMarkableViewConnector. For drag-and-drop,
@@ -37,7 +37,7 @@ namespace ArosLeader.ViewModel
 			Title = "Демонтаж";
 			DragBuffer = root.DragBuffer;
 			InitCommands();
-			var control = new SprTreeView.TakedownTreeControl(DragBuffer);
+			var control = SprTreeView.SprTreeListControl.Takedown(DragBuffer);
 			control.List.DragArrayCreated += ControlOnDragArrayCreated;
 			control.List.Exit += (s, e) => Close();
 			entityControl = control;
@@ -165,7 +165,7 @@ namespace ArosLeader.ViewModel
 		}
 		protected override void ExecuteMarkAllCommand()
 		{
-			entityControl.ChangeMarks(true);
+			((SprTreeView.SprTreeListControl)entityControl).MarkAll();
 			UpdateAllButtons();
 		}
 		protected override void ExecuteMarkOneCommand()

@@ -1,5 +1,5 @@
 // 016: the reference screens' hosted control (SprTreeListControl, WinForms under Xvfb) over a database
-// the start made (ProgramDatabases.Open): the common coefficients (REF_KOEFF), the indexes
+// the start made (ProgramDatabases.Open): the common and the takedown coefficients (REF_KOEFF), the indexes
 // (LI_INDEX_SCHEME_2 / LI_INDEX_ITEM_2) and the formula folders (F_PATH), made as their screens make
 // them and driven through the commands their toolbars hand it (the screens themselves hold a WPF
 // host Mono can't load).
@@ -102,6 +102,35 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Коэффициент 1 (зима)", "Коэффициент 2" }, Shown(control));
             control.Undo();
             Assert.Equal("Коэффициент 1|1.15; Коэффициент 2|", Rows("SELECT NAME, R_SALARY::text FROM REF_KOEFF WHERE NOT IS_GROUP AND NOT XDELETED ORDER BY NAME"));
+        }
+
+        [Fact]
+        public void TheTakedownScreenAddsRenamesRefusesAnEmptyNameDeletesAndUndoesApartFromTheCommonCoefficients()
+        {
+            SQLTools.Connection.Execute($"INSERT INTO REF_KOEFF (ID, XDELETED, IS_GROUP, NAME) VALUES ('{Guid.NewGuid()}', false, false, 'Зимнее удорожание')");
+            var control = Show(SprTreeListControl.Takedown(new ArosDrag()));
+            foreach (var name in new[] { "Разборка кладки", "Разборка перегородок" })
+            {
+                _names.Enqueue(name);
+                control.ExecuteCommand(CommandType.AddItem);
+            }
+            var grid = control.List.sprViewGridView;
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            _names.Enqueue("Разборка стен");
+            control.ExecuteCommand(CommandType.Edit);
+            _names.Enqueue(" ");
+            control.ExecuteCommand(CommandType.Edit);
+            Assert.Equal(new[] { "Наименование не может быть пустым." }, _messages);
+            Assert.Equal(new[] { "Разборка кладки", "Разборка стен" }, Shown(control));
+            Assert.Equal($"Зимнее удорожание|; Разборка кладки|{SprTreeListControl.TakedownType}; Разборка стен|{SprTreeListControl.TakedownType}",
+                Rows("SELECT NAME, TYPE FROM REF_KOEFF WHERE NOT XDELETED ORDER BY NAME"));
+
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            control.ExecuteCommand(CommandType.Delete);
+            Assert.Equal(new[] { "Разборка стен" }, Shown(control));
+            control.Undo();
+            Assert.Equal(new[] { "Разборка кладки", "Разборка стен" }, Shown(control));
+            Assert.Equal(new[] { "Зимнее удорожание" }, Shown(Show(SprTreeListControl.CommonCoefficients(new ArosDrag()))));
         }
 
         [Fact]
