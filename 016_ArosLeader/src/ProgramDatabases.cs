@@ -24,6 +24,7 @@ namespace ArosLeader
         private const int StructureVersion = 1;
 
         /// <summary>Разделы и строки локальных смет (ArosCore EstimateSection, EstimateResource).</summary>
+        // Made up: the product's layout of these tables is not in the repository; a column for each property of the stand-in's model.
         internal const string RecordTables =
             "CREATE TABLE IF NOT EXISTS \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
             "CREATE TABLE IF NOT EXISTS \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text," +

@@ -33,7 +33,7 @@ namespace ArosLeader
             {
                 { "REF_SECTION", ("NAME", "Наименование", false, new[] { ("TYPE_SYSTEM", "Система", typeof(int)) }) },
                 { "REF_STAFF", ("NAME", "Исполнитель", false, new[] { ("COMMENT", "Примечание", typeof(string)) }) },
-                // The table keeps no name: a type of system is where it is used, its code and its order.
+                // The table keeps no name: ENABLE_IN stands as its name; the headers (also Код, Порядок) are made up from the column names.
                 { "REF_TYPE_SYSTEM", ("ENABLE_IN", "Где применяется", false, new[] { ("TYPE", "Код", typeof(int)), ("GRADE", "Порядок", typeof(int)) }) },
                 { "AGREEMENT", ("NAME", "Наименование", true, new[] { ("NOMER", "Номер", typeof(string)), ("DATABEGIN", "Начало", typeof(DateTime)),
                     ("DATAEND", "Окончание", typeof(DateTime)), ("SUMMA", "Сумма", typeof(double)) }) },

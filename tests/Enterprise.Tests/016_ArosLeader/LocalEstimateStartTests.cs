@@ -25,21 +25,19 @@ namespace Enterprise.Tests
     [Collection("SQLTools.Connection")]
     public class LocalEstimateStartTests : IDisposable
     {
-        // Makes the database the connection settings name and gives back what the start sets.
-        private readonly ProgramDatabasesTests _start = new ProgramDatabasesTests();
+        // The database the start made (ProgramDatabases.Open, once), handed back and dropped afterwards.
+        private readonly StartedDatabase _start = new StartedDatabase("_le");
         private readonly SynchronizationContext _context = SynchronizationContext.Current;
         private readonly List<LocalEstimateLayer> _layers = new List<LocalEstimateLayer>();
-
-        public LocalEstimateStartTests()
-        {
-            ProgramDatabases.Open();
-        }
+        private readonly ArosCommon.IMessageDialog _dialoger = Logger.LoggerHelpMethods.Dialoger;
+        private readonly List<string> _messages = new List<string>();
 
         public void Dispose()
         {
             SynchronizationContext.SetSynchronizationContext(_context);
+            Logger.LoggerHelpMethods.Dialoger = _dialoger;
             _layers.ForEach(layer => layer.Close());
-            LocalEstimateLayer.Clipboard.Items = null;
+            (LocalEstimateLayer.Clipboard.Items, LocalEstimateLayer.Clipboard.DragId, LocalEstimateLayer.Clipboard.MarkType) = (null, Guid.Empty, 0);
             _start.Dispose();
         }
 
@@ -109,6 +107,10 @@ namespace Enterprise.Tests
             Done(work);
             var rows = work.Rows.ToList();
             work.Copy(new[] { rows[1].Handle }, LocalEstimateLayer.Clipboard);
+            // A line pasted with no row to go under is refused, and the user is told.
+            Logger.LoggerHelpMethods.Dialoger = Fakes.Make<ArosCommon.IMessageDialog>((m, a) => { _messages.Add((string)a[0]); return null; });
+            work.Paste(null);
+            Assert.Equal(new[] { "Строки сметы вставляются в раздел: выберите раздел или строку сметы." }, _messages);
             work.Paste(rows[2].Handle);
             Assert.True(work.Undo());
             Done(work);
@@ -163,8 +165,10 @@ namespace Enterprise.Tests
             using (var connection = new NpgsqlConnection(PostgresqlDatabase.ProductionDb))
             {
                 connection.Open();
-                var command = new NpgsqlCommand("INSERT INTO S_PATH (ID, NAME, IS_GROUP) VALUES (@id, 'Склад', false)", connection);
+                var command = new NpgsqlCommand("INSERT INTO S_PATH (ID, NAME, IS_GROUP) VALUES (@id, @name, @group)", connection);
                 command.Parameters.AddWithValue("id", id);
+                command.Parameters.AddWithValue("name", "Склад");
+                command.Parameters.AddWithValue("group", false);
                 command.ExecuteNonQuery();
             }
             var work = Open(id);

@@ -23,6 +23,7 @@ namespace Enterprise.Tests
     {
         private readonly StartedDatabase _db = new StartedDatabase("_sv");
         private readonly Func<object, bool> _showDialog = FirmTreeControl.ShowDialog;
+        private readonly ArosCommon.IMessageDialog _dialoger = LoggerHelpMethods.Dialoger;
         private readonly Queue<string> _names = new Queue<string>();
         private readonly ImportExportCommandsTests.Dialog _dialog = new ImportExportCommandsTests.Dialog();
         private readonly Form _form = new Form();
@@ -37,7 +38,7 @@ namespace Enterprise.Tests
         {
             _form.Dispose();
             FirmTreeControl.ShowDialog = _showDialog;
-            LoggerHelpMethods.Dialoger = null;
+            LoggerHelpMethods.Dialoger = _dialoger;
             _db.Dispose();
         }
 

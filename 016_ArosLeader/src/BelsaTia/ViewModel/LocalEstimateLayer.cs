@@ -174,7 +174,7 @@ namespace BelsaTia.ViewModel
         /// Adds copies of the records (new ids) as one command: a section after the target's
         /// section (at the end without a target), with copies of its lines; a line into the
         /// target's section, after the target line (at the section's end when the target is the
-        /// section). Lines have nowhere to go without a target.
+        /// section). Lines have nowhere to go without a target: the user is told so.
         /// </summary>
         public void Insert(IEnumerable<IEstimateRecord> records, IMarkType target, string name)
         {
@@ -183,6 +183,7 @@ namespace BelsaTia.ViewModel
             var after = Sections.ToDictionary(row => row, row => row.Lines.ToList());
             var order = Sections.ToList();
             var added = new List<IEstimateRecord>();
+            bool noSection = false;
             int sectionAt = section == null ? order.Count : order.IndexOf(section) + 1;
             int lineAt = section == null ? 0 : at == section ? section.Lines.Count : section.Lines.IndexOf(at) + 1;
             foreach (var record in (records ?? Enumerable.Empty<IEstimateRecord>()).OfType<EstimateRecord>())
@@ -196,7 +197,11 @@ namespace BelsaTia.ViewModel
                 }
                 else if (section != null)
                     after[section].Insert(lineAt++, CopyLine(record, section, added));
+                else
+                    noSection = true;
             }
+            if (noSection)
+                Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Строки сметы вставляются в раздел: выберите раздел или строку сметы.", null);
             if (IsReadOnly || added.Count == 0)
                 return;
             var before = Sections.ToDictionary(row => row, row => row.Lines.ToList());
