@@ -67,7 +67,12 @@ namespace ArosLeader.ViewModel
             OpenSettingsCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmSettingsDialog { BackupList = App.BackupList }));
             OpenAboutCommand = new DelegateCommand(() => DialogCreator.Instance.ShowDialog(new VmAboutDialog(ConfiguratorSettingsList.AllSettings)));
             OpenContactRequestCommand = new DelegateCommand(() => ContactAs.DialogCreator.Instance.ShowDialog(ArosSettingsList.AllSettings.ContactAsOptions));
-            OpenRecentEstimateCommand = new CaltabexCommonWpf.Commands.AbstractCommand("OpenRecentEstimateCommand", id => OpenEstimate((Guid)id, null, false, false, null, null));
+            // An estimate of the list that the database no longer holds is not found: the user is told so.
+            OpenRecentEstimateCommand = new CaltabexCommonWpf.Commands.AbstractCommand("OpenRecentEstimateCommand", id =>
+            {
+                try { OpenEstimate((Guid)id, null, false, false, null, null); }
+                catch (InvalidOperationException ex) { TalbeTro.MessageDialog.ShowInformation(ex.Message); }
+            });
             // With no address of the version list there is nothing to read: the user is told so.
             OpenUpdateNoticeCommand = new DelegateCommand(() =>
             {
