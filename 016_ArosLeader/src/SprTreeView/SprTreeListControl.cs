@@ -105,7 +105,8 @@ namespace ArosLeader.SprTreeView
 
         /// <summary>
         /// The common coefficients screen's control: the coefficients of REF_KOEFF (but the
-        /// takedown ones) in their groups, with their short name and values by cost component.
+        /// takedown ones) in their groups, with their short name and values by cost component (the
+        /// headers are made up from the column names: the repository names none).
         /// </summary>
         internal static SprTreeListControl CommonCoefficients(ICaltabexDragable dragable)
         {
@@ -338,7 +339,7 @@ namespace ArosLeader.SprTreeView
                 if (text.Length > 0)
                     value = type == typeof(double) ? double.Parse(text.Replace(',', '.'), CultureInfo.InvariantCulture) : Convert.ChangeType(text, type);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
             {
                 LoggerHelpMethods.Dialoger?.InformationDialog("Неверное значение: " + text, null);
                 if (IsHandleCreated) BeginInvoke((Action)ShowGroup);

@@ -13,6 +13,7 @@ using ArosLeader.SprTreeView;
 using ArosLeader.SprTreeView.Dialogs.Group;
 using ArosLeader.ViewModel;
 using DaNet25f.Data;
+using FenroTro.DaData;
 using Logger;
 using Xunit;
 
@@ -107,7 +108,8 @@ namespace Enterprise.Tests
         [Fact]
         public void TheTakedownScreenAddsRenamesRefusesAnEmptyNameDeletesAndUndoesApartFromTheCommonCoefficients()
         {
-            SQLTools.Connection.Execute($"INSERT INTO REF_KOEFF (ID, XDELETED, IS_GROUP, NAME) VALUES ('{Guid.NewGuid()}', false, false, 'Зимнее удорожание')");
+            SQLTools.Connection.NonQuery("INSERT INTO REF_KOEFF (ID, XDELETED, IS_GROUP, NAME) VALUES (@id, false, false, 'Зимнее удорожание')",
+                new Dictionary<string, object> { { "id", Guid.NewGuid() } });
             var control = Show(SprTreeListControl.Takedown(new ArosDrag()));
             foreach (var name in new[] { "Разборка кладки", "Разборка перегородок" })
             {
@@ -137,9 +139,10 @@ namespace Enterprise.Tests
         public void TheIndexesScreenShowsTheSchemesIndexesTakesNoAdditionAndDeletes()
         {
             Guid scheme = Guid.NewGuid();
-            SQLTools.Connection.Execute($"INSERT INTO LI_INDEX_SCHEME_2 (ID, XDELETED, NAME, REGION) VALUES ('{scheme}', false, 'Москва 2024', 77);" +
-                $"INSERT INTO LI_INDEX_ITEM_2 (ID, XDELETED, ID_SCHEME, CODE, NAME) VALUES ('{Guid.NewGuid()}', false, '{scheme}', '01', 'Земляные работы')," +
-                $" ('{Guid.NewGuid()}', false, '{scheme}', '02', 'Кровля')");
+            SQLTools.Connection.NonQuery("INSERT INTO LI_INDEX_SCHEME_2 (ID, XDELETED, NAME, REGION) VALUES (@scheme, false, 'Москва 2024', 77);" +
+                "INSERT INTO LI_INDEX_ITEM_2 (ID, XDELETED, ID_SCHEME, CODE, NAME) VALUES (@i1, false, @scheme, '01', 'Земляные работы')," +
+                " (@i2, false, @scheme, '02', 'Кровля')",
+                new Dictionary<string, object> { { "scheme", scheme }, { "i1", Guid.NewGuid() }, { "i2", Guid.NewGuid() } });
             var control = Show(SprTreeListControl.Indexes(new ArosDrag()));
             control.Tree.SelectedNode = control.Tree.Nodes[0].Nodes[0];
             Assert.Equal("Москва 2024", control.Tree.SelectedNode.Text);
