@@ -59,6 +59,7 @@ namespace ArosLeader.ViewModel
 			ViewState.ViewControl.ClickEvent -= ViewOnOnClickExecuted;
 
             ViewState.TabControl.SelectionChanged -= OnSelectTabSelectionChanged;
+			(ViewState.ViewControl as IDisposable)?.Dispose();
 		}
 
         /// <summary>
