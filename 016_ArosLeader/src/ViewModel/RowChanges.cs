@@ -1,6 +1,8 @@
 /*
- * The changes a screen made to rows of the program's database, one column of one row each, to undo
- * and redo: each sets the column as it was, or again as it became, through SQLTools.Connection.
+ * The changes a screen made to rows of the program's database, to undo and redo: a step changes one
+ * or more rows, each from the values of some of its columns before to those after, and undo or redo
+ * writes each row's columns back as they were, or again as they became, through SQLTools.Connection.
+ * A new row is kept as a step of its deleted mark (XDELETED), so undoing it hides it again.
  */
 using System;
 using System.Collections.Generic;
@@ -12,15 +14,15 @@ namespace ArosLeader.ViewModel
 {
     public class RowChanges
     {
-        private class Change
+        public class Change
         {
-            public string Table, Column;
+            public string Table;
             public Guid Id;
-            public object Before, After;
+            public Dictionary<string, object> Before, After;
         }
 
-        private readonly List<Change> _history = new List<Change>();
-        private readonly List<Change> _redo = new List<Change>();
+        private readonly List<List<Change>> _history = new List<List<Change>>();
+        private readonly List<List<Change>> _redo = new List<List<Change>>();
         // What the screen does once a row has been set (the id of the row).
         private readonly Action<Guid> _changed;
 
@@ -34,20 +36,21 @@ namespace ArosLeader.ViewModel
         public bool CanRedo => _redo.Count > 0;
 
         /// <summary>
-        /// The changes to undo (or to redo) as rows numbered from 1 (CODE_POS), the last made first.
+        /// The steps to undo (or to redo) as rows numbered from 1 (CODE_POS), the last made first,
+        /// each by its first row's table and id.
         /// </summary>
         public DataTable History => Table(_history);
 
         public DataTable Redone => Table(_redo);
 
-        private static DataTable Table(List<Change> changes)
+        private static DataTable Table(List<List<Change>> steps)
         {
             var table = new DataTable();
             table.Columns.Add("CODE_POS", typeof(long));
             table.Columns.Add("TABLE_NAME", typeof(string));
             table.Columns.Add("ID", typeof(Guid));
-            for (int i = changes.Count - 1; i >= 0; i--)
-                table.Rows.Add((long)(i + 1), changes[i].Table, changes[i].Id);
+            for (int i = steps.Count - 1; i >= 0; i--)
+                table.Rows.Add((long)(i + 1), steps[i][0].Table, steps[i][0].Id);
             return table;
         }
 
@@ -56,34 +59,57 @@ namespace ArosLeader.ViewModel
         /// </summary>
         public void Apply(string table, Guid id, string column, object before, object after)
         {
-            Set(table, id, column, after);
-            _history.Add(new Change { Table = table, Id = id, Column = column, Before = before, After = after });
+            Apply(new Change { Table = table, Id = id, Before = new Dictionary<string, object> { { column, before } }, After = new Dictionary<string, object> { { column, after } } });
+        }
+
+        /// <summary>
+        /// Writes the rows' values after the change as one step to undo, forgetting what was undone
+        /// before.
+        /// </summary>
+        public void Apply(params Change[] step)
+        {
+            Done(step);
+            foreach (var change in step)
+                Set(change.Table, change.Id, change.After);
+        }
+
+        /// <summary>
+        /// Keeps as one step to undo changes already written (a new row: its deleted mark).
+        /// </summary>
+        public void Done(params Change[] step)
+        {
+            if (step.Length == 0) return;
+            _history.Add(step.ToList());
             _redo.Clear();
         }
 
-        private void Set(string table, Guid id, string column, object value)
+        private void Set(string table, Guid id, Dictionary<string, object> values)
         {
-            SQLTools.Connection.NonQuerySelect("UPDATE " + table + " SET " + column + " = @value WHERE ID = @id",
-                new Dictionary<string, object> { { "@value", value ?? DBNull.Value }, { "@id", id } }, reader => 0);
+            var parameters = values.Keys.Select((column, i) => new { column, name = "@p" + i }).ToList();
+            SQLTools.Connection.NonQuerySelect("UPDATE " + table + " SET " + string.Join(", ", parameters.Select(p => p.column + " = " + p.name)) + " WHERE ID = @id",
+                parameters.ToDictionary(p => p.name, p => values[p.column] ?? DBNull.Value).Concat(new[] { new KeyValuePair<string, object>("@id", id) })
+                    .ToDictionary(p => p.Key, p => p.Value), reader => 0);
             _changed(id);
         }
 
         public void Undo()
         {
-            if (!CanUndo) return;
-            var change = _history.Last();
-            _history.Remove(change);
-            _redo.Add(change);
-            Set(change.Table, change.Id, change.Column, change.Before);
+            Step(_history, _redo, change => change.Before);
         }
 
         public void Redo()
         {
-            if (!CanRedo) return;
-            var change = _redo.Last();
-            _redo.Remove(change);
-            _history.Add(change);
-            Set(change.Table, change.Id, change.Column, change.After);
+            Step(_redo, _history, change => change.After);
+        }
+
+        private void Step(List<List<Change>> from, List<List<Change>> to, Func<Change, Dictionary<string, object>> values)
+        {
+            if (from.Count == 0) return;
+            var step = from.Last();
+            from.Remove(step);
+            to.Add(step);
+            foreach (var change in step)
+                Set(change.Table, change.Id, values(change));
         }
     }
 }
