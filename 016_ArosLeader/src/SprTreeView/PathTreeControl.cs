@@ -2,8 +2,8 @@
  * The code tree control of the materials and machines screens: the live rows of one of 009's
  * reference trees (M_PATH or X_PATH) as a tree of groups beside a grid of the chosen group's items
  * (code, name or full name, unit). Groups and items are added, edited, doubled and deleted (a
- * delete marks the row and what lies under it XDELETED); each change keeps the rows it wrote before
- * and after, so it is undone and redone; a row is found by its code or name; the tree hides; the
+ * delete marks the row and what lies under it XDELETED); each change is kept in one RowChanges
+ * history, so it is undone and redone; a row is found by its code or name; the tree hides; the
  * names show short, on several lines or full; items are marked (kept by id, shown in colour). A
  * row's unit is kept in INFO, as 027's lines read it (made up, see stubs/CaltabexDatabase/PathItem.cs).
  */
@@ -20,7 +20,7 @@ namespace ArosLeader.SprTreeView
 {
     internal class PathTreeControl : UserControl, ICodeTreeControl
     {
-        /// <summary>The columns a change writes and keeps, and the dialog's fields for the first four.</summary>
+        /// <summary>The columns a row is read and added with, and the dialog's fields for the first four.</summary>
         private static readonly string[] Columns = { "CODE", "NAME", "FULLNAME", "INFO", "ID_PARENT", "IS_GROUP", "TYPE", "TYPE_SYSTEM", "XDELETED" };
         private static readonly string[] Labels = { "Код", "Наименование", "Полное наименование", "Единица измерения" };
 
@@ -43,8 +43,7 @@ namespace ArosLeader.SprTreeView
         {
             DataPropertyName = "NAME", HeaderText = "Наименование", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill
         };
-        private readonly List<List<(Guid Id, object[] Before, object[] After)>> _undo = new List<List<(Guid, object[], object[])>>();
-        private readonly List<List<(Guid Id, object[] Before, object[] After)>> _redo = new List<List<(Guid, object[], object[])>>();
+        private readonly RowChanges _changes;
         private readonly HashSet<Guid> _marks = new HashSet<Guid>();
         private DataTable _rows = new DataTable();
         private bool _groupChosen = true;
@@ -53,6 +52,7 @@ namespace ArosLeader.SprTreeView
         public PathTreeControl(string table)
         {
             _table = table;
+            _changes = new RowChanges(Reselect);
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "CODE", HeaderText = "Код" });
             _grid.Columns.Add(_nameColumn);
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "INFO", HeaderText = "Ед. изм." });
@@ -72,9 +72,9 @@ namespace ArosLeader.SprTreeView
             };
         }
 
-        public bool CanUndo => _undo.Count > 0;
+        public bool CanUndo => _changes.CanUndo;
 
-        public bool CanRedo => _redo.Count > 0;
+        public bool CanRedo => _changes.CanRedo;
 
         public IEnumerable<ICodeTreeItem> RootItems => Children(DBNull.Value);
 
@@ -155,9 +155,7 @@ namespace ArosLeader.SprTreeView
             if (row == null) return;
             var values = Ask("Изменить", row);
             if (values == null) return;
-            var after = Values(row);
-            Array.Copy(values, after, values.Length);
-            Write(new[] { (id.Value, Values(row), after) });
+            _changes.Apply(Change(row, Enumerable.Range(0, values.Length).ToDictionary(i => Columns[i], i => values[i])));
         }
 
         /// <summary>Adds a copy of the chosen item beside it.</summary>
@@ -165,7 +163,7 @@ namespace ArosLeader.SprTreeView
         {
             var row = id == null ? null : Row(id.Value);
             if (row == null || IsGroup(row)) return;
-            Write(new[] { (Guid.NewGuid(), (object[])null, Values(row)) });
+            Insert(Values(row));
         }
 
         /// <summary>Marks the row deleted, and everything under it.</summary>
@@ -173,20 +171,14 @@ namespace ArosLeader.SprTreeView
         {
             var row = id == null ? null : Row(id.Value);
             if (row == null) return;
-            var changes = new List<(Guid, object[], object[])>();
-            foreach (var r in new[] { row }.Concat(Descendants(id.Value)))
-            {
-                var after = Values(r);
-                after[Columns.Length - 1] = true;
-                changes.Add(((Guid)r["ID"], Values(r), after));
-            }
-            Write(changes);
+            _changes.Apply(new[] { row }.Concat(Descendants(id.Value))
+                .Select(r => Change(r, new Dictionary<string, object> { { "XDELETED", true } })).ToArray());
         }
 
         /// <summary>Writes the rows of the last change back as they were before it.</summary>
-        public void Undo() => Step(_undo, _redo, c => c.Before);
+        public void Undo() => _changes.Undo();
 
-        public void Redo() => Step(_redo, _undo, c => c.After);
+        public void Redo() => _changes.Redo();
 
         /// <summary>Chooses the first row after the chosen one whose code or name holds the text asked for.</summary>
         public void Find()
@@ -235,12 +227,8 @@ namespace ArosLeader.SprTreeView
         {
             var row = id == null ? null : Row(id.Value);
             if (row == null) return;
-            Write(new[] { row }.Concat(Descendants(id.Value)).Select(r =>
-            {
-                var after = Values(r);
-                after[2] = r["NAME"];
-                return ((Guid)r["ID"], Values(r), after);
-            }).ToList());
+            _changes.Apply(new[] { row }.Concat(Descendants(id.Value))
+                .Select(r => Change(r, new Dictionary<string, object> { { "FULLNAME", r["NAME"] } })).ToArray());
         }
 
         private void Add(bool isGroup)
@@ -248,9 +236,8 @@ namespace ArosLeader.SprTreeView
             var parent = CurrentGroup;
             var values = Ask(isGroup ? "Добавить группу" : "Добавить", null);
             if (values == null) return;
-            var after = new object[] { values[0], values[1], values[2], values[3], parent?["ID"] ?? DBNull.Value, isGroup,
-                parent?["TYPE"] ?? DBNull.Value, parent?["TYPE_SYSTEM"] ?? DBNull.Value, false };
-            Write(new[] { (Guid.NewGuid(), (object[])null, after) });
+            Insert(new[] { values[0], values[1], values[2], values[3], parent?["ID"] ?? DBNull.Value, isGroup,
+                parent?["TYPE"] ?? DBNull.Value, parent?["TYPE_SYSTEM"] ?? DBNull.Value, false });
         }
 
         /// <summary>The dialog's values (blank ones as NULL), or null when cancelled or the name is empty.</summary>
@@ -271,45 +258,32 @@ namespace ArosLeader.SprTreeView
         private IEnumerable<DataRow> Descendants(Guid id) =>
             _rows.Rows.Cast<DataRow>().Where(r => Equals(r["ID_PARENT"], id)).SelectMany(r => new[] { r }.Concat(Descendants((Guid)r["ID"])));
 
-        private void Write(IList<(Guid Id, object[] Before, object[] After)> change)
+        /// <summary>The change of the row's columns given to the values given.</summary>
+        private RowChanges.Change Change(DataRow row, Dictionary<string, object> after) => new RowChanges.Change
         {
-            Save(change, c => c.After);
-            _undo.Add(change.ToList());
-            _redo.Clear();
-            Reload();
-            SelectByNodeId(change[0].Id);
-        }
+            Table = _table, Id = (Guid)row["ID"], Before = after.Keys.ToDictionary(c => c, c => row[c]), After = after
+        };
 
-        private void Step(List<List<(Guid Id, object[] Before, object[] After)>> from, List<List<(Guid Id, object[] Before, object[] After)>> to,
-            Func<(Guid Id, object[] Before, object[] After), object[]> values)
+        /// <summary>Adds a row of the values given (values as parameters), kept to undo by its deleted mark.</summary>
+        private void Insert(object[] values)
         {
-            if (from.Count == 0) return;
-            var change = from[from.Count - 1];
-            from.RemoveAt(from.Count - 1);
-            Save(change, values);
-            to.Add(change);
-            Reload();
-            SelectByNodeId(change[0].Id);
-        }
-
-        /// <summary>Writes each row's values (none: the row goes), values as parameters.</summary>
-        private void Save(IEnumerable<(Guid Id, object[] Before, object[] After)> change, Func<(Guid Id, object[] Before, object[] After), object[]> values)
-        {
-            foreach (var c in change)
+            var id = Guid.NewGuid();
+            var parameters = Columns.Select((c, i) => new { c, i }).ToDictionary(p => "@" + p.c, p => values[p.i] ?? DBNull.Value);
+            parameters["@ID"] = id;
+            SQLTools.Connection.NonQuerySelect("INSERT INTO " + _table + " (ID, " + string.Join(", ", Columns) + ") VALUES (@ID, "
+                + string.Join(", ", Columns.Select(n => "@" + n)) + ")", parameters, reader => 0);
+            _changes.Done(new RowChanges.Change
             {
-                var parameters = new Dictionary<string, object> { { "@ID", c.Id } };
-                var row = values(c);
-                if (row == null)
-                {
-                    SQLTools.Connection.NonQuerySelect("DELETE FROM " + _table + " WHERE ID = @ID", parameters, reader => 0);
-                    continue;
-                }
-                for (int i = 0; i < Columns.Length; i++)
-                    parameters["@" + Columns[i]] = row[i] ?? DBNull.Value;
-                SQLTools.Connection.NonQuerySelect("INSERT INTO " + _table + " (ID, " + string.Join(", ", Columns) + ") VALUES (@ID, "
-                    + string.Join(", ", Columns.Select(n => "@" + n)) + ") ON CONFLICT (ID) DO UPDATE SET "
-                    + string.Join(", ", Columns.Select(n => n + " = @" + n)), parameters, reader => 0);
-            }
+                Table = _table, Id = id, Before = new Dictionary<string, object> { { "XDELETED", true } }, After = new Dictionary<string, object> { { "XDELETED", false } }
+            });
+            Reselect(id);
+        }
+
+        /// <summary>Rereads the rows once a change is written, undone or redone, and chooses its row.</summary>
+        private void Reselect(Guid id)
+        {
+            Reload();
+            SelectByNodeId(id);
         }
 
         private void AddGroups(TreeNodeCollection nodes, object parentId)
@@ -390,7 +364,7 @@ namespace ArosLeader.SprTreeView
             {
                 var copy = Values(((Node)item).Row);
                 copy[4] = Row["ID"];
-                _owner.Write(new[] { (Guid.NewGuid(), (object[])null, copy) });
+                _owner.Insert(copy);
             }
 
             public override string ToString() => Convert.ToString(Row["CODE"]) + " " + Convert.ToString(Row["NAME"]);

@@ -23,7 +23,7 @@ namespace ArosLeader.ViewModel
 
         private readonly List<List<Change>> _history = new List<List<Change>>();
         private readonly List<List<Change>> _redo = new List<List<Change>>();
-        // What the screen does once a row has been set (the id of the row).
+        // What the screen does once a step has been written (the id of its first row).
         private readonly Action<Guid> _changed;
 
         public RowChanges(Action<Guid> changed)
@@ -68,9 +68,11 @@ namespace ArosLeader.ViewModel
         /// </summary>
         public void Apply(params Change[] step)
         {
+            if (step.Length == 0) return;
             Done(step);
             foreach (var change in step)
                 Set(change.Table, change.Id, change.After);
+            _changed(step[0].Id);
         }
 
         /// <summary>
@@ -89,7 +91,6 @@ namespace ArosLeader.ViewModel
             SQLTools.Connection.NonQuerySelect("UPDATE " + table + " SET " + string.Join(", ", parameters.Select(p => p.column + " = " + p.name)) + " WHERE ID = @id",
                 parameters.ToDictionary(p => p.name, p => values[p.column] ?? DBNull.Value).Concat(new[] { new KeyValuePair<string, object>("@id", id) })
                     .ToDictionary(p => p.Key, p => p.Value), reader => 0);
-            _changed(id);
         }
 
         public void Undo()
@@ -110,6 +111,7 @@ namespace ArosLeader.ViewModel
             to.Add(step);
             foreach (var change in step)
                 Set(change.Table, change.Id, values(change));
+            _changed(step[0].Id);
         }
     }
 }
