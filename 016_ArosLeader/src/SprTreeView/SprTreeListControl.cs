@@ -22,8 +22,6 @@ using DaNet25f.Data;
 using Logger;
 using ZalviRix;
 using CommandType = ArosLeader.ViewModel.CommandType;
-// One row's change: its values before (only its table and id for a new row) and after.
-using RowChange = System.Collections.Generic.KeyValuePair<System.Collections.Generic.Dictionary<string, object>, System.Collections.Generic.Dictionary<string, object>>;
 
 namespace ArosLeader.SprTreeView
 {
@@ -32,10 +30,11 @@ namespace ArosLeader.SprTreeView
         private readonly string _table, _groupTable, _parent, _groupParent, _isGroup;
         private readonly string[] _columns;
         private readonly TreeView _tree = new TreeView { Dock = DockStyle.Left, Width = 220, HideSelection = false };
-        private readonly Stack<RowChange> _undo = new Stack<RowChange>(), _redo = new Stack<RowChange>();
+        private readonly RowChanges _changes;
         private DataTable _groups = new DataTable(), _rows = new DataTable();
         private Dictionary<string, object> _copied;
-        private bool _treeActive, _filling, _shortName = true;
+        // _reload is unset while a value typed into the list is written: the list already shows it.
+        private bool _treeActive, _filling, _shortName = true, _reload = true;
 
         /// <summary>
         /// REF_KOEFF.TYPE of a takedown coefficient: made up, the repository names no value.
@@ -60,6 +59,7 @@ namespace ArosLeader.SprTreeView
             _parent = parent;
             _isGroup = isGroup;
             _columns = columns;
+            _changes = new RowChanges(id => { if (_reload) Reload(); });
             _groupTable = groupTable ?? table;
             _groupParent = groupParent ?? parent;
             List = new SprView2Control(dragable, table) { Dock = DockStyle.Fill };
@@ -199,8 +199,7 @@ namespace ArosLeader.SprTreeView
                     break;
                 case CommandType.Delete:
                     var table = _treeActive ? _groupTable : _table;
-                    if (CurrentItem != null)
-                        Write(Change(table, Snapshot(table, (Guid)((DataRow)CurrentItem)["ID"]), new Dictionary<string, object> { { "XDELETED", true } }));
+                    if (CurrentItem != null) Set(table, (Guid)((DataRow)CurrentItem)["ID"], "XDELETED", true);
                     break;
             }
             OnUpdateAllButtons?.Invoke(this, EventArgs.Empty);
@@ -215,7 +214,7 @@ namespace ArosLeader.SprTreeView
 
         public void PasteContent()
         {
-            if (_copied != null) Write(Change(_table, null, Copy(_copied, _parent)));
+            if (_copied != null) Insert(_table, Copy(_copied, _parent));
         }
 
         public void ResetMarks()
@@ -273,21 +272,15 @@ namespace ArosLeader.SprTreeView
 
         public void Undo()
         {
-            Step(_undo, _redo, true);
+            if (!_changes.CanUndo) return;
+            _changes.Undo();
+            OnUpdateAllButtons?.Invoke(this, EventArgs.Empty);
         }
 
         public void Redo()
         {
-            Step(_redo, _undo, false);
-        }
-
-        private void Step(Stack<RowChange> from, Stack<RowChange> to, bool back)
-        {
-            if (from.Count == 0) return;
-            var change = from.Pop();
-            Apply(back ? change.Key : change.Value, back ? change.Value : change.Key);
-            to.Push(change);
-            Reload();
+            if (!_changes.CanRedo) return;
+            _changes.Redo();
             OnUpdateAllButtons?.Invoke(this, EventArgs.Empty);
         }
 
@@ -305,20 +298,20 @@ namespace ArosLeader.SprTreeView
                 return;
             }
             var table = isGroup ? _groupTable : _table;
-            var values = new Dictionary<string, object> { { "NAME", vm.Name.Trim() } };
             if (row != null && !copy)
             {
-                Write(Change(table, Snapshot(table, (Guid)row["ID"]), values));
+                Set(table, (Guid)row["ID"], "NAME", vm.Name.Trim());
                 return;
             }
             var made = copy ? Copy(Snapshot(table, (Guid)row["ID"]), null) : new Dictionary<string, object>
             {
-                { "ID", Guid.NewGuid() }, { "XDELETED", false },
+                { "ID", Guid.NewGuid() },
                 { isGroup ? _groupParent : _parent, CurrentGroup == null ? (object)DBNull.Value : CurrentGroup["ID"] }
             };
             if (_isGroup != null && !copy) made[_isGroup] = isGroup;
             if (_ofType && !copy) made["TYPE"] = _type;
-            Write(Change(table, null, Merge(made, values)));
+            made["NAME"] = vm.Name.Trim();
+            Insert(table, made);
         }
 
         /// <summary>
@@ -346,15 +339,7 @@ namespace ArosLeader.SprTreeView
                 return;
             }
             // The list already shows the value: it is written without refilling the list in its own event.
-            Write(Change(_table, Snapshot(_table, id), new Dictionary<string, object> { { name, value } }), false);
-        }
-
-        private static Dictionary<string, object> Merge(Dictionary<string, object> row, Dictionary<string, object> values)
-        {
-            var merged = new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
-            foreach (var value in values)
-                merged[value.Key] = value.Value;
-            return merged;
+            Set(_table, id, name, value, false);
         }
 
         /// <summary>
@@ -362,51 +347,42 @@ namespace ArosLeader.SprTreeView
         /// </summary>
         private Dictionary<string, object> Copy(Dictionary<string, object> row, string parent)
         {
-            var copy = Merge(row, new Dictionary<string, object> { { "ID", Guid.NewGuid() } });
+            var copy = new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase) { ["ID"] = Guid.NewGuid() };
             if (parent != null) copy[parent] = CurrentGroup == null ? (object)DBNull.Value : CurrentGroup["ID"];
             return copy;
         }
 
         /// <summary>
-        /// A change of one row: its table and values before it (none for a new row) and after it.
+        /// Sets a row's column as a step the user can undo, and shows it unless the list already does.
         /// </summary>
-        private static RowChange Change(string table, Dictionary<string, object> before, Dictionary<string, object> values)
+        private void Set(string table, Guid id, string column, object value, bool reload = true)
         {
-            var after = Merge(before ?? new Dictionary<string, object>(), values);
-            after["@TABLE"] = table;
-            if (before != null) before["@TABLE"] = table;
-            return new RowChange(before ?? new Dictionary<string, object> { { "@TABLE", table }, { "ID", after["ID"] } }, after);
+            _reload = reload;
+            try
+            {
+                _changes.Apply(table, id, column, Snapshot(table, id)[column], value);
+            }
+            finally
+            {
+                _reload = true;
+            }
         }
 
         /// <summary>
-        /// Writes the change as a step the user can undo, and shows it.
+        /// Writes a new row (not deleted), keeps its deleted mark as a step the user can undo, and shows it.
         /// </summary>
-        private void Write(RowChange change, bool reload = true)
+        private void Insert(string table, Dictionary<string, object> values)
         {
-            Apply(change.Value, change.Key);
-            _undo.Push(change);
-            _redo.Clear();
-            if (reload) Reload();
-        }
-
-        /// <summary>
-        /// Puts the row as it is in the values (deletes it when they hold only its table and id).
-        /// </summary>
-        private static void Apply(Dictionary<string, object> values, Dictionary<string, object> other)
-        {
-            var table = (string)values["@TABLE"];
-            var columns = values.Keys.Where(k => k != "@TABLE" && !string.Equals(k, "ID", StringComparison.OrdinalIgnoreCase)).ToList();
-            var parameters = columns.Select((c, i) => new { c, p = "@p" + i }).ToDictionary(x => x.p, x => values[x.c] ?? DBNull.Value);
-            parameters["@ID"] = values.First(v => string.Equals(v.Key, "ID", StringComparison.OrdinalIgnoreCase)).Value;
-            string sql;
-            if (columns.Count == 0)
-                sql = "DELETE FROM " + table + " WHERE ID = @ID";
-            else if (other.Count > 2)
-                sql = "UPDATE " + table + " SET " + string.Join(", ", columns.Select((c, i) => c + " = @p" + i)) + " WHERE ID = @ID";
-            else
-                sql = "INSERT INTO " + table + " (ID, " + string.Join(", ", columns) + ") VALUES (@ID, "
-                      + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
-            SQLTools.Connection.NonQuerySelect(sql, parameters, reader => 0);
+            values["XDELETED"] = false;
+            var columns = values.Keys.ToList();
+            SQLTools.Connection.NonQuerySelect("INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")",
+                columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => values[x.c] ?? DBNull.Value), reader => 0);
+            _changes.Done(new RowChanges.Change
+            {
+                Table = table, Id = (Guid)values["ID"],
+                Before = new Dictionary<string, object> { { "XDELETED", true } }, After = new Dictionary<string, object> { { "XDELETED", false } }
+            });
+            Reload();
         }
 
         /// <summary>
