@@ -41,10 +41,9 @@ namespace ArosLeader
 
         private (string Name, string Header, bool Groups, (string Field, string Header, Type Type)[] Columns) _table;
         private List<Dictionary<string, object>> _read = new List<Dictionary<string, object>>();
-        // Each step: the row and the values it had before and after.
-        private readonly Stack<(Guid Id, Dictionary<string, object> Before, Dictionary<string, object> After)> _undo = new Stack<(Guid, Dictionary<string, object>, Dictionary<string, object>)>();
-        private readonly Stack<(Guid Id, Dictionary<string, object> Before, Dictionary<string, object> After)> _redo = new Stack<(Guid, Dictionary<string, object>, Dictionary<string, object>)>();
-        private bool _filling;
+        // The steps to undo and redo; a row set is shown refilled, but for a value the grid commits (_editing).
+        private RowChanges _changes;
+        private bool _filling, _editing;
         internal ToolStripTextBox findBox;
 
         public event EventHandler UpdateAllButtonsEvent;
@@ -64,6 +63,7 @@ namespace ArosLeader
         /// </summary>
         private void SetUpTable()
         {
+            _changes = new RowChanges(id => { if (!_editing) Refill(id); });
             if (codeSpr == null || !TableColumns.TryGetValue(codeSpr, out _table))
                 return;
             col01.HeaderText = _table.Header;
@@ -214,34 +214,14 @@ namespace ArosLeader
             values["XDELETED"] = false;
             SQLTools.Connection.NonQuery("INSERT INTO " + codeSpr + " (" + string.Join(", ", values.Keys) + ") VALUES ("
                 + string.Join(", ", values.Keys.Select(k => "@" + k)) + ")", values.ToDictionary(v => "@" + v.Key, v => v.Value ?? DBNull.Value));
-            Done(id, Deleted(true), Deleted(false));
+            _changes.Done(Change(id, Deleted(true), Deleted(false)));
+            Refill(id);
         }
 
         private static Dictionary<string, object> Deleted(bool deleted) => new Dictionary<string, object> { { "XDELETED", deleted } };
 
-        private void Write(Guid id, Dictionary<string, object> values)
-        {
-            SQLTools.Connection.NonQuery("UPDATE " + codeSpr + " SET " + string.Join(", ", values.Keys.Select(k => k + " = @" + k)) + " WHERE ID = @ID__",
-                values.ToDictionary(v => "@" + v.Key, v => v.Value ?? DBNull.Value).Concat(new[] { new KeyValuePair<string, object>("@ID__", id) })
-                    .ToDictionary(v => v.Key, v => v.Value));
-        }
-
-        /// <summary>
-        /// Writes a change of the row and keeps it as a step to undo.
-        /// </summary>
-        private void Change(Guid id, Dictionary<string, object> before, Dictionary<string, object> after, bool refill = true)
-        {
-            Write(id, after);
-            Done(id, before, after, refill);
-        }
-
-        private void Done(Guid id, Dictionary<string, object> before, Dictionary<string, object> after, bool refill = true)
-        {
-            _undo.Push((id, before, after));
-            _redo.Clear();
-            if (refill)
-                Refill(id);
-        }
+        private RowChanges.Change Change(Guid id, Dictionary<string, object> before, Dictionary<string, object> after) =>
+            new RowChanges.Change { Table = codeSpr, Id = id, Before = before, After = after };
 
         /// <summary>
         /// A value typed into one of the other columns of a row read is written at once (the grid is
@@ -271,7 +251,15 @@ namespace ArosLeader
                 }
             var before = new Dictionary<string, object> { { field, row[field] } };
             row[field] = value;
-            Change((Guid)row["ID"], before, new Dictionary<string, object> { { field, value } }, false);
+            _editing = true;
+            try
+            {
+                _changes.Apply(Change((Guid)row["ID"], before, new Dictionary<string, object> { { field, value } }));
+            }
+            finally
+            {
+                _editing = false;
+            }
         }
 
         public void CreateNewRow()
@@ -291,7 +279,7 @@ namespace ArosLeader
                 return;
             var name = AskName(row[_table.Name], true);
             if (name != null)
-                Change((Guid)row["ID"], new Dictionary<string, object> { { _table.Name, row[_table.Name] } }, new Dictionary<string, object> { { _table.Name, name } });
+                _changes.Apply(Change((Guid)row["ID"], new Dictionary<string, object> { { _table.Name, row[_table.Name] } }, new Dictionary<string, object> { { _table.Name, name } }));
         }
 
         /// <summary>
@@ -314,7 +302,7 @@ namespace ArosLeader
         {
             var row = CurrentRow;
             if (row != null && !isReadOnly)
-                Change((Guid)row["ID"], Deleted(false), Deleted(true));
+                _changes.Apply(Change((Guid)row["ID"], Deleted(false), Deleted(true)));
         }
 
         /// <summary>
@@ -327,23 +315,12 @@ namespace ArosLeader
 
         public void ExecuteUndo()
         {
-            Step(_undo, _redo, true);
+            _changes.Undo();
         }
 
         public void ExecuteRedo()
         {
-            Step(_redo, _undo, false);
-        }
-
-        private void Step(Stack<(Guid Id, Dictionary<string, object> Before, Dictionary<string, object> After)> from,
-            Stack<(Guid Id, Dictionary<string, object> Before, Dictionary<string, object> After)> to, bool back)
-        {
-            if (from.Count == 0)
-                return;
-            var step = from.Pop();
-            Write(step.Id, back ? step.Before : step.After);
-            to.Push(step);
-            Refill(step.Id);
+            _changes.Redo();
         }
 
         /// <summary>
@@ -434,8 +411,8 @@ namespace ArosLeader
         public bool IsAllowExportToCommand() { return true; }
         public bool IsAllowPrintCommand() { return false; }
         public bool IsAllowExecuteRefresh() { return true; }
-        public bool IsAllowExecuteRedo() { return _redo.Count > 0; }
-        public bool IsAllowExecuteUndo() { return _undo.Count > 0; }
+        public bool IsAllowExecuteRedo() { return _changes.CanRedo; }
+        public bool IsAllowExecuteUndo() { return _changes.CanUndo; }
         public bool IsAllowExecuteFind() { return true; }
         public bool IsAllowExecuteDouble() { return CanChange; }
         public bool IsAllowExecuteDelete() { return CanChange; }
@@ -445,8 +422,8 @@ namespace ArosLeader
         public bool IsAllowExecuteSelect() { return sprViewGridView.CurrentRow != null; }
         public bool IsAllowExecuteOpenReadOnly() { return false; }
         public bool IsEnableDoubleCommand() { return CanChange; }
-        public bool IsEnableRedoCommand() { return _redo.Count > 0; }
-        public bool IsEnableUndoCommand() { return _undo.Count > 0; }
+        public bool IsEnableRedoCommand() { return _changes.CanRedo; }
+        public bool IsEnableUndoCommand() { return _changes.CanUndo; }
         public bool IsEnableDeleteCommand() { return CanChange; }
         public bool IsEnableEditCommand(bool withChildren) { return CanChange; }
         public void ExecuteHideShowCommand() { }
