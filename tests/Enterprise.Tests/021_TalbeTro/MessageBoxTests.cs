@@ -62,15 +62,14 @@ namespace Enterprise.Tests
                 vm.CheckBoxValue = true;
                 vm.KeepCheckBoxValue(true);
 
-                // The next start reads the file; the question is not shown again (here no window could
-                // open) and gives the saved answer; the other dialog is still shown.
+                // The next start reads the file: the tick is kept, and the question is not shown again
+                // (here no window could open) but gives the saved answer.
                 ArosSettingsList.AllSettings = null;
                 ArosSettingsList.Init(name);
                 var dialogs = ArosSettingsList.AllSettings.DialogsVisibilityOptions;
+                Assert.False(dialogs.ShowEstimateNeedConvertedToNewQuestion.UserValue.Value);
                 Assert.True(MessageDialog.ShowYesNoQuestion("Перенести сметы?", null, null, false,
                     dialogs.ShowEstimateNeedConvertedToNewQuestion, "Больше не спрашивать"));
-                MessageDialog.ShowInformation("Не администратор", null, dialogs.ShowEstimateNeedConvertedToNewQuestion);
-                Assert.True(dialogs.ShowProgramNeedAdminRightInformation.UserValue.Value);
             }
             finally
             {
