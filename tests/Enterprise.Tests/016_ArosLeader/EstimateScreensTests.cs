@@ -107,6 +107,7 @@ namespace Enterprise.Tests
             Assert.Equal("Кровля 50|Новая смета |Фундамент 100", Rows(rows));
             grid.Undo();
             grid.Redo();
+            Assert.Equal("Кровля 50|Новая смета |Фундамент 100", Rows(rows));
             grid.DeleteCurrentObjectEstimate();
             Assert.False(grid.CanRedo());
 
