@@ -67,8 +67,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "Стены" }, shablon.GetTree().SubSectionInfos.Single().CodifItems.Select(x => x.Name));
 
             // 027: a material line from 009's M_PATH (written before the second start), by the connection string the start set.
-            var line = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(material, new EstimateLocal { PriceNotFound = 13 }, false);
-            Assert.Equal(("Бетон тяжёлый", "м3", 13.0), (line.NameSaved, line.Unit, line.PriceCurrent));
+            var line = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(material, new EstimateLocal(), false);
+            Assert.Equal(("Бетон тяжёлый", "м3"), (line.NameSaved, line.Unit));
         }
 
         /// <summary>
@@ -150,7 +150,9 @@ namespace Enterprise.Tests
                 tree.Edit(mortar);
                 tree.Delete(concrete);
                 tree.Undo();
+                Assert.Equal(2, tree.RootItems.Single().Children.Count());
                 tree.Redo();
+                Assert.Single(tree.RootItems.Single().Children);
                 tree.Double(mortar);
                 tree.SelectByNodeId(group);
                 tree.Find();

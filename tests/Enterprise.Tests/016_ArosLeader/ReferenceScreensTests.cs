@@ -101,6 +101,7 @@ namespace Enterprise.Tests
             list.ExecuteFind();
             list.ExecuteDelete();
             list.ExecuteUndo();
+            Assert.Contains("Подряд на кровлю", Shown(list));
             list.ExecuteRedo();
             Assert.Equal("Москва|  Поставка труб и арматуры 125000,5".Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), Shown(list));
             Assert.Equal("Москва|Поставка труб и арматуры", Stored("SELECT NAME FROM AGREEMENT WHERE NOT XDELETED ORDER BY IS_GROUP DESC"));

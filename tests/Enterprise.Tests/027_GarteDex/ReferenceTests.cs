@@ -55,7 +55,7 @@ namespace Enterprise.Tests
             using (var connection = new ReferenceConnection(Guid.Empty, ReferenceConnection.CachingTime.FastAction))
             {
                 // A '2' in the fourth place asks for the rental variant of record 1021345; the deleted row is passed over.
-                var material = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1022345", 1, connection, new EstimateLocal { Project_Index = 7, PriceNotFound = 13 });
+                var material = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialByCode("1022345", 1, connection, new EstimateLocal { PriceNotFound = 13 });
                 Assert.True(material.RentalFlag);
                 Assert.Equal("1021345", material.Code.Code);
                 // The record's prices are not in 009's columns: the full name, the unit and the not-found price.
