@@ -4,7 +4,7 @@
  * group's organisations ("Все" shows them all). A group is added or renamed through the group
  * dialog, an organisation added, edited or doubled through the organisation dialog; a delete marks
  * the row deleted; copy and paste add a copy of an organisation to the chosen group; marks are kept
- * by id and shown in colour.
+ * by id and shown in colour. Each insert, edit and delete is kept in one RowChanges to undo and redo.
  */
 using System;
 using System.Collections.Generic;
@@ -66,11 +66,13 @@ namespace ArosLeader.SprTreeView
         };
         private readonly HashSet<Guid> _marks = new HashSet<Guid>();
         private DataTable _rows = new DataTable();
+        private readonly RowChanges _changes;
 
         public FirmTreeControl(bool isCustomer)
         {
             // REF_FIRM.TYPE of a customer and of a contractor, as the counterpart list keeps them.
             _type = isCustomer ? 1 : 0;
+            _changes = new RowChanges(id => Reload(null));
             _grid.Columns.Add(_nameColumn);
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "INN", HeaderText = "ИНН" });
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "KPP", HeaderText = "КПП" });
@@ -135,8 +137,7 @@ namespace ArosLeader.SprTreeView
                 case CommandType.Delete:
                     var row = (DataRow)CurrentItem;
                     if (row == null) break;
-                    Write("UPDATE REF_FIRM SET XDELETED = @deleted WHERE ID = @id", new Dictionary<string, object> { { "@deleted", true }, { "@id", row["ID"] } });
-                    Reload(null);
+                    _changes.Apply(Change((Guid)row["ID"], new Dictionary<string, object> { { "XDELETED", false } }, new Dictionary<string, object> { { "XDELETED", true } }));
                     break;
                 case CommandType.HideShowTree:
                     _tree.Visible = !_tree.Visible;
@@ -187,14 +188,16 @@ namespace ArosLeader.SprTreeView
         }
 
         /// <summary>
-        /// The organisations' changes are written at once and keep no history to step through.
+        /// Writes the rows of the last change back as they were before it (redo: as they became).
         /// </summary>
         public void Undo()
         {
+            _changes.Undo();
         }
 
         public void Redo()
         {
+            _changes.Redo();
         }
 
         private void EditGroup(DataRow group)
@@ -204,7 +207,7 @@ namespace ArosLeader.SprTreeView
             if (!ShowDialog(vm)) return;
             var values = new Dictionary<string, object> { { "@NAME", vm.Name } };
             if (group == null) Insert(vm.Id, true, values);
-            else Update(vm.Id, values);
+            else Update(group, values);
         }
 
         /// <summary>
@@ -221,7 +224,7 @@ namespace ArosLeader.SprTreeView
                     field(c[0]).SetValue(vm, firm[c[1]]);
             if (!ShowDialog(vm)) return;
             var values = ItemColumns.ToDictionary(c => "@" + c[1], c => field(c[0]).GetValue(vm) ?? DBNull.Value);
-            if (vm.IsEdit) Update(vm.Id, values);
+            if (vm.IsEdit) Update(firm, values);
             else Insert(vm.Id, false, values);
         }
 
@@ -235,15 +238,21 @@ namespace ArosLeader.SprTreeView
             values["@XDELETED"] = false;
             Write("INSERT INTO REF_FIRM (" + string.Join(", ", values.Keys.Select(k => k.Substring(1))) + ") VALUES ("
                   + string.Join(", ", values.Keys) + ")", values);
+            _changes.Done(Change(id, new Dictionary<string, object> { { "XDELETED", true } }, new Dictionary<string, object> { { "XDELETED", false } }));
             Reload(isGroup ? id : (Guid?)null);
         }
 
-        private void Update(Guid id, Dictionary<string, object> values)
+        /// <summary>
+        /// Writes the values given (keyed by parameter name) to the row, as a change to undo.
+        /// </summary>
+        private void Update(DataRow row, Dictionary<string, object> values)
         {
-            Write("UPDATE REF_FIRM SET " + string.Join(", ", values.Keys.Select(k => k.Substring(1) + " = " + k)) + " WHERE ID = @ID",
-                new Dictionary<string, object>(values) { { "@ID", id } });
-            Reload(null);
+            _changes.Apply(Change((Guid)row["ID"], values.Keys.ToDictionary(k => k.Substring(1), k => row[k.Substring(1)]),
+                values.Keys.ToDictionary(k => k.Substring(1), k => values[k])));
         }
+
+        private static RowChanges.Change Change(Guid id, Dictionary<string, object> before, Dictionary<string, object> after) =>
+            new RowChanges.Change { Table = "REF_FIRM", Id = id, Before = before, After = after };
 
         private static void Write(string sql, Dictionary<string, object> values)
         {

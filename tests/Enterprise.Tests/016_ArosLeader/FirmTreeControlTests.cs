@@ -1,7 +1,7 @@
 // 016: the customers screen's organisations (REF_FIRM of the program's database, PostgreSQL on
 // localhost) through the commands the screen hands its entity control (the screen itself holds a
 // WPF host Mono can't load): a group added through the group dialog, an organisation added in it
-// through the organisation dialog and edited, a cancelled dialog that writes nothing, a delete.
+// through the organisation dialog and edited, a cancelled dialog that writes nothing, a delete undone.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ namespace Enterprise.Tests
     public class FirmTreeControlTests
     {
         [Fact]
-        public void TheCustomersScreenAddsAGroupAndAnOrganisationInItEditsAndDeletesIt()
+        public void TheCustomersScreenAddsAGroupAndAnOrganisationInItEditsDeletesAndUndoesIt()
         {
             var answers = new Queue<Func<object, bool>>();
             var showDialog = FirmTreeControl.ShowDialog;
@@ -72,8 +72,10 @@ namespace Enterprise.Tests
                         r => r.Read() ? string.Join("|", r[0], r[1], r[2], r[3], r[4], r[5], r[6]) : null));
 
                     control.ExecuteCommand(CommandType.Delete);
-                    Assert.Equal(0L, cover.SimpleSelect("SELECT COUNT(*) FROM REF_FIRM WHERE NOT IS_GROUP AND TYPE = 1 AND NOT XDELETED",
-                        r => r.Read() ? r[0] : null));
+                    Func<object> deleted = () => cover.SimpleSelect("SELECT XDELETED FROM REF_FIRM WHERE NOT IS_GROUP AND TYPE = 1", r => r.Read() ? r[0] : null);
+                    Assert.Equal(true, deleted());
+                    control.Undo();
+                    Assert.Equal(false, deleted());
                 }
                 finally
                 {
