@@ -335,12 +335,13 @@ namespace BriveTix
         }
 
         /// <summary>
-        /// Enter (a folder, the row back up, or the estimate opened as its control) and Delete.
+        /// Enter (a folder, the row back up, or the estimate opened as its control: mode 0), ViewItem
+        /// (the estimate opened read-only: mode 1) and Delete.
         /// </summary>
         public override void Execute(string command)
         {
-            if (command == "Enter")
-                Browser.Enter((id, isTurbo, name) => Open_Estimate(0, id, Browser.Folder, name, null, null));
+            if (command == "Enter" || command == "ViewItem" && CanViewItem)
+                Browser.Enter((id, isTurbo, name) => Open_Estimate(command == "Enter" ? 0 : 1, id, Browser.Folder, name, null, null));
             else if (command == "Delete" && CanDelete)
                 Browser.Delete();
         }
@@ -371,13 +372,13 @@ namespace BriveTix
         }
 
         /// <summary>
-        /// The estimate opens as the control its creator builds (not read-only); when the creator
-        /// finds no way to open it, nothing is raised.
+        /// The estimate opens as the control its creator builds (read-only in mode 1); when the
+        /// creator finds no way to open it, nothing is raised.
         /// </summary>
         public void Open_Estimate(int mode, Guid id, Guid currentParent, String nam, Table_Template im, string whatEstimate)
         {
             bool noWay;
-            Control control = CompositeEstimateControlCreator.CreateCompositeEstimateControl(id, currentParent, false, out noWay);
+            Control control = CompositeEstimateControlCreator.CreateCompositeEstimateControl(id, currentParent, mode == 1, out noWay);
             if (!noWay) OnOpenDocument(control);
         }
         public void Open_Estimate(int mode, Guid id, bool isTurbo, Guid currentParent, String nam, Table_Template im, string whatEstimate)

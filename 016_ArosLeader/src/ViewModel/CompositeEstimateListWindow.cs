@@ -42,22 +42,14 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// Opens the control's current composite estimate (the event args carry only the opened
-		/// control) in an EditElements tab attached to the parent view's tab control; unlike the
-		/// read-only command, it passes no third argument to EstimateOpen.
+		/// The composite estimate entered (or opened read-only) opens in its own screen, read-only
+		/// as the browser's control of it was made; that control is only read for the estimate's id.
 		/// </summary>
 		private void OpenCompositeEstimate(object sender, ControlOpenEventArgs controlOpenEventArgs)
 		{
-			var vm = new EditElements((new CompositeEstimateBuilder()
-				.EstimateOpen(ViewState.ViewControl, ViewState.ViewControl.GetCurrentCompositeEstimateCode)).Build());
-
-			vm.AttachParent(((VmCaltabexViewConnector) ViewState.ViewDataContext).ViewState.TabControl);
-
-			// Any property change in the opened estimate refreshes this list's buttons, so state
-			// such as unsaved changes reaches the export and delete checks and the enabled flags.
-			vm.PropertyChanged += (svn, evne) => UpdateAllButtons();
-			vm.Activate(LeaderViewModel.Interfaces.ViewModelInterfaces.Tab.VmSimpleTabEditElements.InterfaceEnum.NONE);
-			vm.UpdateAllButtons();
+			var opened = (Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators.MyEstimateControl)controlOpenEventArgs.OpenedControl;
+			Root.AddDocument(new VmArosCompositeEstimate(Root, opened.IdEst) { IsReadOnlyMode = opened.ReadOnly });
+			opened.Dispose();
 		}
 
 		private void ControlOnUpdateAllButtons(object sender, EventArgs eventArgs)
@@ -370,33 +362,12 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Does nothing without a selected row or when the grid holder is not showing the composite
-        /// estimate list grid.
+        /// Does nothing without a chosen estimate; the browser opens it read-only, and
+        /// OpenCompositeEstimate shows it.
         /// </summary>
         private void ExecuteOpenReadOnlyCommand()
         {
-            var data = ViewState.ViewControl.GetSelectedObject();
-
-            if (data == null)
-                return;
-
-            if (GridHolder.GridContentType != AreaContent.AreaEnum.COMPOSITE_ESTIMATE_LIST_WINDOW_GRID_TABLE)
-                return;
-
-            // The estimate to open is taken from the row's REFERENCE_ID cell, cast to int, not
-            // from the row id.
-            var code = (int)data.GetDataCell(EnumCompositeEstimate.REFERENCE_ID).Value;
-
-            // Differs from OpenCompositeEstimate by passing false as the third EstimateOpen
-            // argument, and by not hooking the new tab's PropertyChanged to this list's buttons.
-            var vm = new EditElements((new CompositeEstimateBuilder()
-                .EstimateOpen(ViewState.ViewControl, code, false)).Build());
-
-            vm.AttachParent(((VmCaltabexViewConnector)ViewState.ViewDataContext).ViewState.TabControl);
-
-            var vmView = vm.Activate(LeaderViewModel.Interfaces.ViewModelInterfaces.Tab.VmSimpleTabEditElements.InterfaceEnum.NONE);
-
-            vmView.UpdateAllButtons();
+            (ViewState.ViewControl as TreeFormViewControl)?.ExecuteOpenReadOnly();
         }
 
         #endregion OpenReadOnlyCommand
@@ -847,7 +818,7 @@ namespace ArosLeader.ViewModel
         /// <summary>
         /// Made by the dock window creator; InitCommands puts the commands into the function list.
         /// The screen shows 048's tree browser of the composite estimates, whose estimate entered
-        /// opens in a tab and whose row change refreshes the buttons.
+        /// opens in the composite estimate screen and whose row change refreshes the buttons.
         /// </summary>
         public CompositeEstimateListWindow(IVmDockRootWindow root)
             : base(root)

@@ -24,12 +24,13 @@ namespace ArosLeader.ViewModel
         // The screen's action -> the browser's command and the flag that allows it.
         private readonly Dictionary<string, (string Command, Func<bool> Can)> _actions;
 
-        /// <summary>The composite (and object) estimates: Enter opens the estimate for editing.</summary>
+        /// <summary>The composite (and object) estimates: Enter opens the estimate for editing, ViewItem read-only.</summary>
         public TreeFormViewControl(TreeFormCompositeControl tree)
             : this(tree, tree.Browser, new Dictionary<string, (string, Func<bool>)>
             {
                 { "Delete", ("Delete", () => tree.CanDelete) },
                 { "Edit", ("Enter", () => tree.CanEdit) },
+                { "OpenReadOnly", ("ViewItem", () => tree.CanViewItem) },
                 { "Select", ("Enter", () => true) },
             })
         {

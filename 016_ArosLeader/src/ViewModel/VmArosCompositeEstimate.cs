@@ -262,7 +262,7 @@ namespace ArosLeader.ViewModel
         // добавление сметы 
         private bool CanExecuteAddEstimateObjectCommand()
         {
-            if (ArosObjecctEstimate == null) return false;
+            if (ArosObjecctEstimate == null || IsReadOnlyMode) return false;
             return true;
         }
         /// <summary>
@@ -282,7 +282,7 @@ namespace ArosLeader.ViewModel
         // добавление сметы из локальных смет
         private bool CanExecuteAddEstimateLocalCommand()
         {
-            if (ArosObjecctEstimate == null) return false;
+            if (ArosObjecctEstimate == null || IsReadOnlyMode) return false;
             // Reads the selected index of whichever list is active: the upper list when the
             // estimate's EstimateListUp is true, the lower one otherwise. An index below zero, such
             // as -1 when nothing is selected, disables the command.
@@ -386,13 +386,14 @@ namespace ArosLeader.ViewModel
         #region DeleteCommand
 
         /// <summary>
-        /// Edit, copy and delete share one rule. The cell value at CellPoint must exist and carry
+        /// Edit, copy and delete share one rule (and are refused in read-only mode, as are the adds
+        /// and the algorithms' totals). The cell value at CellPoint must exist and carry
         /// an Entity, and that Entity must not be a DAval, so cells without an entity or holding a
         /// DAval disable all three commands.
         /// </summary>
         private bool CanExecuteDeleteCommand()
         {
-            var result = ArosObjecctEstimate != null;
+            var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
                 var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
@@ -417,7 +418,7 @@ namespace ArosLeader.ViewModel
 
         private bool CanExecuteDoubleCommand()
         {
-            var result = ArosObjecctEstimate != null;
+            var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
                 var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
@@ -437,7 +438,7 @@ namespace ArosLeader.ViewModel
 
         private bool CanExecuteEditCommand()
         {
-            var result = ArosObjecctEstimate != null;
+            var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
                 var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
@@ -525,7 +526,7 @@ namespace ArosLeader.ViewModel
         // добавление сметы
         private bool CanExecuteAddEstimateCommand()
         {
-            return ArosObjecctEstimate != null;
+            return ArosObjecctEstimate != null && !IsReadOnlyMode;
         }
         private void ExecuteAddEstimateCommand()
         {
@@ -537,7 +538,7 @@ namespace ArosLeader.ViewModel
         // создание сметы
         private bool CanExecuteAddNewEstimateCommand()
         {
-            return ArosObjecctEstimate != null;
+            return ArosObjecctEstimate != null && !IsReadOnlyMode;
         }
         private void ExecuteAddNewEstimateCommand()
         {
@@ -548,7 +549,7 @@ namespace ArosLeader.ViewModel
         // создание раздела
         private bool CanExecuteAddSectionCommand()
         {
-            return ArosObjecctEstimate != null;
+            return ArosObjecctEstimate != null && !IsReadOnlyMode;
         }
         private void ExecuteAddSectionCommand()
         {
@@ -558,7 +559,7 @@ namespace ArosLeader.ViewModel
         #region OpenAlgorithmsDialogCommand
         private bool CanExecuteOpenAlgorithmsDialogCommand()
         {
-            return true;
+            return !IsReadOnlyMode;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 // 016: the object and composite estimate screens' rows, over 009's main structure made in a schema of
 // the test database (PostgreSQL on localhost), through the grid helper and the composite estimate the
-// screens hand their commands to (the screens' view models hold WPF members Mono can't load).
+// screens hand their commands to (the screens' view models hold WPF members Mono can't load); the
+// composite estimate is opened as its list's open event hands it (048's browser, entered or read-only).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +9,9 @@ using System.Windows.Forms;
 using ArosLeader.SprTreeView;
 using ArosLeader.SprTreeView.Dialogs.Group;
 using ArosLeader.ViewModel;
+using BriveTix;
+using CommonDialogs;
+using Composite_Estimate_Dialog.Controls.EstimateGrid.Decorators;
 using DaNet25f.Data;
 using FenroTro.DaData;
 using FenroTro.DaData.Engine.Enums;
@@ -122,10 +126,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void TheCompositeEstimateShowsItsSectionsAndEstimatesAndAddsRenamesAndDeletesWithUndo()
+        public void TheCompositeEstimateOpensFromItsListShowsItsSectionsAndEstimatesAndAddsRenamesAndDeletesWithUndo()
         {
             var showDialog = FirmTreeControl.ShowDialog;
-            var estimate = Show(new CompositeEstimateGrid(Id(31)));
+            var held = DGSqlPClientStatic.ConnectionString;
+            DGSqlPClientStatic.ConnectionString = Fakes.Pg + ";Search Path=t016_est";
+            var list = Show(new TreeFormViewControl(new TreeFormCompositeControl(null, new DialogsCompositeEstimateControlCreator())));
+            var opened = new List<MyEstimateControl>();
+            list.OpenEvent += (s, e) => opened.Add((MyEstimateControl)e.OpenedControl);
+            var browser = ((TreeFormCompositeControl)list.Controls[0]).Browser.Grid;
+            browser.CurrentCell = browser.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NAME"].Value == "Свод").Cells["NAME"];
+            list.ExecuteSelect();
+            list.ExecuteOpenReadOnly();
+            DGSqlPClientStatic.ConnectionString = held;
+            Assert.Equal(new[] { false, true }, opened.Select(o => o.ReadOnly));
+            // What the list's OpenCompositeEstimate hands the composite estimate screen to show.
+            var estimate = Show(new CompositeEstimateGrid(opened[0].IdEst));
             IArosObjecctEstimate composite = estimate;
             try
             {
