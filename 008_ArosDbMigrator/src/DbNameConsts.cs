@@ -1,9 +1,9 @@
 /*
  * The names of the tables the migrator moves and clears, old and new base alike. The lists of local,
- * object and composite estimates and of acts are the main base's tables that 009 describes, in the
- * old layout (Main, with the ALTER_VERSION the version is read from) as in the new one (MainTurbo)
- * that the program makes and reads. The spelling of the others in the product's bases is not in the
- * repository: each of them stands for itself.
+ * object and composite estimates and of acts, and the estimates' links, are the main base's tables
+ * that 009 describes, in the old layout (Main, with the ALTER_VERSION the version is read from) as
+ * in the new one (MainTurbo) that the program makes and reads. The spelling of the others in the
+ * product's bases is not in the repository: each of them stands for itself.
  */
 namespace ArosDbMigrator
 {
@@ -49,6 +49,8 @@ namespace ArosDbMigrator
         internal const string LocalEstimateAct = "LocalEstimateAct";
         internal const string LocalEstimates = "S_PATH";
         internal const string LocalRepair = "LocalRepair";
+        internal const string LocalToComposite = "S_PATH_2_COMPOSITE";
+        internal const string LocalToObject = "S_PATH_2_OBJECT";
         internal const string LocalToAct = "LocalToAct";
         internal const string Lpu = "Lpu";
         internal const string LpuResourceInProject = "LpuResourceInProject";
@@ -57,6 +59,7 @@ namespace ArosDbMigrator
         internal const string Normative = "Normative";
         internal const string NormativeListEx = "NormativeListEx";
         internal const string ObjectEstimatesImport = "S_OBJECT";
+        internal const string ObjectToComposite = "S_OBJECT_2_COMPOSITE";
         internal const string Offer = "Offer";
         internal const string PriceMaterialInObject = "PriceMaterialInObject";
         internal const string PriceNormative = "PriceNormative";

@@ -151,11 +151,14 @@ namespace ArosDbMigrator
 		private static void LoadObjectEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.ObjectEstimatesImport, DbNameConsts.ObjectEstimatesImport, null);
+			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.LocalToObject, DbNameConsts.LocalToObject, null);
 		}
 
 		private static void LoadCompositeEstimates(ICaltabexConnection newConnect, ICaltabexConnection oldConnection)
 		{
 			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.CompositeEstimate, DbNameConsts.CompositeEstimate, null);
+			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.ObjectToComposite, DbNameConsts.ObjectToComposite, null);
+			CopyTable(newConnect.Cover, oldConnection.Cover, DbNameConsts.LocalToComposite, DbNameConsts.LocalToComposite, null);
 		}
 
 		/// <summary>

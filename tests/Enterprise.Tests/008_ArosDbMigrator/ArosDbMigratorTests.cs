@@ -87,8 +87,9 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AnOldBaseMovedIntoTheDatabaseTheStartMadeShowsInTheLocalList()
+        public void AnOldBaseMovedIntoTheDatabaseTheStartMadeShowsInTheLocalListAndItsObjectEstimate()
         {
+            Guid school = Guid.NewGuid(), estate = Guid.NewGuid();
             using (new StartedDatabase("_mv"))
             using (var old = ConnectionCover.Open(DatabaseType.PostgreSql, Fakes.Pg + ";Search Path=t008_old"))
             using (var form = new Form())
@@ -99,8 +100,10 @@ namespace Enterprise.Tests
                 old.CreateStructure(VellaTix.Architecture.Main.PrepareCreation(Main.SupportedVersion));
                 old.Execute("DROP TABLE ALTER_VERSION; CREATE TABLE ALTER_VERSION (ID int, INFO text)");
                 old.NonQuery("INSERT INTO ALTER_VERSION (ID) VALUES (42); INSERT INTO S_PATH (ID, XDELETED, IS_GROUP, NAME, TYPE) VALUES " +
-                    "(@a, false, false, 'Школа', 3), (@b, false, false, 'Гараж', 3), (@c, true, false, 'Удалена', 3)",
-                    new Dictionary<string, object> { { "a", Guid.NewGuid() }, { "b", Guid.NewGuid() }, { "c", Guid.NewGuid() } });
+                    "(@a, false, false, 'Школа', 3), (@b, false, false, 'Гараж', 3), (@c, true, false, 'Удалена', 3);" +
+                    "INSERT INTO S_OBJECT (ID, XDELETED, IS_GROUP, NAME) VALUES (@o, false, false, 'Усадьба');" +
+                    "INSERT INTO S_PATH_2_OBJECT (ID, XDELETED, ID_S, ID_OBJECT) VALUES (@l, false, @a, @o)",
+                    new Dictionary<string, object> { { "a", school }, { "b", Guid.NewGuid() }, { "c", Guid.NewGuid() }, { "o", estate }, { "l", Guid.NewGuid() } });
                 var connections = ArosManager.Default.ConnectionManager;
 
                 Assert.True(Main.ConvertIfOld(connections.MainConnectionCaltabex, connections.OpenMainConnectionForBackup(old)));
@@ -109,6 +112,8 @@ namespace Enterprise.Tests
                 form.Controls.Add(list.Tree);
                 form.Show();
                 Assert.Equal(new[] { "Гараж", "Школа" }, list.Tree.Browser.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["NAME"].Value).OrderBy(n => n));
+                // The object estimate screen's grid shows the local estimate bound to it in the old base.
+                Assert.Equal(new[] { "Школа" }, new ArosLeader.ViewModel.ObjectEstimateGrid(estate).Rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["NAME"]));
                 old.Execute("DROP SCHEMA t008_old CASCADE");
             }
         }
