@@ -187,10 +187,19 @@ namespace ZalviRix
     internal class ArosDataImporter : SimpleVM, ICaltabexDataImporter
     {
         /// <summary>
-        /// Created on demand by StartFirstNonStartedTask and closed and set to null when a task
-        /// finishes, so a later task gets a new window.
+        /// Created by MakeWindow when a task waits or an error is to be shown, and set to null
+        /// when it closes (by a task's end or the user's ×), so a later task gets a new window.
         /// </summary>
         private DataLoaderWindow window = null;
+
+        private void MakeWindow()
+        {
+            if (window != null)
+                return;
+            var created = new DataLoaderWindow();
+            created.Closed += (sender, args) => { if (window == created) window = null; };
+            window = created;
+        }
 
         public ArosDataImporter()
         {
@@ -225,9 +234,9 @@ namespace ZalviRix
         /// <summary>
         /// The continuation may run off the UI thread, so the window work is sent through the
         /// application's Dispatcher. The finished task gets its end Status, the old window (if a
-        /// finish handler has not closed it already) is hidden, closed and cleared, and then the
-        /// next waiting task is picked on a new window, which shows a cancelled or failed task's
-        /// reason.
+        /// finish handler or the user has not closed it already) is hidden, closed and cleared, and
+        /// then the next waiting task, if any, is picked on a new window; a cancelled or failed
+        /// task's reason is shown on that window or on one made for it.
         /// </summary>
         private void ContinuationFunction(ICaltabexImportTask task, Task<Guid> task1)
         {
@@ -242,6 +251,8 @@ namespace ZalviRix
                     window = null;
                 }
                 StartFirstNonStartedTask();
+                if (task1.IsCanceled || task1.IsFaulted)
+                    MakeWindow();
                 // The cancel message names the task by its runtime type.
                 if (task1.IsCanceled)
                     window.SetError("Операция " + task.GetType().Name + " отменена оператором");
@@ -252,18 +263,17 @@ namespace ZalviRix
 
         /// <summary>
         /// Walks ImportTasks in insertion order and makes the first task with Status Waited the
-        /// current one; the break means only that task is handled per call. If no task is waiting,
-        /// the window is still created but nothing is set on it.
+        /// current one; the break means only that task is handled per call. The window is made
+        /// only for that task: if no task is waiting, none is made.
         /// </summary>
         private void StartFirstNonStartedTask()
         {
-            if(window == null)
-                window = new DataLoaderWindow();
-
             foreach (var importTask in ImportTasks)
             {
                 if(importTask.Status != ImportStatus.Waited)
                     continue;
+
+                MakeWindow();
 
                 _current = importTask;
                 importTask.Status = ImportStatus.Started;
@@ -277,6 +287,8 @@ namespace ZalviRix
                 // import (ArosImportTask) gets its start text; its continuation closes the window.
                 handler = (sender, args) =>
                               {
+                                  if (window == null)
+                                      return;
                                   window.Hide();
                                   window.Close();
                                   window = null;
