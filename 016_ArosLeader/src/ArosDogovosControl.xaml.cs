@@ -1,6 +1,6 @@
 /*
- * WPF user control named ArosDogovorsControl, for contracts; InitializeComponent loads XAML that
- * has no child elements.
+ * WPF user control named ArosDogovorsControl, for contracts: the screen's toolbar over its hosted
+ * list.
  */
 using System.Windows.Controls;
 using ZalviRix;

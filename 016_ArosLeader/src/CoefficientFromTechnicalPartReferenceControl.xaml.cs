@@ -1,6 +1,6 @@
 /*
- * WPF user control for the reference of coefficients from the technical part; the XAML it loads
- * has no child elements.
+ * WPF user control for the reference of coefficients from the technical part: the screen's toolbar
+ * over its hosted reference.
  */
 using System.Windows.Controls;
 using ZalviRix;

@@ -1,6 +1,5 @@
 /*
- * WPF user control for the composite estimate list; InitializeComponent loads XAML that declares
- * no child elements, so the control starts empty.
+ * WPF user control for the composite estimate list: the screen's toolbar over its hosted list.
  */
 using System.Windows.Controls;
 using ZalviRix;

@@ -1,6 +1,5 @@
 /*
- * WPF user control for the contractors reference; the XAML it loads leaves the control empty, with
- * no child elements.
+ * WPF user control for the contractors reference: the screen's toolbar over its hosted reference.
  */
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock;

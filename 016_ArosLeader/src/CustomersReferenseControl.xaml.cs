@@ -1,6 +1,5 @@
 /*
- * WPF user control for the customers reference; its XAML declares no child elements, so it shows
- * nothing.
+ * WPF user control for the customers reference: the screen's toolbar over its hosted reference.
  */
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock;

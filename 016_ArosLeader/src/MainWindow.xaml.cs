@@ -208,6 +208,9 @@ namespace ArosLeader
                 AutoShow = true;
                 WindowState = WindowState.Normal;
                 RenvoNor.DialogCreator.Instance.ShowNewsWindow();
+                // The update notice beside the news, at most once a day, when its version list is set.
+                if (!string.IsNullOrEmpty(Properties.Settings.Default.UpdateUrl))
+                    ProgramUpdate.DialogCreator.Instance.ShowNotyfyWindowAsync(Properties.Settings.Default.UpdateUrl, LastOpenedEstimatesInfo.RegistryKey);
             }
         }
 

@@ -37,7 +37,10 @@ namespace ArosLeader.SprTreeView
         private bool _treeActive, _filling, _shortName = true, _reload = true;
 
         /// <summary>
-        /// REF_KOEFF.TYPE of a takedown coefficient: made up, the repository names no value.
+        /// REF_KOEFF.TYPE of a takedown coefficient: made up, the repository names no value. 058's
+        /// SprXml reads the takedown coefficients from the year base's own table koefdemontazh,
+        /// beside koefcommon; the program's structure has no such table, so the takedown screen
+        /// keeps them as REF_KOEFF rows of this type.
         /// </summary>
         internal const int TakedownType = 2;
 
