@@ -16,6 +16,9 @@ namespace ArosLeader
 {
     internal partial class SprView2Control
     {
+        // Set once a press has filled the drag buffer: the drag array is made once a press.
+        private bool dragged;
+
         public bool IsControlDisposed
         {
             get { return IsDisposed; }
@@ -67,7 +70,7 @@ namespace ArosLeader
             sprViewGridView.CellClick += GridOnCellClick;
             sprViewGridView.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Raise(Edit, true); };
             sprViewGridView.CurrentCellChanged += GridOnCurrentCellChanged;
-            sprViewGridView.MouseDown += (s, e) => { mouseX = e.X; mouseY = e.Y; };
+            sprViewGridView.MouseDown += (s, e) => { mouseX = e.X; mouseY = e.Y; dragged = false; };
             sprViewGridView.MouseMove += GridOnMouseMove;
 
             toolStrip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
@@ -118,12 +121,14 @@ namespace ArosLeader
         }
 
         /// <summary>
-        /// Dragging with the left button puts the selected rows into the drag buffer.
+        /// Dragging with the left button puts the selected rows into the drag buffer, once a press
+        /// (the sections screen inserts them when the drag array is made).
         /// </summary>
         private void GridOnMouseMove(object sender, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left || DragBuffer == null || sprViewGridView.SelectedRows.Count == 0) return;
+            if (e.Button != MouseButtons.Left || DragBuffer == null || dragged || sprViewGridView.SelectedRows.Count == 0) return;
             if (Math.Abs(e.X - mouseX) < SystemInformation.DragSize.Width && Math.Abs(e.Y - mouseY) < SystemInformation.DragSize.Height) return;
+            dragged = true;
             DragBuffer.ClearDragArray();
             foreach (DataGridViewRow row in sprViewGridView.SelectedRows)
                 DragBuffer.AddToDragArray(new ArosDragObject((Guid)row.Cells[0].Value));

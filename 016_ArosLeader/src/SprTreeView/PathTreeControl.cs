@@ -4,7 +4,8 @@
  * (code, name or full name, unit). Groups and items are added, edited, doubled and deleted (a
  * delete marks the row and what lies under it XDELETED); each change is kept in one RowChanges
  * history, so it is undone and redone; a row is found by its code or name; the tree hides; the
- * names show short, on several lines or full; items are marked (kept by id, shown in colour). A
+ * names show short, on several lines or full; items are marked (kept by id, shown in colour); a
+ * drag from the grid puts the marked items' ids, else the chosen item's, into the drag buffer. A
  * row's unit is kept in INFO, as 027's lines read it (made up, see stubs/CaltabexDatabase/PathItem.cs).
  */
 using System;
@@ -15,6 +16,7 @@ using System.Windows.Forms;
 using ArosLeader.LeaderSettings;
 using ArosLeader.ViewModel;
 using DaNet25f.Data;
+using ZalviRix;
 
 namespace ArosLeader.SprTreeView
 {
@@ -48,6 +50,8 @@ namespace ArosLeader.SprTreeView
         private DataTable _rows = new DataTable();
         private bool _groupChosen = true;
         private Guid? _pending;
+        private System.Drawing.Point _down;
+        private bool _dragged;
 
         public PathTreeControl(string table)
         {
@@ -58,6 +62,8 @@ namespace ArosLeader.SprTreeView
             _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "INFO", HeaderText = "Ед. изм." });
             _tree.AfterSelect += (s, e) => { _groupChosen = true; ShowGroup(); };
             _grid.CellClick += (s, e) => _groupChosen = false;
+            _grid.MouseDown += (s, e) => { _down = e.Location; _dragged = false; };
+            _grid.MouseMove += GridOnMouseMove;
             _grid.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex >= 0 && _marks.Contains((Guid)((DataRowView)_grid.Rows[e.RowIndex].DataBoundItem).Row["ID"]))
@@ -71,6 +77,9 @@ namespace ArosLeader.SprTreeView
                 if (_pending != null) SelectByNodeId(_pending.Value);
             };
         }
+
+        /// <summary>The screen's drag buffer (the root's), which a drag fills; null: none.</summary>
+        public ICaltabexDragable DragBuffer { get; set; }
 
         public bool CanUndo => _changes.CanUndo;
 
@@ -210,6 +219,22 @@ namespace ArosLeader.SprTreeView
         }
 
         public bool IsMarked(Guid id) => _marks.Contains(id);
+
+        /// <summary>
+        /// Dragging with the left button puts the marked items' ids (in the tree's order; marked groups
+        /// are left out), else the chosen item's, into the drag buffer, once a press.
+        /// </summary>
+        private void GridOnMouseMove(object sender, MouseEventArgs e)
+        {
+            var node = _groupChosen ? null : SelectedItem as Node;
+            if (e.Button != MouseButtons.Left || DragBuffer == null || _dragged || (_marks.Count == 0 && node == null)) return;
+            if (Math.Abs(e.X - _down.X) < SystemInformation.DragSize.Width && Math.Abs(e.Y - _down.Y) < SystemInformation.DragSize.Height) return;
+            _dragged = true;
+            DragBuffer.ClearDragArray();
+            var ids = _marks.Count == 0 ? new[] { node.Id } : _rows.Rows.Cast<DataRow>().Where(r => !IsGroup(r)).Select(r => (Guid)r["ID"]).Where(_marks.Contains);
+            foreach (var id in ids)
+                DragBuffer.AddToDragArray(new ArosDragObject(id));
+        }
 
         public void HideShowTree() => _tree.Visible = !_tree.Visible;
 

@@ -2,7 +2,8 @@
  * Implements IVmDockWindowCreator for the root window passed to the constructor: the factory that
  * opens the program's screens in that root. Each OpenNew factory makes a new view model over the
  * root and hands it to the root's dock host; each Create factory selects the one already open,
- * else opens a new one, and moves references to the requested record. The price and ending
+ * else opens a new one, and moves references to the requested record. A reference screen it opens
+ * hands it its «Вставить перенесенное», which goes into the current local estimate. The price and ending
  * references have no view model in the program, so those factories still return null. The three
  * SelectedAndUserCanOpen properties are fixed at true.
  * Unlike DockWindowCreatorBase, this class is not generic and keeps the root as the interface type.
@@ -53,12 +54,42 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Hands a new window to the root's dock host, selected.
+        /// Hands a new window to the root's dock host, selected. The root takes the
+        /// «Вставить перенесенное» of a reference screen (InsertByDragArray) until the screen closes.
         /// </summary>
         private T Open<T>(T window) where T : IVmDockWindow
         {
             Root.AddDocument(window);
+            var reference = window as IInsertableReference;
+            if (reference != null)
+            {
+                reference.InsertByDragArray += InsertIntoEstimate;
+                window.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == "IsClosed" && window.IsClosed)
+                        reference.InsertByDragArray -= InsertIntoEstimate;
+                };
+            }
             return window;
+        }
+
+        /// <summary>
+        /// Inserts the rows of the screen's drag buffer into the local estimate screen current in the
+        /// dock (the selected one, else the one opened last), at its current row. The rows of the
+        /// screens other than materials, machines and sections have no place in the record tables.
+        /// </summary>
+        private void InsertIntoEstimate(object sender, EventArgs e)
+        {
+            if (!(sender is VmMaterialReferense || sender is VmMachineReferense || sender is VmSectionsReference))
+            {
+                ReferenceRowsInsert.RefuseScreen(((IVmDockWindow)sender).Title);
+                return;
+            }
+            var estimates = Root.GetDocuments<VmLocalEstimate>().ToList();
+            var estimate = estimates.LastOrDefault(screen => screen.IsSelected) ?? estimates.LastOrDefault();
+            var buffer = ((IInsertableReference)sender).DragBuffer;
+            ReferenceRowsInsert.Insert(estimate?.Work, estimate?.Layer?.CurrentItem,
+                buffer == null ? Enumerable.Empty<Guid>() : buffer.GetDragArray().Select(item => item.ID));
         }
 
         /// <summary>

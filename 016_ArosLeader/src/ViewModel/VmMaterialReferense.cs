@@ -38,9 +38,10 @@ namespace ArosLeader.ViewModel
             : base(root)
         {
             Title = "Материалы";
+            DragBuffer = root.DragBuffer;
             InitCommands();
-            // The materials of 009's M_PATH, in the code tree the screen shows.
-            codeTreeView.Control = Tree = new ArosLeader.SprTreeView.PathTreeControl("M_PATH");
+            // The materials of 009's M_PATH, in the code tree the screen shows, which fills the drag buffer.
+            codeTreeView.Control = Tree = new ArosLeader.SprTreeView.PathTreeControl("M_PATH") { DragBuffer = DragBuffer };
             HostControl(Tree);
         }
 
@@ -131,9 +132,9 @@ namespace ArosLeader.ViewModel
         private int? EstimateZone { get; set; }
 
         /// <summary>
-        /// Gives null when the tree control is null or does not implement ICaltabexDragable.
+        /// The root's drag buffer, shared by every reference; the code tree fills it.
         /// </summary>
-        public ICaltabexDragable DragBuffer => codeTreeView.Control as ICaltabexDragable;
+        public ICaltabexDragable DragBuffer { get; }
 
         public event EventHandler InsertByDragArray;
 

@@ -44,8 +44,8 @@ namespace BelsaTia.ViewModel
             Title = "Машины и механизмы";
             DragBuffer = root.DragBuffer;
             InitCommands();
-            // The machines of 009's X_PATH, in the code tree the screen shows.
-            View = new ArosLeader.SprTreeView.PathTreeControl("X_PATH");
+            // The machines of 009's X_PATH, in the code tree the screen shows, which fills the drag buffer.
+            View = new ArosLeader.SprTreeView.PathTreeControl("X_PATH") { DragBuffer = DragBuffer };
             HostControl(View);
         }
 
