@@ -49,6 +49,13 @@ namespace Enterprise.Tests
 
         private static Guid[] Ids(ArosDrag buffer) => buffer.GetDragArray().Select(item => item.ID).ToArray();
 
+        /// <summary>The insert of what the buffer holds, once 050's worker has run it.</summary>
+        private static void Insert(LocalEstimateLayer work, ElneRa.Interfaces.IMarkType target, ArosDrag buffer)
+        {
+            ReferenceRowsInsert.Insert(work, target, Ids(buffer));
+            Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
+        }
+
         private static IEnumerable<string> Lines(LocalEstimateLayer work) => work.Sections.Select(s => ((EstimateSection)s.Model).Name + ":"
             + string.Join(",", s.Lines.Select(l => (EstimateResource)l.Model).Select(r => r.Name + " " + r.ResourceType)));
 
@@ -86,16 +93,14 @@ namespace Enterprise.Tests
                 ReferenceRowsInsert.Insert(null, null, Ids(buffer));
                 Assert.Equal(new[] { "Перенесенное вставляется в открытую локальную смету: откройте смету." }, messages);
                 var work = Open(estimate);
-                ReferenceRowsInsert.Insert(work, null, Ids(buffer));
+                Insert(work, null, buffer);
                 // The marked materials go into the chosen section, the chosen machine after the chosen line.
                 materials.MarkAll(true);
                 Drag(materials);
-                ReferenceRowsInsert.Insert(work, work.Sections[0].Handle, Ids(buffer));
-                Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
+                Insert(work, work.Sections[0].Handle, buffer);
                 machines.SelectByNodeId(truck);
                 Drag(machines);
-                ReferenceRowsInsert.Insert(work, work.Sections[0].Lines[0].Handle, Ids(buffer));
-                Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
+                Insert(work, work.Sections[0].Lines[0].Handle, buffer);
                 Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material" }, Lines(work));
                 Assert.True(work.Undo());
                 Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
