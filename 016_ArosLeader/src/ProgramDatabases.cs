@@ -29,7 +29,8 @@ namespace ArosLeader
             "CREATE TABLE IF NOT EXISTS \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
             "CREATE TABLE IF NOT EXISTS \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text," +
             " \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer);" +
-            "ALTER TABLE \"EstimateResource\" ADD COLUMN IF NOT EXISTS \"ResourceType\" integer";
+            "ALTER TABLE \"EstimateResource\" ADD COLUMN IF NOT EXISTS \"ResourceType\" integer;" +
+            "ALTER TABLE \"EstimateSection\" ADD COLUMN IF NOT EXISTS \"PreviousId\" uuid; ALTER TABLE \"EstimateResource\" ADD COLUMN IF NOT EXISTS \"PreviousId\" uuid";
 
         /// <summary>
         /// A database that can't be opened throws InvalidOperationException, whose text says what

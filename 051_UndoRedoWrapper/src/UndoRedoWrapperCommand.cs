@@ -102,6 +102,8 @@ namespace UndoRedoWrapper
         public void Undo()
         {
             GetCommands(out var modelCommand, out var databaseCommand);
+            // The model side is undone before the database's work runs; when the database refuses
+            // it, UndoRedoWrapperCommandList does the model side again.
             databaseCommand.Undo();
             modelCommand.Undo();
         }

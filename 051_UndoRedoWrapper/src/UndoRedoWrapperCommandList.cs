@@ -3,7 +3,8 @@
  * is itself a database command, so it is queued on that list and runs there, model side first, in
  * the list's one transaction. The list keeps the names of the commands it holds, for the undo and
  * redo menus; the events are the database list's. A wrapped command whose redo the database
- * refuses has its model side undone and its name dropped, as the database list drops it.
+ * refuses has its model side undone and its name dropped, as the database list drops it; one whose
+ * undo it refuses has its model side done again and stays to undo, as the database list keeps it.
  */
 using System;
 using System.Collections.Generic;
@@ -28,15 +29,22 @@ namespace UndoRedoWrapper
         /// <summary>
         /// The database list has rolled back a refused redo and dropped the command from its
         /// history with the commands after it: the model side, which ran first, is undone, and the
-        /// names go the same way.
+        /// names go the same way. A refused undo leaves the command applied there: the model side,
+        /// undone already, is done again, and the command stays the one to undo.
         /// </summary>
         private void OnCommandFailed(IUndoRedoCommand command, bool isRedoCommand, AggregateException exception, int attemptsNumber)
         {
             var wrapper = command as IUndoRedoWrapperCommand<NpgsqlTransaction>;
             var index = _commands.IndexOf(wrapper);
-            if (!isRedoCommand || index < 0)
+            if (index < 0)
                 return;
             wrapper.GetCommands(out var modelCommand, out var databaseCommand);
+            if (!isRedoCommand)
+            {
+                modelCommand.Redo();
+                _current = index;
+                return;
+            }
             modelCommand.Undo();
             _commands.RemoveRange(index, _commands.Count - index);
             _current = index - 1;

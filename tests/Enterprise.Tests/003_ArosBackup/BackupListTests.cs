@@ -182,8 +182,8 @@ namespace Enterprise.Tests
             Guid folder = Guid.NewGuid(), estimate = Guid.NewGuid(), earth = Id(1), concrete = Id(2);
             using (var cover = ConnectionCover.Open(DatabaseType.PostgreSql, _db.ToString()))
                 cover.CreateStructure(MainTurbo.PrepareCreation(1));
-            Sql(_db.ToString(), "CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);"
-                + "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer);"
+            Sql(_db.ToString(), "CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"PreviousId\" uuid);"
+                + "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer, \"PreviousId\" uuid);"
                 + $"INSERT INTO S_PATH (ID, ID_S, IS_GROUP, NAME, TYPE, XDELETED) VALUES ('{folder}', NULL, true, 'Папка', 1, false), ('{estimate}', '{folder}', false, 'Смета', 3, false);"
                 + $"INSERT INTO \"EstimateSection\" VALUES ('{earth}', '{estimate}', 'Земляные работы'), ('{concrete}', '{estimate}', 'Бетон');"
                 + $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{earth}', 'Песок', '10', NULL, false), ('{Id(4)}', '{earth}', 'Щебень', '4', NULL, false),"

@@ -1,7 +1,9 @@
 // 016: local estimates on a database that the start alone made (ProgramDatabases.Open): the list's grid
-// control adds estimates and a folder and opens one, the layer takes lines by paste (each of its kind),
-// marks a range, deletes, undoes and saves, and a second start keeps them; 050's model changes reach the
-// thread that made the layer.
+// control adds estimates and a folder through the folder dialog's OK button, opens one and deletes
+// another, which no longer opens; the layer takes lines by paste (each of its kind, at the chosen place,
+// kept in that order when saved), marks a range, deletes, undoes and saves, and a second start keeps
+// them; an undo the database refuses leaves the line deleted and the next edit goes on; 050's model
+// changes reach the thread that made the layer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +18,7 @@ using ArosLeader.ViewModel.LeaderViewModel.Interfaces.Core.CompositeEstimate;
 using BelsaTia.ViewModel;
 using BriveTix;
 using CaltabexDatabase.Postgresql;
+using CommonDialogs;
 using CommonDialogsInterfaces.Folder;
 using Npgsql;
 using Xunit;
@@ -70,8 +73,13 @@ namespace Enterprise.Tests
         public void EstimatesAddedInTheListTakePastedLinesAndKeepThemOverASecondStart()
         {
             var names = new Queue<string>(new[] { "Школа", "Гараж", "Папка" });
-            var folders = Fakes.Make<IDialogCreatorFolder>((m, a) => Fakes.Make<IAddFolderDialog>((mm, aa) =>
-                mm == "ShowDialog" ? DialogResult.OK : mm == "get_FolderName" ? names.Peek() : (object)null));
+            // The name is typed into the program's own dialog, which its OK button confirms.
+            var folders = Fakes.Make<IDialogCreatorFolder>((m, a) =>
+            {
+                var dialog = (Form)typeof(IDialogCreatorFolder).GetMethod(m).Invoke(new DialogCreatorFolder(), a);
+                dialog.Shown += (s, e) => { dialog.Controls.OfType<TextBox>().Single().Text = names.Peek(); ((Button)dialog.AcceptButton).PerformClick(); };
+                return dialog;
+            });
             var opened = new List<LocalEstimateOpenEventArgs>();
             using (var form = new Form())
             {
@@ -94,11 +102,16 @@ namespace Enterprise.Tests
                 view.ExecuteSelect();
                 Pick(tree.Browser.Grid, "Папка");
                 view.ExecuteOpenReadOnly();
+                Pick(tree.Browser.Grid, "Гараж");
+                view.ExecuteSelect();
+                view.ExecuteDelete();
             }
             // The form made this thread a WinForms one, which the test doesn't pump while it waits for 050.
             SynchronizationContext.SetSynchronizationContext(null);
-            Assert.Equal(new[] { 1, 0 }, opened.Select(e => e.Mode));
+            Assert.Equal(new[] { 1, 0, 0 }, opened.Select(e => e.Mode));
             var school = opened[1].Id;
+            // The recent list's estimate deleted in the list is not found.
+            Assert.Equal("Смета " + opened[2].Id + " не найдена.", Assert.Throws<InvalidOperationException>(() => LocalEstimateReader.Read(opened[2].Id)).Message);
 
             var work = Open(school);
             Assert.Empty(work.Sections);
@@ -106,19 +119,20 @@ namespace Enterprise.Tests
             work.Paste(null);
             Done(work);
             var rows = work.Rows.ToList();
-            work.Copy(new[] { rows[1].Handle }, LocalEstimateLayer.Clipboard);
+            work.Copy(new[] { rows[2].Handle, rows[1].Handle }, LocalEstimateLayer.Clipboard);
             // A line pasted with no row to go under is refused, and the user is told.
             Logger.LoggerHelpMethods.Dialoger = Fakes.Make<ArosCommon.IMessageDialog>((m, a) => { _messages.Add((string)a[0]); return null; });
             work.Paste(null);
             Assert.Equal(new[] { "Строки сметы вставляются в раздел: выберите раздел или строку сметы." }, _messages);
-            work.Paste(rows[2].Handle);
+            work.Paste(rows[1].Handle);
             Assert.True(work.Undo());
             Done(work);
             Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery", Lines(work.Sections));
             Assert.True(work.Redo());
-            Done(work);
-            Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery,Песок 10 Material", Lines(work.Sections));
+            Assert.Equal("Земляные работы:Песок 10 Material,Экскаватор 2 Machinery,Песок 10 Material,Экскаватор 2 Machinery", Lines(work.Sections));
             Assert.Equal(new[] { "Вставка", "Вставка" }, work.UndoRedo.UndoCommandNames());
+            work.Save();
+            Assert.Equal(work.Rows.Select(row => row.Model.Id), Open(school).Rows.Select(row => row.Model.Id));
 
             // A range marks the lines of its first line's kind: the machine between is left.
             rows = work.Rows.ToList();
@@ -126,23 +140,41 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { rows[1], rows[3] }, work.Marked.Cast<LayerRow>());
             work.Delete(work.Marked.ToList());
             Done(work);
-            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(work.Sections));
+            const string machines = "Земляные работы:Экскаватор 2 Machinery,Экскаватор 2 Machinery";
+            Assert.Equal(machines, Lines(work.Sections));
             work.Delete(new[] { rows[2].Handle });
             Assert.True(work.Undo());
             work.Save();
-            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.Equal(machines, Lines(work.Sections));
             work.Duplicate(new[] { rows[2].Handle });
             Done(work);
-            Assert.Equal("Земляные работы:Экскаватор 2 Machinery,Экскаватор 2 Machinery", Lines(work.Sections));
+            Assert.Equal(machines + ",Экскаватор 2 Machinery", Lines(work.Sections));
             Assert.True(work.Undo());
 
             var read = Open(school);
-            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(read.Sections));
+            Assert.Equal(machines, Lines(read.Sections));
             Assert.Equal(rows[0].Model.Id, read.Sections.Single().Model.Id);
             work.Close();
             DaNet25f.Data.SQLTools.Connection.Dispose();
             ProgramDatabases.Open();
-            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(Open(school).Sections));
+            var last = Open(school);
+            Assert.Equal(machines, Lines(last.Sections));
+
+            // The deleted line's id is taken again in the estimate's transaction: the database refuses its undo.
+            var line = last.Rows.Last();
+            last.Delete(new[] { line.Handle });
+            Done(last);
+            var list = last.UndoRedo.DatabaseCommandList;
+            new NpgsqlCommand("INSERT INTO \"EstimateResource\" (\"Id\") VALUES (@id)", list.GetConnection(), list.GetTransaction())
+                { Parameters = { new NpgsqlParameter("id", line.Model.Id) } }.ExecuteNonQuery();
+            Assert.True(last.Undo());
+            Done(last);
+            Assert.Equal("Земляные работы:Экскаватор 2 Machinery", Lines(last.Sections));
+            Assert.Equal(new[] { "Удаление" }, last.UndoRedo.UndoCommandNames());
+            Assert.False(last.Redo());
+            last.SetQuantity(last.Rows.Last().Handle, "3");
+            Done(last);
+            Assert.Equal(new[] { "Количество", "Удаление" }, last.UndoRedo.UndoCommandNames());
         }
 
         /// <summary>The screen's thread: what is posted to it waits until the test runs it.</summary>

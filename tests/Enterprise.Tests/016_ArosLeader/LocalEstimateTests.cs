@@ -61,8 +61,8 @@ namespace Enterprise.Tests
             {
                 cover.Execute("DROP SCHEMA IF EXISTS t016 CASCADE; CREATE SCHEMA t016; SET search_path TO t016");
                 cover.CreateStructure(MainTurbo.PrepareCreation(1));
-                cover.Execute("CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text);" +
-                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer)");
+                cover.Execute("CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"PreviousId\" uuid);" +
+                              "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer, \"PreviousId\" uuid)");
                 cover.NonQuery("INSERT INTO S_PATH (ID, NAME) VALUES (@e, 'Школа');" +
                                "INSERT INTO \"EstimateSection\" VALUES (@s1, @e, 'Земляные работы'), (@s2, @e, 'Фундаменты');" +
                                "INSERT INTO \"EstimateResource\" VALUES (@r3, @s1, 'Песок', '10', NULL, false), (@r4, @s1, 'Экскаватор', '2', NULL, false)," +

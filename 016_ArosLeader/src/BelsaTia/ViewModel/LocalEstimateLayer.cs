@@ -259,7 +259,8 @@ namespace BelsaTia.ViewModel
         }
 
         /// <summary>
-        /// Puts the sections and their lines in the layer and in the estimate model.
+        /// Puts the sections and their lines in the layer and in the estimate model; each record
+        /// names the one before it (PreviousId), which the rows added or put back are written with.
         /// </summary>
         private void SetRows(Dictionary<LayerRow, List<LayerRow>> sections)
         {
@@ -273,22 +274,39 @@ namespace BelsaTia.ViewModel
                 foreach (var line in pair.Value)
                     section.Records.Add(line.Model);
                 Estimate.Sections.Add(section);
+                Link(section.Records);
             }
             Sections = sections.Keys.ToList();
+            Link(Estimate.Sections);
+        }
+
+        private static void Link(IEnumerable<IEstimateRecord> records)
+        {
+            Guid? previous = null;
+            foreach (var record in records.OfType<EstimateRecord>())
+            {
+                record.PreviousId = previous;
+                previous = record.Id;
+            }
         }
 
         /// <summary>
-        /// Hands the undo to 050's worker without waiting for it: the worker hands the model's
-        /// change back to this thread.
+        /// Hands the undo to 050's worker without waiting for it: the worker changes the model and
+        /// hands the redraw to this thread.
         /// </summary>
         public bool Undo()
         {
             return UndoRedo.Undo();
         }
 
+        /// <summary>
+        /// Redoes the next command and waits for 050's worker: false when there was none or the
+        /// database refused it (051 drops it then).
+        /// </summary>
         public bool Redo()
         {
-            return UndoRedo.Redo();
+            var done = UndoRedo.UndoCommandNames().Count;
+            return UndoRedo.Redo() && UndoRedo.SynchronizeDatabaseCommandList(false) && UndoRedo.UndoCommandNames().Count > done;
         }
 
         /// <summary>

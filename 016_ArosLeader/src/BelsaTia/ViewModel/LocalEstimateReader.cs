@@ -32,7 +32,7 @@ namespace BelsaTia.ViewModel
         }
 
         /// <summary>
-        /// The names of the estimates of these ids that S_PATH holds.
+        /// The names of the estimates of these ids that S_PATH holds, not deleted (XDELETED).
         /// </summary>
         public static Dictionary<Guid, string> Names(ICollection<Guid> ids)
         {
@@ -42,7 +42,7 @@ namespace BelsaTia.ViewModel
             using (var connection = new NpgsqlConnection(PostgresqlDatabase.ProductionDb))
             {
                 connection.Open();
-                var command = new NpgsqlCommand("SELECT ID, NAME FROM S_PATH WHERE ID = ANY(@ids)", connection);
+                var command = new NpgsqlCommand("SELECT ID, NAME FROM S_PATH WHERE ID = ANY(@ids) AND XDELETED IS NOT TRUE", connection);
                 command.Parameters.AddWithValue("ids", ids.ToArray());
                 using (var reader = command.ExecuteReader())
                     while (reader.Read())

@@ -12,7 +12,9 @@ namespace CaltabexDatabase.Postgresql.Estimate.Select
     public static class SelectRecordCommand
     {
         /// <summary>
-        /// The records of kind T that the owner holds, in the order of their ids.
+        /// The records of kind T that the owner holds: where the kind has a PreviousId, each after
+        /// the record it names, from the records that name none of them (by their ids, as rows
+        /// written before that column are); else in the order of their ids.
         /// </summary>
         public static List<T> Execute<T>(Guid ownerId) where T : IEstimateRecord, new()
         {
@@ -30,7 +32,21 @@ namespace CaltabexDatabase.Postgresql.Estimate.Select
                     records.Add(record);
                 }
             });
-            return records;
+            var previous = columns.FirstOrDefault(column => column.Name == "PreviousId");
+            if (previous == null)
+                return records;
+            var ids = new HashSet<Guid>(records.Select(record => record.Id));
+            var next = records.ToLookup(record => (Guid?)previous.GetValue(record));
+            var heads = new Stack<T>(records.Where(record => !(previous.GetValue(record) is Guid before && ids.Contains(before))).Reverse());
+            var ordered = new List<T>();
+            while (heads.Count > 0)
+            {
+                var record = heads.Pop();
+                ordered.Add(record);
+                foreach (var after in next[record.Id].Reverse())
+                    heads.Push(after);
+            }
+            return ordered;
         }
     }
 }
