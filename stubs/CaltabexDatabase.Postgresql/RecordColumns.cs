@@ -35,6 +35,15 @@ namespace CaltabexDatabase.Postgresql
             column.SetValue(record, value is DBNull || value == null ? null : type.IsEnum ? Enum.ToObject(type, value) : value);
         }
 
+        /// <summary>
+        /// The rows of the record's kind keep their place in their volume: it has PreviousId and
+        /// VolumeTableId columns.
+        /// </summary>
+        public static bool IsLinked(object record)
+        {
+            return Of(record).Count(p => p.Name == "PreviousId" || p.Name == "VolumeTableId") == 2;
+        }
+
         public static string Quote(string name)
         {
             return "\"" + name.Replace("\"", "\"\"") + "\"";

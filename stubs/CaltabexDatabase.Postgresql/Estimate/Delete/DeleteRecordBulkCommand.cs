@@ -1,6 +1,6 @@
 // Stands in for the missing CaltabexDatabase.Postgresql library: deletes records by id, one DELETE per
-// table, in the current session of the thread. In a table with a PreviousId column, the row that named a
-// deleted record names the record's own predecessor then.
+// table, in the current session of the thread. In a table with PreviousId and VolumeTableId columns, the
+// row that named a deleted record in its volume names the record's own predecessor then.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,9 +30,9 @@ namespace CaltabexDatabase.Postgresql.Estimate.Delete
                 foreach (var table in _deleteRecordCommandInfos.GroupBy(info => info.TableName))
                 {
                     var name = RecordColumns.Quote(table.Key);
-                    foreach (var info in table.Where(info => RecordColumns.Of(info.Record).Any(column => column.Name == "PreviousId")))
-                        session.Execute("UPDATE " + name + " SET \"PreviousId\" = (SELECT \"PreviousId\" FROM " + name + " WHERE \"Id\" = @p0) WHERE \"PreviousId\" = @p0",
-                            new object[] { info.Record.Id });
+                    foreach (var info in table.Where(info => RecordColumns.IsLinked(info.Record)))
+                        session.Execute("UPDATE " + name + " SET \"PreviousId\" = (SELECT \"PreviousId\" FROM " + name + " WHERE \"Id\" = @p0) WHERE \"PreviousId\" = @p0" +
+                                        " AND \"VolumeTableId\" = @p1", new object[] { info.Record.Id, info.Record.VolumeTableId });
                     session.Execute("DELETE FROM " + RecordColumns.Quote(table.Key) + " WHERE " + RecordColumns.Quote("Id") + " = ANY(@p0)",
                         new object[] { table.Select(info => info.Record.Id).ToArray() });
                 }

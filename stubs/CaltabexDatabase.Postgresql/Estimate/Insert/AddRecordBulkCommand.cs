@@ -36,7 +36,7 @@ namespace CaltabexDatabase.Postgresql.Estimate.Insert
                     }
                     session.Execute("INSERT INTO " + RecordColumns.Quote(table.Key) + " (" + string.Join(", ", columns.Select(column => RecordColumns.Quote(column.Name))) +
                                     ") VALUES " + string.Join(", ", rows), values);
-                    if (columns.Count(column => column.Name == "PreviousId" || column.Name == "VolumeTableId") == 2)
+                    if (RecordColumns.IsLinked(table.First().Record))
                         Follow(session, table.Key, table.ToList());
                 }
             });
