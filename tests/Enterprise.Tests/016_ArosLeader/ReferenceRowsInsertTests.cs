@@ -109,11 +109,8 @@ namespace Enterprise.Tests
                 work.Save();
                 Assert.Single(messages);
             }
-            // The record tables keep no place until the rows are chained: the rows and their kinds are read back.
-            var read = Open(estimate);
-            Assert.Equal("Земляные работы", ((EstimateSection)read.Sections.Single().Model).Name);
-            Assert.Equal(new[] { "Песок Material", "Самосвал Machinery", "Щебень Material" },
-                read.Sections[0].Lines.Select(l => (EstimateResource)l.Model).Select(r => r.Name + " " + r.ResourceType).OrderBy(t => t));
+            // Reopened, the rows come back in their place, with their kinds.
+            Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material" }, Lines(Open(estimate)));
         }
     }
 }
