@@ -165,7 +165,8 @@ namespace ArosBackup
 
 		/// <summary>
 		/// Копирует записи tableName владельца ownerId ("VolumeTableId") из резервной копии (source) в базу
-		/// программы владельцу newOwnerId под новыми идентификаторами в прежнем порядке; возвращает пары
+		/// программы владельцу newOwnerId под новыми идентификаторами в прежнем порядке ("PreviousId" - на новые
+		/// идентификаторы); возвращает пары
 		/// прежний - новый идентификатор.
 		/// </summary>
 		static Dictionary<Guid, Guid> records_sql(string tableName, Guid ownerId, Guid newOwnerId, IConnectionCover source)
@@ -174,17 +175,20 @@ namespace ArosBackup
 				new Dictionary<string, object> { { "owner", ownerId } }, r => { var t = new DataTable(); t.Load(r); return t; });
 			var newIds = rows.Rows.Cast<DataRow>().Select(r => Guid.NewGuid()).OrderBy(g => g.ToString()).ToList();
 			var ids = new Dictionary<Guid, Guid>();
+			foreach (DataRow row in rows.Rows)
+				ids[(Guid)row["Id"]] = newIds[ids.Count];
 			var columns = rows.Columns.Cast<DataColumn>().ToList();
 			using (var connection = new NpgsqlConnection(DGSqlPClientStatic.ConnectionString))
 			{
 				connection.Open();
 				foreach (DataRow row in rows.Rows)
 				{
-					Guid id = ids[(Guid)row["Id"]] = newIds[ids.Count];
+					Guid id = ids[(Guid)row["Id"]];
 					var p = new NpgsqlCommand("INSERT INTO \"" + tableName + "\" (" + string.Join(", ", columns.Select(c => "\"" + c.ColumnName + "\"")) +
 						") VALUES (" + string.Join(", ", columns.Select(c => "@p" + c.Ordinal)) + ")", connection);
 					foreach (var c in columns)
-						p.Parameters.AddWithValue("p" + c.Ordinal, c.ColumnName == "Id" ? id : c.ColumnName == "VolumeTableId" ? newOwnerId : row[c]);
+						p.Parameters.AddWithValue("p" + c.Ordinal, c.ColumnName == "Id" ? id : c.ColumnName == "VolumeTableId" ? newOwnerId
+							: c.ColumnName == "PreviousId" && row[c] is Guid previous && ids.ContainsKey(previous) ? ids[previous] : row[c]);
 					p.ExecuteNonQuery();
 				}
 			}

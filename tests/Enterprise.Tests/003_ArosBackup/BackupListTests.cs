@@ -185,11 +185,11 @@ namespace Enterprise.Tests
             Sql(_db.ToString(), "CREATE TABLE \"EstimateSection\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"PreviousId\" uuid);"
                 + "CREATE TABLE \"EstimateResource\" (\"Id\" uuid PRIMARY KEY, \"VolumeTableId\" uuid, \"Name\" text, \"Quantity\" text, \"ResourceId\" uuid, \"UseIndexes\" boolean, \"ResourceType\" integer, \"PreviousId\" uuid);"
                 + $"INSERT INTO S_PATH (ID, ID_S, IS_GROUP, NAME, TYPE, XDELETED) VALUES ('{folder}', NULL, true, 'Папка', 1, false), ('{estimate}', '{folder}', false, 'Смета', 3, false);"
-                + $"INSERT INTO \"EstimateSection\" VALUES ('{earth}', '{estimate}', 'Земляные работы'), ('{concrete}', '{estimate}', 'Бетон');"
+                + $"INSERT INTO \"EstimateSection\" VALUES ('{earth}', '{estimate}', 'Земляные работы', '{concrete}'), ('{concrete}', '{estimate}', 'Бетон', NULL);"
                 + $"INSERT INTO \"EstimateResource\" VALUES ('{Id(3)}', '{earth}', 'Песок', '10', NULL, false), ('{Id(4)}', '{earth}', 'Щебень', '4', NULL, false),"
                 + $" ('{Id(5)}', '{concrete}', 'Бетон', '7', NULL, true)");
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = _db.ToString();
-            const string was = "Смета:Земляные работы:Песок 10,Щебень 4|Бетон:Бетон 7";
+            const string was = "Смета:Бетон:Бетон 7|Земляные работы:Песок 10,Щебень 4";
             Assert.Equal(was, Lines(estimate));
             var list = new VmBackupList();
             Assert.True(list.CreateBackup(null));
