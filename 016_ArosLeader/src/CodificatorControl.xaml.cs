@@ -1,7 +1,7 @@
 /*
  * Wraps the Container view from the Codificator13 assembly in a WPF user control, the view of the
- * codificator's dock window (App.xaml's data template); the XAML wires DataContextChanged to the
- * handler below.
+ * codificator's dock window (App.xaml's data template), under a toolbar with «Вставить перенесенное»;
+ * the XAML wires DataContextChanged to the handler below.
  */
 using System.Windows;
 using System.Windows.Controls;

@@ -1,11 +1,13 @@
 /*
  * The codificator's dock window (Кодификатор 13(б)): it holds 028's VmCodificatorReference, read
  * over the program's own database, which CodificatorControl shows in its Container. The window
- * creator opens it; UpdatePosition selects a record of the codificator.
+ * creator opens it; UpdatePosition selects a record of the codificator. «Вставить перенесенное»
+ * raises InsertByDragArray for the dock root, which refuses it: its rows have no place in an estimate.
  */
 using System;
 using ArosCommon.DaAux.Aux;
 using BelsaTia.ViewModel;
+using CaltabexCommonWpf.Commands;
 using Codificator13.ViewModel;
 using Codificator13.ViewModel.Commands.Logic;
 using ElneRa;
@@ -32,7 +34,10 @@ namespace ArosLeader.ViewModel
                 Cover = ArosManager.Default.ConnectionManager == null ? ConnectionCover.Open(DatabaseType.PostgreSql, ConnectionCovers.ConnectionString) : null
             };
             Codificator.Init();
+            InsertRecordFromDragArrayCommand = new AbstractCommand("InsertRecordFromDragArrayCommand", o => InsertByDragArray?.Invoke(this, EventArgs.Empty));
         }
+
+        public AbstractCommand InsertRecordFromDragArrayCommand { get; }
 
         public VmCodificatorReference Codificator { get; }
 
