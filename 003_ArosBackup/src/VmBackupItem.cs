@@ -103,6 +103,12 @@ namespace ArosBackup
 		/// </summary>
 		public static Action AllRestored;
 
+		/// <summary>
+		/// Закрывает открытые сметы перед восстановлением всей базы, спросив о сохранении измененных
+		/// (false - пользователь отменил). Задается главным окном (016 MainDockWindow).
+		/// </summary>
+		public static Func<bool> EstimatesClosing;
+
 		string BackupFile
 		{
 			get { return System.IO.Path.Combine(_path.FullName, VmBackupList.BackupFileName); }
@@ -112,6 +118,8 @@ namespace ArosBackup
 		{
 			if (!MessageDialog.ShowYesNoQuestion("Восстановить базу из резервной копии " + Name + "? Текущие данные будут заменены.", waitDialog))
 				return;
+			if (EstimatesClosing != null && !Application.Current.Dispatcher.Invoke(EstimatesClosing))
+				return;
 			if (waitDialog != null)
 				waitDialog.SetMessage("Восстановление базы из резервной копии...");
 			if (!RestoreAll())
@@ -119,9 +127,10 @@ namespace ArosBackup
 		}
 
 		/// <summary>
-		/// Пересоздает базу программы и загружает в нее резервную копию (pg_restore). Файл копии
-		/// сначала читается (pg_restore --list): поврежденный файл базу не трогает. После
-		/// восстановления программа получает новое подключение (AllRestored).
+		/// Загружает резервную копию (pg_restore) в новую базу с другим именем и только при успехе
+		/// ставит ее на место базы программы. Файл копии сначала читается (pg_restore --list):
+		/// поврежденный или недочитанный файл базу программы не трогает. При любом исходе программа
+		/// получает новое подключение (AllRestored).
 		/// </summary>
 		internal bool RestoreAll()
 		{
@@ -130,12 +139,15 @@ namespace ArosBackup
 				if (!PostgresqlBackupServer.RunTool("pg_restore", "--list \"" + BackupFile + "\""))
 					return false;
 				string database = new NpgsqlConnectionStringBuilder(PostgresqlBackupServer.ProgramConnectionString(null)).Database;
-				CreateDatabase(PostgresqlBackupServer.ProgramConnectionString("postgres"), database);
-				if (!PostgresqlBackupServer.RunTool("pg_restore",
-					ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings.PgRestoreConnectionString(BackupFile)))
+				string restored = database + "_restore", server = PostgresqlBackupServer.ProgramConnectionString("postgres");
+				CreateDatabase(server, restored);
+				if (!PostgresqlBackupServer.RunTool("pg_restore", ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings
+					.PgRestoreConnectionString(BackupFile).Replace("--dbname " + database + " ", "--dbname " + restored + " ")))
+				{
+					CreateDatabase(server, restored, null);
 					return false;
-				if (AllRestored != null)
-					AllRestored();
+				}
+				CreateDatabase(server, database, "ALTER DATABASE " + Quote(restored) + " RENAME TO {0}");
 				return true;
 			}
 			catch (Exception e)
@@ -146,16 +158,24 @@ namespace ArosBackup
 			finally
 			{
 				NpgsqlConnection.ClearAllPools();
+				if (AllRestored != null)
+					AllRestored();
 			}
+		}
+
+		static string Quote(string database)
+		{
+			return "\"" + database.Replace("\"", "\"\"") + "\"";
 		}
 
 		/// <summary>
 		/// Удаляет базу database (если есть) и создает ее пустой; server - подключение к служебной базе сервера.
 		/// Свободные подключения программы закрываются, прочие подключения к базе (и занятые программой) завершаются.
+		/// create - команда, ставящая новую базу на место удаленной ({0} - ее имя: CREATE или RENAME TO); null - только удалить.
 		/// </summary>
-		static void CreateDatabase(string server, string database)
+		static void CreateDatabase(string server, string database, string create = "CREATE DATABASE {0}")
 		{
-			string name = "\"" + database.Replace("\"", "\"\"") + "\"";
+			string name = Quote(database);
 			NpgsqlConnection.ClearAllPools();
 			using (var connection = new NpgsqlConnection(server))
 			{
@@ -167,8 +187,9 @@ namespace ArosBackup
 				}
 				using (var command = new NpgsqlCommand("DROP DATABASE IF EXISTS " + name, connection))
 					command.ExecuteNonQuery();
-				using (var command = new NpgsqlCommand("CREATE DATABASE " + name, connection))
-					command.ExecuteNonQuery();
+				if (create != null)
+					using (var command = new NpgsqlCommand(string.Format(create, name), connection))
+						command.ExecuteNonQuery();
 			}
 		}
 

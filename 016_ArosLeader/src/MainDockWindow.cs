@@ -2,7 +2,8 @@
  * The main window's docking host as the rest of the program sees it: the open documents of the
  * window's DockingManager, the estimate view model that each one shows (its ToolTip, null when
  * it shows no estimate), the selected document, and whether any estimate holds unsaved changes.
- * Making it hands the docking host to AppManager's window dispatcher and starts the licence timer.
+ * Making it hands the docking host to AppManager's window dispatcher, starts the licence timer and
+ * hands 003's restore of the whole database the closing of the open estimates.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +26,7 @@ namespace ArosLeader
             AppManager.WindowsDispatcher = new WindowsDispatcher(dockingManager);
             _licenceTimer = new LicenceTimer(this);
             _licenceTimer.Start();
+            ArosBackup.VmBackupItem.EstimatesClosing = CloseEstimates;
         }
 
         private static IEnumerable<LayoutDocument> Documents
@@ -53,6 +55,29 @@ namespace ArosLeader
         public static bool IsEstimateListNotSaved()
         {
             return TabRootWindows.Values.Any(estimate => estimate != null && estimate.IsChanged);
+        }
+
+        /// <summary>
+        /// Before 003's restore of the whole database: the changed estimates are offered for saving
+        /// as the window's close offers them (Cancel keeps them open and stops the restore), then
+        /// every open estimate closes, so that none keeps its connection to the replaced database.
+        /// </summary>
+        private static bool CloseEstimates()
+        {
+            var estimates = TabRootWindows.Where(pair => pair.Value != null).ToList();
+            if (IsEstimateListNotSaved())
+                switch (System.Windows.MessageBox.Show(@"Сохранить наработки?", @"Сохранить", System.Windows.MessageBoxButton.YesNoCancel))
+                {
+                    case System.Windows.MessageBoxResult.Yes:
+                        foreach (var pair in estimates.Where(pair => pair.Value.IsChanged))
+                            pair.Value.SaveCommand.Execute(null);
+                        break;
+                    case System.Windows.MessageBoxResult.Cancel:
+                        return false;
+                }
+            foreach (var pair in estimates)
+                pair.Key.Close();
+            return true;
         }
 
         public static void Stop()

@@ -1,7 +1,8 @@
 // 003: backups of a database the test makes on the PostgreSQL of ENTERPRISE_TEST_PG: made by pg_dump,
 // listed in date order, the oldest deleted past the kept count, made at once when offered on exit,
 // one estimate restored from the backup's tree and the whole restored by pg_restore while the
-// program is connected, its holders then reading the restored database; a damaged file restores nothing.
+// program is connected, its holders then reading the restored database; a damaged or cut file restores
+// nothing and leaves the program connected.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -132,6 +133,12 @@ namespace Enterprise.Tests
                 var shablon = new Shablon();
                 shablon.ReloadTree();
                 Assert.Equal(new[] { "Стены" }, shablon.GetTree().SubSectionInfos.Single().CodifItems.Select(x => x.Name));
+
+                // Cut short in its data, the file passes pg_restore --list and fails partway: the rows stay, and so does a live connection.
+                using (var file = File.OpenWrite(Path.Combine(list.Backups.Single().Path.FullName, "backup.aros")))
+                    file.SetLength(file.Length - 1000);
+                Assert.False(list.Backups.Single().RestoreAll());
+                Assert.Equal("Школа", SQLTools.Connection.Query("SELECT NAME FROM S_PATH").Rows[0][0]);
             }
         }
 
