@@ -63,7 +63,8 @@ namespace ArosLeader
             Codificator13.ViewModel.Commands.Logic.ConnectionCovers.ConnectionString = program;
             CaltabexDatabase.Postgresql.PostgresqlDatabase.ProductionDb = program;
             ArosManagerInstaller.Install(new CaltabexConnectionManager(), true);
-            // После восстановления всей базы (003) её прежние подключения завершены: всё это заново.
+            // После восстановления всей базы (003), удачного или нет, всё это заново: удачное завершило
+            // прежние подключения и поставило восстановленную базу на место, при неудаче база и её подключения прежние.
             VmBackupItem.AllRestored = () =>
             {
                 DaNet25f.Data.SQLTools.Connection.Dispose();

@@ -121,8 +121,8 @@ namespace ArosLeader
         }
 
         /// <summary>
-        /// Dragging with the left button puts the selected rows into the drag buffer, once a press
-        /// (the sections screen inserts them when the drag array is made).
+        /// Dragging with the left button puts the selected rows into the drag buffer in their order on
+        /// screen, once a press (the sections screen inserts them when the drag array is made).
         /// </summary>
         private void GridOnMouseMove(object sender, MouseEventArgs e)
         {
@@ -130,7 +130,7 @@ namespace ArosLeader
             if (Math.Abs(e.X - mouseX) < SystemInformation.DragSize.Width && Math.Abs(e.Y - mouseY) < SystemInformation.DragSize.Height) return;
             dragged = true;
             DragBuffer.ClearDragArray();
-            foreach (DataGridViewRow row in sprViewGridView.SelectedRows)
+            foreach (DataGridViewRow row in sprViewGridView.SelectedRows.Cast<DataGridViewRow>().OrderBy(row => row.Index))
                 DragBuffer.AddToDragArray(new ArosDragObject((Guid)row.Cells[0].Value));
             DragArrayCreated?.Invoke(this, EventArgs.Empty);
         }

@@ -1,5 +1,6 @@
 // Stands in for the missing ArosCommon library: a command that runs an action and asks an optional
-// can-execute function.
+// can-execute function. Its CanExecuteChanged is WPF's CommandManager.RequerySuggested, so a bound
+// button asks CanExecute again after each input, as 028's own commands do.
 using System;
 using System.Windows.Input;
 
@@ -16,7 +17,11 @@ namespace ArosCommon.Commands
             _canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
 
         public bool CanExecute(object parameter) => _canExecute == null || _canExecute();
 

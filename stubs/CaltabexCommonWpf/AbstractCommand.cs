@@ -1,6 +1,8 @@
 // Stands in for the missing CaltabexCommonWpf library: the command of a toolbar button or menu
 // item. It runs its execute delegate (or CommandAction), keeping the parameter it was run with, and
-// asks its can-execute delegate and IsEnabled; the other members describe the button.
+// asks its can-execute delegate and IsEnabled; the other members describe the button. A bound button
+// asks CanExecute again after each input (CanExecuteChanged is joined to WPF's
+// CommandManager.RequerySuggested) and when RaiseCanExecuteChanged is called.
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
@@ -63,7 +65,13 @@ namespace CaltabexCommonWpf.Commands
             }
         }
 
-        public event EventHandler CanExecuteChanged;
+        EventHandler _canExecuteChanged;
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { _canExecuteChanged += value; CommandManager.RequerySuggested += value; }
+            remove { _canExecuteChanged -= value; CommandManager.RequerySuggested -= value; }
+        }
 
         public virtual bool CanExecute(object parameter) => IsEnabled && (_canExecute == null || _canExecute(parameter));
 
@@ -83,6 +91,6 @@ namespace CaltabexCommonWpf.Commands
             else CommandAction?.Invoke();
         }
 
-        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        public void RaiseCanExecuteChanged() => _canExecuteChanged?.Invoke(this, EventArgs.Empty);
     }
 }

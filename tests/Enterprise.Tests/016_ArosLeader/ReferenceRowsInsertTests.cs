@@ -67,10 +67,10 @@ namespace Enterprise.Tests
             {
                 connection.Open();
                 var command = new NpgsqlCommand("INSERT INTO S_PATH (ID, NAME, IS_GROUP) VALUES (@e, 'Склад', false);" +
-                    "INSERT INTO REF_SECTION (ID, NAME, XDELETED) VALUES (@s, 'Земляные работы', false);" +
+                    "INSERT INTO REF_SECTION (ID, NAME, XDELETED) VALUES (@s, 'Земляные работы', false), (@f, 'Фундаменты', false);" +
                     "INSERT INTO M_PATH (ID, CODE, NAME, INFO) VALUES (@m, '1021345', 'Песок', 'м3'), (@g, '1021346', 'Щебень', 'м3');" +
                     "INSERT INTO X_PATH (ID, CODE, NAME, INFO) VALUES (@x, '1230002', 'Самосвал', 'маш.-ч')", connection);
-                foreach (var (name, id) in new[] { ("e", estimate), ("s", Guid.NewGuid()), ("m", Guid.NewGuid()), ("g", Guid.NewGuid()), ("x", truck) })
+                foreach (var (name, id) in new[] { ("e", estimate), ("s", Guid.NewGuid()), ("f", Guid.NewGuid()), ("m", Guid.NewGuid()), ("g", Guid.NewGuid()), ("x", truck) })
                     command.Parameters.AddWithValue(name, id);
                 command.ExecuteNonQuery();
             }
@@ -88,12 +88,15 @@ namespace Enterprise.Tests
                 SynchronizationContext.SetSynchronizationContext(null);
 
                 sections.ExecuteRefreshRows();
+                // The two sections shown as «Земляные работы | Фундаменты» are selected together, the first one first.
                 sections.sprViewGridView.CurrentCell = sections.sprViewGridView.Rows[0].Cells[1];
+                sections.sprViewGridView.Rows[1].Selected = true;
                 Drag(sections);
                 ReferenceRowsInsert.Insert(null, null, Ids(buffer));
                 Assert.Equal(new[] { "Перенесенное вставляется в открытую локальную смету: откройте смету." }, messages);
                 var work = Open(estimate);
                 Insert(work, null, buffer);
+                Assert.Equal(new[] { "Земляные работы:", "Фундаменты:" }, Lines(work));
                 // The marked materials go into the chosen section, the chosen machine after the chosen line.
                 materials.MarkAll(true);
                 Drag(materials);
@@ -101,16 +104,16 @@ namespace Enterprise.Tests
                 machines.SelectByNodeId(truck);
                 Drag(machines);
                 Insert(work, work.Sections[0].Lines[0].Handle, buffer);
-                Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material" }, Lines(work));
+                Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material", "Фундаменты:" }, Lines(work));
                 Assert.True(work.Undo());
                 Assert.True(work.UndoRedo.SynchronizeDatabaseCommandList());
-                Assert.Equal(new[] { "Земляные работы:Песок Material,Щебень Material" }, Lines(work));
+                Assert.Equal(new[] { "Земляные работы:Песок Material,Щебень Material", "Фундаменты:" }, Lines(work));
                 Assert.True(work.Redo());
                 work.Save();
                 Assert.Single(messages);
             }
             // Reopened, the rows come back in their place, with their kinds.
-            Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material" }, Lines(Open(estimate)));
+            Assert.Equal(new[] { "Земляные работы:Песок Material,Самосвал Machinery,Щебень Material", "Фундаменты:" }, Lines(Open(estimate)));
         }
     }
 }
