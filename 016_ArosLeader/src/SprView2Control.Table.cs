@@ -177,7 +177,7 @@ namespace ArosLeader
         /// <summary>
         /// Asks a row's name; null when the user cancels or leaves it empty (that is refused).
         /// </summary>
-        private string AskName(object name, bool isEdit)
+        internal static string AskName(object name, bool isEdit)
         {
             var vm = new VmEditGroupDialog(isEdit) { Name = name as string };
             if (!FirmTreeControl.ShowDialog(vm))
@@ -211,10 +211,7 @@ namespace ArosLeader
         {
             var id = Guid.NewGuid();
             values["ID"] = id;
-            values["XDELETED"] = false;
-            SQLTools.Connection.NonQuery("INSERT INTO " + codeSpr + " (" + string.Join(", ", values.Keys) + ") VALUES ("
-                + string.Join(", ", values.Keys.Select(k => "@" + k)) + ")", values.ToDictionary(v => "@" + v.Key, v => v.Value ?? DBNull.Value));
-            _changes.Done(Change(id, Deleted(true), Deleted(false)));
+            _changes.Insert(codeSpr, values);
             Refill(id);
         }
 

@@ -293,14 +293,9 @@ namespace ArosLeader.SprTreeView
         private void Insert(object[] values)
         {
             var id = Guid.NewGuid();
-            var parameters = Columns.Select((c, i) => new { c, i }).ToDictionary(p => "@" + p.c, p => values[p.i] ?? DBNull.Value);
-            parameters["@ID"] = id;
-            SQLTools.Connection.NonQuerySelect("INSERT INTO " + _table + " (ID, " + string.Join(", ", Columns) + ") VALUES (@ID, "
-                + string.Join(", ", Columns.Select(n => "@" + n)) + ")", parameters, reader => 0);
-            _changes.Done(new RowChanges.Change
-            {
-                Table = _table, Id = id, Before = new Dictionary<string, object> { { "XDELETED", true } }, After = new Dictionary<string, object> { { "XDELETED", false } }
-            });
+            var row = Columns.Select((c, i) => new { c, i }).ToDictionary(p => p.c, p => values[p.i]);
+            row["ID"] = id;
+            _changes.Insert(_table, row);
             Reselect(id);
         }
 

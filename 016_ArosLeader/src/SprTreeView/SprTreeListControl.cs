@@ -16,7 +16,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using ArosLeader.LeaderSettings;
-using ArosLeader.SprTreeView.Dialogs.Group;
 using ArosLeader.ViewModel;
 using DaNet25f.Data;
 using Logger;
@@ -293,17 +292,12 @@ namespace ArosLeader.SprTreeView
         /// </summary>
         private void EditName(DataRow row, bool isGroup, bool copy)
         {
-            var vm = new VmEditGroupDialog(row != null && !copy) { Name = row == null ? null : Convert.ToString(row["NAME"]) };
-            if (!FirmTreeControl.ShowDialog(vm)) return;
-            if (string.IsNullOrWhiteSpace(vm.Name))
-            {
-                LoggerHelpMethods.Dialoger?.InformationDialog("Наименование не может быть пустым.", null);
-                return;
-            }
+            var name = SprView2Control.AskName(row == null ? null : Convert.ToString(row["NAME"]), row != null && !copy);
+            if (name == null) return;
             var table = isGroup ? _groupTable : _table;
             if (row != null && !copy)
             {
-                Set(table, (Guid)row["ID"], "NAME", vm.Name.Trim());
+                Set(table, (Guid)row["ID"], "NAME", name);
                 return;
             }
             var made = copy ? Copy(Snapshot(table, (Guid)row["ID"]), null) : new Dictionary<string, object>
@@ -313,7 +307,7 @@ namespace ArosLeader.SprTreeView
             };
             if (_isGroup != null && !copy) made[_isGroup] = isGroup;
             if (_ofType && !copy) made["TYPE"] = _type;
-            made["NAME"] = vm.Name.Trim();
+            made["NAME"] = name;
             Insert(table, made);
         }
 
@@ -376,15 +370,7 @@ namespace ArosLeader.SprTreeView
         /// </summary>
         private void Insert(string table, Dictionary<string, object> values)
         {
-            values["XDELETED"] = false;
-            var columns = values.Keys.ToList();
-            SQLTools.Connection.NonQuerySelect("INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")",
-                columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => values[x.c] ?? DBNull.Value), reader => 0);
-            _changes.Done(new RowChanges.Change
-            {
-                Table = table, Id = (Guid)values["ID"],
-                Before = new Dictionary<string, object> { { "XDELETED", true } }, After = new Dictionary<string, object> { { "XDELETED", false } }
-            });
+            _changes.Insert(table, values);
             Reload();
         }
 

@@ -76,13 +76,30 @@ namespace ArosLeader.ViewModel
         }
 
         /// <summary>
-        /// Keeps as one step to undo changes already written (a new row: its deleted mark).
+        /// Keeps as one step to undo changes already written.
         /// </summary>
         public void Done(params Change[] step)
         {
             if (step.Length == 0) return;
             _history.Add(step.ToList());
             _redo.Clear();
+        }
+
+        /// <summary>
+        /// Writes a new row of the values given (with its ID, not deleted) and keeps its deleted mark
+        /// as a step to undo.
+        /// </summary>
+        public void Insert(string table, Dictionary<string, object> values)
+        {
+            values["XDELETED"] = false;
+            var columns = values.Keys.ToList();
+            SQLTools.Connection.NonQuerySelect("INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")",
+                columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => values[x.c] ?? DBNull.Value), reader => 0);
+            Done(new Change
+            {
+                Table = table, Id = (Guid)values["ID"],
+                Before = new Dictionary<string, object> { { "XDELETED", true } }, After = new Dictionary<string, object> { { "XDELETED", false } }
+            });
         }
 
         private void Set(string table, Guid id, Dictionary<string, object> values)
