@@ -16,6 +16,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class FirmTreeControlTests
     {
         [Fact]

@@ -23,6 +23,7 @@ using ZalviRix;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class LocalEstimateTests : IDisposable
     {
         static readonly string Pg = Environment.GetEnvironmentVariable("ENTERPRISE_TEST_PG")

@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class TreeFormViewControlTests : IDisposable
     {
         readonly string _held = DaNet25f.Data.DGSqlPClientStatic.ConnectionString;

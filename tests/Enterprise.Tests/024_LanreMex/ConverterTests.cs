@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class LanreMexConverterTests : IDisposable
     {
         private readonly string _held = PostgresqlDatabase.ProductionDb;

@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("SQLTools.Connection")]
     public class TreeFormTests
     {
         class Grid : ActGroupProperties
