@@ -1,13 +1,14 @@
 /*
  * Hosts the docking layout and decides how unsaved estimates are handled when the window closes.
  * WindowProc records why the session is ending in _closeReason. OnClosing prompts only while that
- * reason is still User. Session-end messages instead call Close or close one changed document
+ * reason is still User. Session-end messages instead call Close or close every changed document
  * directly. On Closed, the view model, dock window and RTF service are shut down in that order,
  * and the web connection may then be closed.
  */
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows;
@@ -28,8 +29,8 @@ namespace ArosLeader
         private readonly MainViewModel _mainViewModel;
         private FenroTro.DaClipboard.IClipboardMonitor _monitor;
         /// <summary>
-        /// Stays User until WindowProc sees a session-end query, and nothing here sets it back, so
-        /// every later close skips the save prompt.
+        /// Stays User until WindowProc sees a session-end query, and is set back to User when the
+        /// session end is cancelled.
         /// </summary>
         private CloseReason _closeReason = CloseReason.User;
 
@@ -101,8 +102,8 @@ namespace ArosLeader
 
                 // WM_ENDSESSION
                 case 0x0016:
-                    // A wParam of 1 means the session really is ending. Otherwise nothing is done,
-                    // but _closeReason keeps the value set by the query.
+                    // A wParam of 1 means the session really is ending. Otherwise _closeReason is
+                    // set back to User.
                     if (wParam == new IntPtr(1))
                     {
                         if (_closeReason == CloseReason.EndTask)
@@ -119,7 +120,7 @@ namespace ArosLeader
                             // Walks every element of the layout tree. A document counts as a
                             // changed estimate when its ToolTip holds an IVmDockEstimate whose
                             // IsChanged is true.
-                            foreach (var item in dockingManager.Layout.Descendents())
+                            foreach (var item in dockingManager.Layout.Descendents().ToList())
                             {
                                 var document = item as LayoutDocument;
                                 if (document?.ToolTip != null)
@@ -129,13 +130,14 @@ namespace ArosLeader
                                     if (vmDockWindow != null && vmDockWindow.IsChanged)
                                     {
                                         document.Close();
-                                        // The loop stops at the first match, so at most one
-                                        // document is closed per WM_ENDSESSION.
-                                        break;
                                     }
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        _closeReason = CloseReason.User;
                     }
 
                     break;
