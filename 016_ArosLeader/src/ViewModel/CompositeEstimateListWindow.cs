@@ -439,7 +439,7 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// After redo, only the undo/redo button states are refreshed through VmControlsOperations.
+		/// After redo, the undo/redo button states and the main save command are refreshed through VmControlsOperations.
 		/// </summary>
 		private void ExecuteRedoCommand()
 		{
@@ -449,6 +449,8 @@ namespace ArosLeader.ViewModel
 			ViewState.ViewControl.ExecuteRedo();
 
 			VmControlsOperations.UpdateUndoRedoButtons(ViewState.ViewControl);
+
+            VmControlsOperations.UpdateMainSaveCommandForUndoRedo();
 		}
 
         #endregion
@@ -462,7 +464,7 @@ namespace ArosLeader.ViewModel
 
 		/// <summary>
 		/// Undo also refreshes the main save command, so the save button follows whether the undo
-		/// left changes pending; redo does not do this.
+		/// left changes pending; redo does the same.
 		/// </summary>
 		private void ExecuteUndoCommand()
 		{
