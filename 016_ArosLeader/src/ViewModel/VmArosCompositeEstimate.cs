@@ -677,7 +677,7 @@ namespace ArosLeader.ViewModel
             AddEndingCommand.RaiseCanExecuteChanged();
             DoubleCommand.RaiseCanExecuteChanged();
             DeleteCommand.RaiseCanExecuteChanged();
-            
+            EditCommand.RaiseCanExecuteChanged();
             AddSectionCommand.RaiseCanExecuteChanged();
             WordWrapCommand.RaiseCanExecuteChanged();
             DefaultPrintCommand.RaiseCanExecuteChanged();
