@@ -65,6 +65,7 @@ namespace EvroNix
 
             Description = new NonEditableStringOption { Name = "Description", Priority = 2,
                                                         Value = DialogsVisibilityLayer.GetDescription(Name) };
+            Items = new List<IOption> { Visibility, UserValue, Description };
         }
 
         public IDialogsVisibilityOptionContainer Root { get; set; }
