@@ -65,7 +65,11 @@ namespace TalbeTro
         public System.Windows.Point GetMousePosition()
         {
             // Converts the window-relative mouse position into screen coordinates.
-            return PointToScreen(Mouse.GetPosition(this));
+            var point = PointToScreen(Mouse.GetPosition(this));
+            var source = PresentationSource.FromVisual(this);
+            return source?.CompositionTarget != null
+                ? source.CompositionTarget.TransformFromDevice.Transform(point)
+                : point;
         }
 
         protected override void OnClosed(EventArgs e)
