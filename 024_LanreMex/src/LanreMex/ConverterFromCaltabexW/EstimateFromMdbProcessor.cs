@@ -305,6 +305,7 @@ namespace LanreMex.ConverterFromCaltabexW {
 						this.ProcessRecord( props, table, record, out goDown );
 					}
 					catch(Exception ex) {
+						AweLogger.Error( "Error on convert folder record id: " + id, ex );
 						// One failure ends the whole folder; rows after it are not inserted.
 						return false;
 					}
