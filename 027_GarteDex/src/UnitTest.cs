@@ -124,7 +124,7 @@ namespace GarteDex
         {
             if ( currentMethod is null )
             {
-                currentMethod = MethodBase.GetCurrentMethod();
+                currentMethod = new StackFrame( 1 ).GetMethod();
             }
 
 
@@ -617,9 +617,8 @@ namespace GarteDex
             // Update is called after the act is added, before the act is read back.
             estimate.Update();
 
-            // Reads back the estimate's first work act, which is the new one only if the list held
-            // no acts before.
-            var actR = BrisaZo.DataRestore.CreateSimpleLocalEstimateActFrom(estimate,estimate.WorkActs.First().ID);
+            // Reads back the newly added work act by its id.
+            var actR = BrisaZo.DataRestore.CreateSimpleLocalEstimateActFrom(estimate,act.ID);
 
             // Flips the active flag and renames the reloaded act, then saves those changes with
             // Update.
