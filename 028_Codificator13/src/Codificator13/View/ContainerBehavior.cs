@@ -166,7 +166,10 @@ namespace Codificator13.View
             //Регистрация событий в Окне
             // A control made from XAML has no owner form.
             if (Container.Owner != null)
+            {
+                Container.Owner.FormClosed -= Owner_FormClosed;
                 Container.Owner.FormClosed += Owner_FormClosed;
+            }
         }
 
         /// <summary>
