@@ -441,15 +441,17 @@ namespace Codificator13.View
 
         /// <summary>
         /// Reads CommandParameter from the chosen view-model command through dynamic binding at run
-        /// time. The command must expose that member, or a RuntimeBinderException is thrown; a null
-        /// command throws as well. All the other Parameter properties here follow the same pattern.
+        /// time, or null when there is no view model. The command must expose that member, or a
+        /// RuntimeBinderException is thrown; a null command throws as well. All the other Parameter
+        /// properties here follow the same pattern.
         /// </summary>
         object TechPartParameter
         {
             get
             {
-                return
-                           ((dynamic)this.TechPartCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                           ((dynamic)this.TechPartCommand(vm))
                                .CommandParameter;
             }
         }
@@ -497,14 +499,15 @@ namespace Codificator13.View
         /// <summary>
         /// Like every Parameter property here, this one is evaluated as an argument before
         /// ViewModelCommandExecute or ViewModelCommandCanExecute runs its null checks. It therefore
-        /// needs a live view model with a non-null AddGroupCommand.
+        /// gives null itself when there is no view model, and needs a non-null AddGroupCommand.
         /// </summary>
         object AddGroupParameter
         {
             get
             {
-                return
-                           ((dynamic)this.AddGroupCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                           ((dynamic)this.AddGroupCommand(vm))
                                .CommandParameter;
             }
         }
@@ -540,8 +543,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                           ((dynamic)this.AddItemCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                           ((dynamic)this.AddItemCommand(vm))
                                .CommandParameter;
             }
         }
@@ -577,8 +581,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                           ((dynamic)this.EditCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                           ((dynamic)this.EditCommand(vm))
                                .CommandParameter;
             }
         }
@@ -614,8 +619,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                          ((dynamic)this.DeleteCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                          ((dynamic)this.DeleteCommand(vm))
                               .CommandParameter;
             }
         }
@@ -752,8 +758,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.CopyCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.CopyCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -809,8 +816,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.PasteCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.PasteCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -847,8 +855,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.CloneCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.CloneCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -904,8 +913,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.SaveCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.SaveCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -946,8 +956,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                            ((dynamic)this.LoadCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                            ((dynamic)this.LoadCommand(vm))
                                 .CommandParameter;
             }
         }
@@ -983,8 +994,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                            ((dynamic)this.ImportArosW2kCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                            ((dynamic)this.ImportArosW2kCommand(vm))
                                 .CommandParameter;
             }
         }
@@ -1021,8 +1033,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.FindCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.FindCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -1059,8 +1072,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.UndoCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.UndoCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -1118,8 +1132,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.RedoCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.RedoCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -1166,8 +1181,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.SetRegionCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.SetRegionCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -1204,8 +1220,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                             ((dynamic)this.SetRegionAutoCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                             ((dynamic)this.SetRegionAutoCommand(vm))
                                  .CommandParameter;
             }
         }
@@ -1537,8 +1554,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                              ((dynamic)this.AdminPrefixCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                              ((dynamic)this.AdminPrefixCommand(vm))
                                   .CommandParameter;
             }
         }
@@ -1613,8 +1631,9 @@ namespace Codificator13.View
         {
             get
             {
-                return
-                              ((dynamic)this.AdminCopyNameCommand(this.ViewModelCommands))
+                var vm = this.ViewModelCommands;
+                return vm == null ? null :
+                              ((dynamic)this.AdminCopyNameCommand(vm))
                                   .CommandParameter;
             }
         }
