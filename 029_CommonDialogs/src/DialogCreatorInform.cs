@@ -108,8 +108,11 @@ namespace CommonDialogs
             // so RefreshButtons runs only after the user has finished.
             T.ButtonsClick += (sender, e) =>
             {
-                new AddFolderOrGroupDialog("Имя группы документов", parentRefreshId, Constants.nameIdParentColumnGroupFolder,
-                    cover, Constants.nameTypeUserGroupF, par).ShowDialog();                
+                using (var dlg = new AddFolderOrGroupDialog("Имя группы документов", parentRefreshId, Constants.nameIdParentColumnGroupFolder,
+                    cover, Constants.nameTypeUserGroupF, par))
+                {
+                    dlg.ShowDialog();
+                }
 
                 T.RefreshButtons();
               
