@@ -233,11 +233,13 @@ namespace ProgramUpdate
                 AddHeaders(request, 0);
 
                 // Sends the request and waits without reading the response body, and every
-                // exception, including a timeout, stops here unreported.
-                request.GetResponse();
+                // exception, including a timeout, is passed on to the caller.
+                using (request.GetResponse())
+                {
+                }
             }
             catch (Exception ex)
-            { }            
+            { throw; }
         }
 
         private static void AddHeaders(HttpWebRequest request, int contentLength)
@@ -249,8 +251,15 @@ namespace ProgramUpdate
         {
             // The fields are joined in the order company, city, e-mail, phone and contact, with
             // the same two Text fragments between each pair, and null fields add nothing.
-            SendEmail(CompanyName + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + City + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Email + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Telefon + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Contact);
-            // Returns true whether or not sending succeeded, because SendEmail reports no result.
+            try
+            {
+                SendEmail(CompanyName + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + City + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Email + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Telefon + Text.QPbq6Navq9.Pop() + Text.QMDNXzV23z.Pop() + Contact);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            // Returns true only when sending succeeded.
             return true;
         }
 
