@@ -747,12 +747,12 @@ namespace ZalviRix.Const.Interface
 					internal const string WhoMachine =					/**/ "Имя компьютера";
 					internal const string WhenLock =					/**/ "Время и дата блокировки";
 					/// <summary>
-					/// A .NET custom date-time format: h is the hour without a leading zero, mm the
+					/// A .NET custom date-time format: H is the 24-hour hour without a leading zero, mm the
 					/// minutes, d the day without a leading zero, and MM and yy the two-digit month
 					/// and year. A time of 9:05 on day 3 of month 3 in a year ending in 15 renders
 					/// as "9:05 3.03.15".
 					/// </summary>
-					internal const string WhenLockFormat =				/**/ "h:mm d.MM.yy";
+					internal const string WhenLockFormat =				/**/ "H:mm d.MM.yy";
 				}
 												
 				/// <summary>
