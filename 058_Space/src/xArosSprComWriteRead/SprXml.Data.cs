@@ -49,7 +49,7 @@ namespace xArosSprComWriteRead
       {
         using (DaNet25f.Data.IConnectionCover conn = App.Iface.ConnectionCover.CreateInstatance(arosCommon.Common.Settings.User.UserId, false))
         {
-          var tables = new[] { (this.checkBox1, "Razdel"), (this.checkBox2, "WinWork"), (this.checkBox3, "KoefCommon"), (this.checkBox4, "KoefDemontazh"), (this.checkBox5, "Ending"), (this.checkBox6, "FirmZakaz"), (this.checkBox7, "FirmPodryad") };
+          var tables = new[] { (this.sectionsCheckBox, "Razdel"), (this.kindsOfWorkCheckBox, "WinWork"), (this.commonCoefficientsCheckBox, "KoefCommon"), (this.takedownCoefficientsCheckBox, "KoefDemontazh"), (this.endingsCheckBox, "Ending"), (this.customersCheckBox, "FirmZakaz"), (this.contractorsCheckBox, "FirmPodryad") };
           foreach (var (box, name) in tables)
           {
             if (!box.Checked || !data.Tables.Contains(name))
@@ -58,7 +58,7 @@ namespace xArosSprComWriteRead
             foreach (DataRow row in table.Rows)
               SprXml.WriteRow(row, table, conn, name.ToLowerInvariant());
           }
-          if (this.checkBox8.Checked && data.Tables.Contains("Regions") && data.Tables["root"].Rows[0]["ExportRegions"].ToString() == "1")
+          if (this.regionsCheckBox.Checked && data.Tables.Contains("Regions") && data.Tables["root"].Rows[0]["ExportRegions"].ToString() == "1")
             SprXml.InsertRegions(SprXml.RowsOf(data.Tables["Regions"]), conn);
         }
       }

@@ -49,18 +49,18 @@ namespace xArosSprComWriteRead
       /// </summary>
       private readonly bool isCloseAfter;
       private IContainer components;
-      private CheckBox checkBox1;
-      private CheckBox checkBox2;
-      private CheckBox checkBox3;
-      private CheckBox checkBox4;
-      private CheckBox checkBox5;
-      private CheckBox checkBox6;
-      private CheckBox checkBox7;
+      private CheckBox sectionsCheckBox;
+      private CheckBox kindsOfWorkCheckBox;
+      private CheckBox commonCoefficientsCheckBox;
+      private CheckBox takedownCoefficientsCheckBox;
+      private CheckBox endingsCheckBox;
+      private CheckBox customersCheckBox;
+      private CheckBox contractorsCheckBox;
       private Button buttonWrite;
       private Button buttonRead;
-      private TextBox textBox1;
+      private TextBox fileNameTextBox;
       private Button buttonBrowse;
-      private CheckBox checkBox8;
+      private CheckBox regionsCheckBox;
       private GroupBox groupBox;
       private Button buttonInvert;
 
@@ -125,11 +125,11 @@ namespace xArosSprComWriteRead
         string str1 = "";
         // A blank path is refused only while the browse button is enabled; otherwise a name is
         // built from the folder returned by GetNameFileRaspFolder.
-        if (this.textBox1.Text.Trim() == "")
+        if (this.fileNameTextBox.Text.Trim() == "")
         {
           if (this.buttonBrowse.Enabled)
           {
-            this.textBox1.Focus();
+            this.fileNameTextBox.Focus();
             string text = "Укажите имя XML файла для записи.";
             MessageBox.Show(text, "Запись XML", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.UseWaitCursor = false;
@@ -140,7 +140,7 @@ namespace xArosSprComWriteRead
         }
         // str1 stays empty when the text box had a path, so the typed text is used as is.
         if (str1 == "")
-          str1 = this.textBox1.Text;
+          str1 = this.fileNameTextBox.Text;
         global::Logger.Log.MessageToTextFile(str1, true);
         global::Logger.Log.MessageToTextFile("Форма: " + this.Text + " Операция: " + this.buttonWrite.Text + " ", true);
         global::Logger.Log.MessageToTextFile("Время: " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(), true);
@@ -182,12 +182,12 @@ namespace xArosSprComWriteRead
         {
           // Locking the regions box stops its checked state from changing after the ExportRegions
           // attribute has recorded it.
-          this.checkBox8.Enabled = false;
+          this.regionsCheckBox.Enabled = false;
           // The attribute must be written before any child element of root; it is also what makes
           // DataSet.ReadXml treat root as a table when the file is read back.
-          w.WriteAttributeString("ExportRegions", this.checkBox8.Checked ? "1" : "0");
+          w.WriteAttributeString("ExportRegions", this.regionsCheckBox.Checked ? "1" : "0");
           DaNet25f.Data.IConnectionCover connectionCover = (DaNet25f.Data.IConnectionCover) App.Iface.ConnectionCover.CreateInstatance(arosCommon.Common.Settings.User.UserId, false);
-          if (this.checkBox1.Checked)
+          if (this.sectionsCheckBox.Checked)
           {
             // CheckForExistTable returns whether a real name was found and gives it through out;
             // on false the default name "razdel" is used.
@@ -200,7 +200,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "Razdel", w, connectionCover, realTableName);
           }
-          if (this.checkBox2.Checked)
+          if (this.kindsOfWorkCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "winwork", out realTableName) ? "winwork" : realTableName;
             arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "razdel", out string _);
@@ -211,7 +211,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "WinWork", w, connectionCover, realTableName);
           }
-          if (this.checkBox3.Checked)
+          if (this.commonCoefficientsCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "koefcommon", out realTableName) ? "koefcommon" : realTableName;
             // The common coefficients are exported in full with every column and no filter.
@@ -220,7 +220,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "KoefCommon", w, connectionCover, realTableName);
           }
-          if (this.checkBox4.Checked)
+          if (this.takedownCoefficientsCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "koefdemontazh", out realTableName) ? "koefdemontazh" : realTableName;
             // The consts column used in the filter is resolved the same way as table names,
@@ -233,7 +233,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "KoefDemontazh", w, connectionCover, realTableName);
           }
-          if (this.checkBox5.Checked)
+          if (this.endingsCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "ending", out realTableName) ? "ending" : realTableName;
             DataTable dataTable = this.ReadData(connectionCover, " select * from " + realTableName);
@@ -241,7 +241,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "Ending", w, connectionCover, realTableName);
           }
-          if (this.checkBox6.Checked)
+          if (this.customersCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "firmzakaz", out realTableName) ? "firmzakaz" : realTableName;
             // Exports only the direct children of top-level folders, i.e. rows whose parent is a
@@ -251,7 +251,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "FirmZakaz", w, connectionCover, realTableName);
           }
-          if (this.checkBox7.Checked)
+          if (this.contractorsCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "firmpodryad", out realTableName) ? "firmpodryad" : realTableName;
             // Same two-level filter as the customers query, applied to the contractors table.
@@ -260,7 +260,7 @@ namespace xArosSprComWriteRead
             if (dataTable != null)
               this.WriteTable(dataTable, "FirmPodryad", w, connectionCover, realTableName);
           }
-          if (this.checkBox8.Checked)
+          if (this.regionsCheckBox.Checked)
           {
             string realTableName = !arosRefbooks.RefbookWorker.CheckForExistTable(connectionCover, connectionCover, "regions", out realTableName) ? "regions" : realTableName;
             // Regions take a fixed column list ordered by parentguid and then guid; unlike the
@@ -426,13 +426,13 @@ namespace xArosSprComWriteRead
         string str1 = "";
         // An empty path is not rejected; it goes on to XmlReader.Create, and any exception from
         // that lands in the catch below.
-        if (this.textBox1.Text == "")
+        if (this.fileNameTextBox.Text == "")
         {
-          this.textBox1.Focus();
+          this.fileNameTextBox.Focus();
           str1 = "";
         }
         if (str1 == "")
-          str1 = this.textBox1.Text;
+          str1 = this.fileNameTextBox.Text;
         global::Logger.Log.MessageToTextFile(str1, true);
         global::Logger.Log.MessageToTextFile("Форма: " + this.Text + " Операция: " + this.buttonRead.Text + " ", true);
         global::Logger.Log.MessageToTextFile("Время: " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(), true);
@@ -537,13 +537,13 @@ namespace xArosSprComWriteRead
 
       private void buttonBrowse_Click(object sender, EventArgs e)
       {
-        string initialDirectory = this.textBox1.Text;
+        string initialDirectory = this.fileNameTextBox.Text;
         // In write mode the text is cut back to its folder, e.g. "C:\d\f.xml" becomes "C:\d"; a
         // backslash at position 0 leaves the text whole.
         if (this.modeWrk == SprXml.ModeWork.Write)
         {
-          if (this.textBox1.Text.Trim() != "")
-            initialDirectory = this.textBox1.Text;
+          if (this.fileNameTextBox.Text.Trim() != "")
+            initialDirectory = this.fileNameTextBox.Text;
           int index = initialDirectory.LastIndexOf("\\");
           if (index > 0)
             initialDirectory = initialDirectory.Substring(0, index);
@@ -561,27 +561,27 @@ namespace xArosSprComWriteRead
         // Cancelling leaves the current path unchanged.
         if (fileDialog.ShowDialog() != DialogResult.OK)
           return;
-        this.textBox1.Text = fileDialog.FileName;
+        this.fileNameTextBox.Text = fileDialog.FileName;
       }
 
       private void buttonInvert_Click(object sender, EventArgs e)
       {
         // While browsing is allowed, the path is cleared and the regions box is unchecked, because
-        // the loop below does not touch checkBox8.
+        // the loop below does not touch regionsCheckBox.
         if (this.buttonBrowse.Enabled)
         {
-          this.textBox1.Text = "";
-          this.checkBox8.Checked = false;
+          this.fileNameTextBox.Text = "";
+          this.regionsCheckBox.Checked = false;
         }
         // Each box is inverted on its own, so a mixed selection stays mixed rather than becoming
         // all checked or all cleared.
-        this.checkBox1.Checked = !this.checkBox1.Checked;
-        this.checkBox2.Checked = !this.checkBox2.Checked;
-        this.checkBox3.Checked = !this.checkBox3.Checked;
-        this.checkBox4.Checked = !this.checkBox4.Checked;
-        this.checkBox5.Checked = !this.checkBox5.Checked;
-        this.checkBox6.Checked = !this.checkBox6.Checked;
-        this.checkBox7.Checked = !this.checkBox7.Checked;
+        this.sectionsCheckBox.Checked = !this.sectionsCheckBox.Checked;
+        this.kindsOfWorkCheckBox.Checked = !this.kindsOfWorkCheckBox.Checked;
+        this.commonCoefficientsCheckBox.Checked = !this.commonCoefficientsCheckBox.Checked;
+        this.takedownCoefficientsCheckBox.Checked = !this.takedownCoefficientsCheckBox.Checked;
+        this.endingsCheckBox.Checked = !this.endingsCheckBox.Checked;
+        this.customersCheckBox.Checked = !this.customersCheckBox.Checked;
+        this.contractorsCheckBox.Checked = !this.contractorsCheckBox.Checked;
       }
 
       /// <summary>
@@ -605,10 +605,10 @@ namespace xArosSprComWriteRead
       {
         bool[] array = this.groupBox.Controls.OfType<CheckBox>().Where(i => true).Select(x => x.Checked).ToArray();
         this.buttonWrite.Enabled = array.Contains(true);
-        this.buttonRead.Enabled = array.Contains(true) | this.checkBox8.Checked;
+        this.buttonRead.Enabled = array.Contains(true) | this.regionsCheckBox.Checked;
       }
 
-      private void textBox1_TextChanged(object sender, EventArgs e) => this.ButtonEnable();
+      private void fileNameTextBox_TextChanged(object sender, EventArgs e) => this.ButtonEnable();
 
       private void checkBox_CheckedChanged(object sender, EventArgs e) => this.ButtonEnable();
 
@@ -625,91 +625,91 @@ namespace xArosSprComWriteRead
 
       /// <summary>
       /// All eight check boxes share checkBox_CheckedChanged, and the read button starts disabled
-      /// until ButtonEnable runs. The checkBox8 regions box is placed inside groupBox, which
+      /// until ButtonEnable runs. The regionsCheckBox regions box is placed inside groupBox, which
       /// ButtonEnable relies on when it collects the check boxes.
       /// </summary>
       private void InitializeComponent()
       {
-        this.checkBox8 = new CheckBox();
-        this.checkBox7 = new CheckBox();
-        this.checkBox6 = new CheckBox();
-        this.checkBox5 = new CheckBox();
-        this.checkBox4 = new CheckBox();
-        this.checkBox3 = new CheckBox();
-        this.checkBox2 = new CheckBox();
-        this.checkBox1 = new CheckBox();
+        this.regionsCheckBox = new CheckBox();
+        this.contractorsCheckBox = new CheckBox();
+        this.customersCheckBox = new CheckBox();
+        this.endingsCheckBox = new CheckBox();
+        this.takedownCoefficientsCheckBox = new CheckBox();
+        this.commonCoefficientsCheckBox = new CheckBox();
+        this.kindsOfWorkCheckBox = new CheckBox();
+        this.sectionsCheckBox = new CheckBox();
         this.buttonWrite = new Button();
         this.buttonRead = new Button();
-        this.textBox1 = new TextBox();
+        this.fileNameTextBox = new TextBox();
         this.buttonBrowse = new Button();
         this.groupBox = new GroupBox();
         this.buttonInvert = new Button();
         this.groupBox.SuspendLayout();
         this.SuspendLayout();
-        this.checkBox8.AutoSize = true;
-        this.checkBox8.Location = new Point(9, 167);
-        this.checkBox8.Name = "checkBox8";
-        this.checkBox8.Size = new Size(87, 17);
-        this.checkBox8.TabIndex = 30;
-        this.checkBox8.Text = "Регионы";
-        this.checkBox8.UseVisualStyleBackColor = true;
-        this.checkBox8.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox7.AutoSize = true;
-        this.checkBox7.Location = new Point(9, 144);
-        this.checkBox7.Name = "checkBox7";
-        this.checkBox7.Size = new Size(142, 17);
-        this.checkBox7.TabIndex = 29;
-        this.checkBox7.Text = "Подрядчики";
-        this.checkBox7.UseVisualStyleBackColor = true;
-        this.checkBox7.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox6.AutoSize = true;
-        this.checkBox6.Location = new Point(9, 123);
-        this.checkBox6.Name = "checkBox6";
-        this.checkBox6.Size = new Size(90, 17);
-        this.checkBox6.TabIndex = 28;
-        this.checkBox6.Text = "Заказчики";
-        this.checkBox6.UseVisualStyleBackColor = true;
-        this.checkBox6.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox5.AutoSize = true;
-        this.checkBox5.Location = new Point(9, 102);
-        this.checkBox5.Name = "checkBox5";
-        this.checkBox5.Size = new Size(89, 17);
-        this.checkBox5.TabIndex = 27;
-        this.checkBox5.Text = "Окончания";
-        this.checkBox5.UseVisualStyleBackColor = true;
-        this.checkBox5.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox4.AutoSize = true;
-        this.checkBox4.Location = new Point(9, 81);
-        this.checkBox4.Name = "checkBox4";
-        this.checkBox4.Size = new Size(100, 17);
-        this.checkBox4.TabIndex = 26;
-        this.checkBox4.Text = "Коэффициенты демонтажа";
-        this.checkBox4.UseVisualStyleBackColor = true;
-        this.checkBox4.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox3.AutoSize = true;
-        this.checkBox3.Location = new Point(9, 61);
-        this.checkBox3.Name = "checkBox3";
-        this.checkBox3.Size = new Size(111, 17);
-        this.checkBox3.TabIndex = 25;
-        this.checkBox3.Text = "Общие коэффициенты";
-        this.checkBox3.UseVisualStyleBackColor = true;
-        this.checkBox3.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox2.AutoSize = true;
-        this.checkBox2.Location = new Point(9, 40);
-        this.checkBox2.Name = "checkBox2";
-        this.checkBox2.Size = new Size(102, 17);
-        this.checkBox2.TabIndex = 24;
-        this.checkBox2.Text = "Виды работ";
-        this.checkBox2.UseVisualStyleBackColor = true;
-        this.checkBox2.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
-        this.checkBox1.AutoSize = true;
-        this.checkBox1.Location = new Point(9, 19);
-        this.checkBox1.Name = "checkBox1";
-        this.checkBox1.Size = new Size(65, 17);
-        this.checkBox1.TabIndex = 23;
-        this.checkBox1.Text = "Разделы";
-        this.checkBox1.UseVisualStyleBackColor = true;
-        this.checkBox1.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.regionsCheckBox.AutoSize = true;
+        this.regionsCheckBox.Location = new Point(9, 167);
+        this.regionsCheckBox.Name = "regionsCheckBox";
+        this.regionsCheckBox.Size = new Size(87, 17);
+        this.regionsCheckBox.TabIndex = 30;
+        this.regionsCheckBox.Text = "Регионы";
+        this.regionsCheckBox.UseVisualStyleBackColor = true;
+        this.regionsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.contractorsCheckBox.AutoSize = true;
+        this.contractorsCheckBox.Location = new Point(9, 144);
+        this.contractorsCheckBox.Name = "contractorsCheckBox";
+        this.contractorsCheckBox.Size = new Size(142, 17);
+        this.contractorsCheckBox.TabIndex = 29;
+        this.contractorsCheckBox.Text = "Подрядчики";
+        this.contractorsCheckBox.UseVisualStyleBackColor = true;
+        this.contractorsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.customersCheckBox.AutoSize = true;
+        this.customersCheckBox.Location = new Point(9, 123);
+        this.customersCheckBox.Name = "customersCheckBox";
+        this.customersCheckBox.Size = new Size(90, 17);
+        this.customersCheckBox.TabIndex = 28;
+        this.customersCheckBox.Text = "Заказчики";
+        this.customersCheckBox.UseVisualStyleBackColor = true;
+        this.customersCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.endingsCheckBox.AutoSize = true;
+        this.endingsCheckBox.Location = new Point(9, 102);
+        this.endingsCheckBox.Name = "endingsCheckBox";
+        this.endingsCheckBox.Size = new Size(89, 17);
+        this.endingsCheckBox.TabIndex = 27;
+        this.endingsCheckBox.Text = "Окончания";
+        this.endingsCheckBox.UseVisualStyleBackColor = true;
+        this.endingsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.takedownCoefficientsCheckBox.AutoSize = true;
+        this.takedownCoefficientsCheckBox.Location = new Point(9, 81);
+        this.takedownCoefficientsCheckBox.Name = "takedownCoefficientsCheckBox";
+        this.takedownCoefficientsCheckBox.Size = new Size(100, 17);
+        this.takedownCoefficientsCheckBox.TabIndex = 26;
+        this.takedownCoefficientsCheckBox.Text = "Коэффициенты демонтажа";
+        this.takedownCoefficientsCheckBox.UseVisualStyleBackColor = true;
+        this.takedownCoefficientsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.commonCoefficientsCheckBox.AutoSize = true;
+        this.commonCoefficientsCheckBox.Location = new Point(9, 61);
+        this.commonCoefficientsCheckBox.Name = "commonCoefficientsCheckBox";
+        this.commonCoefficientsCheckBox.Size = new Size(111, 17);
+        this.commonCoefficientsCheckBox.TabIndex = 25;
+        this.commonCoefficientsCheckBox.Text = "Общие коэффициенты";
+        this.commonCoefficientsCheckBox.UseVisualStyleBackColor = true;
+        this.commonCoefficientsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.kindsOfWorkCheckBox.AutoSize = true;
+        this.kindsOfWorkCheckBox.Location = new Point(9, 40);
+        this.kindsOfWorkCheckBox.Name = "kindsOfWorkCheckBox";
+        this.kindsOfWorkCheckBox.Size = new Size(102, 17);
+        this.kindsOfWorkCheckBox.TabIndex = 24;
+        this.kindsOfWorkCheckBox.Text = "Виды работ";
+        this.kindsOfWorkCheckBox.UseVisualStyleBackColor = true;
+        this.kindsOfWorkCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
+        this.sectionsCheckBox.AutoSize = true;
+        this.sectionsCheckBox.Location = new Point(9, 19);
+        this.sectionsCheckBox.Name = "sectionsCheckBox";
+        this.sectionsCheckBox.Size = new Size(65, 17);
+        this.sectionsCheckBox.TabIndex = 23;
+        this.sectionsCheckBox.Text = "Разделы";
+        this.sectionsCheckBox.UseVisualStyleBackColor = true;
+        this.sectionsCheckBox.CheckedChanged += new EventHandler(this.checkBox_CheckedChanged);
         this.buttonWrite.Location = new Point(10, 216);
         this.buttonWrite.Name = "buttonWrite";
         this.buttonWrite.Size = new Size(75, 45);
@@ -725,11 +725,11 @@ namespace xArosSprComWriteRead
         this.buttonRead.Text = "Чтение";
         this.buttonRead.UseVisualStyleBackColor = true;
         this.buttonRead.Click += new EventHandler(this.buttonRead_Click);
-        this.textBox1.Location = new Point(11, 190);
-        this.textBox1.Name = "textBox1";
-        this.textBox1.Size = new Size(399, 20);
-        this.textBox1.TabIndex = 33;
-        this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged);
+        this.fileNameTextBox.Location = new Point(11, 190);
+        this.fileNameTextBox.Name = "fileNameTextBox";
+        this.fileNameTextBox.Size = new Size(399, 20);
+        this.fileNameTextBox.TabIndex = 33;
+        this.fileNameTextBox.TextChanged += new EventHandler(this.fileNameTextBox_TextChanged);
         this.buttonBrowse.Location = new Point(416, 190);
         this.buttonBrowse.Name = "buttonBrowse";
         this.buttonBrowse.Size = new Size(75, 45);
@@ -737,14 +737,14 @@ namespace xArosSprComWriteRead
         this.buttonBrowse.Text = "Выбрать";
         this.buttonBrowse.UseVisualStyleBackColor = true;
         this.buttonBrowse.Click += new EventHandler(this.buttonBrowse_Click);
-        this.groupBox.Controls.Add(this.checkBox1);
-        this.groupBox.Controls.Add(this.checkBox3);
-        this.groupBox.Controls.Add(this.checkBox2);
-        this.groupBox.Controls.Add(this.checkBox8);
-        this.groupBox.Controls.Add(this.checkBox7);
-        this.groupBox.Controls.Add(this.checkBox6);
-        this.groupBox.Controls.Add(this.checkBox4);
-        this.groupBox.Controls.Add(this.checkBox5);
+        this.groupBox.Controls.Add(this.sectionsCheckBox);
+        this.groupBox.Controls.Add(this.commonCoefficientsCheckBox);
+        this.groupBox.Controls.Add(this.kindsOfWorkCheckBox);
+        this.groupBox.Controls.Add(this.regionsCheckBox);
+        this.groupBox.Controls.Add(this.contractorsCheckBox);
+        this.groupBox.Controls.Add(this.customersCheckBox);
+        this.groupBox.Controls.Add(this.takedownCoefficientsCheckBox);
+        this.groupBox.Controls.Add(this.endingsCheckBox);
         this.groupBox.Location = new Point(10, 2);
         this.groupBox.Name = "groupBox";
         this.groupBox.Size = new Size(313, 185);
@@ -764,7 +764,7 @@ namespace xArosSprComWriteRead
         this.Controls.Add(this.buttonInvert);
         this.Controls.Add(this.groupBox);
         this.Controls.Add(this.buttonBrowse);
-        this.Controls.Add(this.textBox1);
+        this.Controls.Add(this.fileNameTextBox);
         this.Controls.Add(this.buttonRead);
         this.Controls.Add(this.buttonWrite);
         this.Name = nameof (SprXml);

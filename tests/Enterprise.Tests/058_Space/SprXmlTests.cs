@@ -41,11 +41,11 @@ namespace Enterprise.Tests
             timer.Stop();
         }
 
-        private static void Fill(Form form, string file, params int[] boxes)
+        private static void Fill(Form form, string file, params string[] boxes)
         {
-            form.Controls.Find("textBox1", true)[0].Text = file;
-            foreach (int box in boxes)
-                ((CheckBox)form.Controls.Find("checkBox" + box, true)[0]).Checked = true;
+            form.Controls.Find("fileNameTextBox", true)[0].Text = file;
+            foreach (string box in boxes)
+                ((CheckBox)form.Controls.Find(box + "CheckBox", true)[0]).Checked = true;
         }
 
         [Fact]
@@ -55,7 +55,7 @@ namespace Enterprise.Tests
             cover.Rows = sql => sql.Contains("from razdel") ? Table("guid,name,proguid,isfolder", Guid.NewGuid(), "Раздел", parent, false)
                 : sql.Contains("from regions") ? Table("guid,parentguid,name,isfolder", Guid.NewGuid(), DBNull.Value, "Край", true) : new DataTable();
 
-            Drive(() => SprXml.Write(SprXml.CrSpr.All, true), f => { Fill(f, path, 1, 2, 3, 4, 5, 6, 7, 8); ((Button)f.Controls.Find("buttonWrite", true)[0]).PerformClick(); });
+            Drive(() => SprXml.Write(SprXml.CrSpr.All, true), f => { Fill(f, path, "sections", "kindsOfWork", "commonCoefficients", "takedownCoefficients", "endings", "customers", "contractors", "regions"); ((Button)f.Controls.Find("buttonWrite", true)[0]).PerformClick(); });
 
             string xml = File.ReadAllText(path);
             Assert.Contains("ExportRegions=\"1\"", xml);
@@ -76,7 +76,7 @@ namespace Enterprise.Tests
                 + "<Regions><guid>r2</guid><parentguid>r1</parentguid><name>C</name><id>2</id><alias /><isfolder>0</isfolder></Regions></root>");
             bool finished = false;
 
-            Drive(() => SprXml.Read(id => finished = true, true), f => { Fill(f, path, 1, 8); ((Button)f.Controls.Find("buttonRead", true)[0]).PerformClick(); });
+            Drive(() => SprXml.Read(id => finished = true, true), f => { Fill(f, path, "sections", "regions"); ((Button)f.Controls.Find("buttonRead", true)[0]).PerformClick(); });
 
             Assert.True(finished);
             Assert.Contains("insert into razdel ( [GUID], [NAME], [PARENTGUID], deletionmark, updatestamp ) values ( 'g1', 'R', 'g0', 0, ja_dbgenerator() ) ", cover.Executed);
