@@ -2,11 +2,9 @@
  * The rest of VmArosCompositeEstimate: the composite estimate it shows and its id, the user's name
  * and password for the print server, the cell under the cursor, the selected rows of the two
  * estimate lists, the printing choices (numbering by lines, the region and its type, the executor)
- * the notifier that has the view read every property again, and the read-only mode, which refuses
- * the commands that change the estimate.
+ * and the read-only mode, which refuses the commands that change the estimate.
  */
 using System.Windows;
-using CaltabexCommonWpf.BaseViewModel;
 
 namespace ArosLeader.ViewModel
 {
@@ -35,10 +33,5 @@ namespace ArosLeader.ViewModel
         public ExecutorInfo CurrentExecutor { get; set; } = new ExecutorInfo();
 
         public bool IsReadOnlyMode { get; set; }
-
-        private NotificationManager ss
-        {
-            get { return NotificationManager; }
-        }
     }
 }

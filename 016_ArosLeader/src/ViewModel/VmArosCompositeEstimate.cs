@@ -664,7 +664,7 @@ namespace ArosLeader.ViewModel
         #endregion
         /// <summary>
         /// Re-queries the can-execute state of every context-dependent command after the selection
-        /// or layout changes. It then calls the base refresh and, last, ss.NotifySetAllProperties
+        /// or layout changes. It then calls the base refresh and, last, NotificationManager.NotifySetAllProperties
         /// so bound properties are read again.
         /// </summary>
         protected override void UpdateAllButtons()
@@ -684,7 +684,7 @@ namespace ArosLeader.ViewModel
             MarkCellCommand.RaiseCanExecuteChanged();
 
             base.UpdateAllButtons();
-            ss.NotifySetAllProperties();
+            NotificationManager.NotifySetAllProperties();
         }
         #endregion
 
