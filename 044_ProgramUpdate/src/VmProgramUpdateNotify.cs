@@ -218,28 +218,23 @@ namespace ProgramUpdate
 
         private static void SendEmail(string text)
         {
-            try
+            // The result is used as a format string in which {0} receives the joined field
+            // text and {1} receives ConstStrings.CompanyCode, both URL-encoded.
+            var url = "http://" + Text.sDV6LxNsg.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop() + Text.Unit.Pop() + Text.onqVZx22aq.Pop() + Text.onxoDKHGHp.Pop() + Text.Unit.Pop() + Text.onMYy_rzb_.Pop() + Text.ono1EhMQbm.Pop();
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(
+                string.Format(url, Uri.EscapeDataString(text), Uri.EscapeDataString(ConstStrings.CompanyCode)));
+            request.Method = Text.fytHFXMqc.Pop();
+            // The value is in milliseconds, so GetResponse blocks the caller for about 12
+            // seconds at most.
+            request.Timeout = 12000;
+
+            AddHeaders(request, 0);
+
+            // Sends the request and waits without reading the response body, and every
+            // exception, including a timeout, is passed on to the caller.
+            using (request.GetResponse())
             {
-                // The result is used as a format string in which {0} receives the joined field
-                // text and {1} receives ConstStrings.CompanyCode, both URL-encoded.
-                var url = "http://" + Text.sDV6LxNsg.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop() + Text.Unit.Pop() + Text.onqVZx22aq.Pop() + Text.onxoDKHGHp.Pop() + Text.Unit.Pop() + Text.onMYy_rzb_.Pop() + Text.ono1EhMQbm.Pop();
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(
-                    string.Format(url, Uri.EscapeDataString(text), Uri.EscapeDataString(ConstStrings.CompanyCode)));
-                request.Method = Text.fytHFXMqc.Pop();
-                // The value is in milliseconds, so GetResponse blocks the caller for about 12
-                // seconds at most.
-                request.Timeout = 12000;
-
-                AddHeaders(request, 0);
-
-                // Sends the request and waits without reading the response body, and every
-                // exception, including a timeout, is passed on to the caller.
-                using (request.GetResponse())
-                {
-                }
             }
-            catch (Exception ex)
-            { throw; }
         }
 
         private static void AddHeaders(HttpWebRequest request, int contentLength)
