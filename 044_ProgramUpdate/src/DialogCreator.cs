@@ -38,14 +38,11 @@ namespace ProgramUpdate
 
 		private static Window Create(object vm)
 		{
-			Window result;
-			result = new ProgramUpdateNotifyWindow
+			return new ProgramUpdateNotifyWindow
 			{
 				DataContext = vm,
 				WindowStartupLocation = WindowStartupLocation.CenterScreen
 			};
-
-			return result;
 		}
 
 		protected override Window ViewModelToWindow(object vm)
@@ -265,8 +262,7 @@ namespace ProgramUpdate
 			}
 
 			// Items for which ObjectHelper.CompareTo returns true sort first. Identical version
-			// triples are ordered by CreateDate ascending, since d2 holds i1's date and d1 holds
-			// i2's, and every other pair returns 1.
+			// triples are ordered by CreateDate ascending, and every other pair returns 1.
 			result.Sort((i1, i2) =>
 			{
 				if (ObjectHelper.CompareTo(i1.FirstVersionNumber, i1.SecondVersionNumber, i1.ThirdVersionNumber,
@@ -279,10 +275,7 @@ namespace ProgramUpdate
 					i1.SecondVersionNumber == i2.SecondVersionNumber &&
 					i1.ThirdVersionNumber == i2.ThirdVersionNumber)
 				{
-					DateTime d1 = i2.CreateDate;
-					DateTime d2 = i1.CreateDate;
-					int c = DateTime.Compare(d2, d1);
-					return c;
+					return DateTime.Compare(i1.CreateDate, i2.CreateDate);
 				}
 
 				return 1;

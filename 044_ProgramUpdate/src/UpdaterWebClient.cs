@@ -12,8 +12,7 @@ namespace ProgramUpdate
 	{
         protected override WebRequest GetWebRequest(Uri uri)
         {
-            var result = base.GetWebRequest(uri);
-            return result;
+            return base.GetWebRequest(uri);
         }
 	}
 }
