@@ -72,10 +72,10 @@ namespace ProgramUpdate
 
 					// The version records are downloaded from the url argument; a failed download or
 					// malformed JSON is said when the user asked for the notice, else only logged.
-					List<VmVersionInfo> l;
+					List<VmVersionInfo> versions;
 					try
 					{
-						l = UpdateVersions.NewVersion(url, registryRoot);
+						versions = UpdateVersions.NewVersion(url, registryRoot);
 					}
 					catch (Exception ex)
 					{
@@ -85,7 +85,7 @@ namespace ProgramUpdate
 							Exceptions.ShowException(ex);
 						return;
 					}
-					if (l.Count == 0)
+					if (versions.Count == 0)
 					{
 						if (forceShow)
 							Logger.LoggerHelpMethods.Dialoger?.InformationDialog("Новых версий программы нет.", null);
@@ -94,7 +94,7 @@ namespace ProgramUpdate
 
 					// The window code below is handed to ShowProgress together with the wait
 					// dialog and a caption taken from TextLoader.
-					l.ShowProgress(waitDialog, () =>
+					versions.ShowProgress(waitDialog, () =>
 					{
 						try
 						{
@@ -233,8 +233,8 @@ namespace ProgramUpdate
 		internal static List<VmVersionInfo> NewVersion(string url, string registryRoot)
 		{
 			RegistryRoot = registryRoot;
-			List<VmVersionInfo> l = DownloadFileList(url);
-			VmVersionInfo newest = l.FirstOrDefault();
+			List<VmVersionInfo> versions = DownloadFileList(url);
+			VmVersionInfo newest = versions.FirstOrDefault();
 			if (newest == null || !ObjectHelper.CompareTo(newest.FirstVersionNumber, newest.SecondVersionNumber, newest.ThirdVersionNumber,
 				FirstVersionNumberLast, SecondVersionNumber, ThirdVersionNumber))
 				return new List<VmVersionInfo>();
@@ -242,17 +242,17 @@ namespace ProgramUpdate
 			SecondVersionNumber = newest.SecondVersionNumber;
 			ThirdVersionNumber = newest.ThirdVersionNumber;
 			DownloadUrl = url;
-			return l;
+			return versions;
 		}
 
 		private static List<VmVersionInfo> DownloadFileList(string url)
 		{
 			List<VmVersionInfo> result = new List<VmVersionInfo>();
 
-			string tmpStr = url ?? Text.UpdateSite.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop();
+			string listUrl = url ?? Text.UpdateSite.Pop() + Text.Unit.Pop() + Text.Use.Pop() + Text.Onto.Pop() + Text.Who.Pop();
 			using (UpdaterWebClient client = new UpdaterWebClient())
 			{
-				using (Stream stream = client.OpenRead(tmpStr))
+				using (Stream stream = client.OpenRead(listUrl))
 				{
 					if (stream != null)
 					{
