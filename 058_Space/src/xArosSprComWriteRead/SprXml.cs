@@ -122,7 +122,7 @@ namespace xArosSprComWriteRead
         // The wait cursor is cleared on every early return below and again after the posted export
         // has finished.
         this.UseWaitCursor = true;
-        string str1 = "";
+        string filePath = "";
         // A blank path is refused only while the browse button is enabled; otherwise a name is
         // built from the folder returned by GetNameFileRaspFolder.
         if (this.fileNameTextBox.Text.Trim() == "")
@@ -136,22 +136,22 @@ namespace xArosSprComWriteRead
             return;
           }
           else
-            str1 = SprXml.GetNameFileRaspFolder(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, DateTime.Now.Millisecond)) + this.nameFile;
+            filePath = SprXml.GetNameFileRaspFolder(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, DateTime.Now.Millisecond)) + this.nameFile;
         }
-        // str1 stays empty when the text box had a path, so the typed text is used as is.
-        if (str1 == "")
-          str1 = this.fileNameTextBox.Text;
-        global::Logger.Log.MessageToTextFile(str1, true);
+        // filePath stays empty when the text box had a path, so the typed text is used as is.
+        if (filePath == "")
+          filePath = this.fileNameTextBox.Text;
+        global::Logger.Log.MessageToTextFile(filePath, true);
         global::Logger.Log.MessageToTextFile("Форма: " + this.Text + " Операция: " + this.buttonWrite.Text + " ", true);
         global::Logger.Log.MessageToTextFile("Время: " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(), true);
         global::Logger.Log.MessageToTextFile("", true);
-        global::Logger.Log.MessageToTextFile("Имя файла: " + str1, true);
+        global::Logger.Log.MessageToTextFile("Имя файла: " + filePath, true);
         // Opening the writer creates or truncates the target file, so path and access errors
         // surface here rather than halfway through the export.
         XmlWriter w;
         try
         {
-          w = XmlWriter.Create(str1, new XmlWriterSettings()
+          w = XmlWriter.Create(filePath, new XmlWriterSettings()
           {
             Indent = true,
             Encoding = ArosMsg.DefultUTF,
@@ -396,48 +396,48 @@ namespace xArosSprComWriteRead
       /// </summary>
       private static void InsertRegions(DataTable table, FenroTro.DaData.IConnectionCover conn1)
       {
-        string str1 = "";
-        string str2 = " delete from " + SprXml.GetNameRefbook(conn1, "regions");
-        conn1.Execute(str2);
+        string insertBatch = "";
+        string deleteSql = " delete from " + SprXml.GetNameRefbook(conn1, "regions");
+        conn1.Execute(deleteSql);
         foreach (DataRow row in table.Rows)
         {
-          str1 += " insert into " + SprXml.GetNameRefbook(conn1, "regions") + " (guid, name, id, deletionmark, parentguid, alias, isfolder) \r\n                               values (" + ArosMsg.DBF(row["guid"].ToString()) + ", " + ArosMsg.DBF(row["name"].ToString()) + ", " + ArosMsg.DBF(row["id"].ToString()) + ", " + ArosMsg.DBF("False") + ", " + ArosMsg.DBF(row["parentguid"].ToString()) + ", " + ArosMsg.DBF(row["alias"].ToString()) + ", " + ArosMsg.DBF(row["isfolder"].ToString()) + ") \r\n                               ";
+          insertBatch += " insert into " + SprXml.GetNameRefbook(conn1, "regions") + " (guid, name, id, deletionmark, parentguid, alias, isfolder) \r\n                               values (" + ArosMsg.DBF(row["guid"].ToString()) + ", " + ArosMsg.DBF(row["name"].ToString()) + ", " + ArosMsg.DBF(row["id"].ToString()) + ", " + ArosMsg.DBF("False") + ", " + ArosMsg.DBF(row["parentguid"].ToString()) + ", " + ArosMsg.DBF(row["alias"].ToString()) + ", " + ArosMsg.DBF(row["isfolder"].ToString()) + ") \r\n                               ";
           // Statements are concatenated and sent in batches once the text reaches 256000
           // characters; at about 200 characters per insert that is roughly 1280 rows per
           // Execute.
-          if (str1.Length >= 256000)
+          if (insertBatch.Length >= 256000)
           {
-            conn1.Execute(str1);
-            str1 = "";
+            conn1.Execute(insertBatch);
+            insertBatch = "";
           }
         }
         // Sends whatever is left after the last full batch.
-        if (str1 != "")
-          conn1.Execute(str1);
+        if (insertBatch != "")
+          conn1.Execute(insertBatch);
         // Every row without a parent gets the all-zero guid as its parent.
-        string str4 = " update " + SprXml.GetNameRefbook(conn1, "regions") + " set parentguid = " + ArosMsg.DBF("00000000-0000-0000-0000-000000000000") + "\r\n                                 where parentguid is null";
-        conn1.Execute(str4);
+        string updateSql = " update " + SprXml.GetNameRefbook(conn1, "regions") + " set parentguid = " + ArosMsg.DBF("00000000-0000-0000-0000-000000000000") + "\r\n                                 where parentguid is null";
+        conn1.Execute(updateSql);
       }
 
       private void buttonRead_Click(object sender, EventArgs e)
       {
         this.UseWaitCursor = true;
         string text = "Выполняется чтение таблиц";
-        string str1 = "";
+        string filePath = "";
         // An empty path is not rejected; it goes on to XmlReader.Create, and any exception from
         // that lands in the catch below.
         if (this.fileNameTextBox.Text == "")
         {
           this.fileNameTextBox.Focus();
-          str1 = "";
+          filePath = "";
         }
-        if (str1 == "")
-          str1 = this.fileNameTextBox.Text;
-        global::Logger.Log.MessageToTextFile(str1, true);
+        if (filePath == "")
+          filePath = this.fileNameTextBox.Text;
+        global::Logger.Log.MessageToTextFile(filePath, true);
         global::Logger.Log.MessageToTextFile("Форма: " + this.Text + " Операция: " + this.buttonRead.Text + " ", true);
         global::Logger.Log.MessageToTextFile("Время: " + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString(), true);
         global::Logger.Log.MessageToTextFile("", true);
-        global::Logger.Log.MessageToTextFile("Имя файла: " + str1, true);
+        global::Logger.Log.MessageToTextFile("Имя файла: " + filePath, true);
         DataSet result;
         try
         {
@@ -446,7 +446,7 @@ namespace xArosSprComWriteRead
           result = new XmlDataDocument().DataSet;
           // DtdProcessing.Prohibit makes a document with a DTD throw, and the null resolver stops
           // any external resource from being loaded.
-          using (XmlReader reader = XmlReader.Create(str1, new XmlReaderSettings()
+          using (XmlReader reader = XmlReader.Create(filePath, new XmlReaderSettings()
           {
             DtdProcessing = DtdProcessing.Prohibit,
             XmlResolver = null
@@ -455,7 +455,7 @@ namespace xArosSprComWriteRead
           if (result.Tables.Count == 0)
           {
             string message = "Файл, указанный к чтению, не является корректный XML источником данных.";
-            string nameFile = str1;
+            string nameFile = filePath;
             global::Logger.Log.MessageToMessageBoxAndTextFile(message, nameFile);
             this.UseWaitCursor = false;
             return;
@@ -466,7 +466,7 @@ namespace xArosSprComWriteRead
           if (!result.Tables.Contains("root"))
           {
             string message = "Неверный формат XML файла";
-            string nameFile = str1;
+            string nameFile = filePath;
             global::Logger.Log.MessageToMessageBoxAndTextFile(message, nameFile);
             this.UseWaitCursor = false;
             return;
@@ -502,32 +502,32 @@ namespace xArosSprComWriteRead
       /// </summary>
       private static void WriteRow(DataRow row, DataTable table, FenroTro.DaData.IConnectionCover conn, string nameTable)
       {
-        string str1 = "";
-        string str2 = "";
-        List<string> stringList = new List<string>();
+        string columnList = "";
+        string valueList = "";
+        List<string> columnNames = new List<string>();
         foreach (DataColumn column in table.Columns)
         {
           // Names are lowered for the checks below, so upper-case names from ForceUpperColumnCase
           // still match "guid" and "deletionmark".
-          stringList.Add(column.ColumnName.ToLowerInvariant());
-          str1 = str1 + SprXml.QuoteColumnName(column.ColumnName) + ", ";
-          str2 = str2 + ArosMsg.DBF(row[column.ColumnName].ToString()) + ", ";
+          columnNames.Add(column.ColumnName.ToLowerInvariant());
+          columnList = columnList + SprXml.QuoteColumnName(column.ColumnName) + ", ";
+          valueList = valueList + ArosMsg.DBF(row[column.ColumnName].ToString()) + ", ";
         }
-        if (!stringList.Contains("guid"))
+        if (!columnNames.Contains("guid"))
         {
-          str1 += "guid, ";
-          str2 += "newid(), ";
+          columnList += "guid, ";
+          valueList += "newid(), ";
         }
-        if (!stringList.Contains("deletionmark"))
+        if (!columnNames.Contains("deletionmark"))
         {
-          str1 += "deletionmark, ";
-          str2 += "0, ";
+          columnList += "deletionmark, ";
+          valueList += "0, ";
         }
         // With columns NAME and ID the list becomes "[NAME], [ID], guid, deletionmark, " followed
-        // by UpdTimeFld, and the values end with "newid(), 0, ja_dbgenerator()", since str2 keeps
+        // by UpdTimeFld, and the values end with "newid(), 0, ja_dbgenerator()", since valueList keeps
         // its trailing comma.
-        str1 += ArosReplication.ArosRepl.UpdTimeFld;
-        conn.Execute("insert into " + SprXml.GetNameRefbook(conn, nameTable) + " ( " + str1 + " ) values ( " + str2 + "ja_dbgenerator() ) ");
+        columnList += ArosReplication.ArosRepl.UpdTimeFld;
+        conn.Execute("insert into " + SprXml.GetNameRefbook(conn, nameTable) + " ( " + columnList + " ) values ( " + valueList + "ja_dbgenerator() ) ");
       }
 
       /// <summary>
