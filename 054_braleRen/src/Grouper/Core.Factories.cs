@@ -33,9 +33,6 @@ namespace braleRen.Grouper
                 Group = sum;
             }
 
-            /// <summary>The factory of the sum's groups: this one.</summary>
-            internal GrouperFactory Factory => this;
-
             internal ISum Group { get; }
 
             internal GrouperDetailHelper DetailHelper { get; }

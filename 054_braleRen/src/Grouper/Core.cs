@@ -237,7 +237,7 @@ namespace braleRen.Grouper
         /// <summary>
         /// With neither flag set, a cached provider is wrapped in LimitedCostDistribution.
         /// Otherwise GreateType builds the result from the same ending-line types and factory plus
-        /// factory.Factory.Group. Example: GroupLimitedCost(sum, false) takes the cached branch,
+        /// factory.Group. Example: GroupLimitedCost(sum, false) takes the cached branch,
         /// and GroupLimitedCost_WithTypes(sum, false) does not.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -250,7 +250,7 @@ namespace braleRen.Grouper
 
             if (needLines || needType)
             {
-                return new GreateType(group, factory, factory.Factory.Group, needLines, needType);
+                return new GreateType(group, factory, factory.Group, needLines, needType);
             }
             else
             {
@@ -265,7 +265,7 @@ namespace braleRen.Grouper
             var factory = CreateFactory(sum);
             var group = LimitedCostHelper.EndingLineTypeArray;
 
-            return GreateType.CreateReferenceTypes(group, factory, factory.Factory.Group, needLines, needType);
+            return GreateType.CreateReferenceTypes(group, factory, factory.Group, needLines, needType);
         }
 
         #endregion
