@@ -25,8 +25,7 @@ namespace UndoRedoDatabase.RemoveCommands.Helper
                 foreach (var query in queries)
                 {
                     forRemoving.Add(query.Key);
-                    var temp = query;
-                    var item = set.SingleOrDefault(s => temp.Key == s.Value);
+                    var item = set.SingleOrDefault(s => query.Key == s.Value);
                     if (item.Key != Guid.Empty) queries.Add(item);
                 }
                 foreach (var key in forRemoving)
@@ -44,9 +43,9 @@ namespace UndoRedoDatabase.RemoveCommands.Helper
             // Removes id, then follows its previous id back toward the head and removes each entry
             // it passes. An id missing from the map gives a default pair with a null previous id,
             // which stops the walk.
-            var temp = set.SingleOrDefault(gu => gu.Key == id);
-            var lastId = temp.Key;
-            var previousId = temp.Value;
+            var entry = set.SingleOrDefault(gu => gu.Key == id);
+            var lastId = entry.Key;
+            var previousId = entry.Value;
             set.Remove(lastId);
 
             if (!previousId.HasValue) return;
