@@ -225,7 +225,7 @@ namespace ZalviRix
         {
             task.Status = ImportStatus.Waited;
             ImportTasks.Add(task);
-            task.ImportTask.ContinueWith(task1 => ContinuationFunction(task, task1));
+            task.ImportTask.ContinueWith(finishedTask => ContinuationFunction(task, finishedTask));
 
             StartFirstNonStartedTask();
 
@@ -238,12 +238,12 @@ namespace ZalviRix
         /// then the next waiting task, if any, is picked on a new window; a cancelled or failed
         /// task's reason is shown on that window or on one made for it.
         /// </summary>
-        private void ContinuationFunction(ICaltabexImportTask task, Task<Guid> task1)
+        private void ContinuationFunction(ICaltabexImportTask task, Task<Guid> finishedTask)
         {
             Application.Current.Dispatcher.Invoke(new Action(() => 
             { 
-                task.Status = task1.IsCanceled ? ImportStatus.Canceled
-                              : task1.IsFaulted ? ImportStatus.Error : ImportStatus.Finished;
+                task.Status = finishedTask.IsCanceled ? ImportStatus.Canceled
+                              : finishedTask.IsFaulted ? ImportStatus.Error : ImportStatus.Finished;
                 if (window != null)
                 {
                     window.Hide();
@@ -251,13 +251,13 @@ namespace ZalviRix
                     window = null;
                 }
                 StartFirstNonStartedTask();
-                if (task1.IsCanceled || task1.IsFaulted)
+                if (finishedTask.IsCanceled || finishedTask.IsFaulted)
                     MakeWindow();
                 // The cancel message names the task by its runtime type.
-                if (task1.IsCanceled)
+                if (finishedTask.IsCanceled)
                     window.SetError("Операция " + task.GetType().Name + " отменена оператором");
-                else if (task1.IsFaulted)
-                    window.SetError("Не удалось выполнить " + (task.Description ?? task.FileName) + ": " + task1.Exception.GetBaseException().Message);
+                else if (finishedTask.IsFaulted)
+                    window.SetError("Не удалось выполнить " + (task.Description ?? task.FileName) + ": " + finishedTask.Exception.GetBaseException().Message);
             }));
         }
 

@@ -86,9 +86,9 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         /// </summary>
         private string GetDirectoryName(string path)
         {
-            string path2 = path.Remove(path.LastIndexOf('/'));
+            string folderPath = path.Remove(path.LastIndexOf('/'));
 
-            return path2.Remove(0, path2.LastIndexOf('/') + 1);
+            return folderPath.Remove(0, folderPath.LastIndexOf('/') + 1);
         }
 
         /// <summary>
@@ -97,9 +97,9 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         /// </summary>
         private string GetFileName(string path)
         {
-            string path2 = path.Remove(path.LastIndexOf('/'));
-            path2 = path2.Remove(0, path2.LastIndexOf('/') + 1);
-            return Path.Combine(path2,  Name);
+            string folderPath = path.Remove(path.LastIndexOf('/'));
+            folderPath = folderPath.Remove(0, folderPath.LastIndexOf('/') + 1);
+            return Path.Combine(folderPath,  Name);
         }  
 
         public string FolderFullPath
@@ -117,8 +117,8 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         {
             get
             {
-                string path2 = this.FullName.Remove(this.FullName.LastIndexOf('/'));                                
-                return path2.Substring(path2.LastIndexOf('/') + 1);
+                string folderPath = this.FullName.Remove(this.FullName.LastIndexOf('/'));                                
+                return folderPath.Substring(folderPath.LastIndexOf('/') + 1);
             }
         }
 
@@ -130,9 +130,9 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         {
             get
             {
-                string path2 = this.FullName.Remove(this.FullName.LastIndexOf('/'));    
-                path2 = path2.Remove(path2.LastIndexOf('/')); 
-                return path2.Substring(path2.LastIndexOf('/') + 1);
+                string folderPath = this.FullName.Remove(this.FullName.LastIndexOf('/'));    
+                folderPath = folderPath.Remove(folderPath.LastIndexOf('/')); 
+                return folderPath.Substring(folderPath.LastIndexOf('/') + 1);
             }
         }  
 
@@ -151,9 +151,9 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         {
             get
             {
-                string path2 = this.FullName.Remove(this.FullName.LastIndexOf('/'));
-                path2 = path2.Remove(0, path2.LastIndexOf('/') + 1);
-                return Path.Combine(path2, this.Name);
+                string folderPath = this.FullName.Remove(this.FullName.LastIndexOf('/'));
+                folderPath = folderPath.Remove(0, folderPath.LastIndexOf('/') + 1);
+                return Path.Combine(folderPath, this.Name);
             }
         }
 
@@ -165,11 +165,11 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         {
             get
             {
-                string path2 = this.FullName.Remove(this.FullName.LastIndexOf('/'));
-                path2 = path2.Remove(path2.LastIndexOf('/'));
-                path2 = path2.Remove(0, path2.LastIndexOf('/') + 1);
-                string RegionFolder = Path.GetDirectoryName(this.FullName);
-                return Path.Combine(path2, Path.GetFileName(RegionFolder));
+                string folderPath = this.FullName.Remove(this.FullName.LastIndexOf('/'));
+                folderPath = folderPath.Remove(folderPath.LastIndexOf('/'));
+                folderPath = folderPath.Remove(0, folderPath.LastIndexOf('/') + 1);
+                string regionFolder = Path.GetDirectoryName(this.FullName);
+                return Path.Combine(folderPath, Path.GetFileName(regionFolder));
             }
         }
 
@@ -180,10 +180,10 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         /// </summary>
         public static MemoryStream Serialise(List<SftpFileInfo> records)
         {
-            MemoryStream stream1 = new MemoryStream();
+            MemoryStream stream = new MemoryStream();
             DataContractJsonSerializer ser = new DataContractJsonSerializer(records.GetType());
-            ser.WriteObject(stream1, records);
-            return stream1;
+            ser.WriteObject(stream, records);
+            return stream;
         }
 
         /// <summary>
@@ -211,10 +211,10 @@ namespace xArosAdministrator.Controls.BaseSftpControl
 
         public static MemoryStream Serialise(List<FolderDateTime> records)
         {
-            MemoryStream stream1 = new MemoryStream();
+            MemoryStream stream = new MemoryStream();
             DataContractJsonSerializer ser = new DataContractJsonSerializer(records.GetType());
-            ser.WriteObject(stream1, records);
-            return stream1;
+            ser.WriteObject(stream, records);
+            return stream;
         }
 
         public static List<FolderDateTime> Deserialise(Stream ms)
