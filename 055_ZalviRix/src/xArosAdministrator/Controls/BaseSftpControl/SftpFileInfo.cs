@@ -193,8 +193,7 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         public static List<SftpFileInfo> Deserialise(Stream ms)
         {
             var ser = new DataContractJsonSerializer(typeof(List<SftpFileInfo>));            
-            var obj = (List<SftpFileInfo>)ser.ReadObject(ms);
-            return obj;
+            return (List<SftpFileInfo>)ser.ReadObject(ms);
         }
 
     }
@@ -220,8 +219,7 @@ namespace xArosAdministrator.Controls.BaseSftpControl
         public static List<FolderDateTime> Deserialise(Stream ms)
         {
             var ser = new DataContractJsonSerializer(typeof(List<FolderDateTime>));
-            var obj = (List<FolderDateTime>)ser.ReadObject(ms);
-            return obj;
+            return (List<FolderDateTime>)ser.ReadObject(ms);
         }
 
     }
