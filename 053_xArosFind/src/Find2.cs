@@ -24,7 +24,7 @@ namespace xArosFind
     public class Find2
     {
         #region private
-        bool IS_KILLED_2 = false;
+        bool IS_KILLED = false;
         bool IS_ABORT = false;
         bool IS_STARTED = false;
         bool IS_STARTED_PRESSED = false;
@@ -215,7 +215,7 @@ namespace xArosFind
             // nextList starts at lists[0].
             List<string>[] lists = new List<string>[4] { new List<string>(), new List<string>(), new List<string>(), new List<string>() };
 
-            var tmpStrings = _Specimen.Split(';');
+            var specimenParts = _Specimen.Split(';');
             var nextList = lists[0];
 
             int count;
@@ -224,7 +224,7 @@ namespace xArosFind
             // becomes a one-part item of space-split words, while several pieces are each cut
             // again on '`' and '~' into at most two parts. So 'x~~a`b' yields [[x]] and [[a],[b]],
             // and an empty specimen yields no items.
-            foreach (var item in tmpStrings.Select(p => p.Split(new string[] { p.Contains('~') ? "~~" : "`" }, StringSplitOptions.RemoveEmptyEntries)).SelectMany(i => i.Length == 1 ? i.Select(s => new string[][] { s.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) }) : i.Select(s => s.Split(new Char[2] { '`', '~' }, StringSplitOptions.RemoveEmptyEntries).Take(2).Select(x => x.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).ToArray()).ToArray()))
+            foreach (var item in specimenParts.Select(p => p.Split(new string[] { p.Contains('~') ? "~~" : "`" }, StringSplitOptions.RemoveEmptyEntries)).SelectMany(i => i.Length == 1 ? i.Select(s => new string[][] { s.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) }) : i.Select(s => s.Split(new Char[2] { '`', '~' }, StringSplitOptions.RemoveEmptyEntries).Take(2).Select(x => x.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).ToArray()).ToArray()))
             {
                 // Take(2) keeps count at 1 or 2, except for 0 when a piece holds nothing but '`'
                 // and '~' characters.
@@ -356,12 +356,12 @@ namespace xArosFind
             {
                 if (_FindButtonBreak)
                     Application.DoEvents();
-                while (IS_BREAK && !IS_STOPPED && !IS_KILLED_2)
+                while (IS_BREAK && !IS_STOPPED && !IS_KILLED)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
                 }
-                if (IS_STOPPED || IS_KILLED_2)
+                if (IS_STOPPED || IS_KILLED)
                     break;
                 if (_Progress != null)
                     _Progress.Value++;
@@ -374,7 +374,7 @@ namespace xArosFind
                 if (MatchRow(row, field, words))
                     _DataTable.Rows.Add(_DataTable.Columns.Cast<DataColumn>().Select(c => rows.Columns.Contains(c.ColumnName) ? row[c.ColumnName] : null).ToArray());
             }
-            IS_COMPLETED = !IS_STOPPED && !IS_KILLED_2;
+            IS_COMPLETED = !IS_STOPPED && !IS_KILLED;
             IS_STARTED = false;
             return true;
         }
@@ -400,7 +400,7 @@ namespace xArosFind
 
         public void _Kill()
         {
-            IS_KILLED_2 = true;
+            IS_KILLED = true;
             _KillFindConnection();
         }
 
@@ -413,7 +413,7 @@ namespace xArosFind
         {
             if (_DataTable != null)
                 _DataTable.Rows.Clear();
-            IS_KILLED_2 = false;
+            IS_KILLED = false;
             _StartFind();
         }
     }
