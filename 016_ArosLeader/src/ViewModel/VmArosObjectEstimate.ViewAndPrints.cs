@@ -10,7 +10,7 @@ namespace ArosLeader.ViewModel
 {
 	public partial class VmArosObjectEstimate
 	{
-		private IObjectEstimateGrid ai { get; set; }
+		private IObjectEstimateGrid EstimateGrid { get; set; }
 
 		public IArosParentView ParentView { get; set; }
 
@@ -30,7 +30,7 @@ namespace ArosLeader.ViewModel
 		/// </summary>
 		private void UnSubscribeToArosViewEvents()
 		{
-			var grid = ai as ObjectEstimateGrid;
+			var grid = EstimateGrid as ObjectEstimateGrid;
 			if (grid == null) return;
 			grid.UpdateAllButtons -= ArosObjectEstimateViewOnUpdateAllButtons;
 			grid.UpdateUndoRedo -= ArosObjectEstimateViewOnUpdateUndoRedo;

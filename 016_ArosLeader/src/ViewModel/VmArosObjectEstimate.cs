@@ -1,9 +1,9 @@
 /*
  * Backs the object cost estimate screen. It builds the toolbar commands, and each command calls
- * into the grid helper `ai`, which holds the rows, the undo history and the Excel export. Their
+ * into the grid helper `EstimateGrid`, which holds the rows, the undo history and the Excel export. Their
  * enabled state is kept current by `UpdateAllButtons` and `UpdateUndoRedo`, which the view's
  * events call back into. The parent view supplies the tree visibility, the focused element, the
- * combo boxes and the print template id. `ai` is released in `CaltabexViewDispose`, so nothing here
+ * combo boxes and the print template id. `EstimateGrid` is released in `CaltabexViewDispose`, so nothing here
  * should use it after disposal.
  */
 namespace ArosLeader.ViewModel
@@ -60,7 +60,7 @@ namespace ArosLeader.ViewModel
 			CreateCommands();
 			var grid = new ObjectEstimateGrid(id);
 			Title = "Объектная смета: " + grid.EstimateName;
-			ai = grid;
+			EstimateGrid = grid;
 			ParentView = new ObjectEstimateParentView(this, grid);
 			grid.UpdateAllButtons += ArosObjectEstimateViewOnUpdateAllButtons;
 			grid.UpdateUndoRedo += ArosObjectEstimateViewOnUpdateUndoRedo;
@@ -100,7 +100,7 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// Unsubscribes from view events before disposing `ai`, so no late event reaches a disposed
+		/// Unsubscribes from view events before disposing `EstimateGrid`, so no late event reaches a disposed
 		/// helper. The null-conditional call and the reset to null let this run twice without
 		/// error.
 		/// </summary>
@@ -108,8 +108,8 @@ namespace ArosLeader.ViewModel
 		protected override void CaltabexViewDispose()
 		{
 			UnSubscribeToArosViewEvents();
-			ai?.Dispose();
-			ai = null;
+			EstimateGrid?.Dispose();
+			EstimateGrid = null;
 			DisposeButtons();
 		}
 
@@ -122,7 +122,7 @@ namespace ArosLeader.ViewModel
 		{
 			if (!ViewEditMode)
 			{
-				ai.MoveToCurrentColumn(typeof(xArosSprComWriteRead.IskComWriteRead));
+				EstimateGrid.MoveToCurrentColumn(typeof(xArosSprComWriteRead.IskComWriteRead));
 			}
 		}
 
@@ -157,13 +157,13 @@ namespace ArosLeader.ViewModel
 
 		/// <summary>
 		/// The file name is `LocalFormula`, an underscore, then a time stamp on the 24-hour clock,
-		/// so an export at 14:05 ends in `_1405`. The empty first argument goes to `ai.ExportExcel`
+		/// so an export at 14:05 ends in `_1405`. The empty first argument goes to `EstimateGrid.ExportExcel`
 		/// unchanged.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteExportCommand()
 		{
-			ai.ExportExcel("", ParentView.LocalFormula + "_" + DateTime.Now.ToString("yyyyMMdd_HHmm"));
+			EstimateGrid.ExportExcel("", ParentView.LocalFormula + "_" + DateTime.Now.ToString("yyyyMMdd_HHmm"));
 		}
 
 		/// <summary>
@@ -223,7 +223,7 @@ namespace ArosLeader.ViewModel
 		}
 
 		/// <summary>
-		/// Redo is allowed whenever `ai` reports it. Otherwise it is allowed only outside read-only
+		/// Redo is allowed whenever `EstimateGrid` reports it. Otherwise it is allowed only outside read-only
 		/// mode, and only if some row in `KufRedo` has `CODE_POS` above 0. For example, rows with
 		/// `CODE_POS` 0 and 3 enable it; rows with only 0 do not. `CODE_POS` must hold a long, or
 		/// the cast throws.
@@ -231,7 +231,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool CanExecuteRedoCommand()
 		{
-			if (ai.CanRedo())
+			if (EstimateGrid.CanRedo())
 			{
 				return true;
 			}
@@ -239,7 +239,7 @@ namespace ArosLeader.ViewModel
 			{
 				return false;
 			}
-			if (ai.GetDataTable(s => s.KufRedo).ToCollection().Any(o => (long)o["CODE_POS"] > 0))
+			if (EstimateGrid.GetDataTable(s => s.KufRedo).ToCollection().Any(o => (long)o["CODE_POS"] > 0))
 			{
 				return true;
 			}
@@ -249,7 +249,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteRedoCommand()
 		{
-			ai.Redo();
+			EstimateGrid.Redo();
 		}
 
 		/// <summary>
@@ -258,7 +258,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool CanExecuteUndoCommand()
 		{
-			if (ai.CanUndo())
+			if (EstimateGrid.CanUndo())
 			{
 				return true;
 			}
@@ -266,7 +266,7 @@ namespace ArosLeader.ViewModel
 			{
 				return false;
 			}
-			if (ai.GetDataTable(s => s.KufHistory).ToCollection().Any(o => (long)o["CODE_POS"] > 0))
+			if (EstimateGrid.GetDataTable(s => s.KufHistory).ToCollection().Any(o => (long)o["CODE_POS"] > 0))
 			{
 				return true;
 			}
@@ -276,7 +276,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteUndoCommand()
 		{
-			ai.Undo();
+			EstimateGrid.Undo();
 		}
 
 		/// <summary>
@@ -317,7 +317,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteDeleteCommand()
 		{
-			ai.DeleteCurrentObjectEstimate();
+			EstimateGrid.DeleteCurrentObjectEstimate();
 			UpdateAllButtons();
 		}
 
@@ -336,7 +336,7 @@ namespace ArosLeader.ViewModel
 		{
 			ParentView.SelectView();
 			Debug.Print("ExecuteDoubleCommand:ProgramEstimateSelectView");
-			ai.DoubleCurrentObjectEstimate();
+			EstimateGrid.DoubleCurrentObjectEstimate();
 			UpdateAllButtons();
 		}
 
@@ -365,7 +365,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteAddEndingCommand()
 		{
-			ai.InsertEmptyFix();
+			EstimateGrid.InsertEmptyFix();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -377,7 +377,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteAddCoefficientCommand()
 		{
-			ai.InsertEmptyCoeff();
+			EstimateGrid.InsertEmptyCoeff();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,7 +389,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteAddEstimateCommand()
 		{
-			ai.InsertEmptyLsr();
+			EstimateGrid.InsertEmptyLsr();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -405,9 +405,9 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteAddNewEstimateCommand()
 		{
-			if (!ai.IsNewCurrentLsr())
+			if (!EstimateGrid.IsNewCurrentLsr())
 			{
-				ai.InsertCopyLsr();
+				EstimateGrid.InsertCopyLsr();
 			}
 		}
 
@@ -420,7 +420,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteAddSectionCommand()
 		{
-			ai.InsertNewRazdel();
+			EstimateGrid.InsertNewRazdel();
 		}
 
 
@@ -433,7 +433,7 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteOpenAlgorithmsDialogCommand()
 		{
-			ai.RecalculateByDialog();
+			EstimateGrid.RecalculateByDialog();
 		}
 
 		public ICommand OpenAlgorithmsDialogCommand
