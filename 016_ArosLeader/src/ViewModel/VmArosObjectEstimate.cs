@@ -580,7 +580,7 @@ namespace ArosLeader.ViewModel
 		/// Opens `DebugPanel` modally, sized to the parent window's current render size.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void mz()
+		private void ShowDebugPanel()
 		{
 			var dialog = new DebugPanel();
 			dialog.SetWindowSize(this.ParentView.ArosWindow.RenderSize);
