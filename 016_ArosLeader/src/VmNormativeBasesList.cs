@@ -59,11 +59,11 @@ namespace ArosLeader
                 throw new InvalidOperationException("Текущая нормативная база не выбрана.");
             if (_instance.ModelLeader.CommonObjects.LocalSmetaObjects.Count == 0)
                 throw new InvalidOperationException("Нет открытой локальной сметы.");
-            var idCurr = (Guid)_instance.ModelLeader.CurrentSettingsSpecification.IDBase;
+            var currentId = (Guid)_instance.ModelLeader.CurrentSettingsSpecification.IDBase;
             // Only the first local estimate object is asked for base infos. Example: with
             // local-kind bases A (current) and B, and a base C of another kind, only B is added.
             foreach (var i in _instance.ModelLeader.CommonObjects.LocalSmetaObjects[0].CreateNormativeBaseInfo(this)
-                .Where(i => i.KindNormativeBase == (Guid)KindNormativeBase.LocalBase_4 && i.Id != idCurr)
+                .Where(i => i.KindNormativeBase == (Guid)KindNormativeBase.LocalBase_4 && i.Id != currentId)
             )
                 Bases.Add(i);
         }

@@ -141,12 +141,12 @@ namespace ArosLeader.ViewModel
                 column.ColumnName = column.ColumnName.ToUpperInvariant();
             var current = select != null && rows.Rows.Cast<DataRow>().Any(r => Equals(r["LINK_ID"], select)) ? select
                 : CurrentRow == null ? null : CurrentRow["LINK_ID"];
-            var column0 = Grid.CurrentCell == null ? 0 : Grid.CurrentCell.ColumnIndex;
+            var currentColumn = Grid.CurrentCell == null ? 0 : Grid.CurrentCell.ColumnIndex;
             Rows = rows;
             Grid.DataSource = rows;
             foreach (DataGridViewRow row in Grid.Rows)
                 if (Equals(((DataRowView)row.DataBoundItem).Row["LINK_ID"], current))
-                    Grid.CurrentCell = row.Cells[column0];
+                    Grid.CurrentCell = row.Cells[currentColumn];
         }
 
         private void Apply(string table, Guid id, string column, object before, object after) => _changes.Apply(table, id, column, before, after);

@@ -286,8 +286,8 @@ namespace ArosLeader.ViewModel
             // Reads the selected index of whichever list is active: the upper list when the
             // estimate's EstimateListUp is true, the lower one otherwise. An index below zero, such
             // as -1 when nothing is selected, disables the command.
-            var nn = ArosObjecctEstimate.EstimateListUp ? SelectedIndexUp : SelectedIndexDown;
-            if (nn < 0) return false;
+            var selectedIndex = ArosObjecctEstimate.EstimateListUp ? SelectedIndexUp : SelectedIndexDown;
+            if (selectedIndex < 0) return false;
             return true;
         }
         private void ExecuteAddEstimateLocalCommand()
@@ -396,8 +396,8 @@ namespace ArosLeader.ViewModel
             var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
-                var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
-                result = rr != null && rr.Entity != null && (!(rr.Entity is DAval));
+                var cellValue = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
+                result = cellValue != null && cellValue.Entity != null && (!(cellValue.Entity is DAval));
             }
             return result;
         }
@@ -421,8 +421,8 @@ namespace ArosLeader.ViewModel
             var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
-                var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
-                result = rr != null && rr.Entity != null && (!(rr.Entity is DAval));
+                var cellValue = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
+                result = cellValue != null && cellValue.Entity != null && (!(cellValue.Entity is DAval));
             }
             return result;
         }
@@ -441,8 +441,8 @@ namespace ArosLeader.ViewModel
             var result = ArosObjecctEstimate != null && !IsReadOnlyMode;
             if (result)
             {
-                var rr = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
-                result = rr != null && rr.Entity != null && (!(rr.Entity is DAval));
+                var cellValue = ArosObjecctEstimate.GetCellValueByPoint(CellPoint);
+                result = cellValue != null && cellValue.Entity != null && (!(cellValue.Entity is DAval));
             }
             return result;
         }

@@ -296,11 +296,11 @@ namespace ArosLeader.ViewModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExecuteWordWrapCommand()
 		{
-			var fe = ((ParentView.ArosView as UserControlObjectEstimate)).FocusedUIElement;
-			if (fe is TextBox)
+			var focusedElement = ((ParentView.ArosView as UserControlObjectEstimate)).FocusedUIElement;
+			if (focusedElement is TextBox)
 			{
-				var tb = (TextBox)fe;
-				tb.TextWrapping = tb.TextWrapping == TextWrapping.Wrap ? TextWrapping.NoWrap : TextWrapping.Wrap;
+				var textBox = (TextBox)focusedElement;
+				textBox.TextWrapping = textBox.TextWrapping == TextWrapping.Wrap ? TextWrapping.NoWrap : TextWrapping.Wrap;
 			}
 		}
 

@@ -228,15 +228,15 @@ namespace ArosLeader.ViewModel
         private bool CanExecuteHideShowTreeCommand() => true;
 
         /// <summary>
-        /// IsTreeZone accepts every zone, so zoneItem1 is always the first zone, and First throws
+        /// IsTreeZone accepts every zone, so firstZone is always the first zone, and First throws
         /// when Zones is empty. When the current zone is not the first, it switches to the first.
         /// When the first is current, it switches to the last zone that differs from it. With zones
         /// A, B, C and current A, the result is C; with current B or C, the result is A.
         /// </summary>
         private void ExecuteHideShowTreeCommand()
         {
-            var zoneItem1 = Zones.First(i => IsTreeZone(i));
-            CurrentZone = zoneItem1 != CurrentZone ? zoneItem1 : Zones.Last(i => i != CurrentZone);
+            var firstZone = Zones.First(i => IsTreeZone(i));
+            CurrentZone = firstZone != CurrentZone ? firstZone : Zones.Last(i => i != CurrentZone);
             Tree.HideShowTree();
         }
 
@@ -553,10 +553,10 @@ namespace ArosLeader.ViewModel
         /// </summary>
         private void ExecuteDeleteCommand()
         {
-            var window_delete = new DeleteDialogWindow(this);
-            window_delete.ShowDialog();
+            var deleteDialog = new DeleteDialogWindow(this);
+            deleteDialog.ShowDialog();
 
-            if (window_delete.DialogResult != true) return;
+            if (deleteDialog.DialogResult != true) return;
 
             errorshow.ErrorMessages.Clear();
             if (ErrorShow.StartErrorShow("Спр_Материалы", "Спр_Материалы", true, out var iDs))
