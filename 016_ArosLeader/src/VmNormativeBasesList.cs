@@ -63,7 +63,7 @@ namespace ArosLeader
             // Only the first local estimate object is asked for base infos. Example: with
             // local-kind bases A (current) and B, and a base C of another kind, only B is added.
             foreach (var i in _instance.ModelLeader.CommonObjects.LocalSmetaObjects[0].CreateNormativeBaseInfo(this)
-                .Where(i => i.KindNormativeBase == (Guid)KindNormativeBase.LocalBase_4 && i.Id != currentId)
+                .Where(i => i.KindNormativeBase == KindNormativeBase.LocalBase_4 && i.Id != currentId)
             )
                 Bases.Add(i);
         }
