@@ -864,8 +864,7 @@ namespace ArosLeader.ViewModel
                     "UsersAdmins",
                     "IsUserAdmin",
                     ExternalSetting.Instance.UserName);
-                var user_create = Convert.ToBoolean(role.is_user_admin);
-                return user_create;
+                return Convert.ToBoolean(role.is_user_admin);
             }
         }
 
