@@ -21,12 +21,12 @@ namespace ArosLeader.SprTreeView
         /// Every node Tag must hold a Guid, because the casts below unbox it directly and throw on
         /// null or another type.
         /// </summary>
-        internal static void DoUpdateData(Guid id, DataGridView grid, TreeView tree2, DataView viewTable,
+        internal static void DoUpdateData(Guid id, DataGridView grid, TreeView tree, DataView viewTable,
                                           string sFieldParent, string sTable,
                                           FillTreeDelegate FillTree, FillTreeDelegate AfterSelectNode,
                                           IConnectionCover conn)
         {
-            TreeNode selectedNode = tree2.SelectedNode;
+            TreeNode selectedNode = tree.SelectedNode;
             Guid nodeId = Guid.Empty;
             if ( selectedNode != null )
             {
@@ -45,11 +45,11 @@ namespace ArosLeader.SprTreeView
             }
             // Refresh clears tree.Nodes, so only the remembered Guid survives the reload, not the
             // TreeNode objects.
-            Refresh(grid, tree2, viewTable, sFieldParent, sTable, FillTree, AfterSelectNode, conn);
+            Refresh(grid, tree, viewTable, sFieldParent, sTable, FillTree, AfterSelectNode, conn);
             if ( nodeId!=Guid.Empty )
             {
-                if ( Find(tree2.Nodes, nodeId) ) 
-                    FillTree(grid, tree2, viewTable,conn, sFieldParent, sTable);
+                if ( Find(tree.Nodes, nodeId) ) 
+                    FillTree(grid, tree, viewTable,conn, sFieldParent, sTable);
             }
         }
 
