@@ -137,7 +137,7 @@ namespace VellaTix.Architecture
         }
 
         /// <summary>
-        /// access to PATH_LIST    // #141369
+        /// access to PATH_LIST
         /// </summary>
         internal class C_PATH_LIST : TableParent, IRbCodificators
         {

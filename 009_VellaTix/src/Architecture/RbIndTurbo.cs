@@ -367,7 +367,7 @@ namespace VellaTix.Architecture
             internal IDatabaseStructureField CODE_TO; //UniqueIdentifier
         }
         /// <summary>
-        /// access to C_PATH    // #141369
+        /// access to C_PATH
         /// </summary>
         internal class C_PATH_LIST : TableParent, IRbCodificators
         {
