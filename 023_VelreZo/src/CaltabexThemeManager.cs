@@ -222,7 +222,7 @@ namespace VelreZo
         {
             var x = key1.GetHashCode() & key2.GetHashCode();
             RandomThemeKey = KeysForRandom.Aggregate(string.Empty, (current, item) =>
-               current + (char)((int)item.GetHashCode() ^ x));
+               current + (char)(item.GetHashCode() ^ x));
             RandomThemeKey += key1 + key2;
         }
 

@@ -16,7 +16,7 @@ namespace VellaTix.Architecture
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static IDatabaseStructure PrepareCreation(int version)
     {
-      return (IDatabaseStructure) Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbMainTurbo));
+      return Schemas.StructureBuilder.Build(new DatabaseStructureParent(version), typeof(RbMainTurbo));
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

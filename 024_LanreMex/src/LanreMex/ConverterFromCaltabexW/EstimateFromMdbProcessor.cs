@@ -246,7 +246,7 @@ namespace LanreMex.ConverterFromCaltabexW {
 					props.Add( "TuDa", record.GetValue<float>( EstimateTableFields.TuDA_field ) );
 					props.Add( "Kman", record.GetValue<float>( EstimateTableFields.FloatValue_field ) );
 					// Singl is true only when the Konst field equals 2.
-					props.Add( "Singl", (bool)(record.GetValue<short>( EstimateTableFields.Konst_field ) == 2) );
+					props.Add( "Singl", record.GetValue<short>( EstimateTableFields.Konst_field ) == 2 );
 					props.Add( "Poz", record.GetValue<float>( EstimateTableFields.Sinteh_field ) );
 
 					props.Add( "PricePL", record.GetValue<float>( jetGesn.gesn.NomenclatureTableFields.LaborCosts_field ) );
