@@ -92,16 +92,16 @@ namespace BrisaZo.Index
 
             // An empty infos sequence makes First throw. For (A, R1) and (B, R2), the loop below
             // yields (code = 'A' AND idRegion = 'R1') OR (code = 'B' AND idRegion = 'R2').
-            string str = @"(code = '"+ QuoteSql(infos.First().Id) + "' AND idRegion = '" + QuoteSql(infos.First().IdRegion) + "')";
+            string whereClause = @"(code = '"+ QuoteSql(infos.First().Id) + "' AND idRegion = '" + QuoteSql(infos.First().IdRegion) + "')";
             infos = infos.Skip(1);
 
             foreach (var info in infos)
             {
-                str = str + @" OR (code = '" + QuoteSql(info.Id) + "' AND idRegion = '" + QuoteSql(info.IdRegion) + "')";
+                whereClause = whereClause + @" OR (code = '" + QuoteSql(info.Id) + "' AND idRegion = '" + QuoteSql(info.IdRegion) + "')";
             }
 
 
-            return DbExecutor.ExecuteSel(SQLString.Format(@"SELECT * FROM {$schema}.{0} WHERE "+str, DbTableName.INDEXES, null, null)).GetRows<DbIndexItem>();
+            return DbExecutor.ExecuteSel(SQLString.Format(@"SELECT * FROM {$schema}.{0} WHERE "+whereClause, DbTableName.INDEXES, null, null)).GetRows<DbIndexItem>();
         }
 
 		private static string QuoteSql(object value)
