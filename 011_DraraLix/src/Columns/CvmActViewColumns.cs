@@ -80,12 +80,11 @@ namespace DraraLix.Columns
             {
                 IVM_LayerColumn col = null;
                 Func<string, bool> func = null;
-                bool flag = this.m_UseResourceView;
                 foreach (IColumnInfo columnInfo in this.Serializer.ActSuaColumns)
                 {
                     // With resource view on, every setting except Code falls to the continue
                     // branch, so Code is the only column that can be built.
-                    if (flag == false || string.Equals(columnInfo.FieldName, "Code"))
+                    if (this.m_UseResourceView == false || string.Equals(columnInfo.FieldName, "Code"))
                     {
                         if (func == null)
                         {
@@ -105,7 +104,7 @@ namespace DraraLix.Columns
                                 col.Width = columnInfo.Width;
                                 // Code is frozen whatever its setting says; other columns follow
                                 // their setting only outside resource view.
-                                col.IsFrozen = ((flag == false && columnInfo.IsFrozen == true) || string.Equals(columnInfo.FieldName, "Code"));
+                                col.IsFrozen = ((this.m_UseResourceView == false && columnInfo.IsFrozen == true) || string.Equals(columnInfo.FieldName, "Code"));
                                 col.UpdateView();
                                 this.m_Columns.Add(col);
                             }
