@@ -49,27 +49,27 @@ namespace EvroNix.Configurator
             string ret = null;
             if(badPath != null)
             {
-                string str = badPath.ToString();
-                string[] strArray = new string[]
+                string path = badPath.ToString();
+                string[] portableRoots = new string[]
             {
                 CurrentExe
             };
-                string str2 = str;
-                foreach(string str3 in strArray)
+                string portablePath = path;
+                foreach(string root in portableRoots)
                 {
-                    if(System.String.IsNullOrEmpty(str2))
+                    if(System.String.IsNullOrEmpty(portablePath))
                     {
                         break;
-                    }//if(String.IsNullOrEmpty(str2))
-                    else if(!(Path.GetFullPath(str2).ToLower() != Path.GetFullPath(str3).ToLower()))
+                    }//if(String.IsNullOrEmpty(portablePath))
+                    else if(!(Path.GetFullPath(portablePath).ToLower() != Path.GetFullPath(root).ToLower()))
                     {
-                        str2 = "%Portable%";
+                        portablePath = "%Portable%";
                     }//if
                     else
                     {
                         try
                         {
-                            str2 = str2.Replace(Path.GetFullPath(str3), "%Portable%");
+                            portablePath = portablePath.Replace(Path.GetFullPath(root), "%Portable%");
                             continue;
                         }//try
                         catch(System.Exception ex)
@@ -80,7 +80,7 @@ namespace EvroNix.Configurator
                         }//catch(System.Exception ex)
                     }//else
                 }
-                ret = str2;
+                ret = portablePath;
             }//if(badPath != null)
             return ret;
         }
