@@ -93,8 +93,7 @@ namespace EvroNix.Configurator
             }//if(path == null)
             else
             {
-                string str = path.Replace("%Portable%", CurrentExe);
-                ret = str;
+                ret = path.Replace("%Portable%", CurrentExe);
             }//else
             return ret;
         }
