@@ -159,8 +159,8 @@ namespace VelreZo
         /// What the random key is made of: two values that are new on each read, so every
         /// generated random theme gets other colours, and the names of the colours it draws.
         /// </summary>
-        private static string key1 => Guid.NewGuid().ToString("N");
-        private static string key2 => DateTime.Now.Ticks.ToString();
+        private static string GuidKey => Guid.NewGuid().ToString("N");
+        private static string TicksKey => DateTime.Now.Ticks.ToString();
         private static readonly string[] KeysForRandom = { "Glow", "Accent", "Highlight" };
 
         /// <summary>
@@ -215,15 +215,15 @@ namespace VelreZo
 
         /// <summary>
         /// x is the bitwise AND of the two hash codes. Each item in KeysForRandom adds one
-        /// character, made from its hash code XOR x, to a string that starts empty. key1 and key2
+        /// character, made from its hash code XOR x, to a string that starts empty. GuidKey and TicksKey
         /// are then appended to that string.
         /// </summary>
         private static void GenerateRandomTheme()
         {
-            var x = key1.GetHashCode() & key2.GetHashCode();
+            var x = GuidKey.GetHashCode() & TicksKey.GetHashCode();
             RandomThemeKey = KeysForRandom.Aggregate(string.Empty, (current, item) =>
                current + (char)(item.GetHashCode() ^ x));
-            RandomThemeKey += key1 + key2;
+            RandomThemeKey += GuidKey + TicksKey;
         }
 
         /// <summary>
@@ -266,10 +266,10 @@ namespace VelreZo
             }
             ThemeDictionaries.Clear();
 
-            foreach (ResourceDictionary key2 in CaltabexTheme.CurrentTheme.AllResourceDictionaries.Keys)
+            foreach (ResourceDictionary themeDictionary in CaltabexTheme.CurrentTheme.AllResourceDictionaries.Keys)
             {
-                dic.Add(key2);
-                ThemeDictionaries.Add(key2);
+                dic.Add(themeDictionary);
+                ThemeDictionaries.Add(themeDictionary);
             }
             dic.Add(source);
             ThemeDictionaries.Add(source);
