@@ -94,8 +94,8 @@ namespace BriveTix
         {
             return price.Charges.Select(i => i.EstimateCalcSource()).Select(i =>
             {
-                var rez = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
-                return rez == null ? null : new EstimateCharge(rez);
+                var appliedCalc = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
+                return appliedCalc == null ? null : new EstimateCharge(appliedCalc);
             }).Where(i => i != null);
         }
 
@@ -106,8 +106,8 @@ namespace BriveTix
             // Each item is therefore already a calc source and goes straight to the calculator.
             return price.EstimateCalcSource().Charges.Select(i =>
             {
-                var rez = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
-                return rez == null ? null : new EstimateCharge(rez);
+                var appliedCalc = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
+                return appliedCalc == null ? null : new EstimateCharge(appliedCalc);
             }).Where(i => i != null);
         }
 

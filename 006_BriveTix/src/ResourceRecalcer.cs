@@ -67,8 +67,8 @@ namespace BriveTix
             // results are wrapped in EstimateCharge. Charges with a null result are skipped.
             return resource.Charges.Select(i => i.EstimateCalcSource()).Select(i =>
             {
-                var rez = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
-                return rez == null ? null : new EstimateCharge(rez);
+                var appliedCalc = EstimateCalculator.GetEstimateChargeAppliedCalc(i);
+                return appliedCalc == null ? null : new EstimateCharge(appliedCalc);
             }).Where(i => i != null);
         }
 
@@ -103,9 +103,9 @@ namespace BriveTix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ApplayFreestandingQuantity(this IEstimateResource resource, string formula)
         {
-            double q;
+            double value;
 
-            resource.Quantity = formula.CalcFormula(out q);
+            resource.Quantity = formula.CalcFormula(out value);
 
             if (resource.ResourceType.IsContainer())
                 if (resource.ClauseRef.Attribute != null ? !ClauseAttributes.ContainerClause.IsEndsWith(resource.ClauseRef.Attribute, ClauseAttributes.ExpendProductClause) : !resource.Name.EndsWith(ClauseAttributes.ExpendProductClause))
@@ -181,30 +181,30 @@ namespace BriveTix
         #endregion
 
         /// <summary>
-        /// q starts at 0. Error results return the input unchanged. A Formula
-        /// result sets q to Rezult and returns the output formula. Any other result is parsed with
+        /// value starts at 0. Error results return the input unchanged. A Formula
+        /// result sets value to Rezult and returns the output formula. Any other result is parsed with
         /// the invariant culture, because OutputFormula uses a dot as the decimal separator. Any
         /// exception also returns the original text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string CalcFormula(this string quantity, out double q)
+        private static string CalcFormula(this string quantity, out double value)
         {
-            q = 0;
+            value = 0;
             try
             {
-                var rr = quantity.CalcFormula();
+                var formulaResult = quantity.CalcFormula();
 
-                if (rr.Type == FormulaType.Error)
+                if (formulaResult.Type == FormulaType.Error)
                     return quantity;
 
-                if (rr.Type == FormulaType.Formula)
+                if (formulaResult.Type == FormulaType.Formula)
                 {
-                    q = rr.Rezult;
-                    return rr.OutputFormula;
+                    value = formulaResult.Rezult;
+                    return formulaResult.OutputFormula;
                 }
                 
-                q = double.Parse(rr.OutputFormula, CultureInfo.InvariantCulture);
-                return rr.OutputFormula;
+                value = double.Parse(formulaResult.OutputFormula, CultureInfo.InvariantCulture);
+                return formulaResult.OutputFormula;
             }
             catch
             {
