@@ -204,62 +204,62 @@ namespace ArosBackup
 		{
 			Guid parentId = Guid.Empty;
 			{
-				string str = "SELECT * FROM " + tableName + " WHERE " + idFieldName + " = '" + id + "'";
+				string selectSql = "SELECT * FROM " + tableName + " WHERE " + idFieldName + " = '" + id + "'";
 
-				IDataReader q = null;
-				bool mod_IM = false;
+				IDataReader reader = null;
+				bool readerOpened = false;
 
 				try
 				{
-					q = source.Query(str).CreateDataReader();
-					mod_IM = true;
+					reader = source.Query(selectSql).CreateDataReader();
+					readerOpened = true;
 				}
-				catch (Exception eee)
+				catch (Exception ex)
 				{
-					MessageBox.Show(eee.ToString());
+					MessageBox.Show(ex.ToString());
 				}
 
-				if (mod_IM)
+				if (readerOpened)
 				{
-					while (q.Read())
+					while (reader.Read())
 					{
 						try
 						{
 							var p = new NpgsqlCommand("INSERT INTO " + tableName +
 								" (", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
-							string p_v = string.Empty;
-							for (int i = 0; i < q.FieldCount; i++)
+							string valueList = string.Empty;
+							for (int i = 0; i < reader.FieldCount; i++)
 							{
-								if (q.GetName(i) == idFieldName)
+								if (reader.GetName(i) == idFieldName)
 								{
 									p.Parameters.AddWithValue("p" + i, idS);
 								}
 								else
 								{
-									if (q.GetName(i) == parentIdFieldName)
+									if (reader.GetName(i) == parentIdFieldName)
 									{
-										parentId = new Guid(q.GetValue(i).ToString());
+										parentId = new Guid(reader.GetValue(i).ToString());
 									}
-									p.Parameters.AddWithValue("p" + i, q.GetValue(i));
+									p.Parameters.AddWithValue("p" + i, reader.GetValue(i));
 								}
-								p_v = p_v + "@p" + i + ",";
-								p.CommandText = p.CommandText + q.GetName(i) + ",";
-								if (i == q.FieldCount - 1)
+								valueList = valueList + "@p" + i + ",";
+								p.CommandText = p.CommandText + reader.GetName(i) + ",";
+								if (i == reader.FieldCount - 1)
 								{
-									p_v = p_v.Substring(0, p_v.Length - 1);
+									valueList = valueList.Substring(0, valueList.Length - 1);
 									p.CommandText = p.CommandText.Substring(0, p.CommandText.Length - 1);
 								}
 							}
-							p.CommandText = p.CommandText + ") VALUES( " + p_v + ")";
+							p.CommandText = p.CommandText + ") VALUES( " + valueList + ")";
 							using (p.Connection)
 							{
 								p.Connection.Open();
 								p.ExecuteNonQuery();
 							}
 						}
-						catch (Exception r)
+						catch (Exception ex)
 						{
-							MessageBox.Show(r.ToString());
+							MessageBox.Show(ex.ToString());
 						}
 					}
 				}
@@ -275,61 +275,61 @@ namespace ArosBackup
 			IConnectionCover source, string newName)
 		{
 			Guid parentId = Guid.Empty;
-			string str = "SELECT * FROM [" + tableName + "] WHERE " + idFieldName + " = '" + id + "'";
+			string selectSql = "SELECT * FROM [" + tableName + "] WHERE " + idFieldName + " = '" + id + "'";
 
-			IDataReader q = null;
-			bool mod_IM = false;
+			IDataReader reader = null;
+			bool readerOpened = false;
 
 			try
 			{
-				q = source.Query(str).CreateDataReader();
-				mod_IM = true;
+				reader = source.Query(selectSql).CreateDataReader();
+				readerOpened = true;
 			}
-			catch (Exception eee)
+			catch (Exception ex)
 			{
-				MessageBox.Show(eee.ToString());
+				MessageBox.Show(ex.ToString());
 			}
-			if (mod_IM)
+			if (readerOpened)
 			{
-				while (q.Read())
+				while (reader.Read())
 				{
 					try
 					{
 						var p = new NpgsqlCommand("INSERT INTO " + tableName +
 							" (", new NpgsqlConnection(DGSqlPClientStatic.ConnectionString));
-						string p_v = string.Empty;
-						for (int i = 0; i < q.FieldCount; i++)
+						string valueList = string.Empty;
+						for (int i = 0; i < reader.FieldCount; i++)
 						{
-							if (q.GetName(i) == idFieldName)
+							if (reader.GetName(i) == idFieldName)
 							{
 								p.Parameters.AddWithValue("p" + i, idS);
 							}
 							else
 							{
-								if (q.GetName(i) == parentIdFieldName)
+								if (reader.GetName(i) == parentIdFieldName)
 								{
-									parentId = new Guid(q.GetValue(i).ToString());
+									parentId = new Guid(reader.GetValue(i).ToString());
 								}
-								p.Parameters.AddWithValue("p" + i, q.GetValue(i));
+								p.Parameters.AddWithValue("p" + i, reader.GetValue(i));
 							}
-							p_v = p_v + "@p" + i + ",";
-							p.CommandText = p.CommandText + q.GetName(i) + ",";
-							if (i == q.FieldCount - 1)
+							valueList = valueList + "@p" + i + ",";
+							p.CommandText = p.CommandText + reader.GetName(i) + ",";
+							if (i == reader.FieldCount - 1)
 							{
-								p_v = p_v.Substring(0, p_v.Length - 1);
+								valueList = valueList.Substring(0, valueList.Length - 1);
 								p.CommandText = p.CommandText.Substring(0, p.CommandText.Length - 1);
 							}
 						}
-						p.CommandText = p.CommandText + ") VALUES( " + p_v + ")";
+						p.CommandText = p.CommandText + ") VALUES( " + valueList + ")";
 						using (p.Connection)
 						{
 							p.Connection.Open();
 							p.ExecuteNonQuery();
 						}
 					}
-					catch (Exception r)
+					catch (Exception ex)
 					{
-						MessageBox.Show(r.ToString());
+						MessageBox.Show(ex.ToString());
 					}
 				}
 
