@@ -119,13 +119,13 @@ namespace GarteDex
                 // The code must have at least four characters. The fourth character becomes '1'
                 // for the lookup, and a '2' there marks rental, e.g. "1012345" → lookup "1011345"
                 // with Rental true, while "1011345" is looked up unchanged with Rental false.
-                var flag = code[3] == '2';
+                var isRental = code[3] == '2';
                 code = code.Remove(3, 1);
                 code = code.Insert(3, "1");
                 var result = connection.M_PATH_Find_Code(code);
                 // Rental is assigned after the query, so it reflects the requested code rather
                 // than the stored record.
-                if (result != null) result.Rental = flag;
+                if (result != null) result.Rental = isRental;
                 return result;
             }
         }
@@ -146,7 +146,7 @@ namespace GarteDex
             if (connection.CurrentCache.NotExist(UserCache.CacheMaterials, typeSystem)
                 || ((Item)connection.CurrentCache.Get(UserCache.CacheMaterials, typeSystem)).Code != code)
             {
-                var flag = code[3] == '2';
+                var isRental = code[3] == '2';
                 code = code.Remove(3, 1);
                 code = code.Insert(3, "1");
 
@@ -155,8 +155,8 @@ namespace GarteDex
                 {
                     // Only a non-rental result goes into the slot. A rental result is returned,
                     // but the next call queries again.
-                    if (!flag) connection.CurrentCache.Store(UserCache.CacheMaterials, typeSystem, item);
-                    item.Rental = flag;
+                    if (!isRental) connection.CurrentCache.Store(UserCache.CacheMaterials, typeSystem, item);
+                    item.Rental = isRental;
                 }
 
                 return item;

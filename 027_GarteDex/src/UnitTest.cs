@@ -395,11 +395,11 @@ namespace GarteDex
             // last section.
             foreach (var secChildLastPrice in secChildLast.GetPrices())
             {
-                var materialss = secChildLastPrice.GetMechanisms();
+                var priceMechanisms = secChildLastPrice.GetMechanisms();
 
-                foreach (var materials1 in materialss)
+                foreach (var priceMechanism in priceMechanisms)
                 {
-                    var qfr = materials1.Comment;
+                    var mechanismComment = priceMechanism.Comment;
                 }
             }
 
@@ -586,14 +586,14 @@ namespace GarteDex
 
                     AddNewTextMessage( "id2:" );
 
-                    var b2 = new Stopwatch();
-                    b2.Start();
+                    var loadWatch = new Stopwatch();
+                    loadWatch.Start();
                     price.Load();
-                    b2.Stop();
+                    loadWatch.Stop();
 
                     AddNewTextMessage( "Process time:" );
 
-                    AddNewTextMessage( b2.ElapsedMilliseconds.ToString() );
+                    AddNewTextMessage( loadWatch.ElapsedMilliseconds.ToString() );
                 }
             }
 
