@@ -115,13 +115,13 @@ namespace Codificator13.View
             // Any other check state leaves CurrentHeight as it was.
             if (ArosDragable.CheckState == CheckState.Unchecked) //Если в базе было запомнено, что настройки не активны
             {
-                var num = CommonSetting.dragableHeightPercent;
+                var heightShare = CommonSetting.dragableHeightPercent;
 
                 // Only a share in [0, 1) is used, and the cast truncates: a height of 701 with a
                 // share of 0.3 gives 210.3, so 210. A share of 1, or of -0.1, falls back to a
                 // fixed 560.
-                ArosDragable.CurrentHeight = (num >= 0 && num < 1)
-                    ? (int) (Owner.Size.Height * num)
+                ArosDragable.CurrentHeight = (heightShare >= 0 && heightShare < 1)
+                    ? (int) (Owner.Size.Height * heightShare)
                     : 560; //Отображать настройки
             }
         }

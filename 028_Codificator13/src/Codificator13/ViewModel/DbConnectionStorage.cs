@@ -68,8 +68,8 @@ namespace Codificator13.ViewModel
                 // Runs before the query on the same connection, so the query sees whatever the
                 // script sets up.
                 _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
-                int v = _cnn.Execute(_query).RecordsAffected;
-                _result = v.ToString();
+                int recordsAffected = _cnn.Execute(_query).RecordsAffected;
+                _result = recordsAffected.ToString();
             }
 
             else
@@ -82,13 +82,13 @@ namespace Codificator13.ViewModel
         public string CreateQuery(string _query, Guid _id, Tables[] _table, ConnectionType _connectionType = ConnectionType.New)
         {
             string _result;
-            List<string> _valueList = new List<string>();
+            List<string> _databaseNames = new List<string>();
             // Tables that map to the same database collapse to one entry, so three tables spread
             // over two databases run the query twice.
-            foreach (var num in _table)
+            foreach (var table in _table)
             {
-                if(!_valueList.Exists(x=> x == GlobalConstants.I.DatabaseName(num)))
-                    _valueList.Add(GlobalConstants.I.DatabaseName(num));
+                if(!_databaseNames.Exists(x=> x == GlobalConstants.I.DatabaseName(table)))
+                    _databaseNames.Add(GlobalConstants.I.DatabaseName(table));
             }
 
             string _connectionStringNew = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + "Innovacion2021" + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
@@ -97,30 +97,30 @@ namespace Codificator13.ViewModel
                 IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew);
                 _cnn.ConnectionString = _connectionStringNew;
                 _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
-                int v = 0;
-                for (int _index = 0; _index < _valueList.Count; _index++)
+                int recordsAffected = 0;
+                for (int _index = 0; _index < _databaseNames.Count; _index++)
                 {
-                    _cnn.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _valueList[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                    _cnn.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
                     // Appends where [index] = 'id', so the query text must not already end in a
-                    // WHERE clause. Because v is overwritten on each pass, the result is the last
+                    // WHERE clause. Because recordsAffected is overwritten on each pass, the result is the last
                     // database's count, or 0 when the array is empty.
-                    v = _cnn.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ", null, 1).RecordsAffected;
+                    recordsAffected = _cnn.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ", null, 1).RecordsAffected;
                 }
-                _result = v.ToString();
+                _result = recordsAffected.ToString();
             }
 
             else
             {
                 Init();
-                int v = 0;
-                for (int _index = 0; _index < _valueList.Count; _index++)
+                int recordsAffected = 0;
+                for (int _index = 0; _index < _databaseNames.Count; _index++)
                 {
                     // Changes the shared connection's string, so after the loop it points at the
                     // last database visited.
-                    dbConnection.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _valueList[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
-                    v = dbConnection.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ").RecordsAffected;
+                    dbConnection.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                    recordsAffected = dbConnection.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ").RecordsAffected;
                 }
-                _result = v.ToString();
+                _result = recordsAffected.ToString();
             }
             return _result;
         }
