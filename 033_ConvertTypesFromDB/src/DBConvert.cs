@@ -38,14 +38,14 @@ namespace ConvertTypesFromDB
 					// Parsing uses the current culture, so the string "2.5" parses as Decimal 2.5
 					// and then becomes 2 by the same rounding. Decimal is tried before Single, which
 					// keeps only about 7 digits.
-					if (System.Decimal.TryParse(val.ToString(), out Decimal result1))
-						return Convert.ToInt32(result1);
+					if (System.Decimal.TryParse(val.ToString(), out Decimal decimalValue))
+						return Convert.ToInt32(decimalValue);
 
-					if (System.Single.TryParse(val.ToString(), out Single result))
-						return Convert.ToInt32(result);
+					if (System.Single.TryParse(val.ToString(), out Single singleValue))
+						return Convert.ToInt32(singleValue);
 
-					if (System.Double.TryParse(val.ToString(), out Double result2))
-						return Convert.ToInt32(result2);
+					if (System.Double.TryParse(val.ToString(), out Double doubleValue))
+						return Convert.ToInt32(doubleValue);
 
 					// Only text that no parser accepts reaches here: an empty ToString result
 					// yields 0, and any other text, such as "abc", throws.
@@ -69,14 +69,14 @@ namespace ConvertTypesFromDB
                     !(val.GetType() == typeof(System.Int64))) )
 						return Convert.ToDouble(val); 
 
-					if (Decimal.TryParse(val.ToString(), out Decimal result1))
-						return Convert.ToDouble(result1);
+					if (Decimal.TryParse(val.ToString(), out Decimal decimalValue))
+						return Convert.ToDouble(decimalValue);
 
-					if (Single.TryParse(val.ToString(), out Single result))
-						return Convert.ToDouble(result);
+					if (Single.TryParse(val.ToString(), out Single singleValue))
+						return Convert.ToDouble(singleValue);
 
-					if (Double.TryParse(val.ToString(), out Double result2))
-						return Convert.ToDouble(result2);
+					if (Double.TryParse(val.ToString(), out Double doubleValue))
+						return Convert.ToDouble(doubleValue);
 
 					// Unparseable text that is not empty throws, while empty text gives 0.
 					if (System.String.IsNullOrEmpty(val.ToString()))
@@ -109,14 +109,14 @@ namespace ConvertTypesFromDB
                 !(val.GetType() == typeof(System.Int64))) )
 					return Convert.ToString(val); 
 
-				if (Decimal.TryParse(val.ToString(), out Decimal result1))
-					return Convert.ToString(result1);
+				if (Decimal.TryParse(val.ToString(), out Decimal decimalValue))
+					return Convert.ToString(decimalValue);
 
-				if (Single.TryParse(val.ToString(), out Single result))
-					return Convert.ToString(result);
+				if (Single.TryParse(val.ToString(), out Single singleValue))
+					return Convert.ToString(singleValue);
 
-				if (Double.TryParse(val.ToString(), out Double result2))
-					return Convert.ToString(result2);
+				if (Double.TryParse(val.ToString(), out Double doubleValue))
+					return Convert.ToString(doubleValue);
 
 				// Unlike the numeric methods, this one does not throw on text no parser accepts;
 				// it returns a message string instead, so a boxed DateTime, for example, yields
@@ -152,14 +152,14 @@ namespace ConvertTypesFromDB
                 !(val.GetType() == typeof(System.Int32))) )
 					return System.Convert.ToInt64(val); 
 
-				if (Decimal.TryParse(val.ToString(), out Decimal result1))
-					return System.Convert.ToInt64(result1);
+				if (Decimal.TryParse(val.ToString(), out Decimal decimalValue))
+					return System.Convert.ToInt64(decimalValue);
 
-				if (Single.TryParse(val.ToString(), out Single result))
-					return System.Convert.ToInt64(result);
+				if (Single.TryParse(val.ToString(), out Single singleValue))
+					return System.Convert.ToInt64(singleValue);
 
-				if (Double.TryParse(val.ToString(), out Double result2))
-					return System.Convert.ToInt64(result2);
+				if (Double.TryParse(val.ToString(), out Double doubleValue))
+					return System.Convert.ToInt64(doubleValue);
 
 				// Empty text gives 0, and any other unparseable text throws.
 				if (System.String.IsNullOrEmpty(val.ToString()))
