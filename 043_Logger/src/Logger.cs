@@ -71,18 +71,18 @@ namespace Logger
             {
                 start = startMessage != null ? startMessage() : null;
             }
-            catch (Exception exxf)
+            catch (Exception messageException)
             {
-                start = GetExeptionMessage(exxf, DisplayStackTrace);
+                start = GetExeptionMessage(messageException, DisplayStackTrace);
             }
             string end;
             try
             {
                 end = endMessage != null ? endMessage() : null;
             }
-            catch (Exception exxf)
+            catch (Exception messageException)
             {
-                end = GetExeptionMessage(exxf, DisplayStackTrace);
+                end = GetExeptionMessage(messageException, DisplayStackTrace);
             }
             LogErrorMessage(ex, start, end, sendMode);
         }
