@@ -43,8 +43,7 @@ namespace ConvertTypesFromDB
 			string separador = "";
 			// yyyyMMdd, the one form SQL Server reads alike under every DATEFORMAT; the time of day
 			// is dropped, so DateTime.MinValue gives 00010101.
-			string fecha = date.Year.ToString("0000") + separador + date.Month.ToString("00") + separador + date.Day.ToString("00");
-			return fecha;
+			return date.Year.ToString("0000") + separador + date.Month.ToString("00") + separador + date.Day.ToString("00");
 		}
 
 		/// <summary>
@@ -53,8 +52,7 @@ namespace ConvertTypesFromDB
         public static string ToAccessString(DateTime date)
 		{
 			// The same unpadded parts are joined by hyphens, so DateTime.MinValue gives 1-1-1.
-			string fecha = date.Year.ToString() + "-" + date.Month.ToString() + "-" + date.Day.ToString();
-			return fecha;
+			return date.Year.ToString() + "-" + date.Month.ToString() + "-" + date.Day.ToString();
 		}
 
 	}

@@ -15,8 +15,7 @@ namespace Codificator13.View
         {
             // Entries are separated by single spaces: "120 80 200" has 3 entries, so index 2 gives
             // true and index 3 gives false.
-            bool result = Settings.Default.ViewElementWidths.Split(' ').GetLength(0) > (int) value;
-            return result;
+            return Settings.Default.ViewElementWidths.Split(' ').GetLength(0) > (int) value;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

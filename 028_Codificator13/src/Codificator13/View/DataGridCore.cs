@@ -223,8 +223,7 @@ namespace Codificator13.View
         /// </summary>
         private int GetColumnDisplayIndexBySortMemberPath(string column)
         {
-            int _ret = 0;
-            return _ret;
+            return 0;
         }
 
         /// <summary>
