@@ -69,7 +69,7 @@ namespace GarviTix
                     // window closes. A task that finishes early posts its close to the dispatcher,
                     // and that close runs only once ShowDialog pumps messages and the window
                     // exists.
-                    waitDialog.BackgroundTask = Task.Factory.StartNew(() => OnExecute(obj as Object, (IWaitDialog)waitDialog));
+                    waitDialog.BackgroundTask = Task.Factory.StartNew(() => OnExecute(obj, waitDialog));
                     waitDialog.Start();
                 }));
             }
