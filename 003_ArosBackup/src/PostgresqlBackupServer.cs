@@ -77,15 +77,15 @@ namespace ArosBackup
 		/// </summary>
 		public static string ProgramConnectionString(string database)
 		{
-			var s = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
-			bool portable = s.IsPortable.Value;
+			var settings = ConfiguratorSettingsList.AllSettings.DataBaseConnectionSettings;
+			bool portable = settings.IsPortable.Value;
 			return new NpgsqlConnectionStringBuilder
 			{
-				Host = portable ? s.PortableIpAdress.Value : s.ServerIpAdress.Value,
-				Port = portable ? s.PortablePort.Value : s.ServerPort.Value,
-				Username = portable ? s.PortableUserName.Value : s.ServerUserName.Value,
-				Password = portable ? s.PortablePassword.Value : s.ServerPassword.Value,
-				Database = database ?? (portable ? s.PortableDataBaseName.Value : s.ServerDataBaseName.Value)
+				Host = portable ? settings.PortableIpAdress.Value : settings.ServerIpAdress.Value,
+				Port = portable ? settings.PortablePort.Value : settings.ServerPort.Value,
+				Username = portable ? settings.PortableUserName.Value : settings.ServerUserName.Value,
+				Password = portable ? settings.PortablePassword.Value : settings.ServerPassword.Value,
+				Database = database ?? (portable ? settings.PortableDataBaseName.Value : settings.ServerDataBaseName.Value)
 			}.ToString();
 		}
 
