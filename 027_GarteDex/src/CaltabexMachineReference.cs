@@ -31,6 +31,9 @@ namespace GarteDex
         /// <param name="record"></param>
         private static IEstimateMachine LoadMachine(Item record, IEstimateLocal estimate, bool getCostFromCodificator)
         {
+            // A code or id the base lacks gives no machine.
+            if (record == null) return null;
+
             // Project_Index falls back to 0 when no estimate is given. A null price entry means no
             // price is loaded here.
             var price = record.GetRef_Price_(estimate?.Project_Index ?? 0);

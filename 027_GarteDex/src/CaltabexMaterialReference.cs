@@ -40,6 +40,9 @@ namespace GarteDex
         /// <param name="estimate"></param>
         private static IEstimateMaterial LoadMaterial(Item record, IEstimateLocal estimate, int? customZone, bool getCostFromCodificator)
         {
+            // A code or id the base lacks gives no material, as a missing price record gives no price.
+            if (record == null) return null;
+
             // customZone is passed through to the price lookup, and the public overloads default
             // it to null.
             var price = record.GetRef_Price_(estimate?.Project_Index ?? 0, customZone);

@@ -60,6 +60,8 @@ namespace Enterprise.Tests
                 Assert.Equal("1021345", material.Code.Code);
                 // The record's prices are not in 009's columns: the full name, the unit and the not-found price.
                 Assert.Equal(("Бетон тяжёлый", "м3", 13.0), (material.NameSaved, material.Unit, material.PriceCurrent));
+                // A code the base lacks gives no line.
+                Assert.Null(CaltabexMaterialReference.LoadMaterialByCode("1029999", 1, connection, new EstimateLocal()));
             }
 
             var other = (EstimateMaterial)CaltabexMaterialReference.LoadMaterialById(id, new EstimateLocal { PriceNotFound = 13 }, false);
@@ -79,6 +81,7 @@ namespace Enterprise.Tests
                 var truck = CaltabexMachineReference.LoadMachineByCode("1230002", 1, connection, new EstimateLocal());
                 Assert.True(crane.RentalFlag);
                 Assert.Equal(("Самосвал", false), (truck.NameSaved, truck.RentalFlag));
+                Assert.Null(CaltabexMachineReference.LoadMachineByCode("1239999", 1, connection, new EstimateLocal()));
             }
         }
 
