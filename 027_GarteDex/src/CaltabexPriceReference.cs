@@ -3,7 +3,8 @@
  * reference record. Records are found by id, or by code through the cache slot per typeSystem, a
  * fresh connection or a direct query. LoadPrice copies codes, description, parameters, speed,
  * labour coefficient, flags, work type and costs onto a price created by the estimate, and picks a
- * line calculator from the cell parameter. The list variant shares one codificator connection and
+ * line calculator from the cell parameter; asked to, a single load takes codificator costs into the
+ * price's work link. The list variant shares one codificator connection and
  * one type-work list across all codes, and can load codificator costs into each price's work link.
  * LoadPriceLineIndexes fills a price's line indexes through the reference connection.
  */
@@ -209,6 +210,11 @@ namespace GarteDex
                 price.LineCompositionType = ZalviRix.CommonEnums.LineCompositionCalulations.type_RowCalculator.CustomByLabour;
             else
                 price.LineCompositionType = ZalviRix.CommonEnums.LineCompositionCalulations.type_RowCalculator.Standart;
+
+            // A single load takes the codificator costs here, on a connection of its own; LoadPrices
+            // hands in its codificator connection and takes them itself for each price.
+            if (getCostFromCodificator && codiferConnection == null)
+                GetWorkerCostFromCodif(price, estimate, false, null);
 
             // Costs were loaded as base and current pairs for the price and its Opt, zp and water
             // parts. The calculator was picked by comparing Cell_Param in lower case, so case is
