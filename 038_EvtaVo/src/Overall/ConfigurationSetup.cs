@@ -2,7 +2,8 @@
  * Holds compile-time string constants grouped in nested abstract classes. They cover number format
  * patterns and display names for work types, resource kinds, ending lines and subtotals. They also
  * cover print form titles for estimates, genitive-case descriptions of data stores for messages,
- * and one codifier group name. Nothing is computed at run time: callers read each value through
+ * and one codifier group name. Apart from the names' password, read from the program's settings,
+ * nothing is computed at run time: callers read each value through
  * its nesting path, for example Const.Interface.Names.Estimate.nameActs. Access differs by level.
  * Names.Estimate and its members are public. Formats, the direct members of Names and Database are
  * internal, so only code in this assembly can reach them.
@@ -204,7 +205,8 @@ namespace EvtaVo.Overall
 				internal const string unitJob = "Чел-час";
 				internal const string nameAdministrator = "Администратор";
 				internal const string nameAdministrators = "Администраторы";
-				internal const string nameArosPass = "aros";
+				// The password is the program's setting EvtaVo.ArosPass (ArosLeader.exe.config), not built in.
+				internal static readonly string nameArosPass = System.Configuration.ConfigurationManager.AppSettings["EvtaVo.ArosPass"];
 
 				#region class Estimate
 				/*!
