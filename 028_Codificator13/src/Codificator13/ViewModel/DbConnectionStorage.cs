@@ -113,12 +113,20 @@ namespace Codificator13.ViewModel
             {
                 Init();
                 int recordsAffected = 0;
-                for (int _index = 0; _index < _databaseNames.Count; _index++)
+                // The shared connection is pointed at each database in turn and then back at its
+                // own, so later Old-mode queries reach the database they did before.
+                string sharedConnectionString = dbConnection.ConnectionString;
+                try
                 {
-                    // Changes the shared connection's string, so after the loop it points at the
-                    // last database visited.
-                    dbConnection.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
-                    recordsAffected = dbConnection.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ").RecordsAffected;
+                    for (int _index = 0; _index < _databaseNames.Count; _index++)
+                    {
+                        dbConnection.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                        recordsAffected = dbConnection.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ").RecordsAffected;
+                    }
+                }
+                finally
+                {
+                    dbConnection.ConnectionString = sharedConnectionString;
                 }
                 _result = recordsAffected.ToString();
             }
