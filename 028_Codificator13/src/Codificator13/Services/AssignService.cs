@@ -100,14 +100,12 @@ namespace Codificator13.Services
                 itemProp = typeof(Record).GetProperties().Where(i => item.Contains(i.Name)).ToList();
             try
             {
-                // Copies every Record property from arg[0] by name. A DBNull value becomes a fresh
-                // Guid's text for Name, false for bool and bool? properties, and null for everything
-                // else.
-                foreach (PropertyInfo p in record.GetType().GetProperties())
+                // Copies every settable Record property from arg[0] by name. A DBNull value becomes
+                // a fresh Guid's text for Name, false for bool and bool? properties, and null for
+                // everything else; a null value is copied as it is.
+                foreach (PropertyInfo p in record.GetType().GetProperties().Where(i => i.CanWrite))
                 {
-                    // A null source value makes GetType throw. Like any exception in this block,
-                    // it skips every remaining step up to Division and Estimate.
-                    if (p.GetValue(arg[0], null).GetType() == (typeof(DBNull)))
+                    if (p.GetValue(arg[0], null) is DBNull)
                     {
                         if (p.Name == nameof(Record.Name))
                             p.SetValue(record, Guid.NewGuid().ToString(), null);
@@ -177,11 +175,10 @@ namespace Codificator13.Services
                         }
                     }
                 }
-                // For Paste, EditTo and Add, the source's location and export are copied only when
-                // they differ from the source's own CodeLink. When the source is itself that
-                // location or export, the values set in earlier steps stay.
-                if ((load == DataManager.WhatLoad.Paste)||
-                    (load == DataManager.WhatLoad.EditTo)||
+                // For EditTo and Add, the source's location and export are copied only when they
+                // differ from the source's own CodeLink. When the source is itself that location or
+                // export, the values set in earlier steps stay. Paste keeps what the target gave.
+                if ((load == DataManager.WhatLoad.EditTo)||
                     (load == DataManager.WhatLoad.Add))
                 {
                     //---решение ложной привязки выдачи(исключить выдачу и площадку как родителей)
@@ -208,8 +205,8 @@ namespace Codificator13.Services
                 
                 // TemplateTo and EditTo put the record under the source. IdRoot comes from the URI
                 // path of the target's root model, and IdParent is the source's CodeLink. arg[1]
-                // must be a CVM_SimpleItem whose Root is a VM_ModelSpecific, or the step throws and
-                // is swallowed below.
+                // must be a CVM_SimpleItem whose Root is a VM_ModelSpecific, or the step throws to
+                // the caller.
                 if ((load == DataManager.WhatLoad.TemplateTo) || (load == DataManager.WhatLoad.EditTo))
                 {
                     var x = arg[1] as CVM_SimpleItem;
@@ -219,13 +216,12 @@ namespace Codificator13.Services
                     record.IdParent = (arg[0] as Record).CodeLink;
                 }
             }
-            catch (Exception)
+            catch (RuntimeBinderException)
             {
                 // это можно не обрабатывать, вылезает глухой exception времени исполнения
             }
-            // Runs after the try block, so even a failed copy gets Division and Estimate from
-            // arg[1]; if arg[1] is not an IVM_ComplexityElement, the exception here reaches the
-            // caller.
+            // Runs after the try block: Division and Estimate come from arg[1]; if arg[1] is not an
+            // IVM_ComplexityElement, the exception here reaches the caller.
             record.Division = (arg[1] as IVM_ComplexityElement).Division;
             record.Estimate = (arg[1] as IVM_ComplexityElement).Estimate;
             // A nonzero Medium on a code longer than two characters that starts with ФЕ or КР is
