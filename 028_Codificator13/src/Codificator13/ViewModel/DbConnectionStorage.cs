@@ -1,9 +1,9 @@
 /*
  * Keeps one lazily created shared connection and runs SQL text against the codifier databases. In
  * New mode, CreateQuery opens a fresh OLE DB connection to the database chosen by table, runs the
- * definition script from GlobalConstants and then the query, and returns the affected row count as
- * text. Old mode uses the shared connection instead. The array overload repeats an id-filtered
- * query once for each distinct database.
+ * definition script from GlobalConstants and then the query, closes the connection, and returns the
+ * affected row count as text. Old mode uses the shared connection instead. The array overload
+ * repeats an id-filtered query once for each distinct database.
  */
 using System;
 using System.Collections.Generic;
@@ -63,13 +63,16 @@ namespace Codificator13.ViewModel
             string _connectionStringNew = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + GlobalConstants.I.DatabaseName(_table) + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
             if (_connectionType == ConnectionType.New)
             {
-                IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew);
-                _cnn.ConnectionString = _connectionStringNew;
-                // Runs before the query on the same connection, so the query sees whatever the
-                // script sets up.
-                _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
-                int recordsAffected = _cnn.Execute(_query).RecordsAffected;
-                _result = recordsAffected.ToString();
+                using (IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew))
+                {
+                    _cnn.ConnectionString = _connectionStringNew;
+                    // Runs before the query on the same open connection, so the query sees
+                    // whatever the script sets up.
+                    _cnn.Open();
+                    _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
+                    int recordsAffected = _cnn.Execute(_query).RecordsAffected;
+                    _result = recordsAffected.ToString();
+                }
             }
 
             else
@@ -94,19 +97,24 @@ namespace Codificator13.ViewModel
             string _connectionStringNew = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + "Innovacion2021" + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
             if (_connectionType == ConnectionType.New)
             {
-                IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew);
-                _cnn.ConnectionString = _connectionStringNew;
-                _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
-                int recordsAffected = 0;
-                for (int _index = 0; _index < _databaseNames.Count; _index++)
+                using (IDbConnection _cnn = DbAux.CreateConnection(_connectionStringNew))
                 {
-                    _cnn.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
-                    // Appends where [index] = 'id', so the query text must not already end in a
-                    // WHERE clause. Because recordsAffected is overwritten on each pass, the result is the last
-                    // database's count, or 0 when the array is empty.
-                    recordsAffected = _cnn.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ", null, 1).RecordsAffected;
+                    _cnn.ConnectionString = _connectionStringNew;
+                    int recordsAffected = 0;
+                    for (int _index = 0; _index < _databaseNames.Count; _index++)
+                    {
+                        _cnn.ConnectionString = "Provider=SQLOLEDB;Data Source=" + GlobalConstants.I.ServerName + ";database=" + _databaseNames[_index] + ";User ID=sa;Password=" + GlobalConstants.I.Secret;
+                        // The script runs on each database, on the same open connection as the query.
+                        _cnn.Open();
+                        _cnn.Execute(GlobalConstants.GetDynaArosDefinition());
+                        // Appends where [index] = 'id', so the query text must not already end in a
+                        // WHERE clause. Because recordsAffected is overwritten on each pass, the result is the last
+                        // database's count, or 0 when the array is empty.
+                        recordsAffected = _cnn.Execute(_query + " where [index]" + "  = " + "'" + _id + "'" + "; ", null, 1).RecordsAffected;
+                        _cnn.Close();
+                    }
+                    _result = recordsAffected.ToString();
                 }
-                _result = recordsAffected.ToString();
             }
 
             else
