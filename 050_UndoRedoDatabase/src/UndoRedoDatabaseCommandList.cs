@@ -291,7 +291,12 @@ namespace UndoRedoDatabase
             using (CancellationTokenSource currentCts = new CancellationTokenSource())
             {
                 PendingCommand newPendingCommand = new PendingCommand(undoRedoCommand, isRedoCommand: true);
-                _taskList.AddLast(newPendingCommand);
+                // Under the lock the continuation takes, so a running command's cleanup does not
+                // change the pending list at the same time.
+                lock (this)
+                {
+                    _taskList.AddLast(newPendingCommand);
+                }
 
                 //метод запуска и остановки задачи по выполнению незавершенных команд
                 RunTaskListCommands();
