@@ -99,8 +99,8 @@ namespace ConvertTypesFromDB
 				// untouched.
 				if (val is System.String) return (string) val;
 
-				// A Guid (a uuid column) gives its usual text.
-				if (val is System.Guid) return val.ToString();
+				// A Guid (a uuid column) or a DateTime gives its usual text.
+				if (val is System.Guid || val is System.DateTime) return val.ToString();
 
 				// Primitives other than Int64 are formatted with Convert.ToString in the current
 				// culture.
@@ -119,8 +119,7 @@ namespace ConvertTypesFromDB
 					return Convert.ToString(doubleValue);
 
 				// Unlike the numeric methods, this one does not throw on text no parser accepts;
-				// it returns a message string instead, so a boxed DateTime, for example, yields
-				// that "Error: ..." text.
+				// it returns a message string instead.
 				if (System.String.IsNullOrEmpty(val.ToString()))
 					return string.Empty;
 				else

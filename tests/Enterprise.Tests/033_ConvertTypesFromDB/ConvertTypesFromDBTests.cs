@@ -52,7 +52,8 @@ namespace Enterprise.Tests
         {
             Assert.Equal(1e300, DBConvert.ConvToDouble((1e300).ToString("R")));
             Assert.Throws<Exception>(() => DBConvert.ConvToInt("abc"));
-            Assert.StartsWith("Error: ", DBConvert.ConvToString(DateTime.Now));
+            Assert.StartsWith("Error: ", DBConvert.ConvToString(TimeSpan.FromHours(1)));
+            Assert.Equal(new DateTime(2024, 3, 5).ToString(), DBConvert.ConvToString(new DateTime(2024, 3, 5)));
         }
 
         [Fact]
