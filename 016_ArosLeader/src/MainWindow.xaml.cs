@@ -54,16 +54,17 @@ namespace ArosLeader
                 if (MainDockWindow.IsEstimateListNotSaved())
                 {
                     var result = System.Windows.MessageBox.Show(@"Сохранить наработки?", @"Сохранить", MessageBoxButton.YesNoCancel);
-                    // Yes saves only the selected document's view model and lets the close
-                    // continue, No closes without saving, and Cancel keeps the window open.
+                    // Yes saves every changed estimate and lets the close continue, No closes
+                    // without saving, and Cancel keeps the window open.
                     switch (result)
                     {
                         case MessageBoxResult.Yes:
-                            var viewModel =
-                                MainDockWindow.TabRootWindows[MainDockWindow.SelecetedDocument];
-                            if (viewModel != null)
+                            foreach (var viewModel in MainDockWindow.TabRootWindows.Values)
                             {
-                                viewModel.SaveCommand.Execute(null);
+                                if (viewModel != null && viewModel.IsChanged)
+                                {
+                                    viewModel.SaveCommand.Execute(null);
+                                }
                             }
                             break;
                         case MessageBoxResult.Cancel:
