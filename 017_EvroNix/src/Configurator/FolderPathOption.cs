@@ -14,10 +14,20 @@ namespace EvroNix.Configurator
         public string Name { get; set; }
         private string _value = string.Empty;
 
-        [DataMember(Order = 1)]
-        public string Value
+        /// <summary>
+        /// The saved form of Value: a folder inside the program's folder is written with %Portable%
+        /// in its place and read back under the program's folder.
+        /// </summary>
+        [DataMember(Order = 1, Name = "Value")]
+        private string SavedValue
         {
             get { return PortablePath(this._value); }
+            set { this.Value = value; }
+        }
+
+        public string Value
+        {
+            get { return this._value; }
             set { this._value = (RelativeToAbsolute(value) ?? value); }
         }
 

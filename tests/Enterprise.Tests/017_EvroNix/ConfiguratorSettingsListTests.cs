@@ -34,6 +34,10 @@ namespace Enterprise.Tests
 
                 c.IsPortable.Value = true;
                 Assert.Contains("DATABASE = portable;", c.ConnectionDbString);
+
+                // A database folder inside the program's folder gives a path that exists there.
+                c.PortableDataBasePath.Value = ConfiguratorSettingsList.DefaultXmlPath + "db";
+                Assert.Equal(ConfiguratorSettingsList.DefaultXmlPath + @"db\ArosnetTools\PullData\pgpool.conf", c.PortableDataBasePullPath);
             }
             finally
             {
