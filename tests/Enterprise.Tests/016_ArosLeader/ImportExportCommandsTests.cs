@@ -1,7 +1,6 @@
 // 016: the reference import commands reach their parts; an import whose file format is unknown
-// shows that it failed, and the Inform import copies its documents into the chosen folder (the
-// program's InformOperations reads its folder from the configurator's FolderPathOption, which
-// Mono can't run: its getter names WPF's MessageBox).
+// shows that it failed, and the Inform import copies its documents into the chosen folder (here
+// an ICaltabexInformOperations of the test's own, so that no folder is written).
 using System.Collections.Generic;
 using ArosCommon;
 using ArosLeader.ViewModel;
